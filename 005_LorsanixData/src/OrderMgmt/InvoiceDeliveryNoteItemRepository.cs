@@ -1,0 +1,15 @@
+using Lorsanix.Business.Entities.OrderMgmt;
+using Lorsanix.Data.Contracts.OrderMgmt;
+using Lorsanix.Framework.Xpo;
+
+namespace Lorsanix.Data.OrderMgmt
+{
+    /// <summary>
+    /// Repository für die Klasse RechnungLieferscheinposition.
+    /// </summary>
+    [XpoSession("ClientConnection")]
+    public class InvoiceDeliveryNoteItemRepository : Repository<RechnungLieferscheinposition>, IInvoiceDeliveryNoteItemRepository
+    {
+
+    }
+}

@@ -1,0 +1,21 @@
+namespace Lorsanix.Data.OrderMgmt
+{
+    using Lorsanix.Business.Contracts.OrderMgmt;
+    using Lorsanix.Business.Contracts.ProjectMgmt;
+    using Lorsanix.Business.Entities.OrderMgmt;
+    using Lorsanix.Business.Entities.ProjectMgmt;
+    using Lorsanix.Data;
+    using Lorsanix.Data.Contracts.OrderMgmt;
+    using Lorsanix.Framework.Xpo;
+    using DevExpress.Xpo;
+
+    /// <summary>
+    /// Basisklasse für alle Rechnungspositionen.
+    /// </summary>
+    /// <typeparam name="TBusinessObject">Typ.</typeparam>
+    [XpoSession("ClientConnection")]
+    public abstract class InvoiceItemRepository<TBusinessObject> : InvoiceItemBaseRepository<TBusinessObject>
+        where TBusinessObject : RechnungBasisposition
+    {
+    }
+}

@@ -1,0 +1,18 @@
+namespace Lorsanix.Framework.UI
+{
+    /// <summary>
+    /// The numbers match System.Windows.Forms.DialogResult, so casts between the two keep their
+    /// meaning. They are not declared in numeric order.
+    /// </summary>
+    public enum DialogViewResult
+    {
+        OK = 1,
+        Cancel = 2,
+        Ignore = 5,
+        Yes = 6,
+        No = 7,
+        Retry = 4,
+        Abort = 3,
+        None = 0
+    }
+}

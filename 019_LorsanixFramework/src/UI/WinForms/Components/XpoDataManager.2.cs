@@ -1,0 +1,36 @@
+using Lorsanix.Framework.Services;
+using Lorsanix.Framework.UI.WinForms.Controls;
+using Lorsanix.Framework.Xpo;
+using DevExpress.Xpo;
+using System;
+using System.Windows.Forms;
+
+namespace Lorsanix.Framework.UI.WinForms.Components
+{
+    /// <summary>
+    /// The values skip 4 and 7. Code that casts integers relies on these exact numbers.
+    /// </summary>
+    public enum XpoDatamanagerCommands
+    {
+        AnyChange = 1,
+        New = 2,
+        Save = 3,
+        Undo = 5,
+        Delete = 6,
+        Copy = 8,
+        Reload = 9
+    }
+
+    /// <summary>
+    /// All is 7, which is AllowNew | AllowUpdate | AllowDelete (1 | 2 | 4).
+    /// </summary>
+    [Flags]
+    public enum UserActions
+    {
+        None = 0,
+        AllowNew = 1,
+        AllowUpdate = 2,
+        AllowDelete = 4,
+        All = 7
+    }
+}

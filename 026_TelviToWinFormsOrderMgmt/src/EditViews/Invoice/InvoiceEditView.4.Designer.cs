@@ -1,0 +1,633 @@
+#pragma warning disable IDE0017 // Objektinitialisierung vereinfachen
+namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
+{
+    public partial class InvoiceEditView : Framework.UI.WinForms.Forms.FormXpoRibbonData
+    {
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponentPart3()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InvoiceEditView));
+            DevExpress.XtraTreeList.StyleFormatConditions.StyleFormatCondition styleFormatCondition1 = new DevExpress.XtraTreeList.StyleFormatConditions.StyleFormatCondition();
+            this.comboBoxEditCustomerContact.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.comboBoxEditCustomerContact.Properties.HighlightedItemStyle = DevExpress.XtraEditors.HighlightStyle.Skinned;
+            this.comboBoxEditCustomerContact.Properties.NullValuePrompt = "Kontaktperson";
+            this.comboBoxEditCustomerContact.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            this.comboBoxEditCustomerContact.Repository = null;
+            this.comboBoxEditCustomerContact.ShowEmptyEntry = true;
+            this.comboBoxEditCustomerContact.Size = new System.Drawing.Size(193, 20);
+            this.comboBoxEditCustomerContact.TabIndex = 3;
+            this.comboBoxEditCustomerContact.UseGlobalStyleController = false;
+            this.comboBoxEditCustomerContact.Validation.Mandatory = false;
+            this.comboBoxEditCustomerContact.Value = null;
+            this.spinEditInvoiceAddressNr.BusinessLogic = null;
+            this.spinEditInvoiceAddressNr.DisplayLabel = (System.Windows.Forms.Label)(null);
+            this.spinEditInvoiceAddressNr.DisplayLabelPattern = "";
+            this.spinEditInvoiceAddressNr.DisplayMember = "Nr";
+            this.spinEditInvoiceAddressNr.EditValue = "";
+            this.spinEditInvoiceAddressNr.Filter = null;
+            this.spinEditInvoiceAddressNr.IgnoreClearValue = false;
+            this.spinEditInvoiceAddressNr.Location = new System.Drawing.Point(525, 22);
+            this.spinEditInvoiceAddressNr.Name = "spinEditInvoiceAddressNr";
+            this.spinEditInvoiceAddressNr.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
+            this.spinEditInvoiceAddressNr.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.spinEditInvoiceAddressNr.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.spinEditInvoiceAddressNr.Size = new System.Drawing.Size(129, 20);
+            this.spinEditInvoiceAddressNr.TabIndex = 2;
+            this.spinEditInvoiceAddressNr.Validation.Mandatory = false;
+            this.spinEditInvoiceAddressNr.Value = null;
+            this.memoEditShippingAddressOverride.Location = new System.Drawing.Point(220, 48);
+            this.memoEditShippingAddressOverride.Name = "memoEditShippingAddressOverride";
+            this.memoEditShippingAddressOverride.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
+            this.memoEditShippingAddressOverride.Properties.WordWrap = false;
+            this.memoEditShippingAddressOverride.RaiseAnyChangeEvent = true;
+            this.memoEditShippingAddressOverride.Size = new System.Drawing.Size(193, 73);
+            this.memoEditShippingAddressOverride.TabIndex = 0;
+            this.memoEditShippingAddressOverride.Validation.Mandatory = false;
+            this.memoEditShippingAddressOverride.Value = null;
+            this.memoEditShippingAddress.IgnoreReadOnly = true;
+            this.memoEditShippingAddress.Location = new System.Drawing.Point(220, 48);
+            this.memoEditShippingAddress.Name = "memoEditShippingAddress";
+            this.memoEditShippingAddress.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
+            this.memoEditShippingAddress.Properties.ReadOnly = true;
+            this.memoEditShippingAddress.Properties.WordWrap = false;
+            this.memoEditShippingAddress.RaiseAnyChangeEvent = false;
+            this.memoEditShippingAddress.Size = new System.Drawing.Size(193, 73);
+            this.memoEditShippingAddress.TabIndex = 0;
+            this.memoEditShippingAddress.TabStop = false;
+            this.memoEditShippingAddress.Validation.Mandatory = false;
+            this.memoEditShippingAddress.Value = null;
+            this.spinEditShippingAddressNr.BusinessLogic = null;
+            this.spinEditShippingAddressNr.DisplayLabel = (System.Windows.Forms.Label)(null);
+            this.spinEditShippingAddressNr.DisplayLabelPattern = "";
+            this.spinEditShippingAddressNr.DisplayMember = "Nr";
+            this.spinEditShippingAddressNr.EditValue = "";
+            this.spinEditShippingAddressNr.Filter = null;
+            this.spinEditShippingAddressNr.IgnoreClearValue = false;
+            this.spinEditShippingAddressNr.Location = new System.Drawing.Point(284, 22);
+            this.spinEditShippingAddressNr.Name = "spinEditShippingAddressNr";
+            this.spinEditShippingAddressNr.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
+            this.spinEditShippingAddressNr.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.spinEditShippingAddressNr.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.spinEditShippingAddressNr.Size = new System.Drawing.Size(129, 20);
+            this.spinEditShippingAddressNr.TabIndex = 2;
+            this.spinEditShippingAddressNr.Validation.Mandatory = false;
+            this.spinEditShippingAddressNr.Value = null;
+            this.memoEditCustomerAddress.IgnoreReadOnly = true;
+            this.memoEditCustomerAddress.Location = new System.Drawing.Point(8, 48);
+            this.memoEditCustomerAddress.Name = "memoEditCustomerAddress";
+            this.memoEditCustomerAddress.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
+            this.memoEditCustomerAddress.Properties.ReadOnly = true;
+            this.memoEditCustomerAddress.Properties.WordWrap = false;
+            this.memoEditCustomerAddress.RaiseAnyChangeEvent = false;
+            this.memoEditCustomerAddress.Size = new System.Drawing.Size(193, 73);
+            this.memoEditCustomerAddress.TabIndex = 0;
+            this.memoEditCustomerAddress.TabStop = false;
+            this.memoEditCustomerAddress.Validation.Mandatory = false;
+            this.memoEditCustomerAddress.Value = null;
+            this.spinEditCustomerNr.BusinessLogic = null;
+            this.spinEditCustomerNr.DisplayLabel = (System.Windows.Forms.Label)(null);
+            this.spinEditCustomerNr.DisplayLabelPattern = "";
+            this.spinEditCustomerNr.DisplayMember = "Nr";
+            this.spinEditCustomerNr.EditValue = "";
+            this.spinEditCustomerNr.Filter = null;
+            this.spinEditCustomerNr.IgnoreClearValue = false;
+            this.spinEditCustomerNr.Location = new System.Drawing.Point(76, 22);
+            this.spinEditCustomerNr.Name = "spinEditCustomerNr";
+            this.spinEditCustomerNr.Properties.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(252)))), ((int)(((byte)(224)))));
+            this.spinEditCustomerNr.Properties.Appearance.Options.UseBackColor = true;
+            this.spinEditCustomerNr.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
+            this.spinEditCustomerNr.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.spinEditCustomerNr.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.spinEditCustomerNr.Size = new System.Drawing.Size(125, 20);
+            this.spinEditCustomerNr.TabIndex = 2;
+            this.spinEditCustomerNr.Validation.Mandatory = true;
+            this.spinEditCustomerNr.Value = null;
+            this.label1.AutoSize = true;
+            this.label1.LinkedEditControl = null;
+            this.label1.Location = new System.Drawing.Point(8, 25);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(62, 13);
+            this.label1.TabIndex = 0;
+            this.label1.Text = "Kunden-Nr.";
+            this.textEditMainNr.FireRequestSelection = true;
+            this.textEditMainNr.Location = new System.Drawing.Point(158, 22);
+            this.textEditMainNr.Name = "textEditMainNr";
+            this.textEditMainNr.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.textEditMainNr.Properties.Mask.EditMask = "d";
+            this.textEditMainNr.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            this.textEditMainNr.Size = new System.Drawing.Size(43, 20);
+            this.textEditMainNr.TabIndex = 1;
+            this.textEditMainNr.TabStop = false;
+            this.textEditMainNr.Validation.Mandatory = false;
+            this.textEditMainNr.Value = null;
+            this.xtraTabPagePositions.Controls.Add(this.splitContainerStructures);
+            this.xtraTabPagePositions.Controls.Add(this.standaloneBarDockControl1);
+            this.xtraTabPagePositions.Name = "xtraTabPagePositions";
+            this.xtraTabPagePositions.Size = new System.Drawing.Size(1046, 654);
+            this.xtraTabPagePositions.Text = "Positionen";
+            this.splitContainerStructures.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainerStructures.FixedPanel = DevExpress.XtraEditors.SplitFixedPanel.Panel2;
+            this.splitContainerStructures.Horizontal = false;
+            this.splitContainerStructures.Location = new System.Drawing.Point(0, 26);
+            this.splitContainerStructures.Name = "splitContainerStructures";
+            this.splitContainerStructures.Panel1.Controls.Add(this.detailTreeListPositions);
+            this.splitContainerStructures.Panel1.Controls.Add(this.panelControlDetailRight);
+            this.splitContainerStructures.Panel1.Text = "splitContainerControl1_Panel1";
+            this.splitContainerStructures.Panel2.Controls.Add(this.xtraTabControlRechnungPositions);
+            this.splitContainerStructures.Panel2.Text = "splitContainerControl1_Panel2";
+            this.splitContainerStructures.Size = new System.Drawing.Size(1046, 628);
+            this.splitContainerStructures.SplitterPosition = 425;
+            this.splitContainerStructures.TabIndex = 1;
+            this.splitContainerStructures.Text = "splitContainerControl1";
+            this.detailTreeListPositions.Appearance.EvenRow.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.detailTreeListPositions.Appearance.EvenRow.Options.UseBackColor = true;
+            this.detailTreeListPositions.Appearance.HideSelectionRow.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(238)))), ((int)(((byte)(247)))));
+            this.detailTreeListPositions.Appearance.HideSelectionRow.Options.UseBackColor = true;
+            this.detailTreeListPositions.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.detailTreeListPositions.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] {
+            this.treeListColumnStruktur,
+            this.treeListColumnArtikelNr,
+            this.treeListColumnMenge,
+            this.treeListColumnEinheit,
+            this.treeListColumnVerkaufspreis,
+            this.treeListColumnEinstandspreis,
+            this.treeListColumnRabattProzent,
+            this.treeListColumnRabattBetrag,
+            this.treeListColumnDokumentenRabatt,
+            this.treeListColumnTotalDeckungsbeitrag,
+            this.treeListColumnTotal});
+            this.detailTreeListPositions.Cursor = System.Windows.Forms.Cursors.Default;
+            this.detailTreeListPositions.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.detailTreeListPositions.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            styleFormatCondition1.Appearance.ForeColor = System.Drawing.Color.Red;
+            styleFormatCondition1.Appearance.Options.UseForeColor = true;
+            styleFormatCondition1.Condition = DevExpress.XtraGrid.FormatConditionEnum.Less;
+            styleFormatCondition1.Value1 = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.detailTreeListPositions.FormatConditions.AddRange(new DevExpress.XtraTreeList.StyleFormatConditions.StyleFormatCondition[] {
+            styleFormatCondition1});
+            this.detailTreeListPositions.Location = new System.Drawing.Point(0, 0);
+            this.detailTreeListPositions.Name = "detailTreeListPositions";
+            this.detailTreeListPositions.OptionsBehavior.Editable = false;
+            this.detailTreeListPositions.OptionsBehavior.EditorShowMode = DevExpress.XtraTreeList.TreeListEditorShowMode.MouseDownFocused;
+            this.detailTreeListPositions.OptionsDragAndDrop.DragNodesMode = DevExpress.XtraTreeList.DragNodesMode.Single;
+            this.detailTreeListPositions.OptionsMenu.EnableColumnMenu = false;
+            this.detailTreeListPositions.OptionsMenu.EnableFooterMenu = false;
+            this.detailTreeListPositions.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.detailTreeListPositions.OptionsView.AllowHtmlDrawHeaders = true;
+            this.detailTreeListPositions.OptionsView.AutoWidth = false;
+            this.detailTreeListPositions.OptionsView.EnableAppearanceEvenRow = true;
+            this.detailTreeListPositions.OptionsView.FocusRectStyle = DevExpress.XtraTreeList.DrawFocusRectStyle.None;
+            this.detailTreeListPositions.OptionsView.ShowHorzLines = false;
+            this.detailTreeListPositions.OptionsView.ShowIndicator = false;
+            this.detailTreeListPositions.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.repositoryItemEmpty});
+            this.detailTreeListPositions.SelectedBusinessObject = null;
+            this.detailTreeListPositions.SelectImageList = this.svgImageCollectionPositions;
+            this.detailTreeListPositions.Size = new System.Drawing.Size(1014, 193);
+            this.detailTreeListPositions.TabIndex = 0;
+            this.treeListColumnStruktur.Caption = "Position";
+            this.treeListColumnStruktur.FieldName = "Position";
+            this.treeListColumnStruktur.Fixed = DevExpress.XtraTreeList.Columns.FixedStyle.Left;
+            this.treeListColumnStruktur.MinWidth = 34;
+            this.treeListColumnStruktur.Name = "treeListColumnStruktur";
+            this.treeListColumnStruktur.OptionsColumn.AllowEdit = false;
+            this.treeListColumnStruktur.OptionsColumn.AllowMoveToCustomizationForm = false;
+            this.treeListColumnStruktur.OptionsColumn.AllowSort = false;
+            this.treeListColumnStruktur.OptionsColumn.ReadOnly = true;
+            this.treeListColumnStruktur.OptionsColumn.ShowInCustomizationForm = false;
+            this.treeListColumnStruktur.Visible = true;
+            this.treeListColumnStruktur.VisibleIndex = 0;
+            this.treeListColumnStruktur.Width = 226;
+            this.treeListColumnArtikelNr.AppearanceHeader.Options.UseTextOptions = true;
+            this.treeListColumnArtikelNr.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.treeListColumnArtikelNr.Caption = "Artikel Nr";
+            this.treeListColumnArtikelNr.FieldName = "Produkt.Nr";
+            this.treeListColumnArtikelNr.Format.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.treeListColumnArtikelNr.Name = "treeListColumnArtikelNr";
+            this.treeListColumnArtikelNr.OptionsColumn.AllowEdit = false;
+            this.treeListColumnArtikelNr.OptionsColumn.AllowMoveToCustomizationForm = false;
+            this.treeListColumnArtikelNr.OptionsColumn.AllowSort = false;
+            this.treeListColumnArtikelNr.OptionsColumn.ReadOnly = true;
+            this.treeListColumnArtikelNr.OptionsColumn.ShowInCustomizationForm = false;
+            this.treeListColumnArtikelNr.UnboundType = DevExpress.XtraTreeList.Data.UnboundColumnType.Decimal;
+            this.treeListColumnArtikelNr.Visible = true;
+            this.treeListColumnArtikelNr.VisibleIndex = 1;
+            this.treeListColumnArtikelNr.Width = 91;
+            this.treeListColumnMenge.AppearanceHeader.Options.UseTextOptions = true;
+            this.treeListColumnMenge.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.treeListColumnMenge.Caption = "Menge";
+            this.treeListColumnMenge.FieldName = "Menge";
+            this.treeListColumnMenge.Format.FormatString = "#,##0.00##";
+            this.treeListColumnMenge.Format.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.treeListColumnMenge.Name = "treeListColumnMenge";
+            this.treeListColumnMenge.OptionsColumn.AllowEdit = false;
+            this.treeListColumnMenge.OptionsColumn.AllowMoveToCustomizationForm = false;
+            this.treeListColumnMenge.OptionsColumn.AllowSort = false;
+            this.treeListColumnMenge.OptionsColumn.ReadOnly = true;
+            this.treeListColumnMenge.OptionsColumn.ShowInCustomizationForm = false;
+            this.treeListColumnMenge.UnboundType = DevExpress.XtraTreeList.Data.UnboundColumnType.Decimal;
+            this.treeListColumnMenge.Visible = true;
+            this.treeListColumnMenge.VisibleIndex = 2;
+            this.treeListColumnEinheit.Caption = "Einheit";
+            this.treeListColumnEinheit.FieldName = "Einheit.Kurzbezeichnung1";
+            this.treeListColumnEinheit.Name = "treeListColumnEinheit";
+            this.treeListColumnEinheit.OptionsColumn.AllowEdit = false;
+            this.treeListColumnEinheit.OptionsColumn.AllowMoveToCustomizationForm = false;
+            this.treeListColumnEinheit.OptionsColumn.AllowSort = false;
+            this.treeListColumnEinheit.OptionsColumn.ReadOnly = true;
+            this.treeListColumnEinheit.OptionsColumn.ShowInCustomizationForm = false;
+            this.treeListColumnEinheit.UnboundType = DevExpress.XtraTreeList.Data.UnboundColumnType.String;
+            this.treeListColumnEinheit.Visible = true;
+            this.treeListColumnEinheit.VisibleIndex = 3;
+            this.treeListColumnEinheit.Width = 45;
+            this.treeListColumnVerkaufspreis.AppearanceHeader.Options.UseTextOptions = true;
+            this.treeListColumnVerkaufspreis.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.treeListColumnVerkaufspreis.Caption = "Verkaufspreis";
+            this.treeListColumnVerkaufspreis.FieldName = "Preis";
+            this.treeListColumnVerkaufspreis.Format.FormatString = "#,##0.00##";
+            this.treeListColumnVerkaufspreis.Format.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.treeListColumnVerkaufspreis.Name = "treeListColumnVerkaufspreis";
+            this.treeListColumnVerkaufspreis.OptionsColumn.AllowEdit = false;
+            this.treeListColumnVerkaufspreis.OptionsColumn.AllowMoveToCustomizationForm = false;
+            this.treeListColumnVerkaufspreis.OptionsColumn.AllowSort = false;
+            this.treeListColumnVerkaufspreis.OptionsColumn.ReadOnly = true;
+            this.treeListColumnVerkaufspreis.OptionsColumn.ShowInCustomizationForm = false;
+            this.treeListColumnVerkaufspreis.UnboundType = DevExpress.XtraTreeList.Data.UnboundColumnType.Decimal;
+            this.treeListColumnVerkaufspreis.Visible = true;
+            this.treeListColumnVerkaufspreis.VisibleIndex = 4;
+            this.treeListColumnVerkaufspreis.Width = 76;
+            this.treeListColumnEinstandspreis.AppearanceCell.Options.UseTextOptions = true;
+            this.treeListColumnEinstandspreis.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.treeListColumnEinstandspreis.AppearanceHeader.Options.UseTextOptions = true;
+            this.treeListColumnEinstandspreis.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.treeListColumnEinstandspreis.Caption = "Einstandspreis";
+            this.treeListColumnEinstandspreis.FieldName = "Einstandspreis";
+            this.treeListColumnEinstandspreis.Format.FormatString = "#,##0.00";
+            this.treeListColumnEinstandspreis.Format.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.treeListColumnEinstandspreis.Name = "treeListColumnEinstandspreis";
+            this.treeListColumnEinstandspreis.UnboundType = DevExpress.XtraTreeList.Data.UnboundColumnType.Decimal;
+            this.treeListColumnEinstandspreis.Visible = true;
+            this.treeListColumnEinstandspreis.VisibleIndex = 5;
+            this.treeListColumnEinstandspreis.Width = 82;
+            this.treeListColumnRabattProzent.AppearanceCell.Options.UseTextOptions = true;
+            this.treeListColumnRabattProzent.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.treeListColumnRabattProzent.AppearanceHeader.Options.UseTextOptions = true;
+            this.treeListColumnRabattProzent.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.treeListColumnRabattProzent.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.treeListColumnRabattProzent.Caption = "Rabatt<br>%";
+            this.treeListColumnRabattProzent.FieldName = "RabattProzent";
+            this.treeListColumnRabattProzent.Format.FormatString = "#,##0.00##";
+            this.treeListColumnRabattProzent.Format.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.treeListColumnRabattProzent.Name = "treeListColumnRabattProzent";
+            this.treeListColumnRabattProzent.Visible = true;
+            this.treeListColumnRabattProzent.VisibleIndex = 6;
+            this.treeListColumnRabattProzent.Width = 43;
+            this.treeListColumnRabattBetrag.AppearanceCell.Options.UseTextOptions = true;
+            this.treeListColumnRabattBetrag.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.treeListColumnRabattBetrag.AppearanceHeader.Options.UseTextOptions = true;
+            this.treeListColumnRabattBetrag.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.treeListColumnRabattBetrag.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.treeListColumnRabattBetrag.Caption = "Rabatt<br>Betrag";
+            this.treeListColumnRabattBetrag.FieldName = "RabattBetrag";
+            this.treeListColumnRabattBetrag.Format.FormatString = "#,##0.00";
+            this.treeListColumnRabattBetrag.Format.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.treeListColumnRabattBetrag.Name = "treeListColumnRabattBetrag";
+            this.treeListColumnRabattBetrag.Visible = true;
+            this.treeListColumnRabattBetrag.VisibleIndex = 7;
+            this.treeListColumnRabattBetrag.Width = 52;
+            this.treeListColumnDokumentenRabatt.AppearanceCell.Options.UseTextOptions = true;
+            this.treeListColumnDokumentenRabatt.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.treeListColumnDokumentenRabatt.AppearanceHeader.Options.UseTextOptions = true;
+            this.treeListColumnDokumentenRabatt.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.treeListColumnDokumentenRabatt.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.treeListColumnDokumentenRabatt.Caption = "Dokumenten-<br>Rabatt";
+            this.treeListColumnDokumentenRabatt.FieldName = "Dokumenten-<br>Rabatt";
+            this.treeListColumnDokumentenRabatt.Name = "treeListColumnDokumentenRabatt";
+            this.treeListColumnDokumentenRabatt.UnboundType = DevExpress.XtraTreeList.Data.UnboundColumnType.Boolean;
+            this.treeListColumnDokumentenRabatt.Visible = true;
+            this.treeListColumnDokumentenRabatt.VisibleIndex = 8;
+            this.treeListColumnDokumentenRabatt.Width = 78;
+            this.treeListColumnTotalDeckungsbeitrag.AppearanceCell.Options.UseTextOptions = true;
+            this.treeListColumnTotalDeckungsbeitrag.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.treeListColumnTotalDeckungsbeitrag.AppearanceHeader.Options.UseTextOptions = true;
+            this.treeListColumnTotalDeckungsbeitrag.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.treeListColumnTotalDeckungsbeitrag.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.treeListColumnTotalDeckungsbeitrag.Caption = "Total<br>Deckungsbeitrag";
+            this.treeListColumnTotalDeckungsbeitrag.FieldName = "Total<br>Deckungsbeitrag";
+            this.treeListColumnTotalDeckungsbeitrag.Format.FormatString = "n2";
+            this.treeListColumnTotalDeckungsbeitrag.Format.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.treeListColumnTotalDeckungsbeitrag.Name = "treeListColumnTotalDeckungsbeitrag";
+            this.treeListColumnTotalDeckungsbeitrag.UnboundType = DevExpress.XtraTreeList.Data.UnboundColumnType.Decimal;
+            this.treeListColumnTotalDeckungsbeitrag.Visible = true;
+            this.treeListColumnTotalDeckungsbeitrag.VisibleIndex = 9;
+            this.treeListColumnTotalDeckungsbeitrag.Width = 88;
+            this.treeListColumnTotal.AppearanceCell.Options.UseTextOptions = true;
+            this.treeListColumnTotal.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.treeListColumnTotal.AppearanceHeader.Options.UseTextOptions = true;
+            this.treeListColumnTotal.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.treeListColumnTotal.Caption = "<b><size=+2>Total</size><b>";
+            this.treeListColumnTotal.FieldName = "Total";
+            this.treeListColumnTotal.Fixed = DevExpress.XtraTreeList.Columns.FixedStyle.Right;
+            this.treeListColumnTotal.Format.FormatString = "n2";
+            this.treeListColumnTotal.Format.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.treeListColumnTotal.Name = "treeListColumnTotal";
+            this.treeListColumnTotal.OptionsColumn.AllowEdit = false;
+            this.treeListColumnTotal.OptionsColumn.AllowMoveToCustomizationForm = false;
+            this.treeListColumnTotal.OptionsColumn.AllowSort = false;
+            this.treeListColumnTotal.OptionsColumn.ReadOnly = true;
+            this.treeListColumnTotal.OptionsColumn.ShowInCustomizationForm = false;
+            this.treeListColumnTotal.UnboundType = DevExpress.XtraTreeList.Data.UnboundColumnType.Decimal;
+            this.treeListColumnTotal.Visible = true;
+            this.treeListColumnTotal.VisibleIndex = 10;
+            this.treeListColumnTotal.Width = 86;
+            this.repositoryItemEmpty.AutoHeight = false;
+            this.repositoryItemEmpty.Name = "repositoryItemEmpty";
+            this.svgImageCollectionPositions.Add("Folder_Closed", "image://svgimages/icon builder/actions_folderclose.svg");
+            this.svgImageCollectionPositions.Add("Bullet_Ball_Green", ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("svgImageCollectionPositions.Bullet_Ball_Green"))));
+            this.svgImageCollectionPositions.Add("Bullet_Ball_Yellow", ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("svgImageCollectionPositions.Bullet_Ball_Yellow"))));
+            this.svgImageCollectionPositions.Add("Document_Text", "image://svgimages/business objects/bo_list.svg");
+            this.svgImageCollectionPositions.Add("Bullet_Ball_Red", ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("svgImageCollectionPositions.Bullet_Ball_Red"))));
+            this.svgImageCollectionPositions.Add("Document_RTF", "image://svgimages/richedit/inserttextbox.svg");
+            this.svgImageCollectionPositions.Add("FolderClosed_PageBreak", "Core.Images.SvgImages.Custom.Basics.FolderClosed_PageBreak.svg", "Core.Images, Version=5.0.0.0, Culture=neutral, PublicKeyToken=5389264fadf395d1");
+            this.svgImageCollectionPositions.Add("Book_Blue_PageBreak", "Core.Images.SvgImages.Custom.Basics.Book_Blue_PageBreak.svg", "Core.Images, Version=5.0.0.0, Culture=neutral, PublicKeyToken=5389264fadf395d1");
+            this.panelControlDetailRight.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.panelControlDetailRight.Controls.Add(this.buttonMoveStructureLeft);
+            this.panelControlDetailRight.Controls.Add(this.buttonMoveStructureDown);
+            this.panelControlDetailRight.Controls.Add(this.buttonMoveStructureUp);
+            this.panelControlDetailRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.panelControlDetailRight.Location = new System.Drawing.Point(1014, 0);
+            this.panelControlDetailRight.Name = "panelControlDetailRight";
+            this.panelControlDetailRight.Size = new System.Drawing.Size(32, 193);
+            this.panelControlDetailRight.TabIndex = 1;
+            this.buttonMoveStructureLeft.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.HotFlat;
+            this.buttonMoveStructureLeft.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.buttonMoveStructureLeft.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("buttonMoveStructureLeft.ImageOptions.SvgImage")));
+            this.buttonMoveStructureLeft.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
+            this.buttonMoveStructureLeft.Location = new System.Drawing.Point(6, 63);
+            this.buttonMoveStructureLeft.Name = "buttonMoveStructureLeft";
+            this.buttonMoveStructureLeft.Size = new System.Drawing.Size(21, 21);
+            this.buttonMoveStructureLeft.TabIndex = 0;
+            this.buttonMoveStructureLeft.ToolTip = "nach unten verschieben";
+            this.buttonMoveStructureDown.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.HotFlat;
+            this.buttonMoveStructureDown.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.buttonMoveStructureDown.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("buttonMoveStructureDown.ImageOptions.SvgImage")));
+            this.buttonMoveStructureDown.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
+            this.buttonMoveStructureDown.Location = new System.Drawing.Point(6, 34);
+            this.buttonMoveStructureDown.Name = "buttonMoveStructureDown";
+            this.buttonMoveStructureDown.Size = new System.Drawing.Size(21, 21);
+            this.buttonMoveStructureDown.TabIndex = 0;
+            this.buttonMoveStructureDown.ToolTip = "nach unten verschieben";
+            this.buttonMoveStructureUp.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.HotFlat;
+            this.buttonMoveStructureUp.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.buttonMoveStructureUp.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("buttonMoveStructureUp.ImageOptions.SvgImage")));
+            this.buttonMoveStructureUp.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
+            this.buttonMoveStructureUp.Location = new System.Drawing.Point(6, 5);
+            this.buttonMoveStructureUp.Name = "buttonMoveStructureUp";
+            this.buttonMoveStructureUp.Size = new System.Drawing.Size(21, 21);
+            this.buttonMoveStructureUp.TabIndex = 0;
+            this.buttonMoveStructureUp.ToolTip = "nach oben verschieben";
+            this.xtraTabControlRechnungPositions.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.xtraTabControlRechnungPositions.Images = this.svgImageCollectionPositions;
+            this.xtraTabControlRechnungPositions.Location = new System.Drawing.Point(0, 0);
+            this.xtraTabControlRechnungPositions.Name = "xtraTabControlRechnungPositions";
+            this.xtraTabControlRechnungPositions.SelectedTabPage = this.xtraTabPageRechnungsposition;
+            this.xtraTabControlRechnungPositions.Size = new System.Drawing.Size(1046, 425);
+            this.xtraTabControlRechnungPositions.TabIndex = 0;
+            this.xtraTabControlRechnungPositions.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
+            this.xtraTabPageRechnungsposition,
+            this.xtraTabPageRechnungAkontoposition,
+            this.xtraTabPageRechnungAkontoverrechnungsposition,
+            this.xtraTabPageRechnungAuftragsposition,
+            this.xtraTabPageRechnungLieferscheinposition,
+            this.xtraTabPageStructure,
+            this.xtraTabPageTextposition});
+            this.xtraTabPageRechnungsposition.Controls.Add(this.rechnungspositionsControl);
+            this.xtraTabPageRechnungsposition.ImageOptions.ImageIndex = 1;
+            this.xtraTabPageRechnungsposition.Name = "xtraTabPageRechnungsposition";
+            this.xtraTabPageRechnungsposition.Size = new System.Drawing.Size(1044, 399);
+            this.xtraTabPageRechnungsposition.Text = "Position";
+            this.rechnungspositionsControl.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.rechnungspositionsControl.Appearance.Options.UseBackColor = true;
+            this.rechnungspositionsControl.AutoScroll = true;
+            this.rechnungspositionsControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.rechnungspositionsControl.Location = new System.Drawing.Point(0, 0);
+            this.rechnungspositionsControl.Name = "rechnungspositionsControl";
+            this.rechnungspositionsControl.Size = new System.Drawing.Size(1044, 399);
+            this.rechnungspositionsControl.TabIndex = 0;
+            this.xtraTabPageRechnungAkontoposition.Controls.Add(this.rechnungAkontoposition1);
+            this.xtraTabPageRechnungAkontoposition.ImageOptions.ImageIndex = 1;
+            this.xtraTabPageRechnungAkontoposition.Name = "xtraTabPageRechnungAkontoposition";
+            this.xtraTabPageRechnungAkontoposition.Size = new System.Drawing.Size(1044, 399);
+            this.xtraTabPageRechnungAkontoposition.Text = "Akontoposition";
+            this.rechnungAkontoposition1.AutoScroll = true;
+            this.rechnungAkontoposition1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.rechnungAkontoposition1.Location = new System.Drawing.Point(0, 0);
+            this.rechnungAkontoposition1.Name = "rechnungAkontoposition1";
+            this.rechnungAkontoposition1.Size = new System.Drawing.Size(1044, 399);
+            this.rechnungAkontoposition1.TabIndex = 0;
+            this.xtraTabPageRechnungAkontoverrechnungsposition.Controls.Add(this.rechnungAkontoverrechnungsposition);
+            this.xtraTabPageRechnungAkontoverrechnungsposition.ImageOptions.ImageIndex = 1;
+            this.xtraTabPageRechnungAkontoverrechnungsposition.Name = "xtraTabPageRechnungAkontoverrechnungsposition";
+            this.xtraTabPageRechnungAkontoverrechnungsposition.Size = new System.Drawing.Size(1044, 399);
+            this.xtraTabPageRechnungAkontoverrechnungsposition.Text = "Akontoverrechnungsposition";
+            this.rechnungAkontoverrechnungsposition.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.rechnungAkontoverrechnungsposition.Appearance.Options.UseBackColor = true;
+            this.rechnungAkontoverrechnungsposition.AutoScroll = true;
+            this.rechnungAkontoverrechnungsposition.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.rechnungAkontoverrechnungsposition.Location = new System.Drawing.Point(0, 0);
+            this.rechnungAkontoverrechnungsposition.Name = "rechnungAkontoverrechnungsposition";
+            this.rechnungAkontoverrechnungsposition.Size = new System.Drawing.Size(1044, 399);
+            this.rechnungAkontoverrechnungsposition.TabIndex = 0;
+            this.xtraTabPageRechnungAuftragsposition.Controls.Add(this.rechnungAuftragsposition);
+            this.xtraTabPageRechnungAuftragsposition.ImageOptions.ImageIndex = 1;
+            this.xtraTabPageRechnungAuftragsposition.Name = "xtraTabPageRechnungAuftragsposition";
+            this.xtraTabPageRechnungAuftragsposition.Size = new System.Drawing.Size(1044, 399);
+            this.xtraTabPageRechnungAuftragsposition.Text = "Auftragsposition";
+            this.rechnungAuftragsposition.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.rechnungAuftragsposition.Appearance.Options.UseBackColor = true;
+            this.rechnungAuftragsposition.AutoScroll = true;
+            this.rechnungAuftragsposition.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.rechnungAuftragsposition.Location = new System.Drawing.Point(0, 0);
+            this.rechnungAuftragsposition.Name = "rechnungAuftragsposition";
+            this.rechnungAuftragsposition.Size = new System.Drawing.Size(1044, 399);
+            this.rechnungAuftragsposition.TabIndex = 0;
+            this.xtraTabPageRechnungLieferscheinposition.Controls.Add(this.rechnungLieferscheinposition);
+            this.xtraTabPageRechnungLieferscheinposition.ImageOptions.ImageIndex = 1;
+            this.xtraTabPageRechnungLieferscheinposition.Name = "xtraTabPageRechnungLieferscheinposition";
+            this.xtraTabPageRechnungLieferscheinposition.Size = new System.Drawing.Size(1044, 399);
+            this.xtraTabPageRechnungLieferscheinposition.Text = "Lieferscheinposition";
+            this.rechnungLieferscheinposition.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.rechnungLieferscheinposition.Appearance.Options.UseBackColor = true;
+            this.rechnungLieferscheinposition.AutoScroll = true;
+            this.rechnungLieferscheinposition.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.rechnungLieferscheinposition.Location = new System.Drawing.Point(0, 0);
+            this.rechnungLieferscheinposition.Name = "rechnungLieferscheinposition";
+            this.rechnungLieferscheinposition.Size = new System.Drawing.Size(1044, 399);
+            this.rechnungLieferscheinposition.TabIndex = 0;
+            this.xtraTabPageStructure.Controls.Add(this.rechnungStructure);
+            this.xtraTabPageStructure.ImageOptions.ImageIndex = 0;
+            this.xtraTabPageStructure.Name = "xtraTabPageStructure";
+            this.xtraTabPageStructure.Size = new System.Drawing.Size(1044, 399);
+            this.xtraTabPageStructure.Text = "Struktur";
+            this.rechnungStructure.AutoScroll = true;
+            this.rechnungStructure.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.rechnungStructure.Location = new System.Drawing.Point(0, 0);
+            this.rechnungStructure.Name = "rechnungStructure";
+            this.rechnungStructure.Size = new System.Drawing.Size(1044, 399);
+            this.rechnungStructure.TabIndex = 0;
+            this.xtraTabPageTextposition.Controls.Add(this.invoiceTextpositionControl1);
+            this.xtraTabPageTextposition.ImageOptions.ImageIndex = 5;
+            this.xtraTabPageTextposition.Name = "xtraTabPageTextposition";
+            this.xtraTabPageTextposition.Size = new System.Drawing.Size(1044, 399);
+            this.xtraTabPageTextposition.Text = "Textposition";
+            this.invoiceTextpositionControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.invoiceTextpositionControl1.Location = new System.Drawing.Point(0, 0);
+            this.invoiceTextpositionControl1.Name = "invoiceTextpositionControl1";
+            this.invoiceTextpositionControl1.Size = new System.Drawing.Size(1044, 399);
+            this.invoiceTextpositionControl1.TabIndex = 0;
+            this.standaloneBarDockControl1.CausesValidation = false;
+            this.standaloneBarDockControl1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.standaloneBarDockControl1.Location = new System.Drawing.Point(0, 0);
+            this.standaloneBarDockControl1.Manager = this.barManagerDetail;
+            this.standaloneBarDockControl1.Name = "standaloneBarDockControl1";
+            this.standaloneBarDockControl1.Size = new System.Drawing.Size(1046, 26);
+            this.standaloneBarDockControl1.Text = "standaloneBarDockControl1";
+            this.barManagerDetail.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
+            this.barDetail});
+            this.barManagerDetail.DockControls.Add(this.barDockControl1);
+            this.barManagerDetail.DockControls.Add(this.barDockControl2);
+            this.barManagerDetail.DockControls.Add(this.barDockControl3);
+            this.barManagerDetail.DockControls.Add(this.barDockControl4);
+            this.barManagerDetail.DockControls.Add(this.standaloneBarDockControl1);
+            this.barManagerDetail.Form = this;
+            this.barManagerDetail.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.barButtonDetailNewPosition,
+            this.barButtonDetailNewStructure,
+            this.barButtonDetailUndo,
+            this.barButtonDetailSave,
+            this.barButtonDetailDelete,
+            this.barButtonDetailNewAkontoPosition,
+            this.barButtonDetailNewAkontoverrechnungsPosition,
+            this.barButtonItemDetailNewTextposition,
+            this.barButtonDetailCopy,
+            this.barHeaderItem1});
+            this.barManagerDetail.MaxItemId = 10;
+            this.barDetail.BarName = "Toolbar Detail";
+            this.barDetail.DockCol = 0;
+            this.barDetail.DockRow = 0;
+            this.barDetail.DockStyle = DevExpress.XtraBars.BarDockStyle.Standalone;
+            this.barDetail.FloatLocation = new System.Drawing.Point(520, 394);
+            this.barDetail.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.barHeaderItem1),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonDetailNewPosition),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonDetailNewStructure),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemDetailNewTextposition),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonDetailNewAkontoPosition),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonDetailNewAkontoverrechnungsPosition),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonDetailDelete, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonDetailCopy, true)});
+            this.barDetail.OptionsBar.AllowQuickCustomization = false;
+            this.barDetail.OptionsBar.DisableCustomization = true;
+            this.barDetail.OptionsBar.DrawDragBorder = false;
+            this.barDetail.OptionsBar.UseWholeRow = true;
+            this.barDetail.StandaloneBarDockControl = this.standaloneBarDockControl1;
+            this.barDetail.Text = "Toolbar Detail";
+            this.barHeaderItem1.Caption = "Neu:";
+            this.barHeaderItem1.Id = 9;
+            this.barHeaderItem1.Name = "barHeaderItem1";
+            this.barButtonDetailNewPosition.Caption = "Position";
+            this.barButtonDetailNewPosition.Id = 0;
+            this.barButtonDetailNewPosition.ImageOptions.ImageIndex = 13;
+            this.barButtonDetailNewPosition.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonDetailNewPosition.ImageOptions.SvgImage")));
+            this.barButtonDetailNewPosition.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.N));
+            this.barButtonDetailNewPosition.Name = "barButtonDetailNewPosition";
+            this.barButtonDetailNewPosition.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
+            this.barButtonDetailNewStructure.Caption = "Struktur";
+            this.barButtonDetailNewStructure.Id = 1;
+            this.barButtonDetailNewStructure.ImageOptions.ImageIndex = 13;
+            this.barButtonDetailNewStructure.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonDetailNewStructure.ImageOptions.SvgImage")));
+            this.barButtonDetailNewStructure.Name = "barButtonDetailNewStructure";
+            this.barButtonDetailNewStructure.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
+            this.barButtonItemDetailNewTextposition.Caption = "Textposition";
+            this.barButtonItemDetailNewTextposition.Id = 7;
+            this.barButtonItemDetailNewTextposition.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonItemDetailNewTextposition.ImageOptions.SvgImage")));
+            this.barButtonItemDetailNewTextposition.Name = "barButtonItemDetailNewTextposition";
+            this.barButtonItemDetailNewTextposition.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
+            this.barButtonDetailNewAkontoPosition.Caption = "Akonto-Pos.";
+            this.barButtonDetailNewAkontoPosition.Id = 5;
+            this.barButtonDetailNewAkontoPosition.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonDetailNewAkontoPosition.ImageOptions.SvgImage")));
+            this.barButtonDetailNewAkontoPosition.Name = "barButtonDetailNewAkontoPosition";
+            this.barButtonDetailNewAkontoPosition.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
+            this.barButtonDetailNewAkontoverrechnungsPosition.Caption = "Akontoverrechnungs-Pos.";
+            this.barButtonDetailNewAkontoverrechnungsPosition.Id = 6;
+            this.barButtonDetailNewAkontoverrechnungsPosition.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonDetailNewAkontoverrechnungsPosition.ImageOptions.SvgImage")));
+            this.barButtonDetailNewAkontoverrechnungsPosition.Name = "barButtonDetailNewAkontoverrechnungsPosition";
+            this.barButtonDetailNewAkontoverrechnungsPosition.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
+            this.barButtonDetailDelete.Caption = "Position löschen";
+            this.barButtonDetailDelete.Id = 4;
+            this.barButtonDetailDelete.ImageOptions.ImageIndex = 6;
+            this.barButtonDetailDelete.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonDetailDelete.ImageOptions.SvgImage")));
+            this.barButtonDetailDelete.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.Back | System.Windows.Forms.Keys.MButton | System.Windows.Forms.Keys.RButton));
+            this.barButtonDetailDelete.Name = "barButtonDetailDelete";
+            this.barButtonDetailDelete.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
+            this.barButtonDetailCopy.Caption = "Position kopieren";
+            this.barButtonDetailCopy.Id = 8;
+            this.barButtonDetailCopy.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonDetailCopy.ImageOptions.SvgImage")));
+            this.barButtonDetailCopy.Name = "barButtonDetailCopy";
+            this.barButtonDetailCopy.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
+            this.barDockControl1.CausesValidation = false;
+            this.barDockControl1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockControl1.Location = new System.Drawing.Point(0, 0);
+            this.barDockControl1.Manager = this.barManagerDetail;
+            this.barDockControl1.Size = new System.Drawing.Size(1248, 0);
+            this.barDockControl2.CausesValidation = false;
+            this.barDockControl2.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.barDockControl2.Location = new System.Drawing.Point(0, 891);
+            this.barDockControl2.Manager = this.barManagerDetail;
+            this.barDockControl2.Size = new System.Drawing.Size(1248, 0);
+            this.barDockControl3.CausesValidation = false;
+            this.barDockControl3.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barDockControl3.Location = new System.Drawing.Point(0, 0);
+            this.barDockControl3.Manager = this.barManagerDetail;
+            this.barDockControl3.Size = new System.Drawing.Size(0, 891);
+            this.barDockControl4.CausesValidation = false;
+            this.barDockControl4.Dock = System.Windows.Forms.DockStyle.Right;
+            this.barDockControl4.Location = new System.Drawing.Point(1248, 0);
+            this.barDockControl4.Manager = this.barManagerDetail;
+            this.barDockControl4.Size = new System.Drawing.Size(0, 891);
+            this.barButtonDetailUndo.Caption = "Rückgängig";
+            this.barButtonDetailUndo.Id = 2;
+            this.barButtonDetailUndo.ImageOptions.ImageIndex = 9;
+            this.barButtonDetailUndo.Name = "barButtonDetailUndo";
+            this.barButtonDetailSave.Caption = "Speichern";
+            this.barButtonDetailSave.Id = 3;
+            this.barButtonDetailSave.ImageOptions.ImageIndex = 15;
+            this.barButtonDetailSave.Name = "barButtonDetailSave";
+            this.xtraTabPageDiscount_Mwst.Controls.Add(this.groupControl4);
+            this.xtraTabPageDiscount_Mwst.Controls.Add(this.groupControl5);
+            this.xtraTabPageDiscount_Mwst.Name = "xtraTabPageDiscount_Mwst";
+            this.xtraTabPageDiscount_Mwst.Padding = new System.Windows.Forms.Padding(5);
+            this.xtraTabPageDiscount_Mwst.Size = new System.Drawing.Size(1046, 654);
+            this.xtraTabPageDiscount_Mwst.Text = "Rabatte / Mwst";
+            this.groupControl4.Controls.Add(this.gridControlMainMwstSummary);
+            this.groupControl4.Dock = System.Windows.Forms.DockStyle.Top;
+            this.groupControl4.GroupStyle = DevExpress.Utils.GroupStyle.Card;
+            this.groupControl4.Location = new System.Drawing.Point(5, 255);
+            this.groupControl4.Name = "groupControl4";
+            this.groupControl4.Padding = new System.Windows.Forms.Padding(5);
+            this.groupControl4.Size = new System.Drawing.Size(1036, 200);
+        }
+    }
+}
+#pragma warning restore IDE0017 // Objektinitialisierung vereinfachen

@@ -1,0 +1,25 @@
+using Lorsanix.Framework.BusinessLogic.Data;
+using Lorsanix.Business.Entities.OrderMgmt;
+using Lorsanix.Business.Entities.TableMgmt;
+using TelviTo.Contracts.OrderMgmt;
+using Lorsanix.Framework.UI;
+using TelviTo.Contracts.TableMgmt;
+using TelviTo.WinForms.Commands.Views.TableView;
+using Lorsanix.Data.Contracts.OrderMgmt;
+using Lorsanix.Framework;
+
+namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
+{
+    /// <summary>
+    /// The values are explicit 1 and 2. Zero is no member, so default(InvoiceProcessMode) matches
+    /// neither mode.
+    /// </summary>
+    public enum InvoiceProcessMode
+    {
+        // Alle Aufträge werden in einer Rechnung zusammengefasst.
+        AllPositions=1,
+
+        // Anwender wählt manuell Positionen aus und erzeugt individuelle Rechnungen.
+        Custom=2,
+    }
+}
