@@ -120,8 +120,8 @@ namespace TelviTo.WinForms
         {
             // These keys are added before any menu image, so they hold indexes 0 to 3 in the svg
             // collection. The IndexOf fallbacks rely on them being present.
-            SvgImageCollection.Add(DefaultApplicationImage, SvgImages.DevExpress_Icon_Builder_Actions_Home);
-            SvgImageCollection.Add(DefaultMenuGroupImage, SvgImages.DevExpress_Icon_Builder_Actions_FolderOpen);
+            SvgImageCollection.Add(DefaultApplicationImage, SvgImages.DevExpress_SvgIconPack_Actions_Home);
+            SvgImageCollection.Add(DefaultMenuGroupImage, SvgImages.DevExpress_SvgIconPack_Actions_FolderOpen);
             SvgImageCollection.Add(DefaultMenuItemImage, SvgImages.DevExpress_XAF_ModelEditor_DetailView);
             SvgImageCollection.Add(DefaultMenuItemExecuteImage, SvgImages.DevExpress_XAF_State_Task_Deferred);
         }

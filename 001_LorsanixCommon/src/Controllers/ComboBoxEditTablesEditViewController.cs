@@ -75,7 +75,7 @@ namespace Lorsanix.Common.Controllers
             if (contextMenuOptions.HasFlag(ContainerControlEditContextMenu.Refresh))
             {
                 barItemRefresh = new DevExpress.XtraBars.BarButtonItem { Caption = Lorsanix.Framework.Properties.Resources.TextAuswahlAktualisieren };
-                barItemRefresh.ImageOptions.SvgImage = SvgImages.DevExpress_Icon_Builder_Actions_Refresh;
+                barItemRefresh.ImageOptions.SvgImage = SvgImages.DevExpress_SvgIconPack_Actions_Refresh;
                 barItemRefresh.ItemClick += barItemRefresh_ItemClick;
                 popUpMenu.AddItem(barItemRefresh);
             }

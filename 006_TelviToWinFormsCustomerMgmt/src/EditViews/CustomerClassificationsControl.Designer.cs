@@ -88,7 +88,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
 			// 
 			this.tabControlMain.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
 			this.tabControlMain.BorderStylePage = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-			editorButtonImageOptions1.SvgImage = Core.Images.SvgImages.DevExpress_Icon_Builder_Actions_Refresh;
+			editorButtonImageOptions1.SvgImage = Core.Images.SvgImages.DevExpress_SvgIconPack_Actions_Refresh;
 			editorButtonImageOptions1.SvgImageSize = new System.Drawing.Size(16, 16);
 			this.tabControlMain.CustomHeaderButtons.AddRange(new DevExpress.XtraTab.Buttons.CustomHeaderButton[] {
 			new DevExpress.XtraTab.Buttons.CustomHeaderButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, editorButtonImageOptions1, serializableAppearanceObject1, "", null, null)});

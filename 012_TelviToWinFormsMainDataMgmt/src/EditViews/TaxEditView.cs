@@ -88,7 +88,7 @@ namespace TelviTo.WinForms.MainDataMgmt.EditViews
             this.barButtonDetailSave.ImageOptions.SvgImage = Core.Images.SvgImages.DevExpress_Save_Save;
 
             this.CommandUndo.Attach(this.barButtonDetailUndo);
-            this.barButtonDetailUndo.ImageOptions.SvgImage = Core.Images.SvgImages.DevExpress_Icon_Builder_Actions_Undo;
+            this.barButtonDetailUndo.ImageOptions.SvgImage = Core.Images.SvgImages.DevExpress_SvgIconPack_Actions_Undo;
 
             // The rate manager must know its master so it follows the selected group and is saved
             // and undone together with it.

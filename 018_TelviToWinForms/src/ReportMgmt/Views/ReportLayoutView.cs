@@ -96,8 +96,8 @@ namespace TelviTo.WinForms.ReportMgmt.Views
           imageFolderClosed = 0;
           imageFolderExpanded = 1;
           imageReport = 2;
-          svgImageCollectionReports.Add(SvgImages.DevExpress_Icon_Builder_Actions_FolderClose);
-          svgImageCollectionReports.Add(SvgImages.DevExpress_Icon_Builder_Actions_FolderOpen);
+          svgImageCollectionReports.Add(SvgImages.DevExpress_SvgIconPack_Actions_FolderClose);
+          svgImageCollectionReports.Add(SvgImages.DevExpress_SvgIconPack_Actions_FolderOpen);
           svgImageCollectionReports.Add(SvgImages.DevExpress_XAF_Navigation_Item_Report);
 
           new Lorsanix.Framework.UI.WinForms.Controllers.TreeListNodeHoverController(treeListReports);

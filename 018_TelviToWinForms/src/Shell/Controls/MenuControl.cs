@@ -130,8 +130,8 @@ namespace TelviTo.WinForms.Shell.Controls
                 menuImageLists = MenuImageLists.Create(application);
 
                 // Svg Images hinzufügen
-                menuImageLists.AddSvgImage(FolderOpen, SvgImages.DevExpress_Icon_Builder_Actions_FolderOpen);
-                menuImageLists.AddSvgImage(FolderClosed, SvgImages.DevExpress_Icon_Builder_Actions_FolderClose);
+                menuImageLists.AddSvgImage(FolderOpen, SvgImages.DevExpress_SvgIconPack_Actions_FolderOpen);
+                menuImageLists.AddSvgImage(FolderClosed, SvgImages.DevExpress_SvgIconPack_Actions_FolderClose);
             }
 
             // Ist-Menüs aus Datenbank erfragen

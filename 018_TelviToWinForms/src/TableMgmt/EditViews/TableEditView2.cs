@@ -478,8 +478,8 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
 
             // These are added in the order given by the image index constants: closed folder 0,
             // open folder 1, layout 2.
-            this.svgImageCollectionMain.Add(SvgImages.DevExpress_Icon_Builder_Actions_FolderClose);
-            this.svgImageCollectionMain.Add(SvgImages.DevExpress_Icon_Builder_Actions_FolderOpen);
+            this.svgImageCollectionMain.Add(SvgImages.DevExpress_SvgIconPack_Actions_FolderClose);
+            this.svgImageCollectionMain.Add(SvgImages.DevExpress_SvgIconPack_Actions_FolderOpen);
             this.svgImageCollectionMain.Add(SvgImages.DevExpress_Outlook_Inspired_EmployeeTaskList);
 
             // The system error icon is scaled to 16 by 16 to fit the tab header.

@@ -148,7 +148,7 @@ namespace TelviTo.WinForms.TenantMgmt.Views
 
             // Register the small images for each node type.
             svgImageCollectionMain.Add(Core.Images.SvgImages.Custom_Computer_HardDisk);
-            svgImageCollectionMain.Add(Core.Images.SvgImages.DevExpress_Icon_Builder_Actions_FolderClose);
+            svgImageCollectionMain.Add(Core.Images.SvgImages.DevExpress_SvgIconPack_Actions_FolderClose);
             svgImageCollectionMain.Add(Core.Images.SvgImages.DevExpress_Actions_New);
 
             // Initialize the database file name.

@@ -133,8 +133,8 @@ namespace TelviTo.WinForms.TenantMgmt.Views
 			this.treeListSqlServerFolderStructure.GetSelectImage += treeListSqlServerFolderStructure_GetSelectImage;
 
 			this.svgImageCollectionMain.Add(SvgImages.Custom_Computer_HardDisk);
-			this.svgImageCollectionMain.Add(SvgImages.DevExpress_Icon_Builder_Actions_FolderClose);
-			this.svgImageCollectionMain.Add(SvgImages.DevExpress_Icon_Builder_Actions_FolderOpen);
+			this.svgImageCollectionMain.Add(SvgImages.DevExpress_SvgIconPack_Actions_FolderClose);
+			this.svgImageCollectionMain.Add(SvgImages.DevExpress_SvgIconPack_Actions_FolderOpen);
 
 			FillSqlServerFolderTree();
 			UpdateGridDataSource();

@@ -85,7 +85,7 @@ namespace TelviTo.WinForms.TenantMgmt.Views {
 
             // SVG-Images hinzufuegen
             this.svgImageCollectionMain.Add(SvgImages.Custom_Computer_HardDisk);
-            this.svgImageCollectionMain.Add(SvgImages.DevExpress_Icon_Builder_Actions_FolderClose);
+            this.svgImageCollectionMain.Add(SvgImages.DevExpress_SvgIconPack_Actions_FolderClose);
             this.svgImageCollectionMain.Add(SvgImages.DevExpress_Actions_New);
 
             FillSqlServerFolderTree();

@@ -86,8 +86,8 @@ namespace TelviTo.WinForms.TenantMgmt.Views
             this.treeListSqlServerFolderStructure.MouseDoubleClick += treeListSqlServerFolderStructure_MouseDoubleClick;
             this.treeListSqlServerFolderStructure.GetSelectImage += treeListSqlServerFolderStructure_GetSelectImage;
             this.svgImageCollectionMain.Add(Core.Images.SvgImages.Custom_Computer_HardDisk);
-            this.svgImageCollectionMain.Add(Core.Images.SvgImages.DevExpress_Icon_Builder_Actions_FolderClose);
-            this.svgImageCollectionMain.Add(Core.Images.SvgImages.DevExpress_Icon_Builder_Actions_FolderOpen);
+            this.svgImageCollectionMain.Add(Core.Images.SvgImages.DevExpress_SvgIconPack_Actions_FolderClose);
+            this.svgImageCollectionMain.Add(Core.Images.SvgImages.DevExpress_SvgIconPack_Actions_FolderOpen);
             this.FillSqlServerFolderTree();
         }
 

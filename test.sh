@@ -1,0 +1,17 @@
+#!/usr/bin/env bash
+# Builds every project of the solution and runs all tests under Mono (README: "Build and test").
+set -euo pipefail
+cd "$(dirname "$0")"
+
+dotnet build TelviTo.sln -nologo -v q -clp:ErrorsOnly
+
+log=$(mktemp)
+set +e
+dotnet test TelviTo.sln --no-build -nologo 2>&1 | tee "$log"
+rc=${PIPESTATUS[0]}
+set -e
+passed=$({ grep -oE 'Passed: +[0-9]+' "$log" || true; } | awk '{s+=$2} END {print s+0}')
+failed=$({ grep -oE 'Failed: +[0-9]+' "$log" || true; } | awk '{s+=$2} END {print s+0}')
+rm -f "$log"
+echo "$passed passed, $failed failed"
+exit $rc
