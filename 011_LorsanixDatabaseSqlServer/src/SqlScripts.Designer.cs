@@ -48,7 +48,7 @@ namespace Lorsanix.Database.SqlServer {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to DBCC CHECKDB (&apos;{Database}&apos;) WITH NO_INFOMSGS;.
+        ///   Looks up a localized string similar to DBCC CHECKDB WITH NO_INFOMSGS;.
         /// </summary>
         internal static string CheckDatabaseIntegrity {
             get {

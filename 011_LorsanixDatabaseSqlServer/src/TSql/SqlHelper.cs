@@ -342,12 +342,12 @@ WHERE database_id = 1 AND file_id = 1
                {
                   if (reader.Read())
                   {
-                     // Tenant databases default to version 13 and type Tenant. The client id stays
+                     // Tenant databases default to version 13 and type Client. The client id stays
                      // at its previous value unless a row is found.
                      var defaultClientVersion = 13;
                      var shemaVersion = getVersion(reader, ShemaVersionName, defaultClientVersion);
                      clientDatabaseInfo.SetVersion(shemaVersion);
-                     var databaseType = getDbType(reader, "TenantType", DatabaseType.Tenant);
+                     var databaseType = getDbType(reader, "TenantType", DatabaseType.Client);
                      clientDatabaseInfo.SetDatabaseType(databaseType);
                      var id = getGuid(reader, "Id", Guid.Empty);
                      clientDatabaseInfo.SetClientId(id);
@@ -355,7 +355,7 @@ WHERE database_id = 1 AND file_id = 1
                   else
                   {
                      clientDatabaseInfo.SetVersion(13);
-                     clientDatabaseInfo.SetDatabaseType(DatabaseType.Tenant);
+                     clientDatabaseInfo.SetDatabaseType(DatabaseType.Client);
                   }
                }
             }
@@ -363,7 +363,7 @@ WHERE database_id = 1 AND file_id = 1
          catch (Exception)
          {
             clientDatabaseInfo.SetVersion(13);
-            clientDatabaseInfo.SetDatabaseType(DatabaseType.Tenant);
+            clientDatabaseInfo.SetDatabaseType(DatabaseType.Client);
          }
       }
 
@@ -476,7 +476,7 @@ WHERE database_id = 1 AND file_id = 1
          return result;
       }
 
-      public static IMasterDatabaseInfo GetMasterDatabaseInfo(IDbConnection connection, ServerInfo serverInfo, string databaseName)
+      public static IMasterDatabaseInfo GetMasterDatabaseInfo(this IDbConnection connection, ServerInfo serverInfo, string databaseName)
       {
          SqlMasterDatabaseInfo dbInfo = new SqlMasterDatabaseInfo(serverInfo, databaseName);
          using (var cmd = connection.CreateCommand())
@@ -515,7 +515,7 @@ WHERE database_id = 1 AND file_id = 1
          return dbInfo;
       }
 
-      public static IClientDatabaseInfo GetClientDatabaseInfo(IDbConnection connection, ServerInfo serverInfo,
+      public static IClientDatabaseInfo GetClientDatabaseInfo(this IDbConnection connection, ServerInfo serverInfo,
          string databaseName, IMasterDatabaseInfo masterDatabase)
       {
          SqlClientDatabaseInfo dbInfo = null;
@@ -582,7 +582,7 @@ WHERE database_id = 1 AND file_id = 1
          }
 
          // One lookup per database against the Tenants table of the current database. A database
-         // with no Tenants row gets version 13 and type Tenant.
+         // with no Tenants row gets version 13 and type Client.
          foreach (var dbInfo in dbInfos)
          {
             AddClientDatabaseInfos(connection, dbInfo);

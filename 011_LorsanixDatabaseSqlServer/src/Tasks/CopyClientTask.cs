@@ -121,11 +121,11 @@ EXEC sp_changedbowner @loginame = '{ApplContext.Instance.DefaultDatabaseUser}' "
             IDatabaseTask databaseTask = null;
             switch (this.ClientCopyOption)
             {
-                case ClientCopyOption.InitData:
+                case ClientCopyOption.DeleteDocumentsInTarget:
                     databaseTask = new DeleteDocumentsTask(this.Server, this.NewDatabaseName);
                     break;
 
-                case ClientCopyOption.InitDataAndCustomers:
+                case ClientCopyOption.DeleteDocumentsAndCustomersInTarget:
                     databaseTask = new DeleteDocumentsAndCustomersTask(this.Server, this.NewDatabaseName);
                     break;
             }

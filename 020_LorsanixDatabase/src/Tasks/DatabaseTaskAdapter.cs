@@ -45,7 +45,7 @@ namespace Lorsanix.Database.Tasks
 		{
 			var text = e.Success ? "Erfolgreich beendet." : "Fehler!";
 			this.TaskStateText = text;
-			this.TaskState = e.Success ? TaskState.Done : TaskState.Error;
+			this.TaskState = e.Success ? TaskState.Succeeded : TaskState.Error;
 
 			if (this.TaskState == TaskState.Error)
 			{

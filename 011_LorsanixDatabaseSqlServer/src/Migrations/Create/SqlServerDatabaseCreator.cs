@@ -79,7 +79,7 @@ namespace Lorsanix.Database.SqlServer.Migrations.Create
             // all clients are created at the same expected version.
             var clientMigration = createScriptRepository.GetClientMigration(ApplContext.Instance.ExpectedClientDatabaseVersion);
 
-            // Demo data selects a Test database type; every other client is created as Production.
+            // Demo data selects a DemoClient database type; every other client is created as Client.
             foreach (var clientOption in options.ClientDatabases)
             {
                 var task = new CreateClientDatabaseTask(serverInfo, clientMigration)
@@ -87,7 +87,7 @@ namespace Lorsanix.Database.SqlServer.Migrations.Create
                         MasterDatabaseName = options.MasterDatabaseName,
                         DatabaseName = clientOption.DatabaseName,
                         DatabaseDescription = clientOption.DatabaseDescription,
-                        DatabaseType = clientOption.InsertDemoData ? DatabaseType.Test : DatabaseType.Production
+                        DatabaseType = clientOption.InsertDemoData ? DatabaseType.DemoClient : DatabaseType.Client
                     };
                 taskList.Add(task);
             }
@@ -106,7 +106,7 @@ namespace Lorsanix.Database.SqlServer.Migrations.Create
                         ClientDatabaseName = option2.DatabaseName,
                         ClientDatabaseDescription = option2.DatabaseDescription,
                         ApplicationId = ApplContext.Instance.ApplicationId,
-                        ClientType = option2.InsertDemoData ? DatabaseType.Test : DatabaseType.Production
+                        ClientType = option2.InsertDemoData ? DatabaseType.DemoClient : DatabaseType.Client
                     };
                 taskList.Add(task);
             }

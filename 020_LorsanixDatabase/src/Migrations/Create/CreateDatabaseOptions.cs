@@ -33,7 +33,7 @@ namespace Lorsanix.Database.Migrations.Create
         /// <summary>
         /// Duplicate names are not rejected here.
         /// </summary>
-        public void AddClientDatabase(string databaseName, string description, bool insertDemoData)
+        public void AddClientDatabase(string databaseName, string description, bool insertDemoData = false)
         {
             this.clientDatabases.Add(new CreateClientDatabaseOptions(databaseName, description, insertDemoData));
         }
