@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Builds every project of the solution and runs all tests under Mono (README: "Build and test").
+# Builds every project of the solution and runs all tests under Mono, with a virtual display (Xvfb) for the tests that open windows (README: "Build and test").
 set -euo pipefail
 cd "$(dirname "$0")"
 
@@ -7,7 +7,7 @@ dotnet build TelviTo.sln -nologo -v q -clp:ErrorsOnly
 
 log=$(mktemp)
 set +e
-dotnet test TelviTo.sln --no-build -nologo 2>&1 | tee "$log"
+xvfb-run -a dotnet test TelviTo.sln --no-build -nologo 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
 passed=$({ grep -oE 'Passed: +[0-9]+' "$log" || true; } | awk '{s+=$2} END {print s+0}')
