@@ -1,6 +1,5 @@
 namespace Lorsanix.Framework
 {
-    using Lorsanix.Framework.Extension;
     using Lorsanix.Framework.Telemetry;
     using Lorsanix.Framework.UI;
     using Lorsanix.Framework.Xpo;

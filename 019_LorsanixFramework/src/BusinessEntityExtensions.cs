@@ -17,7 +17,7 @@ namespace Lorsanix.Framework
 		{
 			bool retVal = false;
 
-			if (businessObject != null && businessObject.State == ObjectState.New)
+			if (businessObject != null && businessObject.State == BusinessEntityState.New)
 			{
 				retVal = true;
 			}

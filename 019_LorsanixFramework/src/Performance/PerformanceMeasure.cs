@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using Lorsanix.Framework.Logging;
 using Lorsanix.Framework.Telemetry;
 
 namespace Lorsanix.Framework.Performance

@@ -1,4 +1,3 @@
-using Lorsanix.Framework.Logging;
 using Lorsanix.Framework.Win32;
 using System;
 using System.Collections.Generic;

@@ -1,10 +1,12 @@
 namespace Lorsanix.Framework.Reports
 {
     /// <summary>
-    /// The only member has value 0, so default(BandVisibility) equals DisablePrintOnFirstPage.
+    /// DisablePrintOnFirstPage has value 0, so default(BandVisibility) equals it. NoDuplicate
+    /// prints a band only for a repeated row (see BandVisibilityController).
     /// </summary>
     public enum BandVisibility
     {
-        DisablePrintOnFirstPage
+        DisablePrintOnFirstPage,
+        NoDuplicate
     }
 }

@@ -27,7 +27,6 @@ using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.Serialization;
 using DevExpress.XtraReports.UI;
 using DevExpress.Xpo;
-using Lorsanix.Framework.Service;
 
 namespace Lorsanix.Framework.Reports {
 	/// <summary>

@@ -24,7 +24,7 @@ namespace Lorsanix.Framework.Reports {
         private void Init() {
             if(table == null)
                 return;
-            XtraReport report = table.Report;
+            XtraReport report = table.RootReport;
             // Handlers are removed after the first print, so a second print of the same report
             // shows every row again.
             report.AfterPrint += report_AfterPrint;
@@ -33,7 +33,7 @@ namespace Lorsanix.Framework.Reports {
         }
 
         void report_AfterPrint(object sender, System.EventArgs e) {
-            XtraReport report = table.Report;
+            XtraReport report = table.RootReport;
             report.AfterPrint -= report_AfterPrint;
             foreach(XRTableRow row in table.Rows)
                 row.BeforePrint -= row_BeforePrint;

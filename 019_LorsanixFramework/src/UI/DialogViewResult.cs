@@ -13,6 +13,8 @@ namespace Lorsanix.Framework.UI
         No = 7,
         Retry = 4,
         Abort = 3,
-        None = 0
+        None = 0,
+        /// <summary>The user asked to connect to another database (login dialog).</summary>
+        ChangeDatabase = 8
     }
 }

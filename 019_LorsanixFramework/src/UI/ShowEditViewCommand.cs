@@ -1,4 +1,3 @@
-using Lorsanix.Framework.BusinessEntity;
 
 namespace Lorsanix.Framework.UI
 {

@@ -1,7 +1,6 @@
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
-using Lorsanix.Framework.Logic;
 using Lorsanix.Framework.Utilities;
 
 namespace Lorsanix.Framework.Utilities

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Reflection;
 using DevExpress.Xpo;
-using Lorsanix.Framework.Logic;
 
 namespace Lorsanix.Framework.Utilities
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Specialized;
 using System.Text;
 using System.ComponentModel;
-using Lorsanix.Framework.Logic;
 
 namespace Lorsanix.Framework.Utilities
 {

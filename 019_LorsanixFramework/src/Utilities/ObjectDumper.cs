@@ -1,6 +1,5 @@
 using System.Reflection;
 using System;
-using Lorsanix.Framework.Logic;
 
 namespace Lorsanix.Framework.Utilities
 {

@@ -9,6 +9,12 @@ namespace Lorsanix.Framework.Xpo
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = true)]
     public class XpoSessionAttribute : Attribute
     {
+        /// <summary>Name of the master database's session store.</summary>
+        public const string MASTER_CONNECTION = XpoSession.MasterConnection;
+
+        /// <summary>Name of the tenant (client) database's session store.</summary>
+        public const string CLIENT_CONNECTION = XpoSession.ClientConnection;
+
         /// <summary>
         /// Represents the xpo session name.
         /// </summary>

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Data: enums and small types shared by the data-aware controls.
+// Stand-in for DevExpress.Data: enums, selection arguments and the display-name provider interface shared by the data-aware controls.
 using System;
 
 namespace DevExpress.Data
@@ -6,7 +6,6 @@ namespace DevExpress.Data
     public enum ColumnSortOrder { None, Ascending, Descending }
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
     public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
-    public enum CustomSummaryProcess { Start, Calculate, Finalize }
 
     public class SelectionChangedEventArgs : EventArgs
     {
@@ -17,4 +16,11 @@ namespace DevExpress.Data
     }
 
     public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
+
+    /// <summary>Gives display names for a data source and its fields (field lists show them instead of member names).</summary>
+    public interface IDisplayNameProvider
+    {
+        string GetDataSourceDisplayName();
+        string GetFieldDisplayName(string[] fieldAccessors);
+    }
 }

@@ -45,8 +45,6 @@ namespace DevExpress.LookAndFeel
         public void SetSkinStyle(string name) { skinName = name; style = LookAndFeelStyle.Skin; useDefault = false; OnStyleChanged(); }
         public void SetSkinStyle(string name, string paletteName) { ActiveSvgPaletteName = paletteName ?? string.Empty; SetSkinStyle(name); }
         public void SetSkinStyle(SkinStyle skin) => SetSkinStyle(SkinNames.Of(skin));
-        public void SetDefaultStyle() { useDefault = true; OnStyleChanged(); }
-        public void SetFlatStyle() => Style = LookAndFeelStyle.Flat;
         public void SetStyle(LookAndFeelStyle style, bool windowsXPTheme, bool useDefault) { this.style = style; UseWindowsXPTheme = windowsXPTheme; this.useDefault = useDefault; OnStyleChanged(); }
         public void Assign(UserLookAndFeel source) { if (source == null) return; style = source.style; skinName = source.skinName; useDefault = source.useDefault; OnStyleChanged(); }
 
@@ -104,7 +102,6 @@ namespace DevExpress.Skins
     {
         public static bool FormSkinsEnabled { get; private set; }
         public static void EnableFormSkins() => FormSkinsEnabled = true;
-        public static void EnableMdiFormSkins() { }
     }
 
     public class SvgPalette

@@ -114,6 +114,12 @@ namespace DevExpress.DataAccess
     public interface IDataComponent { }
 }
 
+namespace DevExpress.Data.Utils
+{
+    /// <summary>Helper functions of the suite's data library; the program takes its type to find that library's assembly (for report scripts).</summary>
+    public static class Helpers { }
+}
+
 namespace DevExpress.Data
 {
     /// <summary>The suite's data controller base (the program only names its type).</summary>

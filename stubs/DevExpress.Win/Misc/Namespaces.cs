@@ -1,7 +1,6 @@
 // Stand-in for namespaces of the DevExpress suite that the program imports without taking a type from them: one internal anchor each, so the using directives compile.
 namespace DevExpress.Data.Linq { internal static class NamespaceAnchor { } }
 namespace DevExpress.Data.Linq.Helpers { internal static class NamespaceAnchor { } }
-namespace DevExpress.Data.Utils { internal static class NamespaceAnchor { } }
 namespace DevExpress.Data.Extensions { internal static class NamespaceAnchor { } }
 namespace DevExpress.Data.ChartDataSources { internal static class NamespaceAnchor { } }
 namespace DevExpress.Utils.Extensions { internal static class NamespaceAnchor { } }

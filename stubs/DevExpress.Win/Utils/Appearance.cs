@@ -133,9 +133,6 @@ namespace DevExpress.Utils
             OnChanged();
         }
 
-        public Font GetFont() => Font;
-        public Color GetBackColor() => backColor;
-        public Color GetForeColor() => foreColor;
 
         /// <summary>Fills the rectangle with the back colour(s).</summary>
         public void DrawBackground(Graphics g, Rectangle bounds)
@@ -197,7 +194,6 @@ namespace DevExpress.Utils
         public float Y { get; set; }
         public static readonly PointFloat Empty = new PointFloat(0, 0);
         public bool IsEmpty => X == 0 && Y == 0;
-        public PointF ToPointF() => new PointF(X, Y);
         public override string ToString() => $"{X}, {Y}";
     }
 

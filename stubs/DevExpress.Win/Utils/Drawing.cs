@@ -15,7 +15,6 @@ namespace DevExpress.Utils.Drawing
         public GraphicsCache(DevExpress.Utils.Drawing.DXPaintEventArgs e) : this(e.Graphics) { }
         public Graphics Graphics { get; }
         public PaintEventArgs PaintArgs { get; }
-        public Brush GetSolidBrush(Color color) => new SolidBrush(color);
         public Pen GetPen(Color color) => new Pen(color);
         public Pen GetPen(Color color, int width) => new Pen(color, width);
         public void FillRectangle(Brush brush, Rectangle r) => Graphics.FillRectangle(brush, r);

@@ -108,7 +108,6 @@ namespace DevExpress.Utils
         public void AddImage(Image image) => Images.Add(image, null);
         public void AddImage(Image image, string key) => Images.Add(image, key);
         public void InsertImage(Image image, string name, Type resourceType, string resourceName) => Images.Add(image, name);
-        public void InsertGalleryImage(string name, string resourceName, Image image, int index) => Images.Add(image, name);
     }
 
     public class Images : List<Image>

@@ -65,7 +65,6 @@ namespace DevExpress.Utils.Layout
 
         public void BeginInit() => SuspendLayout();
         public void EndInit() => ResumeLayout();
-        public void SetCell(Control control, int row, int column) { SetRow(control, row); SetColumn(control, column); }
     }
 }
 
@@ -75,7 +74,6 @@ namespace DevExpress.Utils.Animation
 
     public abstract class BaseTransition { }
     public class SlideFadeTransition : BaseTransition { public object Parameters { get; } = new object(); }
-    public class FadeTransition : BaseTransition { }
 
     public class Transition
     {

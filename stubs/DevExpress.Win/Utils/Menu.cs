@@ -74,7 +74,7 @@ namespace DevExpress.Utils.Menu
     {
         public DXPopupMenu() { }
 
-        public static void Fill(ToolStripItemCollection target, IEnumerable<DXMenuItem> items)
+        internal static void Fill(ToolStripItemCollection target, IEnumerable<DXMenuItem> items)
         {
             foreach (var i in items)
             {

@@ -28,7 +28,6 @@ namespace DevExpress.Utils
 
     public class ToolTipItemCollection : List<BaseToolTipItem>
     {
-        public ToolTipTitleItem AddTitle(string text) { var i = new ToolTipTitleItem { Text = text }; Add(i); return i; }
         public ToolTipItem Add(string text) { var i = new ToolTipItem { Text = text }; Add(i); return i; }
         public ToolTipSeparatorItem AddSeparator() { var i = new ToolTipSeparatorItem(); Add(i); return i; }
     }
@@ -84,8 +83,6 @@ namespace DevExpress.Utils
         public void SetToolTip(Control control, string text) => toolTip.SetToolTip(control, text);
         public void SetSuperTip(Control control, SuperToolTip tip) => toolTip.SetToolTip(control, tip?.ToString());
         public void SetTitle(Control control, string title) => toolTip.ToolTipTitle = title;
-        public void ShowHint(string text, Point screenPoint) { var f = Form.ActiveForm; if (f != null) toolTip.Show(text, f, f.PointToClient(screenPoint), 3000); }
-        public void HideHint() { var f = Form.ActiveForm; if (f != null) toolTip.Hide(f); }
 
         protected override void Dispose(bool disposing) { if (disposing) toolTip.Dispose(); base.Dispose(disposing); }
     }

@@ -91,20 +91,17 @@ namespace DevExpress.XtraEditors
             if (value is DBNull) value = null;
             if (ValueEquals(editValue, value)) { if (!byUser) UpdateDisplayText(); return true; }
             if (settingValue) return false;
+            var e = new ChangingEventArgs(editValue, value);
             settingValue = true;
-            try
-            {
-                var e = new ChangingEventArgs(editValue, value);
-                OnEditValueChanging(e);
-                if (e.Cancel) { UpdateDisplayText(); return false; }
-                OldEditValue = editValue;
-                editValue = e.NewValue is DBNull ? null : e.NewValue;
-                if (byUser) { IsModified = true; Modified?.Invoke(this, EventArgs.Empty); }
-                else UpdateDisplayText();
-                OnEditValueChanged();
-                return true;
-            }
+            try { OnEditValueChanging(e); }
             finally { settingValue = false; }
+            if (e.Cancel) { UpdateDisplayText(); return false; }
+            OldEditValue = editValue;
+            editValue = e.NewValue is DBNull ? null : e.NewValue;
+            if (byUser) { IsModified = true; Modified?.Invoke(this, EventArgs.Empty); }
+            else UpdateDisplayText();
+            OnEditValueChanged();
+            return true;
         }
 
         private static bool ValueEquals(object a, object b)
@@ -134,11 +131,17 @@ namespace DevExpress.XtraEditors
 
         public override string Text { get => DisplayText; set => EditValue = value; }
 
+        private bool raisingPropertiesChanged;
+
+        /// <summary>Applies changed settings; a change made by a PropertiesChanged handler is applied without raising the event again.</summary>
         internal void OnPropertiesChangedCore()
         {
             ApplyProperties();
             UpdateDisplayText();
-            OnPropertiesChanged();
+            if (raisingPropertiesChanged) return;
+            raisingPropertiesChanged = true;
+            try { OnPropertiesChanged(); }
+            finally { raisingPropertiesChanged = false; }
         }
 
         protected virtual void OnPropertiesChanged() => PropertiesChanged?.Invoke(this, EventArgs.Empty);
@@ -231,7 +234,6 @@ namespace DevExpress.XtraEditors
         public virtual void SendKey(object message, KeyEventArgs e) => OnKeyDown(e);
         public virtual void SelectAll() { }
         public virtual void DeselectAll() { }
-        public void RefreshEditValue() => UpdateDisplayText();
         public new virtual void Refresh() { UpdateDisplayText(); base.Refresh(); }
         public void CancelUpdate() { }
 

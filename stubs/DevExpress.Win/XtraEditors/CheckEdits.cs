@@ -253,10 +253,7 @@ namespace DevExpress.XtraEditors
             box.BackColor = BackColor;
         }
 
-        public void LoadImage() { using (var d = new OpenFileDialog()) if (d.ShowDialog(this) == DialogResult.OK) SetEditValue(File.ReadAllBytes(d.FileName), true); }
         public void CopyImage() { if (Image != null) Clipboard.SetImage(Image); }
-        public void PasteImage() { if (!ReadOnly && Clipboard.ContainsImage()) SetEditValue(Clipboard.GetImage(), true); }
-        public void CutImage() { CopyImage(); if (!ReadOnly) SetEditValue(null, true); }
     }
 
     public class BaseProgressBarControl : BaseEdit
@@ -281,9 +278,7 @@ namespace DevExpress.XtraEditors
             set => EditValue = Math.Max(Properties.Minimum, Math.Min(Properties.Maximum, value));
         }
 
-        public void PerformStep() => Position += Properties.Step;
         public void Increment(int value) => Position += value;
-        public void ResetPosition() => Position = Properties.Minimum;
 
         protected override void OnEditValueChanged() { ApplyProperties(); base.OnEditValueChanged(); }
 

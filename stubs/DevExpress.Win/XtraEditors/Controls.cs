@@ -17,7 +17,6 @@ namespace DevExpress.XtraEditors
     public enum SplitFixedPanel { None, Panel1, Panel2 }
     public enum SplitCollapsePanel { None, Panel1, Panel2 }
     public enum SvgImageSizeMode { Clip, Stretch, Zoom, Squeeze, Center }
-    public enum HorzAlignmentEx { Default, Near, Center, Far }
 
     public class BaseButtonImageOptions : ImageOptions
     {
@@ -79,7 +78,7 @@ namespace DevExpress.XtraEditors
         public Utils.Svg.SvgImage SvgImage { get; set; }
         public new Image Image { get => base.Image; set => base.Image = value; }
 
-        public new LabelAutoSizeMode AutoSizeMode
+        public LabelAutoSizeMode AutoSizeMode
         {
             get => autoSizeMode;
             set { autoSizeMode = value; base.AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; if (value == LabelAutoSizeMode.Vertical) UpdateVerticalSize(); }
@@ -408,8 +407,6 @@ namespace DevExpress.XtraEditors
         protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); dragging = !IsSplitterFixed && e.Button == MouseButtons.Left && SplitterBounds.Contains(e.Location); }
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); dragging = false; }
 
-        public void SwapPanels() { }
-        public void SetPanelCollapsed(bool collapsed) { Collapsed = collapsed; PerformLayout(); SplitGroupPanelCollapsed?.Invoke(this, EventArgs.Empty); }
     }
 
     public class SplitterControl : Splitter { }
@@ -497,7 +494,6 @@ namespace DevExpress.XtraEditors
     {
         public static bool AllowDpiScale { get; set; }
         public static Font DefaultFont { get; set; } = Control.DefaultFont;
-        public static void SetDPIAware() { }
         public static void EnableFormSkins() => Skins.SkinManager.EnableFormSkins();
     }
 

@@ -20,7 +20,6 @@ namespace DevExpress.XtraEditors.Controls
     public enum CheckBoxStyle { Default, SvgCheckBox1, SvgToggle1, SvgStar1, SvgHeart1, SvgFlag1, SvgLock1, Custom }
     public enum FilterButtonShowMode { Default, Button, SmartTag }
     public enum ShowDropDown { SingleClick, DoubleClick, Never }
-    public enum PopupBorderStyles { Default, NoBorder, Simple, Flat, Style3D }
     public enum SearchMode { OnlyInPopup, AutoComplete, AutoFilter, AutoSearch }
     public enum BestFitMode { None, BestFit, BestFitResizePopup }
 
@@ -58,10 +57,10 @@ namespace DevExpress.XtraEditors.Controls
 
         internal event EventHandler Changed;
 
-        public ButtonPredefines Kind { get => kind; set { kind = value; OnChanged(); } }
-        public string Caption { get => caption; set { caption = value ?? string.Empty; OnChanged(); } }
-        public bool Enabled { get => enabled; set { enabled = value; OnChanged(); } }
-        public bool Visible { get => visible; set { visible = value; OnChanged(); } }
+        public ButtonPredefines Kind { get => kind; set { if (kind == value) return; kind = value; OnChanged(); } }
+        public string Caption { get => caption; set { if (caption == (value ?? string.Empty)) return; caption = value ?? string.Empty; OnChanged(); } }
+        public bool Enabled { get => enabled; set { if (enabled == value) return; enabled = value; OnChanged(); } }
+        public bool Visible { get => visible; set { if (visible == value) return; visible = value; OnChanged(); } }
         public int Width { get; set; } = -1;
         public bool IsLeft { get; set; }
         public bool IsDefaultButton { get; set; }
@@ -219,7 +218,6 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void BeforeShowMenuEventHandler(object sender, BeforeShowMenuEventArgs e);
 
-    public class ListChangedItem { }
 
     /// <summary>Items of a ComboBoxEdit.</summary>
     public class ComboBoxItemCollection : CollectionBase

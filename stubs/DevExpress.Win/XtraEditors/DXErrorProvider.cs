@@ -10,7 +10,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
     public enum ValidationMode { Default, Auto, Manual }
     public enum ConditionOperator { None, Equals, NotEquals, Between, NotBetween, Less, Greater, GreaterOrEqual, LessOrEqual, BeginsWith, EndsWith, Contains, NotContains, Like, NotLike, IsBlank, IsNotBlank, AnyOf, NotAnyOf }
-    public enum CompareControlOperator { None, Equals, NotEquals, Less, Greater, GreaterOrEqual, LessOrEqual }
 
     public class ErrorInfo
     {
@@ -41,8 +40,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             provider.SetError(control, errorText ?? string.Empty);
         }
         public string GetError(Control control) => control != null && errors.TryGetValue(control, out var e) ? e.ErrorText : string.Empty;
-        public ErrorType GetErrorType(Control control) => control != null && errors.TryGetValue(control, out var e) ? e.ErrorType : ErrorType.None;
-        public void ClearErrors() { foreach (var c in errors.Keys.ToList()) provider.SetError(c, string.Empty); errors.Clear(); }
         public void SetIconAlignment(Control control, ErrorIconAlignment value) => provider.SetIconAlignment(control, value);
         public void UpdateBinding() => provider.UpdateBinding();
 
@@ -55,11 +52,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public ErrorType ErrorType { get; set; } = ErrorType.Critical;
         public bool CaseSensitive { get; set; }
         public abstract bool Validate(Control control, object value);
-    }
-
-    public class ValidationRule : ValidationRuleBase
-    {
-        public override bool Validate(Control control, object value) => true;
     }
 
     /// <summary>A rule comparing the control's value with Value1 (and Value2) by the operator.</summary>
@@ -137,7 +129,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             if (rule == null) rules.Remove(control); else rules[control] = rule;
             if (ValidationMode != ValidationMode.Manual && rule != null) control.Validating += (s, e) => Validate(control);
         }
-        public ValidationRuleBase GetValidationRule(Control control) => control != null && rules.TryGetValue(control, out var r) ? r : null;
 
         /// <summary>Checks every rule; true when all pass.</summary>
         public bool Validate() { bool ok = true; foreach (var c in rules.Keys.ToList()) ok &= Validate(c); return ok; }
@@ -153,8 +144,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             return valid;
         }
 
-        public IList<Control> GetInvalidControls() => rules.Keys.Where(c => !string.IsNullOrEmpty(errors.GetError(c))).ToList();
-        public void RemoveControlError(Control control) => errors.SetError(control, null);
 
         protected override void Dispose(bool disposing) { if (disposing) errors.Dispose(); base.Dispose(disposing); }
     }

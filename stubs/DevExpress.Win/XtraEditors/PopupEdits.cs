@@ -210,7 +210,6 @@ namespace DevExpress.XtraEditors
 
         /// <summary>The data source row whose key is the EditValue.</summary>
         public object GetSelectedDataRow() => Properties.GetDataSourceRowByKeyValue(EditValue);
-        public object GetColumnValue(string fieldName) => RepositoryItemLookUpEditBase.GetFieldValue(GetSelectedDataRow(), fieldName);
 
         [Browsable(false)]
         public int ItemIndex
@@ -221,18 +220,26 @@ namespace DevExpress.XtraEditors
 
         internal object KeyOf(object row) => string.IsNullOrEmpty(Properties.ValueMember) ? row : RepositoryItemLookUpEditBase.GetFieldValue(row, Properties.ValueMember);
 
-        /// <summary>Typed text selects the row with that display text; unknown text goes to ProcessNewValue.</summary>
+        /// <summary>Typed text selects the row with that display text; empty text clears the value.</summary>
         protected override object ParseText(string text, out bool ok)
         {
             ok = true;
             if (string.IsNullOrEmpty(text)) return null;
             var row = Properties.GetDataSourceRowByDisplayValue(text);
             if (row != null) return KeyOf(row);
-            if (!MaskBox.Focused) { ok = false; return EditValue; }
-            var e = new ProcessNewValueEventArgs(text);
-            Properties.RaiseProcessNewValue(this, e);
             ok = false;
             return EditValue;
+        }
+
+        /// <summary>Text left behind that names no row goes to ProcessNewValue; a handler that adds the row gets it selected.</summary>
+        internal override void OnTextLeave()
+        {
+            string text = MaskBox.Text;
+            if (string.IsNullOrEmpty(text) || ReadOnly || Properties.GetDataSourceRowByDisplayValue(text) != null || text == DisplayText) return;
+            var e = new ProcessNewValueEventArgs(text);
+            Properties.RaiseProcessNewValue(this, e);
+            var row = e.Handled ? Properties.GetDataSourceRowByDisplayValue(text) : null;
+            if (row != null) SetEditValue(KeyOf(row), true);
         }
 
         /// <summary>A read-only grid of the rows (the given columns, or the display member, or all).</summary>

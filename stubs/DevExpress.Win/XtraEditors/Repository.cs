@@ -144,6 +144,12 @@ namespace DevExpress.XtraEditors.Repository
                         if (assign != null && assign.GetParameters()[0].ParameterType.IsInstanceOfType(v)) assign.Invoke(target, new[] { v });
                         else if (target is IList list && v is IList src && !list.IsReadOnly && !list.IsFixedSize) { list.Clear(); foreach (var o in src) list.Add(o); }
                     }
+                    foreach (var ev in t.GetEvents(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                    {
+                        var field = t.GetField(ev.Name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                        if (field != null && typeof(Delegate).IsAssignableFrom(field.FieldType))
+                            field.SetValue(this, Delegate.Combine((Delegate)field.GetValue(this), (Delegate)field.GetValue(item)));
+                    }
                 }
                 Events.AddHandlers(item.Events);
             }
@@ -186,8 +192,11 @@ namespace DevExpress.XtraEditors.Repository
             for (var t = item.GetType(); t != null && t != typeof(RepositoryItem); t = t.BaseType)
             {
                 string name = t.Name.Substring("RepositoryItem".Length);
-                var editType = typeof(BaseEdit).Assembly.GetType("DevExpress.XtraEditors." + name);
-                if (editType != null && typeof(BaseEdit).IsAssignableFrom(editType)) return (BaseEdit)Activator.CreateInstance(editType);
+                foreach (var suffix in new[] { "", "Edit", "Control" })
+                {
+                    var editType = typeof(BaseEdit).Assembly.GetType("DevExpress.XtraEditors." + name + suffix);
+                    if (editType != null && typeof(BaseEdit).IsAssignableFrom(editType)) return (BaseEdit)Activator.CreateInstance(editType);
+                }
             }
             return new TextEdit();
         }
@@ -412,7 +421,6 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public enum SpinStyles { Vertical, Horizontal }
 
     public class RepositoryItemTimeEdit : RepositoryItemBaseSpinEdit
     {
@@ -614,9 +622,6 @@ namespace DevExpress.XtraEditors.Repository
             foreach (var r in GetRows()) if (Equals(Convert.ToString(GetFieldValue(r, displayMember)), Convert.ToString(displayValue))) return r;
             return null;
         }
-        public object GetKeyValueByDisplayText(string text) => GetFieldValue(GetDataSourceRowByDisplayValue(text), valueMember);
-        public object GetDisplayValueByKeyValue(object keyValue) => GetFieldValue(GetDataSourceRowByKeyValue(keyValue), displayMember);
-        public object GetDataSourceValue(string fieldName, int rowIndex) { var rows = GetRows(); return rowIndex >= 0 && rowIndex < rows.Count ? GetFieldValue(rows[rowIndex], fieldName) : null; }
 
         public override string GetDisplayText(FormatInfo format, object editValue)
         {

@@ -101,6 +101,5 @@ namespace DevExpress.Utils.Frames
             }
         }
 
-        public LabelInfoTextViewInfoBase GetItemByPoint(Point p) => Items.Find(i => i.Contains(p));
     }
 }

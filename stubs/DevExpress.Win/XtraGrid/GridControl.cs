@@ -176,8 +176,14 @@ namespace DevExpress.XtraGrid
                 mainView = value;
                 if (mainView != null) { mainView.GridControl = this; ViewCollection.Add(mainView); }
                 BindMainView();
+                DefaultViewChanged?.Invoke(this, EventArgs.Empty);
             }
         }
+
+        /// <summary>The view shown: the main view (details are not drawn).</summary>
+        public BaseView DefaultView => mainView;
+
+        public event EventHandler DefaultViewChanged;
 
         public BaseView FocusedView { get => mainView; set { } }
 

@@ -17,7 +17,6 @@ using DevExpress.XtraTab;
 namespace DevExpress.XtraLayout.Utils
 {
     public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
-    public enum LayoutType { Horizontal, Vertical }
 
     /// <summary>Spacing around a layout element (left, right, top, bottom).</summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
@@ -112,15 +111,7 @@ namespace DevExpress.XtraLayout
         public void BeginInit() { }
         public void EndInit() { }
         public void HideToCustomization() { Owner?.HiddenItems.Add(this); Owner?.Relayout(); }
-        public void RestoreFromCustomization() { Owner?.HiddenItems.Remove(this); Owner?.Relayout(); }
         public override string ToString() => Text;
-    }
-
-    public class BaseLayoutItemOptionsToolTip
-    {
-        public string ToolTip { get; set; }
-        public string ToolTipTitle { get; set; }
-        public SuperToolTip SuperTip { get; set; }
     }
 
     public class LayoutControlItem : BaseLayoutItem
@@ -250,7 +241,6 @@ namespace DevExpress.XtraLayout
             PlaceBelowOthers(g, 60);
             return g;
         }
-        public virtual TabbedControlGroup AddTabbedGroup() { var t = new TabbedControlGroup(); Items.Add(t); PlaceBelowOthers(t, 100); return t; }
         public virtual void Remove(BaseLayoutItem item) => Items.Remove(item);
         public void Clear() => Items.Clear();
         public void BeginUpdate() => Owner?.BeginUpdate();
@@ -453,8 +443,6 @@ namespace DevExpress.XtraLayout
         public LayoutControlItem AddItem(string text, Control control) => root.AddItem(text, control);
         public LayoutControlItem AddItem(string text) => root.AddItem(text);
         public void BestFit() => Relayout();
-        public void ShowCustomizationForm() { }
-        public void HideCustomizationForm() { }
 
         internal static IEnumerable<BaseLayoutItem> Enumerate(BaseLayoutItem item)
         {
@@ -556,6 +544,7 @@ namespace DevExpress.XtraLayout
                 if (control != null)
                 {
                     if (control.Parent != this) Controls.Add(control);
+                    if (control is Label label && label.AutoSize) label.AutoSize = false;
                     control.Bounds = inner;
                     control.Visible = true;
                     control.BringToFront();

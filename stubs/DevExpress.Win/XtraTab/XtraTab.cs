@@ -13,7 +13,6 @@ namespace DevExpress.XtraTab
 {
     public enum TabOrientation { Default, Horizontal, Vertical }
     public enum TabHeaderLocation { Top, Bottom, Left, Right }
-    public enum TabButtonShowMode { Default, Always, Never, WhenNeeded }
     public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InTabControlHeader, InActiveTabPageHeaderAndOnMouseHover, InAllTabPagesAndTabControlHeader }
 
     /// <summary>Appearances of a tab page's header states and client area.</summary>
@@ -134,7 +133,47 @@ namespace DevExpress.XtraTab
         private int updateCount;
         private XtraTabPage pendingSelected;
 
-        public XtraTabControl() { pages = new XtraTabPageCollection(this); }
+        private readonly List<XtraEditors.EditorButtonControl> headerButtons = new List<XtraEditors.EditorButtonControl>();
+
+        public XtraTabControl()
+        {
+            pages = new XtraTabPageCollection(this);
+            CustomHeaderButtons.Changed += (s, e) => CreateHeaderButtons();
+        }
+
+        /// <summary>The custom header buttons, shown at the right end of the header strip (as siblings above the tab control: a TabControl holds only pages).</summary>
+        private void CreateHeaderButtons()
+        {
+            foreach (var b in headerButtons) b.Dispose();
+            headerButtons.Clear();
+            foreach (var hb in CustomHeaderButtons)
+            {
+                var b = new XtraEditors.EditorButtonControl { Text = hb.DisplayCaption, Image = hb.Image, Enabled = hb.Enabled, Visible = hb.Visible, Tag = hb, Size = new Size(22, 20) };
+                hb.Changed += (s, e) => { b.Enabled = hb.Enabled; b.Visible = hb.Visible && Visible; b.Invalidate(); };
+                b.Click += (s, e) => RaiseCustomHeaderButtonClick(new ViewInfo.CustomHeaderButtonEventArgs((Buttons.CustomHeaderButton)((Control)s).Tag, SelectedTabPage));
+                headerButtons.Add(b);
+            }
+            PlaceHeaderButtons();
+        }
+
+        private void PlaceHeaderButtons()
+        {
+            if (headerButtons.Count == 0) return;
+            int x = Right - 2;
+            foreach (var b in headerButtons)
+            {
+                if (b.Parent != Parent) { b.Parent?.Controls.Remove(b); Parent?.Controls.Add(b); }
+                x -= b.Width;
+                b.Location = new Point(x, Top + 1);
+                b.Visible = Visible && ((Buttons.CustomHeaderButton)b.Tag).Visible;
+                b.BringToFront();
+            }
+        }
+
+        protected override void OnParentChanged(EventArgs e) { base.OnParentChanged(e); PlaceHeaderButtons(); }
+        protected override void OnLocationChanged(EventArgs e) { base.OnLocationChanged(e); PlaceHeaderButtons(); }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); PlaceHeaderButtons(); }
+        protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); PlaceHeaderButtons(); }
 
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
@@ -262,7 +301,8 @@ namespace DevExpress.XtraTab.Buttons
 
     public class CustomHeaderButtonCollection : List<CustomHeaderButton>
     {
-        public void AddRange(CustomHeaderButton[] buttons) => base.AddRange(buttons);
+        internal event EventHandler Changed;
+        public void AddRange(CustomHeaderButton[] buttons) { base.AddRange(buttons); Changed?.Invoke(this, EventArgs.Empty); }
     }
 }
 

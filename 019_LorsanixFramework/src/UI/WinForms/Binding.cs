@@ -1,9 +1,6 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
-using Lorsanix.Framework.Logging;
-using Lorsanix.Framework.Xpandable;
-using Lorsanix.Framework.Xpandable.CustomControls;
 using Lorsanix.Framework.Xpo;
 using Lorsanix.Framework.Utilities;
 

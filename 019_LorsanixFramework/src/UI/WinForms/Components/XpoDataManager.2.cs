@@ -15,8 +15,10 @@ namespace Lorsanix.Framework.UI.WinForms.Components
         AnyChange = 1,
         New = 2,
         Save = 3,
+        SaveUndo = 4,
         Undo = 5,
         Delete = 6,
+        Deletenew = 7,
         Copy = 8,
         Reload = 9
     }

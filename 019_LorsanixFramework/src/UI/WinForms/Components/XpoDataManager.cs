@@ -7,7 +7,6 @@ using DevExpress.Data.Filtering;
 using Lorsanix.Framework.UI.WinForms.Controls;
 using Lorsanix.Framework.UI.WinForms.Forms;
 using Lorsanix.Framework.Xpo;
-using Lorsanix.Framework.Xpo.Filters;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 
@@ -1515,7 +1514,7 @@ namespace Lorsanix.Framework.UI.WinForms.Components
                     {
                         // A new object returned by the repository counts as Empty, not New, until
                         // the user edits it.
-                        if (CurrentObject.State == ObjectState.New)
+                        if (CurrentObject.State == BusinessEntityState.New)
                             this.DataState = Lorsanix.Framework.DataState.Empty;
                         else
                             this.DataState = Lorsanix.Framework.DataState.Exists;
@@ -1580,7 +1579,7 @@ namespace Lorsanix.Framework.UI.WinForms.Components
                     isLoading = false;
                     if (e.Success)
                     {
-                        if (CurrentObject.State == ObjectState.New)
+                        if (CurrentObject.State == BusinessEntityState.New)
                             this.DataState = Lorsanix.Framework.DataState.Empty;
                         else
                             this.DataState = Lorsanix.Framework.DataState.Exists;
@@ -1642,7 +1641,7 @@ namespace Lorsanix.Framework.UI.WinForms.Components
                     isLoading = false;
                     if (e.Success)
                     {
-                        if (CurrentObject.State == ObjectState.New)
+                        if (CurrentObject.State == BusinessEntityState.New)
                             this.DataState = Lorsanix.Framework.DataState.Empty;
                         else
                             this.DataState = Lorsanix.Framework.DataState.Exists;
@@ -1692,7 +1691,7 @@ namespace Lorsanix.Framework.UI.WinForms.Components
                     isLoading = false;
                     if (e.Success)
                     {
-                        if (CurrentObject.State == ObjectState.New)
+                        if (CurrentObject.State == BusinessEntityState.New)
                             this.DataState = Lorsanix.Framework.DataState.Empty;
                         else
                             this.DataState = Lorsanix.Framework.DataState.Exists;
@@ -1865,7 +1864,7 @@ namespace Lorsanix.Framework.UI.WinForms.Components
             get
             {
                 var result = false;
-                if (currentObject != null && currentObject.State == ObjectState.New)
+                if (currentObject != null && currentObject.State == BusinessEntityState.New)
                     result = true;
                 return result;
             }

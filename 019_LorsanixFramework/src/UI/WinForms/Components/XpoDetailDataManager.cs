@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Lorsanix.Framework.UI.WinForms.Forms;
 using Lorsanix.Framework.UI.WinForms.Controls;
 using Lorsanix.Framework.Xpo;
-using Lorsanix.Framework.UI.WinForms.Support;
 using log4net;
 
 namespace Lorsanix.Framework.UI.WinForms.Components

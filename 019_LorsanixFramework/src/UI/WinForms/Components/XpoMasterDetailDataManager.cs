@@ -3,13 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System;
 using System.Windows.Forms;
-using Lorsanix.Framework.Attributes;
-using Lorsanix.Framework.UI.WinForms.Out.XtraPrinting;
-using Lorsanix.Framework.UI.WinForms.Out;
 using Lorsanix.Framework.Xpo;
 using log4net;
-using Lorsanix.Framework.UI.WinForms.Support;
-using Lorsanix.Framework.Date;
 using Lorsanix.Framework.UI.WinForms.Forms;
 using Lorsanix.Framework.UI.WinForms.Controls;
 
@@ -310,7 +305,7 @@ namespace Lorsanix.Framework.UI.WinForms.Components
         foreach (KeyValuePair<XpoDetailDataManager, BusinessEntity> kvp in detailObjects)
         {
           // Purged objects and nulls are not restored, so those details keep their reset state.
-          if (kvp.Value != null && kvp.Value.State != SaveState.Purged)
+          if (kvp.Value != null && kvp.Value.State != BusinessEntityState.Deleted)
           {
             kvp.Key.CurrentObject = kvp.Value;
           }

@@ -1,4 +1,3 @@
-using Lorsanix.Framework.UI.WinForms.Utils;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraRichEdit;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors;
-using Lorsanix.Framework.Resources;
 
 
 namespace Lorsanix.Framework.UI.WinForms.Controls

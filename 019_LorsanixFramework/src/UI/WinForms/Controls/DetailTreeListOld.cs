@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using Lorsanix.Framework.Xpo;
 using DevExpress.XtraTreeList;
-using Lorsanix.Framework.UI.WinForms.Interfaces;
 
 namespace Lorsanix.Framework.UI.WinForms.Controls
 {

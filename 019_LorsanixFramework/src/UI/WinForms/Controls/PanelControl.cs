@@ -156,12 +156,12 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
     }
 
     /// <summary>
-    /// Default keeps the plain base panel painting. Every other style draws the skin element over
+    /// None keeps the plain base panel painting. Every other style draws the skin element over
     /// the whole client rectangle after the base paint has run.
     /// </summary>
     void PanelControl_Paint(object sender, PaintEventArgs e)
     {
-      if (displayImageStyle != DisplayImageStyle.Default)
+      if (displayImageStyle != DisplayImageStyle.None)
       {
         DevExpress.Utils.Drawing.GraphicsCache gcache = new DevExpress.Utils.Drawing.GraphicsCache(e.Graphics);
         DrawBackground(gcache);

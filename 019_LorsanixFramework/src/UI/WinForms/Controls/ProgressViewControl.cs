@@ -9,7 +9,6 @@ using Lorsanix.Framework.Exceptions;
 using Lorsanix.Framework.Services;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Lorsanix.Framework.UI.WinForms.Properties;
 
 namespace Lorsanix.Framework.UI.WinForms.Controls
 {

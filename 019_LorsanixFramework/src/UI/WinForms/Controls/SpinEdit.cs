@@ -4,7 +4,6 @@ using DevExpress.Accessibility;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
-using Lorsanix.Framework.Resources;
 
 namespace Lorsanix.Framework.UI.WinForms.Controls
 {

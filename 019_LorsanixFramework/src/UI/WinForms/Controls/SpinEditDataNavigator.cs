@@ -104,7 +104,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
         }
 
         [Category("Lorsanix 01 Data")]
-        public Label LinkedLabel
+        public System.Windows.Forms.Label LinkedLabel
         {
             get { return linkedLabel; }
 

@@ -122,7 +122,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
 
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Binding Binding { get; set; }
+        public Lorsanix.Framework.UI.WinForms.Binding Binding { get; set; }
         #endregion Design Time Properties
 
         #region On-Methoden (4)

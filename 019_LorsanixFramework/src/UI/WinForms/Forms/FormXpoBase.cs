@@ -12,6 +12,7 @@ namespace Lorsanix.Framework.UI.WinForms.Forms
 	using DevExpress.XtraEditors;
 	using DevExpress.XtraTab;
 	using Properties;
+	using Settings = Lorsanix.Framework.Settings;
 
 	/// <summary>
 	/// The form xpo base.
@@ -557,7 +558,7 @@ namespace Lorsanix.Framework.UI.WinForms.Forms
 				{
 					page.TabControl.SelectedTabPage = page;
 				}
-				else if (context is PanelControl)
+				else if (context is DevExpress.XtraEditors.PanelControl)
 				{
 					context.Visible = true;
 				}

@@ -1653,8 +1653,8 @@ namespace Lorsanix.Framework.UI.WinForms.Forms
         protected internal DevExpress.XtraEditors.PanelControl panelSearch;
         protected internal Lorsanix.Framework.UI.WinForms.Controls.PanelControl panelTitle;
         protected internal DevExpress.XtraBars.BarStaticItem statusBarDatastate;
-        protected internal Label labelTitle;
-        protected internal Label labelSearch;
+        protected internal System.Windows.Forms.Label labelTitle;
+        protected internal System.Windows.Forms.Label labelSearch;
         protected internal DevExpress.XtraEditors.PanelControl panelHeader;
         protected internal Lorsanix.Framework.UI.WinForms.Controls.LinkLabel linkLabelSearch2;
         protected internal SpinEditDataNavigator spinEditDataNavigator1;

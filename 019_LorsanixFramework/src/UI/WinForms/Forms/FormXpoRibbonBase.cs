@@ -459,9 +459,9 @@ namespace Lorsanix.Framework.UI.WinForms.Forms
         /// </summary>
         public virtual void EnsureVisible(Control control)
         {
-            if (control.Parent is LayoutControl)
+            if (control.Parent is DevExpress.XtraLayout.LayoutControl)
             {
-                LayoutControl layoutControl = (LayoutControl)control.Parent;
+                DevExpress.XtraLayout.LayoutControl layoutControl = (DevExpress.XtraLayout.LayoutControl)control.Parent;
                 LayoutControlItem layoutControlItem = layoutControl.GetItemByControl(control);
                 layoutControl.FocusHelper.PlaceItemIntoView(layoutControlItem);
                 layoutControl.FocusHelper.FocusElement(layoutControlItem, false);
@@ -475,7 +475,7 @@ namespace Lorsanix.Framework.UI.WinForms.Forms
                         XtraTabPage xtraTabPage = (XtraTabPage)parentControl;
                         xtraTabPage.TabControl.SelectedTabPage = xtraTabPage;
                     }
-                    else if (parentControl is PanelControl)
+                    else if (parentControl is DevExpress.XtraEditors.PanelControl)
                     {
                         parentControl.Visible = true;
                     }

@@ -1,5 +1,4 @@
 using DevExpress.Utils.Menu;
-using DevExpress.XtraTreeList.Menu;
 
 namespace Lorsanix.Framework.Windows.Forms.FilterControlBase
 {
