@@ -23,9 +23,10 @@ namespace Lorsanix.Framework
         private ApplContext()
         {
             // The default password is built once and made read-only, so every reader shares the
-            // same instance without being able to change it.
+            // same instance without being able to change it. Its readers decrypt it, so it is held
+            // encrypted.
             this.DefaultDatabasePassword = new SecureString();
-            "<DEFAULT_DATABASE_PASSWORD>".ToList().ForEach(x => this.DefaultDatabasePassword.AppendChar(x));
+            "<DEFAULT_DATABASE_PASSWORD>".Encrypt().ToList().ForEach(x => this.DefaultDatabasePassword.AppendChar(x));
             this.DefaultDatabasePassword.MakeReadOnly();
         }
 
