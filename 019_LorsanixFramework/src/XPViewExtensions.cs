@@ -27,5 +27,13 @@ namespace Lorsanix.Framework
 
 			return tcs.Task;
 		}
+
+		/// <summary>
+		/// Der Schlüssel des Objekts, aus dem die Zeile des Views gelesen wurde.
+		/// </summary>
+		public static object GetKeyValue(this ViewRecord record)
+		{
+			return record.View.ObjectClassInfo.GetId(record.GetObject());
+		}
 	}
 }

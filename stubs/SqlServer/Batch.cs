@@ -559,6 +559,17 @@ namespace SqlServerStandIn
          return set;
       }
 
+      /// <summary>The T-SQL type a table (its quoted SQLite name) declares for a column, or null.</summary>
+      public string DeclaredColumnType(string table, string column)
+      {
+         using (var cmd = s.Conn().CreateCommand())
+         {
+            cmd.CommandText = "SELECT type FROM pragma_table_info(" + Translator.Literal(table.Trim('"').Replace("\"\"", "\"")) + ") WHERE name = $c COLLATE NOCASE";
+            cmd.Parameters.AddWithValue("$c", column);
+            return cmd.ExecuteScalar() as string;
+         }
+      }
+
       public string ResolveName(List<string> parts, bool tablePos)
       {
          var schemas = KnownSchemas();

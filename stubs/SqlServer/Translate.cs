@@ -225,6 +225,10 @@ namespace SqlServerStandIn
                         continue;
                      }
                      break;
+                  case "MAX": case "MIN": case "SUM":
+                     // SQL Server types these by their column (bigint stays bigint, also with "+ 1").
+                     if (topLevel && itemStart && levels.Count == 0 && close == i + 3 && t[i + 2].IsIdent) Hint(level.Item, FromTableColumnType(t[i + 2].Text, close + 1, to));
+                     break;
                   case "ISNULL": W("IFNULL"); continue;
                   case "COUNT_BIG": W("COUNT"); continue;
                   case "NEWSEQUENTIALID": W("NEWID"); continue;
@@ -253,6 +257,23 @@ namespace SqlServerStandIn
          }
          EndLevel(level);
          while (levels.Count > 0) EndLevel(levels.Pop());
+      }
+
+      /// <summary>The declared type of a column of the table named after the next FROM, or null.</summary>
+      string FromTableColumnType(string column, int i, int to)
+      {
+         for (int d = 0; i < to; i++)
+         {
+            if (t[i].IsOp("(")) d++;
+            else if (t[i].IsOp(")")) d--;
+            else if (d == 0 && t[i].IsWord("FROM") && i + 1 < to && t[i + 1].IsIdent)
+            {
+               var parts = new List<string> { t[i + 1].Text };
+               for (int j = i + 1; j + 2 < to && t[j + 1].IsOp(".") && t[j + 2].IsIdent; j += 2) parts.Add(t[j + 2].Text);
+               return batch.DeclaredColumnType(batch.ResolveName(parts, true), column);
+            }
+         }
+         return null;
       }
 
       void Hint(int item, string typeName)

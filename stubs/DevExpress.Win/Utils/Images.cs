@@ -71,10 +71,21 @@ namespace DevExpress.Utils
         /// <summary>An image embedded in an assembly's resources; null when the assembly or resource is missing.</summary>
         public void Add(string key, string resourceName, string assemblyName)
         {
-            SvgImage image = null;
-            try { image = SvgImage.FromResources(resourceName, Assembly.Load(assemblyName)); }
+            Assembly assembly = null;
+            try { assembly = Assembly.Load(assemblyName); }
             catch (IOException) { }
             catch (BadImageFormatException) { }
+            Add(key, resourceName, assembly);
+        }
+
+        /// <summary>An image embedded in the resources of the assembly that holds <paramref name="resourceFinder"/>.</summary>
+        public void Add(string key, string resourceName, Type resourceFinder) => Add(key, resourceName, resourceFinder.Assembly);
+
+        private void Add(string key, string resourceName, Assembly assembly)
+        {
+            SvgImage image = null;
+            try { if (assembly != null) image = SvgImage.FromResources(resourceName, assembly); }
+            catch (IOException) { }
             Add(key, image);
         }
 

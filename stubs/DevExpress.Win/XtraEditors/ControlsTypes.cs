@@ -267,6 +267,10 @@ namespace DevExpress.XtraEditors.Controls
                 Add(new ImageComboBoxItem(Enum.GetName(enumType, v), addEnumeratorIntegerValues ? Convert.ToInt32(v) : v));
         }
         public void AddEnum<T>() => AddEnum(typeof(T));
+        public void AddEnum<T>(Converter<T, string> displayTextConverter)
+        {
+            foreach (T v in Enum.GetValues(typeof(T))) Add(new ImageComboBoxItem(displayTextConverter(v), v));
+        }
 
         public ImageComboBoxItem GetItem(object value)
         {

@@ -119,6 +119,11 @@ namespace DevExpress.Data.Filtering
 
         public override string ToString() => CriteriaWriter.Write(this);
 
+        /// <summary>The text in the older syntax; the stand-in writes one syntax only.</summary>
+        public string LegacyToString() => ToString();
+
+        public static implicit operator CriteriaOperator(Guid value) => new OperandValue(value);
+
         public override bool Equals(object obj)
         {
             if (ReferenceEquals(this, obj)) return true;

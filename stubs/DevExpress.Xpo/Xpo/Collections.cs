@@ -104,10 +104,14 @@ namespace DevExpress.Xpo
             objectClassInfo = member.CollectionElementType;
         }
 
-        public Session Session { get; }
+        /// <summary>Settable for designer-made collections that get their session later.</summary>
+        public Session Session { get; set; }
         public PersistentBase Owner { get; }
         internal XPMemberInfo Member { get; }
         public XPClassInfo ObjectClassInfo => objectClassInfo;
+
+        /// <summary>Sets the class of the objects, for collections made without one (designer data sources).</summary>
+        protected void SetObjectClassInfo(XPClassInfo classInfo) { objectClassInfo = classInfo; Reset(); }
         XPClassInfo IXPClassInfoProvider.ClassInfo => objectClassInfo;
 
         public bool IsLoaded => loaded;
@@ -269,6 +273,8 @@ namespace DevExpress.Xpo
             set => throw new NotSupportedException();
         }
 
+        public object BaseIndexer(int index) => this[index];
+
         object IList.this[int index]
         {
             get => this[index];
@@ -399,9 +405,12 @@ namespace DevExpress.Xpo
         public void Dispose() { }
     }
 
-    public class XPCollection : XPBaseCollection
+    public class XPCollection : XPBaseCollection, ISupportInitialize
     {
         public XPCollection() : base(XpoDefault.GetSession(), null) { }
+
+        /// <summary>A designer-made collection: default session, class set later through <see cref="ObjectType"/>.</summary>
+        public XPCollection(IContainer container) : this() { }
         public XPCollection(Session session) : base(session, null) { }
         public XPCollection(Session session, XPClassInfo objectClassInfo) : base(session, objectClassInfo) { }
         public XPCollection(Session session, Type objectType) : base(session, session.GetClassInfo(objectType)) { }
@@ -425,7 +434,14 @@ namespace DevExpress.Xpo
 
         internal XPCollection(Session session, PersistentBase owner, XPMemberInfo member) : base(session, owner, member) { }
 
-        public Type ObjectType => ObjectClassInfo?.ClassType;
+        public Type ObjectType
+        {
+            get => ObjectClassInfo?.ClassType;
+            set => SetObjectClassInfo(value == null ? null : Session.GetClassInfo(value));
+        }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
     }
 
     public class XPCollection<T> : XPBaseCollection, IList<T>, ICollection<T>, IEnumerable<T>

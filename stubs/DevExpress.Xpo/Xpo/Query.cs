@@ -446,6 +446,12 @@ namespace DevExpress.Xpo
             return value == null ? default(T) : (T)PersistentBase.ConvertTo(value, typeof(T));
         }
 
+        public T GetValue<T>(CriteriaOperator property)
+        {
+            var value = this[property];
+            return value == null ? default(T) : (T)PersistentBase.ConvertTo(value, typeof(T));
+        }
+
         // Binding sees the view's property names as the record's properties.
         AttributeCollection ICustomTypeDescriptor.GetAttributes() => AttributeCollection.Empty;
         string ICustomTypeDescriptor.GetClassName() => nameof(ViewRecord);

@@ -509,14 +509,15 @@ namespace DevExpress.Xpo
                     CollectForSave(referenced, list, seen);
             }
             list.Add(theObject);
+            // New objects in its association collections are saved with it; changed ones too where
+            // the collection is aggregated.
             foreach (var collection in theObject.LoadedCollections)
             {
-                if (collection.Member == null || !collection.Member.IsAggregated) continue;
+                if (collection.Member == null) continue;
                 foreach (var element in collection.Cast<object>().OfType<PersistentBase>())
-                    if (IsNewObject(element) || IsChanged(element))
+                    if (IsNewObject(element) || (collection.Member.IsAggregated && IsChanged(element)))
                         CollectForSave(element, list, seen);
             }
-            // New objects that point at this one through an association are saved with it.
         }
 
         private static void Enqueue(IEnumerable<PersistentBase> objects, List<PersistentBase> queue)
@@ -766,6 +767,8 @@ namespace DevExpress.Xpo
                 foreach (var property in properties)
                     PreFetchPath(o, property);
         }
+
+        public void PreFetch<T>(IEnumerable<T> objects, params string[] properties) => PreFetch((IEnumerable)objects, properties);
 
         public void PreFetch(IEnumerable objects, params string[] properties)
         {

@@ -306,8 +306,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int ColumnPanelRowHeight { get; set; } = -1;
         public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
 
-        /// <summary>Grouping is not drawn by the stand-in; grouped columns sort the rows.</summary>
-        public int GroupCount => Columns.Cast<GridColumn>().Count(c => c.GroupIndex >= 0);
+        /// <summary>
+        /// Grouping is not drawn by the stand-in; grouped columns sort the rows. Setting it groups by the
+        /// first columns of <see cref="ColumnView.SortInfo"/>, as designer code does.
+        /// </summary>
+        public int GroupCount
+        {
+            get => Columns.Cast<GridColumn>().Count(c => c.GroupIndex >= 0);
+            set { for (int i = 0; i < SortInfo.Count; i++) SortInfo[i].Column.GroupIndex = i < value ? i : -1; }
+        }
 
         internal override bool IsMultiSelect => OptionsSelection.MultiSelect;
 
