@@ -7,6 +7,13 @@ namespace Lorsanix.Framework.Security
 {
     public class XmlCryptography
     {
+        static XmlCryptography()
+        {
+            // Mono's CryptoConfig does not know the XML Encryption name of AES-256-CBC, so
+            // EncryptedXml finds no algorithm for the encrypted data without this mapping.
+            CryptoConfig.AddAlgorithm(typeof(RijndaelManaged), EncryptedXml.XmlEncAES256Url);
+        }
+
         public XmlCryptography()
         {
             Init();

@@ -14,7 +14,10 @@ namespace Lorsanix.Framework.UI
         Retry = 4,
         Abort = 3,
         None = 0,
-        /// <summary>The user asked to connect to another database (login dialog).</summary>
-        ChangeDatabase = 8
+        /// <summary>
+        /// The user asked to connect to another database (login dialog). A dialog can only return
+        /// a DialogResult value, so it travels as Retry.
+        /// </summary>
+        ChangeDatabase = Retry
     }
 }

@@ -19,7 +19,7 @@ namespace Lorsanix.Framework.UI.WinForms.Forms
     /// One RibbonPage displays the commands to manage data. The other RibbonPage displays the commands
     /// to manage the form itself.
     /// </remarks>
-    public class FormXpoRibbonData : Lorsanix.Framework.UI.WinForms.Forms.FormXpoRibbonBase, IFormXpoData, IFormXpoBase, DevExpress.LookAndFeel.ISupportLookAndFeel, IView
+    public class FormXpoRibbonData : Lorsanix.Framework.UI.WinForms.Forms.FormXpoRibbonBase, IFormXpoData, IFormXpoBase, DevExpress.LookAndFeel.ISupportLookAndFeel, IEditView
     {
 
         #region Private Fields
