@@ -22,7 +22,7 @@ namespace Lorsanix.Common
 
         public static ComboBoxEditTablesEditViewController RegisterTableEditViewController(this ComboBoxEditTables control, IDisposablesTracker disposablesTracker,
             BarManager barManager, Func<IShowLookupTableValueEditView> createShowEditViewCommandCallbak,
-            ContainerControlEditContextMenu contextMenuOptions = ContainerControlEditContextMenu.Open | ContainerControlEditContextMenu.New)
+            ContainerControlEditContextMenu contextMenuOptions = ContainerControlEditContextMenu.Both)
         {
             // The callback is invoked once, right away, and its result is owned by the controller.
             var controller = new ComboBoxEditTablesEditViewController(control, barManager, createShowEditViewCommandCallbak.Invoke(), contextMenuOptions);

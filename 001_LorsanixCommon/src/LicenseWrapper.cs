@@ -1,4 +1,4 @@
-using Lorsanix.Licensing.Contracts.Entities;
+using Lorsanix.Licensing.Contracts.DTOs;
 using Lorsanix.Master.LicenseManagement;
 using System.Linq;
 

@@ -6,11 +6,8 @@ using System.ComponentModel;
 using DevExpress.Data.Filtering;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Lorsanix.Framework;
-using Lorsanix.Framework.Business;
-using Lorsanix.Framework.NameRules;
 using Lorsanix.Framework.Xpo;
 using System.Xml.Linq;
-using Lorsanix.Master.Business.Entities.Utility;
 using DevExpress.Data.Filtering.Helpers;
 
 namespace Lorsanix.Master.Business.Entities

@@ -15,9 +15,9 @@ namespace Lorsanix.Master.Business.Entities
 	[Persistent("MasterMainData.MenuItems")]
     [OptimisticLocking("Locking", Enabled = true)]
     [HasSelfValidation]
-    [TrackingInfo(InactiveFlag = nameof(Inactive), InactiveDate = nameof(InactiveDate),
-								ChangedBy = nameof(ChangedBy), ChangeDate = nameof(ChangeDate),
-								CreatedBy = nameof(CreatedBy), CreateDate = nameof(CreateDate))]
+    [TrackingInfo(InactiveFlag = "Inactive", InactiveDate = "InactiveDate",
+								ChangedBy = "ChangedBy", ChangeDate = "ChangeDate",
+								CreatedBy = "CreatedBy", CreateDate = "CreateDate")]
 	[DefaultOrderProperty(nameof(Name))]
 	public class MenuItemInfo : BusinessEntity
 	{

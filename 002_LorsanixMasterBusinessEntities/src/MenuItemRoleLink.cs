@@ -4,8 +4,6 @@ using DevExpress.Xpo.DB;
 using DevExpress.Data.Filtering;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Lorsanix.Framework;
-using Lorsanix.Framework.Business;
-using Lorsanix.Framework.NameRules;
 using Lorsanix.Framework.Xpo;
 
 namespace Lorsanix.Master.Business.Entities

@@ -6,7 +6,7 @@ namespace Lorsanix.Master.LicenseManagement
     using System.Xml.Linq;
     using Lorsanix.Data.Contracts.Master;
     using Lorsanix.Database.Data;
-    using Lorsanix.DatabaseFactory;
+    using Lorsanix.Database;
     using Lorsanix.Framework;
     using Lorsanix.Framework.Net;
     using Lorsanix.Licensing.Contracts.DTOs;

@@ -1,3 +1,4 @@
+using Lorsanix.Framework;
 using Lorsanix.Framework.Net;
 using Lorsanix.Master.LicenseManagement.Properties;
 using System;

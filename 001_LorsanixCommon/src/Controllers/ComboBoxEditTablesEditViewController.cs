@@ -72,7 +72,7 @@ namespace Lorsanix.Common.Controllers
             popUpMenu = new DevExpress.XtraBars.PopupMenu(barManager);
 
             // Refresh Container
-            if (contextMenuOptions.HasFlag(ContainerControlEditContextMenu.Refresh))
+            if (contextMenuOptions.HasFlag(ContainerControlEditContextMenu.RefreshDataSource))
             {
                 barItemRefresh = new DevExpress.XtraBars.BarButtonItem { Caption = Lorsanix.Framework.Properties.Resources.TextAuswahlAktualisieren };
                 barItemRefresh.ImageOptions.SvgImage = SvgImages.DevExpress_SvgIconPack_Actions_Refresh;
@@ -80,7 +80,7 @@ namespace Lorsanix.Common.Controllers
                 popUpMenu.AddItem(barItemRefresh);
             }
 
-            if (contextMenuOptions.HasFlag(ContainerControlEditContextMenu.Edit))
+            if (contextMenuOptions.HasFlag(ContainerControlEditContextMenu.EditDataSource))
             {
                 // Only one of the two edit controls is ever created: a menu item, or an ellipsis
                 // button on the combo box itself.

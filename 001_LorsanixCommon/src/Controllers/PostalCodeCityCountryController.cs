@@ -11,6 +11,7 @@ using Lorsanix.Framework;
 using Lorsanix.Framework.UI;
 using Lorsanix.Framework.UI.WinForms;
 using Lorsanix.Framework.UI.WinForms.Controls;
+using Lorsanix.Framework.Xpo;
 
 namespace Lorsanix.Common.Controllers
 {
@@ -134,7 +135,7 @@ namespace Lorsanix.Common.Controllers
                 command.Filter = GetCountryFilter();
                 command.ShowDialog(result =>
                 {
-                    if (result == DialogViewResult.Ok)
+                    if (result == DialogViewResult.OK)
                     {
                         var postalCodeCity = command.SelectedObject as PlzOrt;
 
@@ -189,7 +190,7 @@ namespace Lorsanix.Common.Controllers
                 command.Filter = GetCountryFilter();
                 command.ShowDialog(result =>
                 {
-                    if (result == DialogViewResult.Ok)
+                    if (result == DialogViewResult.OK)
                     {
                         var postalCodeCity = command.SelectedObject as PlzOrt;
 
@@ -332,7 +333,7 @@ namespace Lorsanix.Common.Controllers
                     isSynchronizing = true;
                     // The flag is raised first, so the object loaded here does not also start
                     // BusinessObjectChanged on the city field.
-                    spinEditPostalCode.LoadObject();
+                    spinEditPostalCode.LoadObject(DataLoadDirection.Actual);
 
                     var postalCodeCity = spinEditPostalCode.BusinessObject as PlzOrt;
 
@@ -400,7 +401,7 @@ namespace Lorsanix.Common.Controllers
                 try
                 {
                     isSynchronizing = true;
-                    spinEditCity.LoadObject();
+                    spinEditCity.LoadObject(DataLoadDirection.Actual);
 
                     var postalCodeCity = spinEditCity.BusinessObject as PlzOrt;
 

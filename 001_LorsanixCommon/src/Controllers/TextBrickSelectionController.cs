@@ -5,7 +5,7 @@ using Lorsanix.Framework.UI.WinForms.Controls;
 using TelviTo.Contracts.MainDataMgmt;
 using Lorsanix.Framework.UI.WinForms;
 using Lorsanix.Data.Contracts.MasterDataMgmt;
-using Lorsanix.Business.Entities.Common;
+using MemoEdit = Lorsanix.Framework.UI.WinForms.Controls.MemoEdit;
 using Lorsanix.Framework.Xpo;
 using Lorsanix.Framework;
 using DevExpress.Utils.Menu;
@@ -142,7 +142,7 @@ namespace Lorsanix.Common.Controllers
 
                 ShowTextBrickSelectionView.Execute();
 
-                if (ShowTextBrickSelectionView.DialogResult == Framework.UI.DialogViewResult.Positive &&
+                if (ShowTextBrickSelectionView.DialogResult == Framework.UI.DialogViewResult.OK &&
                     !string.IsNullOrWhiteSpace(ShowTextBrickSelectionView.SelectedTextBrickValue))
                 {
                     // Replaces the whole value rather than inserting at the caret.

@@ -79,7 +79,7 @@ namespace Lorsanix.Common.Controls
             try
             {
                 // This default pattern stays in force when the repository is not a lookup
-                // repository, the definition is Unknown, or no LookupTable with that number
+                // repository, the definition is None, or no LookupTable with that number
                 // exists.
                 this.DisplayFormat =
                     string.Format(
@@ -88,7 +88,7 @@ namespace Lorsanix.Common.Controls
                         LookupTableValue.Fields.Bezeichnung1.PropertyName);
 
                 if (this.Repository is ILookupTableValueRepository repositoryLookup
-                    && this.TableDefinition != TableDefinition.Unknown)
+                    && this.TableDefinition != TableDefinition.None)
                 {
                     // The LookupTable row is keyed by the integer value of the TableDefinition
                     // enum; values are then filtered by the same number through Codetabelle.
@@ -136,7 +136,7 @@ namespace Lorsanix.Common.Controls
                 }
                 else
                 {
-                    var layoutControl = this.Parent as LayoutControl;
+                    var layoutControl = this.Parent as DevExpress.XtraLayout.LayoutControl;
                     if (layoutControl != null)
                     {
                         var layoutControlItem = layoutControl.GetItemByControl(this);

@@ -3,7 +3,6 @@ using Lorsanix.Framework.Xpo;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
-using Lorsanix.Framework.Interfaces;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 

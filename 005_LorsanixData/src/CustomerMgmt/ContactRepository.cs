@@ -3,7 +3,6 @@ using Lorsanix.Data.Contracts.CustomerMgmt;
 using Lorsanix.Data.Contracts.MasterDataMgmt;
 using Lorsanix.Framework;
 using Lorsanix.Framework.Xpo;
-using Lorsanix.Master.Business.Entities.MasterDataMgmt;
 
 namespace Lorsanix.Data.CustomerMgmt
 {

@@ -115,7 +115,7 @@ namespace Lorsanix.Data.CustomerMgmt
             // Number is taken from the next free value of the Nr field when the object is created.
             businessObject.Nr = GetNextNumber<int>(KundenKlassierung.Fields.Nr.PropertyName);
             businessObject.Mehrfachzuordnung = false;
-            businessObject.Sortierung = KundenKlassierungSortierung.NachNr;
+            businessObject.Sortierung = KundenKlassierungSortierung.NachNrAufsteigend;
 
             return businessObject;
         }

@@ -72,7 +72,7 @@ namespace Lorsanix.Data.DebtorsMgmt
             }
             // A definitively processed file has booked payments onto invoices and must be reversed
             // instead of deleted.
-            if (paymentDataFile.Status == PaymentProcessingStatus.DefinitiveVerarbeitet)
+            if (paymentDataFile.Status == PaymentProcessingStatus.Definitiv)
             {
                 throw new DataValidationException("Definitiv verarbeitete Zahlungs-Daten können nicht gelöscht werden. Führen Sie eine Stornierung durch.");
             }
@@ -157,7 +157,7 @@ namespace Lorsanix.Data.DebtorsMgmt
                 // Set status of payment data file to 'Processed' to avoid
                 // re-calculating payment positions with reload (e.g. two users want to save
                 // payment date file at the same time in two different application instances).
-                paymentDataFile.Status = PaymentProcessingStatus.DefinitiveVerarbeitet;
+                paymentDataFile.Status = PaymentProcessingStatus.Definitiv;
 
                 // Save new payment positions and payment data file
                 session.Save(paymentDataFile);

@@ -185,7 +185,7 @@ namespace Lorsanix.Data.DebtorsMgmt
                 }
 
                 // Setting status to finish
-                reminderRun.Status = MahnlaufStatus.Abgeschlossen;
+                reminderRun.Status = MahnlaufStatus.Definitiv;
                 // The status is saved in the same transaction as the deletions, so a run is only
                 // finished with its inactive items removed.
                 Session.Save(reminderRun);

@@ -12,7 +12,7 @@ namespace Lorsanix.Data.Master
     /// <summary>
     /// Application settings live in the master database, not the client database.
     /// </summary>
-    [XpoSession(XpoSessionAttribute.MASTER_CONNECTION)]
+    [XpoSession(XpoSession.MasterConnection)]
     public class ApplicationRepository : Repository<ApplicationInfo>, IApplicationRepository
     {
         /// <summary>

@@ -11,7 +11,7 @@ namespace Lorsanix.Data.Master
     /// <summary>
     /// Menu groups live in the master database.
     /// </summary>
-    [XpoSession(XpoSessionAttribute.MASTER_CONNECTION)]
+    [XpoSession(XpoSession.MasterConnection)]
     public class MenuGroupRepository : Repository<MenuGroup>, IMenuGroupRepository
     {
         /// <summary>

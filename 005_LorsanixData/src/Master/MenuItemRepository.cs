@@ -9,7 +9,7 @@ namespace Lorsanix.Data.Master
     /// <summary>
     /// Menu items use the base repository unchanged on the master database.
     /// </summary>
-    [XpoSession(XpoSessionAttribute.MASTER_CONNECTION)]
+    [XpoSession(XpoSession.MasterConnection)]
     public class MenuItemRepository : Repository<MenuItemInfo>, IMenuItemRepository
     {
     }

@@ -7,7 +7,7 @@ namespace Lorsanix.Data.Master
     /// <summary>
     /// Menu item role links use the base repository unchanged on the master database.
     /// </summary>
-    [XpoSession(XpoSessionAttribute.MASTER_CONNECTION)]
+    [XpoSession(XpoSession.MasterConnection)]
     public class MenuItemRoleLinkRepository : Repository<MenuItemRoleLink>, IMenuItemRoleLinkRepository
     {
     }

@@ -12,7 +12,6 @@ using DevExpress.Xpo.Exceptions;
 using System.Collections.ObjectModel;
 
 using Lorsanix.Framework;
-using Lorsanix.Framework.Globalization;
 using Lorsanix.Framework.Xpo;
 using Lorsanix.Data.Contracts.Master;
 

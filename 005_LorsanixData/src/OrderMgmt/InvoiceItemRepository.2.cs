@@ -1,9 +1,7 @@
 namespace Lorsanix.Data.OrderMgmt
 {
     using Lorsanix.Business.Contracts.OrderMgmt;
-    using Lorsanix.Business.Contracts.ProjectMgmt;
     using Lorsanix.Business.Entities.OrderMgmt;
-    using Lorsanix.Business.Entities.ProjectMgmt;
     using Lorsanix.Data;
     using Lorsanix.Data.Contracts.OrderMgmt;
     using Lorsanix.Framework.Xpo;

@@ -383,14 +383,14 @@ namespace Lorsanix.Data.OrderMgmt
 			var paymentOfficeRepository = IoC.Resolve<IPaymentOfficeRepository>(this.Session);
 
 			var rechnung = base.CreateObjectCore();
-			rechnung.Firma = companyRepository.Get(DataLoadDirection.DefaultSettingOrFirstEntry);
+			rechnung.Firma = companyRepository.Get(DataLoadDirection.First, null, companyRepository.DefaultOrderProperty, null);
 			rechnung.MwstCode = rechnung.Firma.RechnungMwstCode;
 			rechnung.Waehrung = currencyRepository.GetDefaultCurrency();
-			rechnung.Zahlstelle = paymentOfficeRepository.Get(DataLoadDirection.DefaultSettingOrFirstEntry);
+			rechnung.Zahlstelle = paymentOfficeRepository.Get(DataLoadDirection.First, null, paymentOfficeRepository.DefaultOrderProperty, null);
 			// The invoice, value and ledger document dates all start as the same current local
 			// time.
 			rechnung.RechnungsDatum = rechnung.ValutaDatum = rechnung.FibuBelegDatum = DateTime.Now;
-			rechnung.RechnungStatus = RechnungStatus.BillNotExists;
+			rechnung.RechnungStatus = RechnungStatus.InBearbeitung;
 			rechnung.IsQuittung = false;
 			return rechnung;
 		}
@@ -417,7 +417,7 @@ namespace Lorsanix.Data.OrderMgmt
 						if (rechnung.Kunde.Rabatt != null)
 						{
 							if (rechnung.Kunde.Rabatt > 0)
-								rechnung.RabattPositionen.Add(new RechnungRabattposition(Session) { Rabatt = (decimal)rechnung.Kunde.Rabatt, RabattType = RabattType.PercentPerPosition, Stufe = 1, Name = "Rabatt"});
+								rechnung.RabattPositionen.Add(new RechnungRabattposition(Session) { Rabatt = (decimal)rechnung.Kunde.Rabatt, RabattType = RabattType.Prozent, Stufe = 1, Name = "Rabatt"});
 						}
 					}
 				}
@@ -593,7 +593,7 @@ namespace Lorsanix.Data.OrderMgmt
 			var repository = IoC.Resolve<IInvoicePrepaymentItemRepository>();
 			repository.SyncSession(this);
 
-			var criteria = RechnungAkontoposition.Fields.Kunde.Id == customer.Id;
+			CriteriaOperator criteria = RechnungAkontoposition.Fields.Kunde.Id == customer.Id;
 			criteria &= RechnungAkontoposition.Fields.MwstCode.Id == mwstcode.Id;
 			criteria &= RechnungAkontoposition.Fields.Rechnung.Firma.Id == firma.Id;
 			// Prepayments on the invoice being edited are excluded so it cannot offset against
@@ -773,7 +773,7 @@ namespace Lorsanix.Data.OrderMgmt
 
 			rechnung.CleanUpFromTemporaryFinanceInfo();
 			// Marks the invoice as printed; it is saved without an explicit transaction.
-			rechnung.RechnungStatus = RechnungStatus.InvoiceIsPrinted;
+			rechnung.RechnungStatus = RechnungStatus.BearbeitungAbgeschlossen;
 
 			this.Session.Save(rechnung);
 		}
@@ -785,7 +785,7 @@ namespace Lorsanix.Data.OrderMgmt
 
 			rechnung.CleanUpFromTemporaryFinanceInfo();
 			// A closed invoice is excluded from GetOpenInvoices.
-			rechnung.RechnungStatus = RechnungStatus.InvoiceIsClosed;
+			rechnung.RechnungStatus = RechnungStatus.Erledigt;
 
 			this.Session.Save(rechnung);
 		}
@@ -798,7 +798,7 @@ namespace Lorsanix.Data.OrderMgmt
 			rechnung.CleanUpFromTemporaryFinanceInfo();
 			// Sets the invoice back to the status it had when first created, so it can be edited
 			// again.
-			rechnung.RechnungStatus = RechnungStatus.BillNotExists;
+			rechnung.RechnungStatus = RechnungStatus.InBearbeitung;
 
 			this.Session.Save(rechnung);
 		}
@@ -845,11 +845,11 @@ namespace Lorsanix.Data.OrderMgmt
 			var invoices = new List<Rechnung>();
 			if (customer == null)
 			{
-				invoices = this.Query.Where(i => i.RechnungStatus != RechnungStatus.InvoiceIsClosed).ToList();
+				invoices = this.Query.Where(i => i.RechnungStatus != RechnungStatus.Erledigt).ToList();
 			}
 			else
 			{
-				invoices = this.Query.Where(i => i.RechnungStatus != RechnungStatus.InvoiceIsClosed && i.Kunde == customer).ToList();
+				invoices = this.Query.Where(i => i.RechnungStatus != RechnungStatus.Erledigt && i.Kunde == customer).ToList();
 			}
 
 			return invoices;

@@ -10,7 +10,7 @@ namespace Lorsanix.Data.OrderMgmt
   /// <summary>
   /// Repository for invoice run positions, with no overrides of the base behaviour.
   /// </summary>
-  [XpoSession(LorsanixMasterDataConfiguration.ClientConnection)]
+  [XpoSession(XpoSession.ClientConnection)]
   public class InvoiceRunPositionRepository : Repository<RechnungslaufPosition>, IInvoiceRunPositionRepository
   {
   }

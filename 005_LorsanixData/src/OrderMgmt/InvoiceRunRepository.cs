@@ -12,7 +12,7 @@ namespace Lorsanix.Data.OrderMgmt
   /// <summary>
   /// Repository for invoice runs (Rechnungslauf) and their positions.
   /// </summary>
-  [XpoSession(LorsanixMasterDataConfiguration.ClientConnection)]
+  [XpoSession(XpoSession.ClientConnection)]
   public class InvoiceRunRepository : Repository<Rechnungslauf>, IInvoiceRunRepository
   {
     protected override void SaveObjectCore(Rechnungslauf businessObject)

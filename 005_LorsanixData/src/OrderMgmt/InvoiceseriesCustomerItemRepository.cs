@@ -7,7 +7,7 @@ namespace Lorsanix.Data.OrderMgmt
   /// <summary>
   /// Repository for recurring-invoice customer items, using only the base behaviour.
   /// </summary>
-  [XpoSession(LorsanixMasterDataConfiguration.ClientConnection)]
+  [XpoSession(XpoSession.ClientConnection)]
   public class InvoiceseriesCustomerItemRepository : Repository<SerienrechnungsKundenposition>, IInvoiceseriesCustomerItemRepository
   {
   }

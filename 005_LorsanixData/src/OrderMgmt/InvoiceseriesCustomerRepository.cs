@@ -7,7 +7,7 @@ namespace Lorsanix.Data.OrderMgmt
   /// <summary>
   /// Repository for recurring-invoice customers, with no overrides of the base behaviour.
   /// </summary>
-  [XpoSession(LorsanixMasterDataConfiguration.ClientConnection)]
+  [XpoSession(XpoSession.ClientConnection)]
   public class InvoiceseriesCustomerRepository : Repository<SerienrechnungsKunde>, IInvoiceseriesCustomerRepository
   {
   }

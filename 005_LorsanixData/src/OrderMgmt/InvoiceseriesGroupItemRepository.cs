@@ -8,7 +8,7 @@ namespace Lorsanix.Data.OrderMgmt
   /// Repository for recurring-invoice group items; deletion removes the whole subtree through the
   /// base class.
   /// </summary>
-  [XpoSession(LorsanixMasterDataConfiguration.ClientConnection)]
+  [XpoSession(XpoSession.ClientConnection)]
   public class InvoiceseriesGroupItemRepository : InvoiceseriesBaseItemRepository<SerienrechnungsStrukturposition>, IInvoiceseriesGroupItemRepository
   {
     protected override SerienrechnungsStrukturposition CreateObjectCore()

@@ -4,7 +4,7 @@ namespace Lorsanix.Data.OrderMgmt
   using Lorsanix.Data.Contracts.OrderMgmt;
   using Lorsanix.Framework.Xpo;
 
-  [XpoSession(LorsanixMasterDataConfiguration.ClientConnection)]
+  [XpoSession(XpoSession.ClientConnection)]
   public class InvoiceseriesItemRepository : InvoiceseriesBaseItemRepository<SerienrechnungsDetailposition>, IInvoiceseriesItemRepository
   {
     /// <summary>

@@ -11,7 +11,7 @@ namespace Lorsanix.Data.OrderMgmt
     /// Base repository for offer positions; copy and delete act on the whole subtree of a position
     /// and keep the owning offer's totals in step.
     /// </summary>
-    [XpoSession(XpoSessionAttribute.CLIENT_CONNECTION)]
+    [XpoSession(XpoSession.ClientConnection)]
     public abstract class OfferBaseItemRepository<TBusinessObject> : Repository<TBusinessObject>
         where TBusinessObject : OffertContainerposition
     {

@@ -7,7 +7,7 @@ namespace Lorsanix.Data.OrderMgmt
     /// <summary>
     /// Offer group positions use the shared copy and delete behaviour unchanged.
     /// </summary>
-    [XpoSession(XpoSessionAttribute.CLIENT_CONNECTION)]
+    [XpoSession(XpoSession.ClientConnection)]
     public class OfferGroupItemRepository : OfferBaseItemRepository<Offertstrukturposition>, IOfferGroupItemRepository
     {
 

@@ -11,6 +11,7 @@ using Lorsanix.Framework;
 using Lorsanix.Framework.Utilities;
 using Lorsanix.Framework.Xpo;
 using DevExpress.Xpo;
+using JetBrains.Annotations;
 
 namespace Lorsanix.Data.OrderMgmt
 {
@@ -209,7 +210,7 @@ namespace Lorsanix.Data.OrderMgmt
                                     new OffertRabattposition(Session)
                                     {
                                         Rabatt = offer.Kunde.Rabatt.Value,
-                                        RabattType = RabattType.Percent,
+                                        RabattType = RabattType.Prozent,
                                         Stufe = 1,
                                         Name = "Rabatt"
                                     });
@@ -314,7 +315,7 @@ namespace Lorsanix.Data.OrderMgmt
             var offer = base.CreateObjectCore();
             offer.InteressentenLand = countryRepository.GetDefaultCountry();
             offer.InteressentenSprache = languageRepository.GetDefaultLanguage();
-            offer.Firma = companyRepository.Get();
+            offer.Firma = companyRepository.Get(DataLoadDirection.First, null, companyRepository.DefaultOrderProperty, null);
             // The VAT code comes from the company's offer setting, so the company has to be set
             // first.
             offer.MwstCode = offer.Firma.OffertenMwstCode;

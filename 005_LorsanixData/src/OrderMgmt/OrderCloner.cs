@@ -18,8 +18,8 @@ namespace Lorsanix.Data.OrderMgmt
 			clonedOrder = new Auftrag(order.Session)
 			{
 				AnfangsText = order.AnfangsText,
-				AuftragFakturaStatus = AuftragFakturaStatus.Offen,
-				AuftragStatus = AuftragStatus.Entwurf,
+				AuftragFakturaStatus = AuftragFakturaStatus.NichtFakturiert,
+				AuftragStatus = AuftragStatus.InBearbeitung,
 				Firma = order.Firma,
 				IhrZeichen = order.IhrZeichen,
 				Kunde = order.Kunde,

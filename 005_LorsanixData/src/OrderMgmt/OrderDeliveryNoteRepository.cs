@@ -1,5 +1,6 @@
 using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Data.Contracts.OrderMgmt;
+using Lorsanix.Framework;
 using Lorsanix.Framework.Xpo;
 using DevExpress.Xpo;
 using DevExpress.Xpo.Exceptions;
@@ -41,10 +42,10 @@ namespace Lorsanix.Data.OrderMgmt
                     {
                         if (item.AuftragverarbeitungsPosition != null)
                         {
-                            // Only processing positions in state New or None are saved and update
+                            // Only processing positions in state New or Unchanged are saved and update
                             // the order position's undelivered quantity; others are handled by the
                             // collection save below.
-                            if (item.AuftragverarbeitungsPosition.State == BusinessEntityState.New || item.AuftragverarbeitungsPosition.State == BusinessEntityState.None)
+                            if (item.AuftragverarbeitungsPosition.State == BusinessEntityState.New || item.AuftragverarbeitungsPosition.State == BusinessEntityState.Unchanged)
                             {
                                 this.Session.Save(item.AuftragverarbeitungsPosition);
                                 orderRepository.TrackQuantityNotDelivered(item.Auftragposition);
@@ -97,8 +98,8 @@ namespace Lorsanix.Data.OrderMgmt
                 return;
             }
 
-            // Deleting is refused for orders in status Predefined or Completelydelivered.
-            if (businessObject.Auftrag.AuftragStatus == AuftragStatus.Predefined || businessObject.Auftrag.AuftragStatus == AuftragStatus.Completelydelivered)
+            // Deleting is refused for orders in status InBearbeitung or Erledigt.
+            if (businessObject.Auftrag.AuftragStatus == AuftragStatus.InBearbeitung || businessObject.Auftrag.AuftragStatus == AuftragStatus.Erledigt)
             {
                 throw new DataValidationException("Lieferschein kann nicht gelöscht werden. Grund: ungültiger Auftragstatus.");
             }

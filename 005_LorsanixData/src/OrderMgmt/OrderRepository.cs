@@ -334,7 +334,7 @@ namespace Lorsanix.Data.OrderMgmt
             currencyRepo.SyncSession(this);
 
             var order = base.CreateObjectCore();
-            order.Firma = companyRepo.Get();
+            order.Firma = companyRepo.Get(DataLoadDirection.First, null, companyRepo.DefaultOrderProperty, null);
             order.MwstCode = order.Firma.AuftragMwstCode;
             order.Waehrung = currencyRepo.GetDefaultCurrency();
             order.Lieferdatum = null;
@@ -351,7 +351,7 @@ namespace Lorsanix.Data.OrderMgmt
                 // before the totals and the status are derived.
                 foreach (var position in order.Positionen)
                 {
-                    if (position.State == BusinessEntityState.Modified || position.State == BusinessEntityState.New)
+                    if (position.State == BusinessEntityState.Changed || position.State == BusinessEntityState.New)
                     {
                         TrackQuantityNotDelivered(position);
                     }
@@ -844,7 +844,7 @@ namespace Lorsanix.Data.OrderMgmt
                     Session.Save(item);
                 }
 
-                order.AuftragStatus = AuftragStatus.InProzess;
+                order.AuftragStatus = AuftragStatus.BearbeitungAbgeschlossen;
                 order.UpdateAuftragFakturaStatus();
 
                 Session.Save(order);
@@ -880,7 +880,7 @@ namespace Lorsanix.Data.OrderMgmt
                     Session.Save(item);
                 }
 
-                order.AuftragStatus = AuftragStatus.Offen;
+                order.AuftragStatus = AuftragStatus.InBearbeitung;
                 order.UpdateAuftragFakturaStatus();
 
                 Session.Save(order);
@@ -915,7 +915,7 @@ namespace Lorsanix.Data.OrderMgmt
             {
                 Session.ExplicitBeginTransaction();
 
-                var auftragStatus = AuftragStatus.Abgeschlossen;
+                var auftragStatus = AuftragStatus.Erledigt;
 
                 order.AuftragStatus = auftragStatus;
                 order.UpdateAuftragFakturaStatus();
@@ -946,11 +946,11 @@ namespace Lorsanix.Data.OrderMgmt
             {
                 // Open means the invoicing status is not completed. Without a customer, orders of
                 // all customers are returned.
-                query = Query.Where(o => o.AuftragFakturaStatus != AuftragFakturaStatus.Abgeschlossen).ToList();
+                query = Query.Where(o => o.AuftragFakturaStatus != AuftragFakturaStatus.VollstaendigFakturiert).ToList();
             }
             else
             {
-                query = Query.Where(o => o.AuftragFakturaStatus != AuftragFakturaStatus.Abgeschlossen && o.Kunde == customer).ToList();
+                query = Query.Where(o => o.AuftragFakturaStatus != AuftragFakturaStatus.VollstaendigFakturiert && o.Kunde == customer).ToList();
             }
 
             return query;

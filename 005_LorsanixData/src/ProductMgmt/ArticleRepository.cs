@@ -3,7 +3,6 @@ using Lorsanix.Business.Entities.ProductMgmt;
 using Lorsanix.Data.Contracts.ProductMgmt;
 using Lorsanix.Framework;
 using Lorsanix.Framework.Xpo;
-using Lorsanix.Master.Business.Entities.CompanyMgmt;
 using DevExpress.Xpo;
 using System;
 using System.Linq;

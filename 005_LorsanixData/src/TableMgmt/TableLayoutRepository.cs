@@ -12,7 +12,7 @@ namespace Lorsanix.Data.TableMgmt
   /// <summary>
   /// Repository for table layouts; copies, deletes and reloads a layout together with its columns.
   /// </summary>
-  [XpoSession(LorsanixMasterDataConfiguration.ClientConnection)]
+  [XpoSession(XpoSession.ClientConnection)]
   public class TableLayoutRepository : Repository<TableLayout>, ITableLayoutRepository
   {
     protected override TableLayout CopyObjectCore(TableLayout businessObject)

@@ -13,7 +13,7 @@ namespace Lorsanix.Data.TableMgmt
   /// Repository for configurable table views; saves, reloads and deletes a table together with its
   /// layouts and their columns.
   /// </summary>
-  [XpoSession(LorsanixMasterDataConfiguration.ClientConnection)]
+  [XpoSession(XpoSession.ClientConnection)]
   public class TableRepository : Repository<Table>, ITableRepository
   {
     protected override void SaveObjectCore(Table businessObject)

@@ -13,7 +13,6 @@ using Lorsanix.Business.Entities.MasterDataMgmt;
 using Lorsanix.Business.Entities.DebtorsMgmt;
 using Lorsanix.Framework;
 using Lorsanix.Framework.Data.Validation;
-using Lorsanix.Framework.Data.PersistentJsonProperties;
 using Lorsanix.Framework.Xpo;
 
 namespace Lorsanix.Business.Entities.CustomerMgmt

@@ -9,7 +9,6 @@ using Lorsanix.Business.Entities.MasterDataMgmt;
 using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Business.Entities.DebtorsMgmt;
 
-using Lorsanix.Framework.Data.PersistentJsonProperties;
 using Lorsanix.Framework.Xpo;
 
 namespace Lorsanix.Business.Entities.CustomerMgmt

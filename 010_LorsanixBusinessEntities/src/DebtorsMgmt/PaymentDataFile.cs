@@ -120,13 +120,13 @@ namespace Lorsanix.Business.Entities.DebtorsMgmt
         #region Calculated Non Persistent Properties
 
         [NonPersistent]
-        public int AnzahlErfolgreichVerarbeitet => PaymentDataFilePositions.Where(x => x.ErrorCode == ProcessingErrorCode.None && x.PaymentPositions.Count > 0).Count();
+        public int AnzahlErfolgreichVerarbeitet => PaymentDataFilePositions.Where(x => x.ErrorCode == PaymentErrorCode.None && x.PaymentPositions.Count > 0).Count();
 
         [NonPersistent]
-        public int AnzahlNichtVerarbeitet => PaymentDataFilePositions.Where(x => x.ErrorCode == ProcessingErrorCode.None && !(x.PaymentPositions.Count > 0)).Count();
+        public int AnzahlNichtVerarbeitet => PaymentDataFilePositions.Where(x => x.ErrorCode == PaymentErrorCode.None && !(x.PaymentPositions.Count > 0)).Count();
 
         [NonPersistent]
-        public int AnzahlFehlerhaftVerarbeitet => PaymentDataFilePositions.Where(x => x.ErrorCode != ProcessingErrorCode.None).Count();
+        public int AnzahlFehlerhaftVerarbeitet => PaymentDataFilePositions.Where(x => x.ErrorCode != PaymentErrorCode.None).Count();
 
         [NonPersistent]
         public string TeilnehmerNrFormatiert => IBAN.GetIBANFormatted(TeilnehmerNr);

@@ -61,11 +61,11 @@ namespace Lorsanix.Business.Entities.DebtorsMgmt
         public XPCollection<ZahlungsPosition> Zahlungen { get { return GetCollection<ZahlungsPosition>(nameof(Zahlungen)); } }
 
 
-        [Association("RechnungsJournal_ZahlungsJournalpositionen", typeof(Journal.ZahlungsJournalposition))]
-        public XPCollection<Journal.ZahlungsJournalposition> ZahlungsJournalpositionen { get { return GetCollection<ZahlungsJournalposition>(nameof(ZahlungsJournalpositionen)); } }
+        [Association("RechnungsJournal_ZahlungsJournalpositionen", typeof(ZahlungsJournalposition))]
+        public XPCollection<ZahlungsJournalposition> ZahlungsJournalpositionen { get { return GetCollection<ZahlungsJournalposition>(nameof(ZahlungsJournalpositionen)); } }
 
-        [Association("RechnungsJournal_RechnungsJournalpositionen", typeof(Journal.RechnungsJournalposition))]
-        public XPCollection<Journal.RechnungsJournalposition> RechnungsJournalpositionen { get { return GetCollection<RechnungsJournalposition>(nameof(RechnungsJournalpositionen)); } }
+        [Association("RechnungsJournal_RechnungsJournalpositionen", typeof(RechnungsJournalposition))]
+        public XPCollection<RechnungsJournalposition> RechnungsJournalpositionen { get { return GetCollection<RechnungsJournalposition>(nameof(RechnungsJournalpositionen)); } }
 
 
         [Association("RechnungsJournal_RechnungsJournalExportHistory", typeof(RechnungsJournalExportHistory))]

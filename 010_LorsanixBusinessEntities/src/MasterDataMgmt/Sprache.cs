@@ -3,7 +3,6 @@ using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using Lorsanix.Framework.Xpo;
 using Lorsanix.Framework.Data.Validation;
-using Lorsanix.Business.Entities.LookupTables;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using System.Xml.Serialization;
 

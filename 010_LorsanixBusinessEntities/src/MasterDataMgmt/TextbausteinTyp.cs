@@ -7,6 +7,10 @@ namespace Lorsanix.Business.Entities.MasterDataMgmt
         /// </summary>
         Einzeilig = 0,
         Mehrzeilig,
-        MehrzeiligRtf
+        MehrzeiligRtf,
+        /// <summary>
+        /// Lines of values, each checked on its own (TextbausteinWert validation).
+        /// </summary>
+        Gruppe
     }
 }

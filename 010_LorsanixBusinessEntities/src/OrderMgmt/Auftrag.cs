@@ -1,6 +1,5 @@
 using Lorsanix.Business.Entities.CustomerMgmt;
 using Lorsanix.Business.Entities.MasterDataMgmt;
-using Lorsanix.Framework.Configuration;
 using Lorsanix.Framework.Data.Validation;
 using Lorsanix.Framework.Xpo;
 using DevExpress.Data.Filtering;
@@ -955,6 +954,11 @@ namespace Lorsanix.Business.Entities.OrderMgmt
                     this.Containerpositionen.Add(auftragContainerposition);
                 }
             }
+        }
+
+        IOrderMgmtPosition IOrderMgmtHeader.CreatePosition(ProductMgmt.Produkt produkt)
+        {
+            return new Auftragposition(Session) { Produkt = produkt };
         }
 
         Kunde IOrderMgmtHeader.Rechnungskunde

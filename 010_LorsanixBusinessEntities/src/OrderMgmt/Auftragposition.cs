@@ -395,7 +395,7 @@ namespace Lorsanix.Business.Entities.OrderMgmt
 
             if(this.RechnungAuftragsposition != null)
             {
-                status = this.RechnungAuftragsposition.Menge >= this.Menge ? AuftragFakturaStatus.Fakturiert : AuftragFakturaStatus.TeilweiseFakturiert;
+                status = this.RechnungAuftragsposition.Menge >= this.Menge ? AuftragFakturaStatus.VollstaendigFakturiert : AuftragFakturaStatus.TeilweiseFakturiert;
             }
             else
             {
@@ -403,7 +403,7 @@ namespace Lorsanix.Business.Entities.OrderMgmt
 
                 if (value > (decimal)0)
                 {
-                    status = (value >= this.Menge) ? AuftragFakturaStatus.Fakturiert : AuftragFakturaStatus.TeilweiseFakturiert;
+                    status = (value >= this.Menge) ? AuftragFakturaStatus.VollstaendigFakturiert : AuftragFakturaStatus.TeilweiseFakturiert;
                 }
             }
 
@@ -626,7 +626,7 @@ namespace Lorsanix.Business.Entities.OrderMgmt
             if (this.Auftrag != null)
             {
                 canEdit = false;
-                if (this.Auftrag.AuftragStatus == AuftragStatus.Offen && this.Auftrag.AuftragFakturaStatus == AuftragFakturaStatus.NichtFakturiert)
+                if (this.Auftrag.AuftragStatus == AuftragStatus.InBearbeitung && this.Auftrag.AuftragFakturaStatus == AuftragFakturaStatus.NichtFakturiert)
                 {
                     canEdit = true;
                 }
@@ -643,7 +643,7 @@ namespace Lorsanix.Business.Entities.OrderMgmt
             if (this.Auftrag != null)
             {
                 canEdit = false;
-                if (this.Auftrag.AuftragStatus == AuftragStatus.Offen && this.Auftrag.AuftragFakturaStatus == AuftragFakturaStatus.NichtFakturiert)
+                if (this.Auftrag.AuftragStatus == AuftragStatus.InBearbeitung && this.Auftrag.AuftragFakturaStatus == AuftragFakturaStatus.NichtFakturiert)
                 {
                     canEdit = true;
                 }

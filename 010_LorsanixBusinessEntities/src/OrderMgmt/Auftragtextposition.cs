@@ -2,8 +2,6 @@ using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using DevExpress.Data.Filtering;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-using Lorsanix.Framework.Logic;
-using Lorsanix.Framework.Utils;
 
 namespace Lorsanix.Business.Entities.OrderMgmt
 {
@@ -32,6 +30,14 @@ namespace Lorsanix.Business.Entities.OrderMgmt
 		}
 
 		#endregion // Auto-properties
+
+		/// <summary>
+		/// True when the position holds no text at all.
+		/// </summary>
+		public bool IstLeer2()
+		{
+			return string.IsNullOrWhiteSpace(RtfText);
+		}
 
 		#region Fields...
 

@@ -3,7 +3,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Lorsanix.Framework.Data.Validation;
-using Lorsanix.Framework.Utils;
 using Lorsanix.Framework.Xpo;
 
 namespace Lorsanix.Business.Entities.OrderMgmt

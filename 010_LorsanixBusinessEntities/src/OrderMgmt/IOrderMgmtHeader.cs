@@ -103,6 +103,10 @@ namespace Lorsanix.Business.Entities.OrderMgmt
         /// <summary>
         /// Adds a position or group to this document's positions.
         /// </summary>
+        /// <summary>
+        /// Creates a position of this document's kind for the product; AddDetail adds it.
+        /// </summary>
+        IOrderMgmtPosition CreatePosition(Produkt produkt);
         void AddDetail(IHierachicalOrderMgmtPosition detail);
     }
 
@@ -159,5 +163,12 @@ namespace Lorsanix.Business.Entities.OrderMgmt
     public interface IOrderMgmtStructurePosition : IHierachicalOrderMgmtPosition
     {
         bool IsVariation { get; }
+    }
+
+    /// <summary>
+    /// A text-only position (RTF text, no product or amounts).
+    /// </summary>
+    public interface IOrderMgmtTextposition : IHierachicalOrderMgmtPosition
+    {
     }
 }

@@ -18,7 +18,7 @@ namespace Lorsanix.Business.Entities.OrderMgmt
     [OptimisticLockingAttribute("Locking")]
 	[DefaultOrderProperty(nameof(Nr))]
 	[HasSelfValidation]
-	[TrackingInfo(InactiveFlag = nameof(Inactive), InactiveDate = nameof(InactiveDate), ChangedBy = nameof(ChangedBy), ChangeDate = nameof(ChangeDate), CreatedBy = nameof(CreatedBy), CreateDate = nameof(CreateDate))]
+	[TrackingInfo(InactiveFlag = nameof(Inactive), InactiveDate = "InactiveDate", ChangedBy = "ChangedBy", ChangeDate = "ChangeDate", CreatedBy = "CreatedBy", CreateDate = "CreateDate")]
 	public class Offerte : BusinessEntity, IOrderMgmtHeader
     {
 		private AddressFormatter interestedCustomerAddressFormatter;
@@ -1451,6 +1451,11 @@ namespace Lorsanix.Business.Entities.OrderMgmt
 			{
 				this.Containerpositionen.Add(offerteDetail);
 			}
+		}
+
+		IOrderMgmtPosition IOrderMgmtHeader.CreatePosition(ProductMgmt.Produkt produkt)
+		{
+			return new Offertposition(Session) { Produkt = produkt };
 		}
 
 		bool IOrderMgmtHeader.IsEditable { get { return true; } }

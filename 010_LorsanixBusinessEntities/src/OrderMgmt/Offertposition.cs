@@ -7,7 +7,7 @@ using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Lorsanix.Business.Entities.MasterDataMgmt;
-using Persistent = DevExpress.Xpo.PersistentAttribute;
+using PersistentAttribute = DevExpress.Xpo.PersistentAttribute;
 
 namespace Lorsanix.Business.Entities.OrderMgmt
 {

@@ -4,7 +4,7 @@ using Lorsanix.Framework.Xpo;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-using Persistent = DevExpress.Xpo.PersistentAttribute;
+using PersistentAttribute = DevExpress.Xpo.PersistentAttribute;
 
 namespace Lorsanix.Business.Entities.OrderMgmt
 {

@@ -2,8 +2,6 @@ using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using DevExpress.Data.Filtering;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-using Lorsanix.Framework.Logic;
-using Lorsanix.Framework.Utils;
 
 namespace Lorsanix.Business.Entities.OrderMgmt
 {

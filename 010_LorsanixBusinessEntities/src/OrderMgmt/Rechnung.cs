@@ -1072,6 +1072,11 @@ namespace Lorsanix.Business.Entities.OrderMgmt
             }
         }
 
+        IOrderMgmtPosition IOrderMgmtHeader.CreatePosition(ProductMgmt.Produkt produkt)
+        {
+            return new Rechnungposition(Session) { Produkt = produkt };
+        }
+
         [NonPersistent, MemberDesignTimeVisibility(true)]
         public class InvoiceTotalSummary : PersistentBase
         {

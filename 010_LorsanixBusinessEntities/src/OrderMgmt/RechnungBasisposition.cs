@@ -575,7 +575,7 @@ namespace Lorsanix.Business.Entities.OrderMgmt
             if (Rechnung is not null)
             {
                 canedit = false;
-                canedit = Rechnung.RechnungStatus == RechnungStatus.Neu && Rechnung.RechnungsJournal == null;
+                canedit = Rechnung.RechnungStatus == RechnungStatus.InBearbeitung && Rechnung.RechnungsJournal == null;
             }
             return canedit;
         }
@@ -589,7 +589,7 @@ namespace Lorsanix.Business.Entities.OrderMgmt
                 var type = GetType();
                 // Compares the exact runtime type, so only Rechnungposition lines allow quantity
                 // edits, and subclasses of it do not.
-                canedit = Rechnung.RechnungStatus == RechnungStatus.Neu && Rechnung.RechnungsJournal == null && type == typeof(Rechnungposition);
+                canedit = Rechnung.RechnungStatus == RechnungStatus.InBearbeitung && Rechnung.RechnungsJournal == null && type == typeof(Rechnungposition);
             }
             return canedit;
         }

@@ -3,8 +3,6 @@ using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Lorsanix.Framework.Data.Validation;
-using Lorsanix.Framework.Logic;
-using Lorsanix.Framework.Utils;
 using Lorsanix.Framework.Xpo;
 
 namespace Lorsanix.Business.Entities.OrderMgmt

@@ -1,7 +1,6 @@
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-using Lorsanix.Framework.Utils;
 using Lorsanix.Framework.Xpo;
 
 namespace Lorsanix.Business.Entities.OrderMgmt

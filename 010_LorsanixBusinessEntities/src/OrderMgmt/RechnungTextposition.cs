@@ -2,7 +2,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using Lorsanix.Framework.Xpo;
 using Lorsanix.Framework.Data.Validation;
-using Lorsanix.Business.Entities.ContactMgmt;
 using Lorsanix.Business.Entities.MasterDataMgmt;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 

@@ -10,10 +10,8 @@ namespace Lorsanix.Business.Entities.OrderMgmt
 
   using Lorsanix.Business.Entities.CustomerMgmt;
   using Lorsanix.Business.Entities.MasterDataMgmt;
-  using Lorsanix.Framework.Data.ExpressionEvaluator;
   using Lorsanix.Framework.Data.Validation;
   using Lorsanix.Framework.Xpo;
-  using Lorsanix.Framework.Xpo.SearchProvider.Query;
 
   /// <summary>
   /// The table lives in the AuftragMgmt schema. Locking is the optimistic concurrency column, so

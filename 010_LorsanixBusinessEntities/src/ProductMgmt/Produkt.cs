@@ -7,7 +7,6 @@ using Lorsanix.Business.Entities.MasterDataMgmt;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using DevExpress.Data.Filtering;
 using Lorsanix.Business.Entities.OrderMgmt;
-using Lorsanix.Business.Entities.BaseDataMgmt;
 
 namespace Lorsanix.Business.Entities.ProductMgmt
 {

@@ -5,10 +5,7 @@ using DevExpress.Data.Filtering;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Lorsanix.Framework;
-using Lorsanix.Framework.Core;
 using Lorsanix.Framework.Xpo;
-using Lorsanix.Framework.ValidationHelpers;
-using Lorsanix.Business.Entities.CompanyMgmt;
 
 namespace Lorsanix.Business.Entities.ProductMgmt
 {

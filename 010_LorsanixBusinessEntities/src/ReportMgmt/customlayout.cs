@@ -7,12 +7,9 @@ using DevExpress.Xpo.Metadata;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Lorsanix.Framework;
-using Lorsanix.Framework.Core;
 using Lorsanix.Framework.Xpo;
-using Lorsanix.Framework.ValidationHelpers;
 using Lorsanix.Framework.Reports;
 using Lorsanix.Business.Entities.ReportMgmt.Helpers;
-using Lorsanix.Business.Entities.CompanyMgmt;
 
 namespace Lorsanix.Business.Entities.ReportMgmt
 {

@@ -2,7 +2,6 @@ using System;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using Lorsanix.Framework.Xpo;
-using Lorsanix.Framework.Core;
 using Lorsanix.Framework.Utilities;
 
 namespace Lorsanix.Business.Entities.ReportMgmt

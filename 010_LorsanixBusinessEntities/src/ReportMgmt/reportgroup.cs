@@ -4,7 +4,6 @@ using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo.Metadata;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
-using Lorsanix.Framework.Core;
 using Lorsanix.Framework.Xpo;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 

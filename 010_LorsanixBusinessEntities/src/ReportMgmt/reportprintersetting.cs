@@ -6,7 +6,6 @@ using DevExpress.Xpo.Metadata;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Lorsanix.Framework;
-using Lorsanix.Framework.Core;
 using Lorsanix.Framework.Xpo;
 
 namespace Lorsanix.Business.Entities.ReportMgmt

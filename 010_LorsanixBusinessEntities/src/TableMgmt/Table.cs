@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using DevExpress.Xpo;
 using Lorsanix.Business.Entities.TableMgmt;
-using Lorsanix.Framework.Xpo.Metadata;
 using Lorsanix.Framework.Xpo;
 using DevExpress.Xpo.DB;
 using Microsoft.Practices.EnterpriseLibrary.Validation;

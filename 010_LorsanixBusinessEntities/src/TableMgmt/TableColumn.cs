@@ -1,7 +1,6 @@
 using System;
 using DevExpress.Xpo;
 using Lorsanix.Business.Entities.TableMgmt;
-using Lorsanix.Framework.Xpo.Metadata;
 using Lorsanix.Framework.Xpo;
 using DevExpress.Xpo.DB;
 using Microsoft.Practices.EnterpriseLibrary.Validation;

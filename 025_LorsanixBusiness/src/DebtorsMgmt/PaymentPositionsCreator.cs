@@ -38,7 +38,7 @@ namespace Lorsanix.Business.DebtorsMgmt
             {
                 // When the pattern holds several reference-number placeholders, only the first one
                 // is used.
-                var inpatientPaymentReferenceNrPattern = PaymentReferenceNrItem.CreateList(paymentOffice.ReferenzNrPattern, PaymentDataFile.Session).Where(x => x.PaymentReferenceNrPlaceholder == PaymentReferenceNrPlaceholder.Referenznummer).FirstOrDefault();
+                var inpatientPaymentReferenceNrPattern = PaymentReferenceNrItem.CreateList(paymentOffice.ReferenzNrPattern, PaymentDataFile.Session).Where(x => x.PaymentReferenceNrPlaceholder == PaymentReferenceNrPlaceholder.RechnungsNr).FirstOrDefault();
                 if (inpatientPaymentReferenceNrPattern != null)
                 {
                     inpatientPaymentReferenceNrPatternByPaymentOfficeId[paymentOffice.Id] = inpatientPaymentReferenceNrPattern;
@@ -61,17 +61,17 @@ namespace Lorsanix.Business.DebtorsMgmt
                     {
                         creditRecord.Info = String.Format("Keine Zahlstelle mit ESR-Definition für Teilnehmer-Nr '{0}' gefunden.", creditRecord.TeilnehmerNr);
                     }
-                    creditRecord.ErrorCode = PaymentErrorCode.PaymentOfficeNotFound;
+                    creditRecord.ErrorCode = PaymentErrorCode.ZahlstelleNichtGefunden;
                 }
                 else if (paymentOffice.Zahlungsart == null)
                 {
                     creditRecord.Info = String.Format("Auf der Zahlstelle '{0} (Postkonto: {1})' ist keine Zahlungsart hinterlegt.", paymentOffice.Bezeichnung, paymentOffice.PostkontoNr);
-                    creditRecord.ErrorCode = PaymentErrorCode.PaymentOfficeWithMissingPaymentMethod;
+                    creditRecord.ErrorCode = PaymentErrorCode.ZahlungsartAufZahlstelleNichtDefiniert;
                 }
                 else if (!inpatientPaymentReferenceNrPatternByPaymentOfficeId.ContainsKey(paymentOffice.Id))
                 {
                     creditRecord.Info = String.Format("Zahlstelle für Teilnehmer-Nr '{0}' wurde nicht gefunden.", creditRecord.TeilnehmerNr);
-                    creditRecord.ErrorCode = PaymentErrorCode.MatchingPaymentOfficeNotFound;
+                    creditRecord.ErrorCode = PaymentErrorCode.ZahlstelleFuerTeilnehmerNrNichtDefiniert;
                 }
                 else
                 {
@@ -80,7 +80,7 @@ namespace Lorsanix.Business.DebtorsMgmt
                     if (!invoiceNumberFromReferenceNumber.HasValue)
                     {
                         creditRecord.Info = String.Format("Rechnungs-Nr. kann aus Referenz-Zeile '{0}' nicht extrahiert werden.", creditRecord.ReferenzNr);
-                        creditRecord.ErrorCode = PaymentErrorCode.InvoiceNumberCannotBeExtracted;
+                        creditRecord.ErrorCode = PaymentErrorCode.RechnungsNrInReferenzzeileNichtDefiniert;
                     }
                     else
                     {
@@ -90,7 +90,7 @@ namespace Lorsanix.Business.DebtorsMgmt
                         if (invoice == null)
                         {
                             creditRecord.Info = String.Format("Rechnung mit Rechnungs-Nr. '{0}' wurde nicht gefunden.", invoiceNumberFromReferenceNumber.Value);
-                            creditRecord.ErrorCode = PaymentErrorCode.InvoiceNotFound;
+                            creditRecord.ErrorCode = PaymentErrorCode.RechnungsNrAusReferenzzeileNichtVorhanden;
                         }
                         else
                         {
@@ -103,12 +103,12 @@ namespace Lorsanix.Business.DebtorsMgmt
                             if (invoice.RechnungStatus == RechnungStatus.Erledigt)
                             {
                                 creditRecord.Info = String.Format("Die Rechnung mit der Nr '{0}' hat bereits den Status 'erledigt'.", invoice.Nr);
-                                creditRecord.ErrorCode = PaymentErrorCode.InvoiceAlreadyClosed;
+                                creditRecord.ErrorCode = PaymentErrorCode.RechnungsStatusBereitsAufErledigt;
                             }
                             else if (!creditRecord.IsCredit())
                             {
                                 creditRecord.Info = String.Format("Zahlung ist keine Gutschrift.");
-                                creditRecord.ErrorCode = PaymentErrorCode.PaymentIsNotACredit;
+                                creditRecord.ErrorCode = PaymentErrorCode.ZahlungIstKeineGutschrift;
                             }
                             else
                             {
@@ -129,11 +129,11 @@ namespace Lorsanix.Business.DebtorsMgmt
             else if (paymentDataFilePosition.BelegTyp == DocumentType.Mahnung)
             {
                 // This reminder path relies on GetDocumentType, which sets Mahnung or
-                // Kollektivmahnung only when LetzteMahnposition is not null.
+                // Sammelmahnung only when LetzteMahnposition is not null.
                 Mahnung reminder = invoice.LetzteMahnposition.Mahnung;
                 CreatePaymentPositionForReminder(paymentDataFilePosition, paymentOffice, reminder, invoice);
             }
-            else if (paymentDataFilePosition.BelegTyp == DocumentType.Kollektivmahnung)
+            else if (paymentDataFilePosition.BelegTyp == DocumentType.Sammelmahnung)
             {
                 Mahnung reminder = invoice.LetzteMahnposition.Mahnung;
                 CreatePaymentPositionForReminder(paymentDataFilePosition, paymentOffice, reminder, invoice);
@@ -151,7 +151,7 @@ namespace Lorsanix.Business.DebtorsMgmt
             if (remainingBetragOffen <= 0)
             {
                 paymentDataFilePosition.Info = String.Format("Rechnung Nr. '{0}' ist bereits vollständig bezahlt.", invoice.Nr);
-                paymentDataFilePosition.InfoCode = PaymentInfoCode.SurplusAmount;
+                paymentDataFilePosition.InfoCode = PaymentInfoCode.RechnungBereitsVollstaendigBezahlt;
             }
             else
             {
@@ -363,7 +363,7 @@ namespace Lorsanix.Business.DebtorsMgmt
 
         private DocumentType GetDocumentType(Rechnung invoice)
         {
-            var result = DocumentType.Undefined;
+            var result = DocumentType.Unbekannt;
             if (invoice.LetzteMahnposition == null)
             {
                 result = DocumentType.Rechnung;
@@ -379,7 +379,7 @@ namespace Lorsanix.Business.DebtorsMgmt
                 }
                 else
                 {
-                    result = DocumentType.Kollektivmahnung;
+                    result = DocumentType.Sammelmahnung;
                 }
             }
 

@@ -4,31 +4,23 @@ using System.Linq;
 using System.Linq.Expressions;
 using DevExpress.Xpo;
 using Lorsanix.Framework;
-using Lorsanix.Framework.ComponentModel;
 using Lorsanix.Framework.Data;
 using Lorsanix.Framework.Xpo;
-using Lorsanix.Business.Contracts.AccountingMgmt;
 using Lorsanix.Business.Contracts.DebtorsMgmt;
 using Lorsanix.Data.Contracts.OrderMgmt;
 using Lorsanix.Data.Contracts.DebtorsMgmt;
-using Lorsanix.Data.Contracts.AccountingMgmt;
 using MasterDataContracts = Lorsanix.Data.Contracts.MasterDataMgmt;
-using AccountingContracts = Lorsanix.Data.Contracts.AccountingMgmt;
 using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Business.Entities.MasterDataMgmt;
 using Lorsanix.Business.Entities.DebtorsMgmt;
 
 namespace Lorsanix.Business.DebtorsMgmt
 {
-	using Lorsanix.Framework.ObjectMapping;
 	using Lorsanix.Business.Entities;
 	using Lorsanix.Business.Contracts;
 	using Lorsanix.Business.Contracts.OrderMgmt;
-	using Lorsanix.Business.Contracts.MasterDataMgmt;
 	using Lorsanix.Data.Contracts;
 	using Lorsanix.Data.Contracts.MasterDataMgmt;
-	using Lorsanix.Data.Contracts.AccountingMgmt;
-	using Entities.MasterDataMgmt.Adressen;
 	using Lorsanix.Business.Entities.CustomerMgmt;
 	using Lorsanix.Data.Contracts.CustomerMgmt;
 
@@ -81,7 +73,7 @@ namespace Lorsanix.Business.DebtorsMgmt
 
             var query = InvoiceRepository.Query;
             var withProcess = query.Where(i => i.Mahnverfahren != null);
-            var printed = withProcess.Where(i => i.RechnungStatus == RechnungStatus.Gedruckt);
+            var printed = withProcess.Where(i => i.RechnungStatus == RechnungStatus.BearbeitungAbgeschlossen);
             // Keeps invoices with no payments, or whose payments sum to less than the gross total;
             // an overpaid or exactly paid invoice is dropped.
             var notFullyPaid = printed
@@ -183,7 +175,7 @@ namespace Lorsanix.Business.DebtorsMgmt
                     .GroupBy(e => e.key, e => e.invoice);
 
 			ReminderRun = ReminderRunRepository.Create();
-            ReminderRun.Status = MahnlaufStatus.NEU;
+            ReminderRun.Status = MahnlaufStatus.Provisorisch;
             ReminderRun.Mahndatum = this.reminderDate;
 			ReminderRun.Bezeichnung = string.Format("Mahnlauf vom {0:dd.MM.yyyy}", this.reminderDate);
 

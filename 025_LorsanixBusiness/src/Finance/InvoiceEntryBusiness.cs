@@ -71,7 +71,7 @@ namespace Lorsanix.Business.Finance
                 }
                 entry = Entry.CreateInvoiceEntry(journalposition.Rechnung.Nr, journalposition.Sollkonto, journalposition.Habenkonto,
                     Math.Round(journalposition.Betrag, rounding), rechnung.FibuBelegDatum.Date, kunde, buchungstext, entrytext, journalposition.MwstSatz.Satz,
-                    journalposition.MwstSatz.BuchhaltungsCode, type, EntryType.Entry, journalposition.Rechnung, "CHF", kostenstelle: journalposition.Kostenstelle);
+                    journalposition.MwstSatz.BuchhaltungsCode, type, EntryType.Invoice, journalposition.Rechnung, "CHF", kostenstelle: journalposition.Kostenstelle);
                 if (amountWithTax)
                 {
                     // With amounts including tax, exclusive-tax positions are grossed up; for

@@ -22,7 +22,7 @@ namespace Lorsanix.Business.Finance
         public override IEnumerable<PackedInvoiceEntry> GetPackedEntries()
         {
             var grouped = from e in UnpackedEntries
-                          where e.EntryTyp == EntryType.Normal
+                          where e.EntryTyp == EntryType.Invoice
                           group e by new {
                               // Groups by calendar year only, so the business year start month
                               // passed to the base class has no effect on these boundaries.

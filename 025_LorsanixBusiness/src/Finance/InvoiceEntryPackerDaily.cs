@@ -21,7 +21,7 @@ namespace Lorsanix.Business.Finance
         public override IEnumerable<PackedInvoiceEntry> GetPackedEntries()
         {
             var grouped = from e in UnpackedEntries
-                          where e.EntryTyp == EntryType.Normal
+                          where e.EntryTyp == EntryType.Invoice
                           group e by new {
                               // Grouping on Date drops the time of day, so postings at 08:00 and
                               // 17:30 on the same day fall into one entry.

@@ -21,7 +21,7 @@ namespace Lorsanix.Business.Finance
         public override IEnumerable<PackedInvoiceEntry> GetPackedEntries()
         {
             var grouped = from e in UnpackedEntries
-                          where e.EntryTyp == EntryType.Normal
+                          where e.EntryTyp == EntryType.Invoice
                           group e by new {
                               // Year must be part of the key next to Month, otherwise March of two
                               // different years would be merged.

@@ -53,7 +53,7 @@ namespace Lorsanix.Business.Finance
         public override IEnumerable<PackedInvoiceEntry> GetPackedEntries()
         {
             var grouped = from e in UnpackedEntries
-                          where e.EntryTyp == EntryType.Normal
+                          where e.EntryTyp == EntryType.Invoice
                           group e by new {
                               // Year stays in the key so that the same quarter of different years
                               // is not merged.

@@ -1,6 +1,5 @@
 using Lorsanix.Business.Contracts.Finance.DTO;
 using Lorsanix.Business.Entities.DebtorsMgmt;
-using Lorsanix.Framework.Collections;
 using System.Collections.Generic;
 using System.Linq;
 

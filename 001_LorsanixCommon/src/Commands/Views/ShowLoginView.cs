@@ -23,7 +23,7 @@ namespace Lorsanix.Common.Commands.Views
 
         private void OnDialogResultViewCallback(Framework.UI.DialogViewResult result)
         {
-            if (result == DialogViewResult.Positive)
+            if (result == DialogViewResult.OK)
             {
                 LoggedInUser = ConcreteView.User;
                

@@ -5,7 +5,6 @@ namespace Lorsanix.Business.DebtorsMgmt.Journal
     using System.Linq;
     using Entities.MasterDataMgmt;
     using Entities.OrderMgmt;
-    using Framework.Core;
     using Framework.Xpo;
     using DevExpress.Xpo;
     using Data.Contracts.OrderMgmt;

@@ -66,7 +66,7 @@ namespace Lorsanix.Business.DebtorsMgmt.Journal
                     .Where(r => r.Firma.Id == company.Id)
                     .Where(r => r.RechnungsJournal == null)
                     .Where(r => r.FibuBelegDatum <= dueDate)
-                    .Where(r => r.RechnungStatus == RechnungStatus.Abgeschlossen || r.RechnungStatus == RechnungStatus.Closed);
+                    .Where(r => r.RechnungStatus == RechnungStatus.BearbeitungAbgeschlossen || r.RechnungStatus == RechnungStatus.Erledigt);
 
                 foreach (var invoice in invoices)
                 {
@@ -85,7 +85,7 @@ namespace Lorsanix.Business.DebtorsMgmt.Journal
                     .Where(p => p.Rechnung.Firma.Id == company.Id)
                     .Where(p => p.RechnungsJournal == null)
                     .Where(p => p.Datum <= dueDate)
-                    .Where(p => p.Rechnung.RechnungStatus == RechnungStatus.Abgeschlossen || p.Rechnung.RechnungStatus == RechnungStatus.Closed);
+                    .Where(p => p.Rechnung.RechnungStatus == RechnungStatus.BearbeitungAbgeschlossen || p.Rechnung.RechnungStatus == RechnungStatus.Erledigt);
 
                 foreach (var payment in payments)
                 {

@@ -10,6 +10,7 @@ using Lorsanix.Data.Contracts.OrderMgmt;
 using Lorsanix.Framework;
 using Lorsanix.Framework.Reports;
 using Lorsanix.Framework.UI;
+using Lorsanix.Framework.UI.WinForms.Forms;
 using Lorsanix.Framework.Xpo;
 using Lorsanix.Master.Business.Entities;
 using TelviTo.Contracts.ReportMgmt;
@@ -72,7 +73,7 @@ namespace TelviTo.Contracts.ReportMgmt
 	{
         BaseReport BaseReport { get; set; }
 		Report ReportEntity { get; set; }
-		Business.Entities.ReportMgmt.ReportPrinterSetting LocalSettings { get; set; }		
+		Lorsanix.Business.Entities.ReportMgmt.ReportPrinterSetting LocalSettings { get; set; }		
 		System.Drawing.Printing.PrinterSettings PrinterSettings { get; set; }
 		/// <summary>
 		/// Declared as short to match the short-typed copy count in

@@ -1,0 +1,9 @@
+namespace Lorsanix.Data.Contracts.DebtorsMgmt
+{
+	using Lorsanix.Business.Entities.DebtorsMgmt;
+	using Lorsanix.Framework.Xpo;
+
+	public interface IReminderItemRepository : IRepository<Mahnposition>
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace Lorsanix.Data.Contracts.DebtorsMgmt
+{
+	using Lorsanix.Business.Entities.DebtorsMgmt;
+	using Lorsanix.Framework.Xpo;
+
+	public interface IReminderRunRepository : IRepository<Mahnlauf>
+	{
+		void FinishReminderRun(Mahnlauf reminderRun);
+	}
+}

@@ -1,0 +1,10 @@
+namespace Lorsanix.Data.Contracts.Master
+{
+	using Lorsanix.Framework.Xpo;
+	using Lorsanix.Master.Business.Entities;
+
+	public interface IMenuGroupRepository : IRepository<MenuGroup>
+	{
+		MenuItemInfo AddNewMenuItem(MenuGroup menuGroup);
+	}
+}

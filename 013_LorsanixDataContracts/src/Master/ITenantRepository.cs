@@ -1,0 +1,9 @@
+namespace Lorsanix.Data.Contracts.Master
+{
+	using Lorsanix.Framework.Xpo;
+	using Lorsanix.Master.Business.Entities;
+
+	public interface ITenantRepository : IRepository<Tenant>
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace Lorsanix.Data.Contracts.MasterDataMgmt
+{
+	using Lorsanix.Business.Entities.MasterDataMgmt;
+	using Lorsanix.Framework.Xpo;
+
+	public interface IPaymentMethodRepository : IRepository<Zahlungsart>
+	{
+		Zahlungsart GetDefault();
+	}
+}

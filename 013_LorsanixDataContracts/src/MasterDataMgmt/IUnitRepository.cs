@@ -1,0 +1,9 @@
+namespace Lorsanix.Data.Contracts.MasterDataMgmt
+{
+	using Lorsanix.Business.Entities.MasterDataMgmt;
+	using Lorsanix.Framework.Xpo;
+
+	public interface IUnitRepository : IRepository<Einheit>
+	{
+	}
+}

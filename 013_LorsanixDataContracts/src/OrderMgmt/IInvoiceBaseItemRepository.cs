@@ -1,0 +1,9 @@
+namespace Lorsanix.Data.Contracts.OrderMgmt
+{
+	using Lorsanix.Business.Entities.OrderMgmt;
+	using Lorsanix.Framework.Xpo;
+
+	public interface IInvoiceBaseItemRepository : IRepository<RechnungBasisposition>
+	{
+	}
+}

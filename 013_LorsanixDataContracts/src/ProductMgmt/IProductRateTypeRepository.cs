@@ -1,0 +1,9 @@
+namespace Lorsanix.Data.Contracts.ProductMgmt
+{
+	using Lorsanix.Business.Entities.ProductMgmt;
+	using Lorsanix.Framework.Xpo;
+
+	public interface IProductRateTypeRepository : IRepository<Produktansatzart>
+	{
+	}
+}

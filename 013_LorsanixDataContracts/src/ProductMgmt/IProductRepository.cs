@@ -1,0 +1,10 @@
+namespace Lorsanix.Data.Contracts.ProductMgmt
+{
+	using Lorsanix.Business.Entities.ProductMgmt;
+	using Lorsanix.Framework.Xpo;
+
+	public interface IProductRepository : IRepository<Produkt>
+	{
+		long GetNextProductNr();
+	}
+}

@@ -1,0 +1,9 @@
+namespace Lorsanix.Data.Contracts.TableMgmt
+{
+	using Lorsanix.Business.Entities.TableMgmt;
+	using Lorsanix.Framework.Xpo;
+
+	public interface ITableLayoutRepository : IRepository<TableLayout>
+	{
+	}
+}

@@ -1,0 +1,87 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using Lorsanix.Data.Contracts.CustomerMgmt;
+using Lorsanix.Data.Contracts.Master;
+using Lorsanix.Framework;
+using Lorsanix.Master.Business.Entities;
+using Xunit;
+
+namespace Data.Tests
+{
+    public class RepositoryTests : IClassFixture<ProgramDatabases>
+    {
+        readonly ProgramDatabases databases;
+
+        public RepositoryTests(ProgramDatabases databases)
+        {
+            this.databases = databases;
+        }
+
+        /// <summary>SHA-512 of the UTF-16 password, as the login view hashes it.</summary>
+        static byte[] Hash(string password)
+        {
+            using (var sha = SHA512.Create())
+            {
+                return sha.ComputeHash(Encoding.Unicode.GetBytes(password));
+            }
+        }
+
+        [Fact]
+        public void NewCustomersGetTheNextNumber()
+        {
+            var repository = IoC.Resolve<ICustomerRepository>();
+            var first = repository.Create();
+
+            // The next number follows the highest stored one, not the count of customers.
+            first.Name = "Muster AG";
+            first.Nr = 500;
+            repository.Save(first);
+
+            Assert.Equal(501, IoC.Resolve<ICustomerRepository>().Create().Nr);
+        }
+
+        [Fact]
+        public void LogInChecksThePasswordHash()
+        {
+            var users = IoC.Resolve<IUserRepository>();
+            var administrator = users.Find(User.Fields.LoginName == "administrator");
+            administrator.PasswordHash = Hash("Geheim-42");
+            users.Save(administrator);
+
+            var login = IoC.Resolve<IUserRepository>();
+            Assert.False(login.LogIn("administrator", Hash("geheim-42"), out var rejected));
+            Assert.Null(rejected);
+            Assert.False(login.LogIn("niemand", Hash("Geheim-42"), out _));
+            Assert.True(login.LogIn("administrator", Hash("Geheim-42"), out var user));
+            Assert.Equal(administrator.Id, user.Id);
+            login.LogOut();
+        }
+
+        [Fact]
+        public void SavingARoleRewritesItsMenuItemLinks()
+        {
+            var roles = IoC.Resolve<IRoleRepository>();
+            var menuItems = IoC.Resolve<IMenuItemRepository>();
+            menuItems.SyncSession(roles);
+            var items = menuItems.GetEntities().OrderBy(m => m.Name).Take(3).ToList();
+            var role = roles.Create();
+            role.Name = "Buchhaltung";
+            role.MenuItemRoleLinks.Add(new MenuItemRoleLink(role.Session, items[0], role, false));
+            role.MenuItemRoleLinks.Add(new MenuItemRoleLink(role.Session, items[1], role, false));
+            roles.Save(role);
+
+            role.MenuItemRoleLinks.Remove(role.MenuItemRoleLinks.Single(l => l.MenuItem.Id == items[0].Id));
+            role.MenuItemRoleLinks.Add(new MenuItemRoleLink(role.Session, items[2], role, true));
+            roles.Save(role);
+
+            var stored = IoC.Resolve<IRoleRepository>().Get(role.Id);
+            Assert.Equal(new[] { items[1].Id, items[2].Id }.OrderBy(x => x), stored.MenuItemRoleLinks.Select(l => l.MenuItem.Id).OrderBy(x => x));
+            Assert.True(stored.MenuItemRoleLinks.Single(l => l.MenuItem.Id == items[2].Id).IsReadOnly);
+            Assert.Equal(2, Convert.ToInt32(databases.Scalar("DataMaster",
+                "SELECT COUNT(*) FROM [MasterMainData].[MenuItemRoleLinks] WHERE [RoleId] = @role", new SqlParameter("@role", role.Id))));
+        }
+    }
+}
