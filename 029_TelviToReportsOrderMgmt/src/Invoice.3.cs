@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Lorsanix.Framework;
 using Lorsanix.Framework.Reports;
-using Lorsanix.Business.Contracts;
 using Lorsanix.Business.Entities;
 using Lorsanix.Framework.Services;
 using DevExpress.Data.Filtering;

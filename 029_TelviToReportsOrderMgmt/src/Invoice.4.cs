@@ -1,7 +1,4 @@
 using Lorsanix.Framework.Reports;
-using Lorsanix.Framework.Reports.Export.Excel;
-using Lorsanix.Framework.Reports.Util;
-using TelviTo.Business.Entities.ExceptionHandling;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using System;

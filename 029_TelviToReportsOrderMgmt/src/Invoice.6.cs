@@ -5,9 +5,7 @@ namespace TelviTo.Reports.OrderMgmt
     using System.ComponentModel;
     using System.Drawing;
     using DevExpress.XtraReports.UI;
-    using Framework.Reports;
-    using Message;
-    using Render;
+    using Lorsanix.Framework.Reports;
 
     public partial class Invoice: BaseReport
     {

@@ -4,8 +4,6 @@ namespace TelviTo.Reports.OrderMgmt {
   using Lorsanix.Framework;
   using Lorsanix.Framework.Reports;
   using Lorsanix.Business.Entities.OrderMgmt;
-  using Lorsanix.Business.Entities.Barcode;
-  using Lorsanix.Business.Contracts;
   using DevExpress.Xpo;
   using DevExpress.XtraReports.UI;
   using DevExpress.XtraReports.Parameters;
@@ -529,5 +527,9 @@ namespace TelviTo.Reports.OrderMgmt {
     private XRControlStyle QRCodePaymentAmount;
     private XRPictureBox xrPictureBox1;
     private XRPictureBox xrPictureBox2;
+
+    public Invoice() {
+      InitializeComponent();
+    }
   }
 }

@@ -1,11 +1,6 @@
 #region using
 
 using System;
-using Lorsanix.Business.Bootstrapping;
-using Lorsanix.Business.Contracts.Common;
-using Lorsanix.Business.Contracts.Crm;
-using Lorsanix.Business.Entities.Common;
-using Lorsanix.Business.Entities.Crm;
 
 using Lorsanix.Framework.Reports;
 
@@ -715,6 +710,11 @@ namespace TelviTo.Reports.OrderMgmt
       ((System.ComponentModel.ISupportInitialize)(this.tableInfos2)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.tableKundeninformationen)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
+    }
+
+    public Offer()
+    {
+      InitializeComponent();
     }
 
   }

@@ -1,9 +1,7 @@
 #region Using directives
 
 using Lorsanix.Framework;
-using Lorsanix.Framework.Interfaces;
 using Lorsanix.Framework.Reports;
-using TelviTo.Interfaces;
 using DevExpress.Xpo;
 using DevExpress.XtraReports.UI;
 

@@ -3,8 +3,14 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using DevExpress.Xpo;
+using Lorsanix.Business.Entities.MasterDataMgmt;
+using Lorsanix.Business.Entities.OrderMgmt;
+using Lorsanix.Business.Entities.ProductMgmt;
 using Lorsanix.Data.Contracts.CustomerMgmt;
 using Lorsanix.Data.Contracts.Master;
+using Lorsanix.Data.Contracts.OrderMgmt;
+using Lorsanix.Data.Contracts.ProductMgmt;
 using Lorsanix.Framework;
 using Lorsanix.Master.Business.Entities;
 using Xunit;
@@ -82,6 +88,34 @@ namespace Data.Tests
             Assert.True(stored.MenuItemRoleLinks.Single(l => l.MenuItem.Id == items[2].Id).IsReadOnly);
             Assert.Equal(2, Convert.ToInt32(databases.Scalar("DataMaster",
                 "SELECT COUNT(*) FROM [MasterMainData].[MenuItemRoleLinks] WHERE [RoleId] = @role", new SqlParameter("@role", role.Id))));
+        }
+
+        [Fact]
+        public void ASavedInvoiceReloadsWithTheTotalsOfItsPositionsPlusVat()
+        {
+            var products = IoC.Resolve<IProductRepository>();
+            var product = products.Create();
+            product.Nr = products.GetNextProductNr();
+            product.Kurzbezeichnung1 = product.Drucktext1 = "Beratung";
+            product.Kategorie = new XPQuery<Kategorie>(product.Session).First();
+            product.MwstGruppe = product.Kategorie.MwstGruppe;
+            product.Typ = new XPQuery<Produkttyp>(product.Session).First();
+            product.Einheit = new XPQuery<Einheit>(product.Session).First();
+            products.Save(product);
+
+            var invoices = IoC.Resolve<IInvoiceRepository>();
+            var invoice = invoices.Create();
+            invoice.Kunde = invoice.Session.GetObjectByKey<Lorsanix.Business.Entities.CustomerMgmt.Kunde>(IoC.Resolve<ICustomerRepository>().GetEntities().First().Id);
+            invoice.Zahlungskondition = new XPQuery<Zahlungskondition>(invoice.Session).First();
+            var rate = new XPQuery<MwstSatz>(invoice.Session).First(s => s.Satz > 0);
+            var position = new Rechnungposition(invoice.Session) { Produkt = invoice.Session.GetObjectByKey<Produkt>(product.Id), Text = "Beratung", Menge = 3, Preis = 120.50m, MwstSatz = rate, MwstCode = invoice.MwstCode, Reihenfolge = 1 };
+            invoice.Containerpositionen.Add(position);
+            invoices.Save(invoice);
+
+            var stored = IoC.Resolve<IInvoiceRepository>().Get(invoice.Id);
+            decimal gross = Math.Round(3 * 120.50m * (1 + rate.Satz / 100), 2);
+            Assert.Equal(gross, stored.TotalBrutto);
+            Assert.Equal(gross, stored.BetragOffen);
         }
     }
 }

@@ -128,17 +128,17 @@ namespace TelviTo.WinForms.MIS.Controls
             {
                 switch (item.Key)
                 {
-                    case RechnungStatus.AufInBearbeitungSetzen:
+                    case RechnungStatus.InBearbeitung:
                         invoiceStateInProgress = item.Count();
                         // Volume is the sum of gross totals per state. For example, two invoices
                         // of 100.00 and 250.50 give 350.50.
                         invoiceStateInProgressVolume = item.Sum(x => x.TotalBrutto);
                         break;
-                    case RechnungStatus.AbschliessenEtc:
+                    case RechnungStatus.BearbeitungAbgeschlossen:
                         invoiceStateInProgressCompleted = item.Count();
                         invoiceStateInProgressCompletedVolume = item.Sum(x => x.TotalBrutto);
                         break;
-                    case RechnungStatus.ErledigtSetzen:
+                    case RechnungStatus.Erledigt:
                         invoiceStateCompleted = item.Count();
                         invoiceStateCompletedVolume = item.Sum(x => x.TotalBrutto);
                         break;
@@ -195,15 +195,15 @@ namespace TelviTo.WinForms.MIS.Controls
             {
                 switch (item.Key)
                 {
-                    case RechnungZahlstatus.Ausstehend:
+                    case RechnungZahlstatus.NichtBezahlt:
                         taskStatePlaned = item.Count();
                         taskStatePlanedVolume = item.Sum(x => x.TotalBrutto);
                         break;
-                    case RechnungZahlstatus.Teilbezahlt:
+                    case RechnungZahlstatus.TeilweiseBezahlt:
                         taskStateDispatched = item.Count();
                         taskStateDispatchedVolume = item.Sum(x => x.TotalBrutto);
                         break;
-                    case RechnungZahlstatus.Bezahlt:
+                    case RechnungZahlstatus.VollstaendigBezahlt:
                         taskStateCompleted = item.Count();
                         taskStateCompletedVolume = item.Sum(x => x.TotalBrutto);
                         break;

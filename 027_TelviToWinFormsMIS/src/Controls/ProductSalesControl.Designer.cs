@@ -307,7 +307,7 @@ namespace TelviTo.WinForms.MIS.Controls
             // 
             // invoiceLineItemBindingSource
             // 
-            this.invoiceLineItemBindingSource.DataSource = typeof(TelviTo.WinForms.MIS.Controls.InvoiceLineItem);
+            this.invoiceLineItemBindingSource.DataSource = typeof(TelviTo.WinForms.MIS.InvoiceLineItem);
             // 
             // fieldMenge
             // 

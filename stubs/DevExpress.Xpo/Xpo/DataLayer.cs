@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Threading;
 using System.Text;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo.DB;
@@ -169,18 +170,28 @@ namespace DevExpress.Xpo.DB
         public AutoCreateOption AutoCreateOption { get; }
         internal object SyncRoot => sync;
 
-        /// <summary>Opens a separate connection with its own transaction (explicit session transactions).</summary>
+        private StoreTransaction activeExplicitTransaction;
+
+        /// <summary>
+        /// Opens a separate connection with its own transaction (explicit session transactions). While it
+        /// is open, the store's other statements run in it too, as on the one connection of a data layer.
+        /// </summary>
         internal StoreTransaction BeginExplicitTransaction(IsolationLevel level)
         {
             var connection = CreateConnection();
             connection.Open();
-            return new StoreTransaction(connection, connection.BeginTransaction(level), true);
+            StoreTransaction transaction = null;
+            transaction = new StoreTransaction(connection, connection.BeginTransaction(level), true,
+                () => Interlocked.CompareExchange(ref activeExplicitTransaction, null, transaction));
+            activeExplicitTransaction = transaction;
+            return transaction;
         }
 
         protected abstract IDbConnection CreateConnection();
 
         internal T Run<T>(StoreTransaction transaction, bool transactional, Func<IDbConnection, IDbTransaction, T> work)
         {
+            transaction = transaction ?? activeExplicitTransaction;
             if (transaction != null)
                 return work(transaction.Connection, transaction.Transaction);
             lock (sync)
@@ -310,12 +321,14 @@ namespace DevExpress.Xpo.DB
     internal sealed class StoreTransaction : IDisposable
     {
         private readonly bool ownsConnection;
+        private readonly Action ended;
 
-        public StoreTransaction(IDbConnection connection, IDbTransaction transaction, bool ownsConnection)
+        public StoreTransaction(IDbConnection connection, IDbTransaction transaction, bool ownsConnection, Action ended = null)
         {
             Connection = connection;
             Transaction = transaction;
             this.ownsConnection = ownsConnection;
+            this.ended = ended;
         }
 
         public IDbConnection Connection { get; }
@@ -326,6 +339,7 @@ namespace DevExpress.Xpo.DB
 
         public void Dispose()
         {
+            ended?.Invoke();
             Transaction.Dispose();
             if (ownsConnection) Connection.Dispose();
         }

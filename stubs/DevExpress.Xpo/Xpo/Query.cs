@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using DevExpress.Data.Filtering;
 using DevExpress.Data.Filtering.Helpers;
 using DevExpress.Xpo.DB;
@@ -98,9 +99,19 @@ namespace DevExpress.Xpo
         private object Run(Expression expression)
         {
             var rewritten = new SourceReplacer().Visit(expression);
-            if (typeof(IQueryable).IsAssignableFrom(rewritten.Type))
+            try
+            {
                 return Expression.Lambda(rewritten).Compile().DynamicInvoke();
-            return Expression.Lambda(rewritten).Compile().DynamicInvoke();
+            }
+            catch (TargetInvocationException e) when (e.InnerException != null)
+            {
+                // Min and Max over no rows: the database gives NULL, which comes back as the type's default.
+                if (e.InnerException is InvalidOperationException && expression is MethodCallExpression call
+                    && call.Method.DeclaringType == typeof(Queryable) && (call.Method.Name == "Max" || call.Method.Name == "Min"))
+                    return expression.Type.IsValueType ? Activator.CreateInstance(expression.Type) : null;
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
         }
 
         private static Type ElementTypeOf(Type sequenceType)

@@ -1,0 +1,69 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using DevExpress.Xpo;
+using Lorsanix.Business.Entities.MasterDataMgmt;
+using Lorsanix.Business.Entities.OrderMgmt;
+using Lorsanix.Data.Contracts.CustomerMgmt;
+using Lorsanix.Data.Contracts.OrderMgmt;
+using Lorsanix.Data.Contracts.ProductMgmt;
+using Lorsanix.Business.Entities.ProductMgmt;
+using Lorsanix.Framework;
+
+namespace Reports.Tests
+{
+    /// <summary>Stored documents made with the program's repositories and entities, and the text of a PDF the report stand-in wrote.</summary>
+    static class ProgramReports
+    {
+        static long productCount;
+        static long invoiceCount;
+
+        /// <summary>A new stored invoice for a new customer with one position (quantity × price at the first VAT rate).</summary>
+        public static Rechnung SaveInvoice(string customerName, string text, decimal quantity, decimal price)
+        {
+            var customers = IoC.Resolve<ICustomerRepository>();
+            var customer = customers.Create();
+            customer.Name = customerName;
+            customers.Save(customer);
+
+            // The product of the position, with the first of each lookup the product view offers.
+            var products = IoC.Resolve<IProductRepository>();
+            var product = products.Create();
+            product.Nr = ++productCount;
+            product.Kurzbezeichnung1 = product.Drucktext1 = text;
+            product.Kategorie = new XPQuery<Kategorie>(product.Session).First();
+            product.MwstGruppe = product.Kategorie.MwstGruppe;
+            product.Typ = new XPQuery<Produkttyp>(product.Session).First();
+            product.Einheit = new XPQuery<Einheit>(product.Session).First();
+            products.Save(product);
+
+            // The repository's new invoice (company, VAT code, currency, payment office, dates),
+            // stored through its session with the totals its save computes.
+            var invoices = IoC.Resolve<IInvoiceRepository>();
+            var invoice = invoices.Create();
+            invoice.Nr = 1000 + ++invoiceCount;
+            invoice.Kunde = invoice.Session.GetObjectByKey<Lorsanix.Business.Entities.CustomerMgmt.Kunde>(customer.Id);
+            invoice.Zahlungskondition = new XPQuery<Zahlungskondition>(invoice.Session).First();
+            var rate = new XPQuery<MwstSatz>(invoice.Session).First(s => s.Satz > 0);
+            var position = new Rechnungposition(invoice.Session) { Produkt = invoice.Session.GetObjectByKey<Produkt>(product.Id), Text = text, Menge = quantity, Preis = price, MwstSatz = rate, MwstCode = invoice.MwstCode, Reihenfolge = 1 };
+            invoice.Containerpositionen.Add(position);
+            position.UpdateTotal();
+            invoice.Session.Save(invoice);
+            invoice.Session.Save(position);
+            invoice.Update();
+            invoice.Session.Save(invoice);
+            return invoice;
+        }
+
+        /// <summary>The strings the PDF shows (its text operators), in page order.</summary>
+        public static string PdfText(byte[] pdf)
+        {
+            var content = Encoding.GetEncoding(1252).GetString(pdf);
+            var shown = Regex.Matches(content, @"\(((?:\\.|[^\\)])*)\) Tj")
+                .Cast<Match>()
+                .Select(m => Regex.Replace(m.Groups[1].Value, @"\\(.)", "$1"));
+            return string.Join("\n", shown);
+        }
+    }
+}
