@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using Lorsanix.Business.Entities.MasterDataMgmt;
 using Lorsanix.Business.Entities.OrderMgmt;
@@ -90,8 +91,8 @@ namespace Data.Tests
                 "SELECT COUNT(*) FROM [MasterMainData].[MenuItemRoleLinks] WHERE [RoleId] = @role", new SqlParameter("@role", role.Id))));
         }
 
-        [Fact]
-        public void ASavedInvoiceReloadsWithTheTotalsOfItsPositionsPlusVat()
+        /// <summary>A new invoice of the first customer with one position, saved through its repository.</summary>
+        static Rechnung SaveInvoice(decimal quantity, decimal price, out MwstSatz rate)
         {
             var products = IoC.Resolve<IProductRepository>();
             var product = products.Create();
@@ -107,15 +108,36 @@ namespace Data.Tests
             var invoice = invoices.Create();
             invoice.Kunde = invoice.Session.GetObjectByKey<Lorsanix.Business.Entities.CustomerMgmt.Kunde>(IoC.Resolve<ICustomerRepository>().GetEntities().First().Id);
             invoice.Zahlungskondition = new XPQuery<Zahlungskondition>(invoice.Session).First();
-            var rate = new XPQuery<MwstSatz>(invoice.Session).First(s => s.Satz > 0);
-            var position = new Rechnungposition(invoice.Session) { Produkt = invoice.Session.GetObjectByKey<Produkt>(product.Id), Text = "Beratung", Menge = 3, Preis = 120.50m, MwstSatz = rate, MwstCode = invoice.MwstCode, Reihenfolge = 1 };
+            rate = new XPQuery<MwstSatz>(invoice.Session).First(s => s.Satz > 0);
+            var position = new Rechnungposition(invoice.Session) { Produkt = invoice.Session.GetObjectByKey<Produkt>(product.Id), Text = "Beratung", Menge = quantity, Preis = price, MwstSatz = rate, MwstCode = invoice.MwstCode, Reihenfolge = 1 };
             invoice.Containerpositionen.Add(position);
             invoices.Save(invoice);
+            return invoice;
+        }
+
+        [Fact]
+        public void ASavedInvoiceReloadsWithTheTotalsOfItsPositionsPlusVat()
+        {
+            var invoice = SaveInvoice(3, 120.50m, out var rate);
 
             var stored = IoC.Resolve<IInvoiceRepository>().Get(invoice.Id);
             decimal gross = Math.Round(3 * 120.50m * (1 + rate.Satz / 100), 2);
             Assert.Equal(gross, stored.TotalBrutto);
             Assert.Equal(gross, stored.BetragOffen);
+        }
+
+        [Fact]
+        public void TypedParsedAndLinqCriteriaSelectTheRightInvoices()
+        {
+            var small = SaveInvoice(1, 10m, out _);
+            var large = SaveInvoice(7, 10m, out _);
+            var invoices = IoC.Resolve<IInvoiceRepository>();
+
+            Assert.Equal(large.Id, invoices.Find(Rechnung.Fields.Nr == large.Nr).Id);
+            var withManyUnits = invoices.GetEntities(CriteriaOperator.Parse("Containerpositionen[Menge > 5].Count() > 0")).Select(r => r.Id).ToList();
+            Assert.Contains(large.Id, withManyUnits);
+            Assert.DoesNotContain(small.Id, withManyUnits);
+            Assert.Equal(new[] { small.Id }, new XPQuery<Rechnung>(invoices.Get(small.Id).Session).Where(r => r.Nr == small.Nr).Select(r => r.Id).ToArray());
         }
     }
 }
