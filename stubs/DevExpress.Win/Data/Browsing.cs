@@ -1,10 +1,12 @@
-// Stand-in for DevExpress.Data.Browsing: browsing the fields of a data source and of its lists by dotted member paths.
+// Stand-in for DevExpress.Data.Browsing: browsing the fields of a data source and of its lists by dotted member paths; a pick manager fills field lists and tree lists.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraReports.Native;
+using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.Data.Browsing
 {
@@ -144,7 +146,46 @@ namespace DevExpress.Data.Browsing.Design
             }
         }
 
-        protected virtual INode CreateDataMemberNode(object dataSource, string dataMember, string displayName, bool isList, object owner, IPropertyDescriptor property) =>
-            new DataMemberNode(dataSource, dataMember, displayName, isList, owner, property);
+        /// <summary>Fills a tree list: for an empty member the data source comes first, as the root node, with its fields below it;
+        /// the fields of a referenced object or of a list's items follow one level further.</summary>
+        public virtual void FillNodes(object dataSource, string dataMember, TreeListNodes nodes)
+        {
+            var tree = nodes?.TreeList;
+            if (tree == null || dataSource == null) return;
+            tree.BeginUpdate();
+            try
+            {
+                if (!string.IsNullOrEmpty(dataMember)) { FillTreeNodes(dataSource, dataMember, nodes, 0); return; }
+                var root = new DataSourceListNode(dataSource, nodes) { Text = ListBindingHelper.GetListName(dataSource, null) };
+                root.values = new object[] { root.Text };
+                tree.AttachNode(root);
+                FillTreeNodes(dataSource, string.Empty, root.Nodes, 0);
+            }
+            finally { tree.EndUpdate(); }
+        }
+
+        private void FillTreeNodes(object dataSource, string dataMember, TreeListNodes nodes, int depth)
+        {
+            var browser = context[dataSource, dataMember];
+            if (browser == null) return;
+            foreach (PropertyDescriptor p in browser.GetItemProperties())
+            {
+                if (!p.IsBrowsable) continue;
+                var fp = new FakedPropertyDescriptor(p);
+                string member = string.IsNullOrEmpty(dataMember) ? p.Name : dataMember + "." + p.Name;
+                if (!(CreateDataMemberNode(dataSource, member, p.DisplayName ?? p.Name, fp.IsListType, nodes, fp) is TreeListNode node)) continue;
+                if (node.values == null) node.values = new object[] { (node as DataMemberListNode)?.Text ?? p.Name };
+                nodes.TreeList.AttachNode(node);
+                if ((fp.IsComplex || fp.IsListType) && depth < 1) FillTreeNodes(dataSource, member, node.Nodes, depth + 1);
+            }
+        }
+
+        /// <summary>A tree-list node (DataMemberListNode) when the owner is a tree list's node collection, else a plain node.</summary>
+        protected virtual INode CreateDataMemberNode(object dataSource, string dataMember, string displayName, bool isList, object owner, IPropertyDescriptor property)
+        {
+            if (owner is TreeListNodes treeNodes)
+                return new DataMemberListNode(dataMember, property as PropertyDescriptor, treeNodes) { Text = displayName, IsList = isList };
+            return new DataMemberNode(dataSource, dataMember, displayName, isList, owner, property);
+        }
     }
 }

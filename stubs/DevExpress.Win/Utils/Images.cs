@@ -65,6 +65,9 @@ namespace DevExpress.Utils
 
         public void Add(string key, SvgImage image) { if (!images.ContainsKey(key)) keys.Add(key); images[key] = image; }
 
+        /// <summary>Adds an image under a generated key; callers use its index.</summary>
+        public int Add(SvgImage image) { Add("image" + keys.Count, image); return keys.Count - 1; }
+
         /// <summary>An image of the suite's gallery ("image://svgimages/..."): the gallery is not shipped, so the key holds null.</summary>
         public void Add(string key, string uri) => Add(key, (SvgImage)null);
 
@@ -128,6 +131,8 @@ namespace DevExpress.Utils
         public void Add(Image image, string key) { base.Add(image); keys.Add(key); }
         public new void Add(Image image) => Add(image, null);
         public void SetKeyName(int index, string name) { while (keys.Count <= index) keys.Add(null); keys[index] = name; }
+        /// <summary>The image at an index; null past the end (a collection whose art is absent).</summary>
+        public new Image this[int index] { get => index >= 0 && index < Count ? base[index] : null; set => base[index] = value; }
         public Image this[string key] { get { int i = keys.IndexOf(key); return i >= 0 && i < Count ? this[i] : null; } }
     }
 

@@ -59,6 +59,14 @@ namespace DevExpress.XtraEditors
 
         protected virtual RepositoryItem CreateRepositoryItem() => new RepositoryItem();
 
+        /// <summary>The size that shows the whole display text beside the editor's docked parts (its buttons).</summary>
+        public virtual Size CalcBestSize()
+        {
+            var text = TextRenderer.MeasureText(Text ?? string.Empty, Font);
+            int docked = Controls.Cast<Control>().Where(c => c.Dock == DockStyle.Left || c.Dock == DockStyle.Right).Sum(c => c.Width);
+            return new Size(text.Width + 8 + docked, Math.Max(Height, text.Height + 6));
+        }
+
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public RepositoryItem Properties => properties;
 

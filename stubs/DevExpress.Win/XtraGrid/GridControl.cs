@@ -52,7 +52,7 @@ namespace DevExpress.XtraGrid
     {
         public NavigatorButtons Buttons { get; } = new NavigatorButtons();
         public bool Visible { get; set; }
-        public event EventHandler ButtonClick;
+        public event DevExpress.XtraEditors.NavigatorButtonClickEventHandler ButtonClick;
     }
 
     public class NavigatorButtons

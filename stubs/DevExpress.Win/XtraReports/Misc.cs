@@ -56,10 +56,13 @@ namespace DevExpress.XtraReports.UI {
 
 namespace DevExpress.XtraReports.Native {
     /// <summary>A node of a data-source tree that stands for one data member (a property path).</summary>
-    public class DataMemberListNode : DevExpress.XtraTreeList.Nodes.TreeListNode {
+    public class DataMemberListNode : DevExpress.XtraTreeList.Nodes.TreeListNode, DevExpress.Data.Browsing.Design.INode {
         public DataMemberListNode(string dataMember, PropertyDescriptor property, DevExpress.XtraTreeList.Nodes.TreeListNodes owner) : base(-1, owner) {
             DataMember = dataMember; Property = property;
         }
+        bool DevExpress.Data.Browsing.Design.INode.IsDataMemberNode => true;
+        object DevExpress.Data.Browsing.Design.INode.Parent => ParentNode;
+        System.Collections.IList DevExpress.Data.Browsing.Design.INode.ChildNodes => new System.Collections.ArrayList(System.Linq.Enumerable.ToList(Nodes));
         public string DataMember { get; }
         public PropertyDescriptor Property { get; }
         public string Text { get; set; } = string.Empty;
@@ -76,7 +79,8 @@ namespace DevExpress.XtraReports.Native {
     public class LayoutItemButton : Button {
         public LayoutItemButton() { FlatStyle = FlatStyle.Flat; }
         public bool NotDrawButtonOnNormalState { get; set; }
-        public bool NotDrawButtonState { get; set; }
+        public DevExpress.Utils.Drawing.ObjectState NotDrawButtonState { get; set; }
+        public new DevExpress.Utils.ImageCollection ImageList { get; set; }
     }
 }
 

@@ -363,6 +363,14 @@ namespace DevExpress.XtraTreeList
 
         private static bool IsPlainValue(object o) => o is string || o.GetType().IsPrimitive || o is decimal || o is DateTime || o is Guid || o is Enum;
 
+        /// <summary>Adds a node made outside the tree (a field picker's data-member node) to the collection it was made for.</summary>
+        internal void AttachNode(TreeListNode node)
+        {
+            node.Owner.AddCore(node);
+            AddViewNode(node);
+            NodeChanged?.Invoke(this, new NodeChangedEventArgs(node, NodeChangeTypeEnum.Add));
+        }
+
         public void DeleteNode(TreeListNode node)
         {
             if (node?.Owner == null) return;

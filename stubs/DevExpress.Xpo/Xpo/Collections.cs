@@ -54,6 +54,7 @@ namespace DevExpress.Xpo
 
         public void Add(SortProperty sortProperty) { items.Add(sortProperty); OnChanged(); }
         public void Add(SortingCollection sortProperties) { items.AddRange(sortProperties.items); OnChanged(); }
+        public void AddRange(SortProperty[] sortProperties) { items.AddRange(sortProperties); OnChanged(); }
         public void Remove(SortProperty sortProperty) { items.Remove(sortProperty); OnChanged(); }
         public void RemoveAt(int index) { items.RemoveAt(index); OnChanged(); }
         public void Clear() { items.Clear(); OnChanged(); }
@@ -109,6 +110,7 @@ namespace DevExpress.Xpo
         public PersistentBase Owner { get; }
         internal XPMemberInfo Member { get; }
         public XPClassInfo ObjectClassInfo => objectClassInfo;
+        public XPClassInfo GetObjectClassInfo() => objectClassInfo;
 
         /// <summary>Sets the class of the objects, for collections made without one (designer data sources).</summary>
         protected void SetObjectClassInfo(XPClassInfo classInfo) { objectClassInfo = classInfo; Reset(); }
