@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
 using System.Text;
 using Lorsanix.Framework.Security;
 
@@ -22,6 +23,18 @@ namespace Lorsanix.Framework
         public static string Decrypt(this string cipherText)
         {
             return cipherText == null ? null : Cryptography.DecryptString(cipherText);
+        }
+
+        /// <summary>The text without its empty lines; the remaining lines are joined with new lines.</summary>
+        public static string RemoveEmptyLines(this string text)
+        {
+            if (text == null)
+            {
+                return null;
+            }
+
+            var lines = text.Split(new[] { "\r\n", "\n", "\r" }, StringSplitOptions.None).Where(line => line.Trim().Length > 0);
+            return string.Join(Environment.NewLine, lines);
         }
 
         /// <summary>GZip-compresses the UTF-8 text and returns it as Base64.</summary>

@@ -33,10 +33,10 @@ namespace Lorsanix.Data.OrderMgmt
             var reminderProcedureRepository = IoC.Resolve<IReminderProcedureRepository>(this.Session);
             // The first company found is taken as the owner; the VAT code and the opening and
             // closing text proposals below are all read from it, so it must be set first.
-            invoiceseries.Firma = companyRepository.Get(DataLoadDirection.First);
+            invoiceseries.Firma = companyRepository.Get(DataLoadDirection.First, null, companyRepository.DefaultOrderProperty, null);
             invoiceseries.MwstCode = invoiceseries.Firma.RechnungMwstCode;
             invoiceseries.Waehrung = currencyRepository.GetDefaultCurrency();
-            invoiceseries.Zahlstelle = paymentOfficeRepository.Get(DataLoadDirection.First);
+            invoiceseries.Zahlstelle = paymentOfficeRepository.Get(DataLoadDirection.First, null, paymentOfficeRepository.DefaultOrderProperty, null);
             // A new series starts with no reminder procedure, even though a reminder procedure
             // repository is resolved above.
             invoiceseries.Mahnverfahren = null;
