@@ -122,6 +122,7 @@ namespace DevExpress.Utils
         public void AddImage(Image image) => Images.Add(image, null);
         public void AddImage(Image image, string key) => Images.Add(image, key);
         public void InsertImage(Image image, string name, Type resourceType, string resourceName) => Images.Add(image, name);
+        public void InsertImage(Image image, string name, Type resourceType, int index) => Images.Insert(index, image, name);
     }
 
     public class Images : List<Image>
@@ -129,6 +130,7 @@ namespace DevExpress.Utils
         private readonly List<string> keys = new List<string>();
         public IList<string> Keys => keys;
         public void Add(Image image, string key) { base.Add(image); keys.Add(key); }
+        public void Insert(int index, Image image, string key) { base.Insert(index, image); keys.Insert(Math.Min(index, keys.Count), key); }
         public new void Add(Image image) => Add(image, null);
         public void SetKeyName(int index, string name) { while (keys.Count <= index) keys.Add(null); keys[index] = name; }
         /// <summary>The image at an index; null past the end (a collection whose art is absent).</summary>

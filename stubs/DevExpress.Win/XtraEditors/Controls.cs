@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraEditors controls: labels, buttons, panels, group boxes, split containers, forms and user controls on their WinForms bases.
 using System;
+using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -521,9 +522,36 @@ namespace DevExpress.XtraEditors
 
     public class CheckedListBoxControl : CheckedListBox, ISupportInitialize
     {
+        public CheckedListBoxControl() { Items = new CheckedListBoxItemCollection(this); }
+
+        /// <summary>The items as <see cref="CheckedListBoxItem"/>s, whose CheckState follows the boxes.</summary>
+        public new CheckedListBoxItemCollection Items { get; }
+
+        protected override void OnItemCheck(ItemCheckEventArgs ice)
+        {
+            base.OnItemCheck(ice);
+            if (base.Items[ice.Index] is CheckedListBoxItem item) item.CheckState = ice.NewValue;
+        }
+
         public void BeginInit() => BeginUpdate();
         public void EndInit() => EndUpdate();
         public IStyleController StyleController { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    public class CheckedListBoxItemCollection : IEnumerable
+    {
+        private readonly CheckedListBox owner;
+
+        internal CheckedListBoxItemCollection(CheckedListBox owner) { this.owner = owner; }
+
+        public int Count => owner.Items.Count;
+        public CheckedListBoxItem this[int index] => (CheckedListBoxItem)owner.Items[index];
+
+        public int Add(object value, string description, CheckState checkState, bool enabled) =>
+            owner.Items.Add(new CheckedListBoxItem(value, description, checkState) { Enabled = enabled }, checkState);
+
+        public void Clear() => owner.Items.Clear();
+        public IEnumerator GetEnumerator() => owner.Items.GetEnumerator();
     }
 }

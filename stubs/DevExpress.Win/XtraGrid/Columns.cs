@@ -115,7 +115,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowEdit { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
-        public DefaultBoolean AllowIncrementalSearch { get; set; }
+        public bool AllowIncrementalSearch { get; set; } = true;
         public bool AllowMove { get; set; } = true;
         public bool AllowMoveToCustomizationForm { get; set; } = true;
         public bool AllowSize { get; set; } = true;

@@ -126,6 +126,15 @@ namespace DevExpress.XtraTab
 
     public class XtraTabControl : TabControl, ISupportInitialize
     {
+        private Padding pagePadding;
+
+        /// <summary>The inner padding of the pages (TabControl's own Padding is the tab captions' padding).</summary>
+        public new Padding Padding
+        {
+            get => pagePadding;
+            set { pagePadding = value; foreach (Control page in Controls) page.Padding = value; }
+        }
+
         private readonly XtraTabPageCollection pages;
         private bool syncing;
         private XtraTabPage lastSelected;
@@ -282,6 +291,7 @@ namespace DevExpress.XtraTab
         {
             base.OnControlAdded(e);
             if (!syncing && e.Control is XtraTabPage p && !pages.Contains(p)) pages.Add(p);
+            if (pagePadding != Padding.Empty) e.Control.Padding = pagePadding;
         }
 
         internal void RaiseCustomHeaderButtonClick(ViewInfo.CustomHeaderButtonEventArgs e) => CustomHeaderButtonClick?.Invoke(this, e);

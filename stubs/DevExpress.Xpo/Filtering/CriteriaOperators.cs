@@ -119,6 +119,8 @@ namespace DevExpress.Data.Filtering
 
         public override string ToString() => CriteriaWriter.Write(this);
 
+        public UnaryOperator IsNull() => new UnaryOperator(UnaryOperatorType.IsNull, this);
+
         /// <summary>The text in the older syntax; the stand-in writes one syntax only.</summary>
         public string LegacyToString() => ToString();
 

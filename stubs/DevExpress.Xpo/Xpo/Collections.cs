@@ -336,6 +336,11 @@ namespace DevExpress.Xpo
             return BaseAddInternal(newObject);
         }
 
+        public void BaseAddRange(ICollection objects)
+        {
+            foreach (var o in objects) BaseAdd(o);
+        }
+
         public bool BaseRemove(object theObject)
         {
             EnsureLoaded();
