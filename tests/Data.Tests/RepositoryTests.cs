@@ -139,5 +139,27 @@ namespace Data.Tests
             Assert.DoesNotContain(small.Id, withManyUnits);
             Assert.Equal(new[] { small.Id }, new XPQuery<Rechnung>(invoices.Get(small.Id).Session).Where(r => r.Nr == small.Nr).Select(r => r.Id).ToArray());
         }
+
+        [Fact]
+        public void RepositoriesResolvedWithASessionWorkInThatSession()
+        {
+            var invoices = IoC.Resolve<IInvoiceRepository>();
+            var customers = IoC.Resolve<ICustomerRepository>(invoices.Session);
+
+            Assert.Same(invoices.Session, customers.Session);
+            Assert.NotSame(invoices.Session, IoC.Resolve<ICustomerRepository>().Session);
+        }
+
+        [Fact]
+        public void ACountryWithoutNameIsRefusedWithTheValidatorsMessage()
+        {
+            var countries = IoC.Resolve<Lorsanix.Data.Contracts.MasterDataMgmt.ICountryRepository>();
+            var country = countries.Create();
+            country.Kurzbezeichnung = "XX";
+
+            var error = Assert.Throws<Lorsanix.Framework.Xpo.BusinessEntityValidationException>(() => countries.Save(country));
+            Assert.Contains("Bezeichnung", error.Message);
+            Assert.Null(IoC.Resolve<Lorsanix.Data.Contracts.MasterDataMgmt.ICountryRepository>().Find(Land.Fields.Kurzbezeichnung == "XX"));
+        }
     }
 }
