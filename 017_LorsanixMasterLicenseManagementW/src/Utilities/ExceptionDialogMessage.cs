@@ -11,7 +11,7 @@ namespace Lorsanix.Master.LicenseManagement.WPF.Utilities
     {
         #region Constructors
         public ExceptionDialogMessage(Exception exception)
-            : this(exception, Core.Logging.LogLevel.Error)
+            : this(exception, Core.Logging.LogLevel.ERROR)
         { }
         /// <summary>
         /// The exception must not be null, because its Message is read in the base call. The log

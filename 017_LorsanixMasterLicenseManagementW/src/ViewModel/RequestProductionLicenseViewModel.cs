@@ -371,10 +371,10 @@ namespace Lorsanix.Master.LicenseManagement.WPF.ViewModel
                 {
                     paymentPeriodList = new List<Tuple<PaymentPeriod, string>>()
                     {
-                        new Tuple<PaymentPeriod, string>(PaymentPeriod.Annually, "Jährlich"),
-                        new Tuple<PaymentPeriod, string>(PaymentPeriod.HalfYearly, "Halb-jährlich"),
-                        new Tuple<PaymentPeriod, string>(PaymentPeriod.Quarterly, "Quartalsweise"),
-                        new Tuple<PaymentPeriod, string>(PaymentPeriod.Montlhy, "Monatlich"),
+                        new Tuple<PaymentPeriod, string>(PaymentPeriod.annually, "Jährlich"),
+                        new Tuple<PaymentPeriod, string>(PaymentPeriod.semiannually, "Halb-jährlich"),
+                        new Tuple<PaymentPeriod, string>(PaymentPeriod.quarterly, "Quartalsweise"),
+                        new Tuple<PaymentPeriod, string>(PaymentPeriod.monthly, "Monatlich"),
                     };
                 }
 
