@@ -1692,6 +1692,7 @@ CREATE TABLE [TableManagement].[TableLayouts] (
 [IsInactive] bit NULL,
 [SimpleFilter] nvarchar(max) NULL,
 [ComplexFilter] nvarchar(max) NULL,
+[HeaderFooterText] nvarchar(max) NULL,
 [Locking] int NULL,
 [InactiveDate] datetime NULL,
 [CreatedBy] uniqueidentifier NULL,

@@ -82,6 +82,15 @@ namespace Lorsanix.Business.Entities.TableMgmt
             set { SetPropertyValue<string>("ComplexFilter", ref complexFilter, value); }
         }
 
+        private string headerFooterText;
+        /// <summary>The list print's saved header and footer (the page header/footer layout as text).</summary>
+        [Persistent("HeaderFooterText")]
+        public string HeaderFooterText
+        {
+            get { return headerFooterText; }
+            set { SetPropertyValue<string>("HeaderFooterText", ref headerFooterText, value); }
+        }
+
         [Association("ListLayout_ListColumns", typeof(TableColumn))]
         public XPCollection<TableColumn> Columns
         {
