@@ -335,6 +335,11 @@ namespace TelviTo.WinForms
                 }
             }
 
+            if (ContainsShowLogViewerParameter())
+            {
+                (Shell as BaseApplicationForm)?.RegisterLogViewerControl();
+            }
+
             // The splash screen must be closed since the application essentially exists now.
             HideSplashScreen();
             var form = Shell as Form;

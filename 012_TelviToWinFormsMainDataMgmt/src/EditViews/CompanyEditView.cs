@@ -6,11 +6,9 @@ using DevExpress.XtraTab;
 
 using Lorsanix.Common.Customization;
 using Lorsanix.Framework.UI.WinForms.Forms;
-using TelviTo.MainDataMgmt.Forms.Data;
 using Lorsanix.Business.Entities.MasterDataMgmt;
 using DevExpress.Utils;
 using DevExpress.Data.Filtering;
-using Lorsanix.Data.Management;
 using DevExpress.Xpo;
 using Lorsanix.Framework.UI.WinForms;
 using Lorsanix.Framework.UI.WinForms.Components;
@@ -18,9 +16,12 @@ using Lorsanix.Framework.UI.WinForms.Controls;
 using Lorsanix.Framework.UI.WinForms.Controllers;
 using DevExpress.XtraBars;
 
-using TelviTo.Contracts.Commands;
-using TelviTo.WinForms.Controllers;
 using Lorsanix.Common;
+using Lorsanix.Framework;
+using Lorsanix.Framework.Xpo;
+using Lorsanix.Data.Contracts.MasterDataMgmt;
+using Lorsanix.Data.Contracts.TableMgmt;
+using TelviTo.WinForms.MainDataMgmt.Controllers;
 
 using TextEdit = Lorsanix.Framework.UI.WinForms.Controls.TextEdit;
 using CheckEdit = Lorsanix.Framework.UI.WinForms.Controls.CheckEdit;
@@ -28,6 +29,7 @@ using MemoEdit = Lorsanix.Framework.UI.WinForms.Controls.MemoEdit;
 using LayoutControl = Lorsanix.Framework.UI.WinForms.Controls.LayoutControl;
 using Label = Lorsanix.Framework.UI.WinForms.Controls.Label;
 using BindingContext = Lorsanix.Framework.UI.WinForms.BindingContext;
+using PanelControl = DevExpress.XtraEditors.PanelControl;
 
 namespace TelviTo.WinForms.MainDataMgmt.EditViews
 {
@@ -155,6 +157,40 @@ namespace TelviTo.WinForms.MainDataMgmt.EditViews
 			new TabOrderController(this).SetTabOrder(TabOrderController.TabScheme.AcrossFirst);
 		}
 
+		private void Init() {
+			// session
+			this.Session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+
+			// persist manager
+			this.DataManager.Repository = IoC.Resolve<ICompanyRepository>(this.Session);
+
+			// lookups in the same session as the company
+			this.spinEditMainCountry.BusinessLogic = IoC.Resolve<ICountryRepository>(this.Session);
+			this.spinEditDataSupportMainPostalCode.BusinessLogic = IoC.Resolve<ICityRepository>(this.Session);
+			this.spinEditDataSupportMainCity.BusinessLogic = IoC.Resolve<ICityRepository>(this.Session);
+			this.comboBoxEditOffertenMwstCode.Repository = IoC.Resolve<ITaxCodeRepository>(this.Session);
+			this.comboBoxEditAuftragMwstCode.Repository = IoC.Resolve<ITaxCodeRepository>(this.Session);
+			this.comboBoxEditRechnungsMwstCode.Repository = IoC.Resolve<ITaxCodeRepository>(this.Session);
+			this.comboBoxEditPaymentOffice.Repository = IoC.Resolve<IPaymentOfficeRepository>(this.Session);
+			this.comboBoxEditOffertenMwstCode.Fill();
+			this.comboBoxEditAuftragMwstCode.Fill();
+			this.comboBoxEditRechnungsMwstCode.Fill();
+			this.comboBoxEditPaymentOffice.Fill();
+
+			this.AttachControlsToDataManager();
+			this.InitDataBindings();
+
+			this.RegisterSplitContainerPositionSave(this.splitContainerMain);
+
+			var blList = IoC.Resolve<ITableRepository>();
+			this.RegisterSelectionController(() => blList.GetCompanyTable(), null, null);
+
+			// keeps the address label in step; disposed with the view
+			new CompanyAddressController(this);
+
+			this.xpoDataManager.AddRequestTitleRefreshControl(this.textEditMainLastname);
+		}
+
 		private void AttachControlsToDataManager() {
 			xpoDataManager.Attach(textEditMainNr);
 			xpoDataManager.Attach(textEditMainLastname);
@@ -246,7 +282,7 @@ namespace TelviTo.WinForms.MainDataMgmt.EditViews
 
 
 		private void LoadCustomization() {
-			CustomizationManager.Instance.UpdateEditView(CustomizableEditViews.Company, this.layoutControl1, this.xpoDataManager, this.bindingContext);
+			CustomizationManager.Instance.UpdateEditView(CustomizableEditViews.CompanyEditView, this.layoutControl1, this.xpoDataManager, this.bindingContext);
 		}
 
 

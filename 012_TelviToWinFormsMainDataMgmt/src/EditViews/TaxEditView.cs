@@ -1,3 +1,4 @@
+using Framework = Lorsanix.Framework;
 using System;
 using System.Windows.Forms;
 using DevExpress.Data.Filtering;
@@ -15,10 +16,8 @@ using Lorsanix.Business.Entities.MasterDataMgmt;
 using Lorsanix.Business.Entities;
 using Lorsanix.Framework.UI.WinForms.Components;
 using Lorsanix.Data.Contracts.TableMgmt;
-using TelviTo.WinForms.Commands.TableMgmt;
 using DevExpress.Xpo;
 using Lorsanix.Data.Contracts;
-using Lorsanix.Framework.ExtensionMethods;
 using static TelviTo.WinForms.MainDataMgmt.Properties.Resources;
 
 namespace TelviTo.WinForms.MainDataMgmt.EditViews
@@ -366,25 +365,21 @@ namespace TelviTo.WinForms.MainDataMgmt.EditViews
         {
             switch (e.CurrentDataState)
             {
-                case DataState.Browse:
-                    // Browse has no rate focused for editing, so Delete is off. Only Edit enables
-                    // it, and None disables both buttons.
+                case DataState.Empty:
+                    // A blank rate has nothing to delete, so Delete is off. Only a stored rate
+                    // enables it, and Undefined disables both buttons.
                     this.commandDetailDelete.Disable();
                     this.commandDetailNew.Enable();
                     break;
-                case DataState.Edit:
+                case DataState.Exists:
                     this.commandDetailDelete.Enable();
-                    this.commandDetailNew.Enable();
-                    break;
-                case DataState.Delete:
-                    this.commandDetailDelete.Disable();
                     this.commandDetailNew.Enable();
                     break;
                 case DataState.New:
                     this.commandDetailDelete.Disable();
                     this.commandDetailNew.Enable();
                     break;
-                case DataState.None:
+                case DataState.Undefined:
                     this.commandDetailDelete.Disable();
                     this.commandDetailNew.Disable();
                     break;

@@ -1,3 +1,4 @@
+using Framework = Lorsanix.Framework;
 namespace TelviTo.WinForms.MainDataMgmt.EditViews
 {
     partial class TextBrickValueEditControl

@@ -1,8 +1,8 @@
+using Framework = Lorsanix.Framework;
 using System;
 using System.ComponentModel;
 using System.Linq;
 
-using Lorsanix.Framework.Extensions;
 using Lorsanix.Framework.UI.WinForms;
 using Lorsanix.Framework.UI.WinForms.Components;
 using Lorsanix.Framework.UI.WinForms.Forms;
@@ -115,7 +115,7 @@ namespace TelviTo.WinForms.MainDataMgmt.EditViews
 
                 this.gridViewTextBrickValue.Columns.Clear();
 
-                if (this.TextbausteinDefinition == null || this.TextbausteinDefinition.State == Framework.Xpo.BusinessEntityState.Unassigned)
+                if (this.TextbausteinDefinition == null || this.TextbausteinDefinition.State == Framework.Xpo.BusinessEntityState.New)
                 {
                     this.splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Panel1;
                     this.gridControlTextBrickValue.Enabled = false;
@@ -137,15 +137,15 @@ namespace TelviTo.WinForms.MainDataMgmt.EditViews
 
                 switch (this.TextbausteinDefinition.Typ)
                 {
-                    case TextbausteinTyp.SingleLine:
+                    case TextbausteinTyp.Einzeilig:
                         this.xtraTabPageSingleLine.PageVisible = true;
                         nameColumn.Caption = "Gruppierung";
                         break;
-                    case TextbausteinTyp.MultiLine:
+                    case TextbausteinTyp.Mehrzeilig:
                         this.xtraTabPageMultiline.PageVisible = true;
                         nameColumn.Caption = "Bezeichnung";
                         break;
-                    case TextbausteinTyp.MultiLineRtf:
+                    case TextbausteinTyp.MehrzeiligRtf:
                         this.xtraTabPageMultilineRtf.PageVisible = true;
                         nameColumn.Caption = "Bezeichnung";
                         break;
@@ -201,18 +201,18 @@ namespace TelviTo.WinForms.MainDataMgmt.EditViews
 
                 switch (this.TextbausteinDefinition.Typ)
                 {
-                    case TextbausteinTyp.SingleLine:
+                    case TextbausteinTyp.Einzeilig:
                         this.bindingContextSingleline.BusinessObject = textBrickValue;
                         this.memoEditSinglelineEdit.RaiseAnyChangeEvent = true;
 
 
                         break;
-                    case TextbausteinTyp.MultiLine:
+                    case TextbausteinTyp.Mehrzeilig:
                         this.bindingContextMultiline.BusinessObject = textBrickValue;
                         this.memoEditMultilineEdit.RaiseAnyChangeEvent = true;
 
                         break;
-                    case TextbausteinTyp.MultiLineRtf:
+                    case TextbausteinTyp.MehrzeiligRtf:
                         this.bindingContextMultilineRtf.BusinessObject = textBrickValue;
                         this.rtfEdit.RaiseAnyChangeEvent = true;
 
@@ -260,7 +260,7 @@ namespace TelviTo.WinForms.MainDataMgmt.EditViews
 
                 textbausteinWert = this.BusinessLogic.Create();
 
-                if (this.TextbausteinDefinition.Typ == TextbausteinTyp.SingleLine)
+                if (this.TextbausteinDefinition.Typ == TextbausteinTyp.Einzeilig)
                 {
                     // The count is taken before the Add below. The first value is named
                     // "Standard". With 2 existing values the new one is named "Gruppe 3".
@@ -333,7 +333,7 @@ namespace TelviTo.WinForms.MainDataMgmt.EditViews
 
                 // A value that was never stored is deleted directly on the object, and a stored
                 // one goes through BusinessLogic.
-                if (textBrickValue.State == Framework.Xpo.BusinessEntityState.Unassigned)
+                if (textBrickValue.State == Framework.Xpo.BusinessEntityState.New)
                 {
                     textBrickValue.Delete();
                 }
@@ -350,7 +350,7 @@ namespace TelviTo.WinForms.MainDataMgmt.EditViews
             finally
             {
                 // Runs after a failed delete as well, so the lists show the actual data state.
-                this.Datamanager.DataProcessing(XpoDatamanagerCommands.RefreshLists);
+                this.Datamanager.DataProcessing(XpoDatamanagerCommands.Reload);
             }
         }
 
@@ -475,7 +475,7 @@ namespace TelviTo.WinForms.MainDataMgmt.EditViews
                         break;
                     }
 
-                    if (this.TextbausteinDefinition.Typ == TextbausteinTyp.SingleLine)
+                    if (this.TextbausteinDefinition.Typ == TextbausteinTyp.Einzeilig)
                     {
                         if (this.TextbausteinDefinition.MaxTextLaenge.HasValue)
                         {

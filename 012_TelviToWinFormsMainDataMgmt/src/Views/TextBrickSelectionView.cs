@@ -53,7 +53,7 @@ namespace TelviTo.WinForms.MainDataMgmt.Views
                 var result = false;
                 if (this.TextbausteinDefinition != null)
                 {
-                    result = TextbausteinDefinition.TextbausteinWerte.Any(x => x.State == BusinessEntityState.New || x.State == BusinessEntityState.Modified);
+                    result = TextbausteinDefinition.TextbausteinWerte.Any(x => x.State == BusinessEntityState.New || x.State == BusinessEntityState.Changed);
                 }
 
                 return result;
@@ -214,7 +214,7 @@ namespace TelviTo.WinForms.MainDataMgmt.Views
                 return result;
             }
 
-            if (this.TextbausteinDefinition.Typ == TextbausteinTyp.EinzeiligFeldbezug)
+            if (this.TextbausteinDefinition.Typ == TextbausteinTyp.Einzeilig)
             {
                 // For single-line definitions only the Value column is returned, never the
                 // description part.
@@ -270,7 +270,7 @@ namespace TelviTo.WinForms.MainDataMgmt.Views
 
                 switch (this.TextbausteinDefinition.Typ)
                 {
-                    case TextbausteinTyp.EinzeiligFeldbezug:
+                    case TextbausteinTyp.Einzeilig:
                         {
                             this.ChangeView(this.xtraTabPageSingleline, useTransition);
                             this.UpdateSingleLineData();
@@ -278,8 +278,8 @@ namespace TelviTo.WinForms.MainDataMgmt.Views
                             this.gridViewSingleLineSelection.Focus();
                             break;
                         }
-                    case TextbausteinTyp.MehrzeiligFeldbezug:
-                    case TextbausteinTyp.MehrzeiligRtfFeldbezug:
+                    case TextbausteinTyp.Mehrzeilig:
+                    case TextbausteinTyp.MehrzeiligRtf:
                         {
                             // Plain and RTF multi-line definitions share one grid. Only the
                             // preview page differs.
@@ -289,8 +289,8 @@ namespace TelviTo.WinForms.MainDataMgmt.Views
 
                             // Only the preview that fits the type is visible. The tab headers are
                             // hidden in Init, so the user cannot switch between them.
-                            this.xtraTabPageMultilinePreview.PageVisible = this.TextbausteinDefinition.Typ == TextbausteinTyp.MehrzeiligFeldbezug;
-                            this.xtraTabPageMultilineRtfPreview.PageVisible = this.TextbausteinDefinition.Typ == TextbausteinTyp.MehrzeiligRtfFeldbezug;
+                            this.xtraTabPageMultilinePreview.PageVisible = this.TextbausteinDefinition.Typ == TextbausteinTyp.Mehrzeilig;
+                            this.xtraTabPageMultilineRtfPreview.PageVisible = this.TextbausteinDefinition.Typ == TextbausteinTyp.MehrzeiligRtf;
 
                             this.ActiveControl = this.gridControlMultilineSelection;
                             // Called without an argument, the preview shows the focused row, or
@@ -428,11 +428,11 @@ namespace TelviTo.WinForms.MainDataMgmt.Views
                 return;
             }
 
-            if (this.TextbausteinDefinition.Typ == TextbausteinTyp.MehrzeiligFeldbezug)
+            if (this.TextbausteinDefinition.Typ == TextbausteinTyp.Mehrzeilig)
             {
                 this.memoEditMultilinePreview.Text = entry.Text;
             }
-            else if (this.TextbausteinDefinition.Typ == TextbausteinTyp.MehrzeiligRtfFeldbezug)
+            else if (this.TextbausteinDefinition.Typ == TextbausteinTyp.MehrzeiligRtf)
             {
                 var text = entry.Text;
                 // Text that begins with an RTF header is loaded as RTF. Any other text is shown as
@@ -556,7 +556,7 @@ namespace TelviTo.WinForms.MainDataMgmt.Views
                 this.TextbausteinDefinition = this.BusinessTextBrickDefinition.Get(textBrickDefinitionId);
                 if (this.TextbausteinDefinition != null)
                 {
-                    if (this.TextbausteinDefinition.Typ == TextbausteinTyp.EinzeiligFeldbezug)
+                    if (this.TextbausteinDefinition.Typ == TextbausteinTyp.Einzeilig)
                     {
                         // The window size is chosen by type only on the first load. Single-line
                         // lists get a narrow window, multi-line ones a larger window with room for

@@ -115,15 +115,15 @@ namespace TelviTo.WinForms.MainDataMgmt.Views
 
 				switch (TextbausteinDefinition.Typ)
 				{
-				case TextbausteinTyp.SingleLine:
+				case TextbausteinTyp.Einzeilig:
 					this.xtraTabPageSingleLine.PageVisible = true;
 					colBezeichnung.Caption = "Gruppierung";
 					break;
-				case TextbausteinTyp.MultiLine:
+				case TextbausteinTyp.Mehrzeilig:
 					this.xtraTabPageMultiline.PageVisible = true;
 					colBezeichnung.Caption = "Bezeichnung";
 					break;
-				case TextbausteinTyp.Rtf:
+				case TextbausteinTyp.MehrzeiligRtf:
 					this.xtraTabPageMultilineRtf.PageVisible = true;
 					colBezeichnung.Caption = "Bezeichnung";
 					break;
@@ -179,15 +179,15 @@ namespace TelviTo.WinForms.MainDataMgmt.Views
 				// again.
 				switch (TextbausteinDefinition.Typ)
 				{
-				case TextbausteinTyp.SingleLine:
+				case TextbausteinTyp.Einzeilig:
 					bindingContextSingleline.BusinessObject = textbausteinWert;
 					memoEditSinglelineEdit.RaiseAnyChangeEvent = true;
 					break;
-				case TextbausteinTyp.MultiLine:
+				case TextbausteinTyp.Mehrzeilig:
 					bindingContextMultiline.BusinessObject = textbausteinWert;
 					memoEditMultilineEdit.RaiseAnyChangeEvent = true;
 					break;
-				case TextbausteinTyp.Rtf:
+				case TextbausteinTyp.MehrzeiligRtf:
 					this.bindingContextMultilineRtf.BusinessObject = textbausteinWert;
 					rtfEdit.RaiseAnyChangeEvent = true;
 					break;
@@ -246,7 +246,7 @@ namespace TelviTo.WinForms.MainDataMgmt.Views
 
 				textbausteinWert = this.BusinessLogic.Create();
 
-				if (TextbausteinDefinition.Typ == TextbausteinTyp.SingleLine)
+				if (TextbausteinDefinition.Typ == TextbausteinTyp.Einzeilig)
 				{
 					// The first single-line snippet is named "Standard". Later ones are numbered
 					// by count + 1, e.g. the third one added becomes "Gruppe 3". Numbers can
@@ -404,7 +404,7 @@ namespace TelviTo.WinForms.MainDataMgmt.Views
 					if (!flag)
 						break;
 
-					if (TextbausteinDefinition.Typ == TextbausteinTyp.SingleLine)
+					if (TextbausteinDefinition.Typ == TextbausteinTyp.Einzeilig)
 					{
 						// Zeilen überprüfen...
 

@@ -28,7 +28,7 @@ namespace TelviTo.WinForms.Commands.Views
             // SelectedObjectIds.
             CoreDialogViewResultCallback = result =>
             {
-                if (result == DialogViewResult.Ok)
+                if (result == DialogViewResult.OK)
                 {
                     SelectedObject = base.ConcreteView.GetSelectedObject();
                     SelectedObjectIds = base.ConcreteView.GetSelectedObjectIds();

@@ -19,7 +19,7 @@ namespace TelviTo.WinForms.Commands.Views
         {
             // On any result other than OK, both properties keep their earlier values, which are
             // default until a first OK.
-            if (result == DialogViewResult.Ok)
+            if (result == DialogViewResult.OK)
             {
                 SelectedApplicationMode = base.ConcreteView.GetApplicationMode();
                 SelectedTenant = base.ConcreteView.GetSelectedTenant();

@@ -43,7 +43,7 @@ namespace TelviTo.WinForms.BootProcessActivities
             Application.DoEvents();
 
             // Even with an OK result, login fails when no user is returned.
-            if (loginView.DialogResult == DialogViewResult.Ok && loginView.LoggedInUser != null)
+            if (loginView.DialogResult == DialogViewResult.OK && loginView.LoggedInUser != null)
             {
                 ApplContext.Instance.UserId = loginView.LoggedInUser.Id;
                 ApplContext.Instance.LoginName = loginView.LoggedInUser.LoginName;

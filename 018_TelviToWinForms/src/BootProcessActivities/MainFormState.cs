@@ -52,7 +52,7 @@ namespace TelviTo.WinForms.BootProcessActivities
                         }
 
                         sessionManager.InitializeClientSessionStore(connectionStringBuilder.ConnectionString);
-                        BootProcessManager.ApplicationMode = ApplicationMode.Normal;
+                        BootProcessManager.ApplicationMode = ApplicationMode.Default;
                         ApplContext.Instance.IsAdmin = userRepository.IsAdmin(ApplContext.Instance.UserId, ApplContext.Instance.TenantId);
                     }
                     catch (Exception ex)
@@ -60,7 +60,7 @@ namespace TelviTo.WinForms.BootProcessActivities
                         this.Log().Error("Error while processing main form state.", ex);
                         // When the tenant database cannot be reached, the shell opens in admin
                         // mode instead of stopping startup.
-                        BootProcessManager.ApplicationMode = ApplicationMode.AdminMode;
+                        BootProcessManager.ApplicationMode = ApplicationMode.SystemManagement;
                     }
                 }
             }

@@ -27,7 +27,7 @@ namespace TelviTo.WinForms.BootProcessActivities
             tenantSelectionView.ShowViewAsDialog = true;
             tenantSelectionView.Execute();
 
-            if (tenantSelectionView.DialogResult == DialogViewResult.Ok)
+            if (tenantSelectionView.DialogResult == DialogViewResult.OK)
             {
                 var applicationMode = tenantSelectionView.SelectedApplicationMode;
                 var tenant = tenantSelectionView.SelectedTenant;

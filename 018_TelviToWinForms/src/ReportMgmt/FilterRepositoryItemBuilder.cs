@@ -1,14 +1,14 @@
 namespace TelviTo.WinForms.ReportMgmt
 {
-    using Business.Entities.TableMgmt;
-    using Data.Contracts.TableMgmt;
+    using Lorsanix.Business.Entities.TableMgmt;
+    using Lorsanix.Data.Contracts.TableMgmt;
     using DevExpress.Xpo.Helpers;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.Repository;
-    using Framework;
-    using Framework.UI;
-    using Framework.Windows.Forms.FilterControlBase;
-    using Project.Contracts.TableMgmt;
+    using Lorsanix.Framework;
+    using Lorsanix.Framework.UI;
+    using Lorsanix.Framework.Windows.Forms.FilterControlBase;
+    using TelviTo.Contracts.TableMgmt;
     using System;
     using System.Linq;
     using TableLayout = Lorsanix.Business.Entities.TableMgmt.TableLayout;

@@ -1,15 +1,15 @@
 namespace TelviTo.WinForms.ReportMgmt
 {
-    using Data.Contracts.ReportMgmt;
-    using Framework;
-    using Framework.Windows.Forms.FilterControlBase;
-    using Framework.Xpo;
-    using Project.Contracts.ReportMgmt;
+    using Lorsanix.Data.Contracts.ReportMgmt;
+    using Lorsanix.Framework;
+    using Lorsanix.Framework.Windows.Forms.FilterControlBase;
+    using Lorsanix.Framework.Xpo;
+    using TelviTo.Contracts.ReportMgmt;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.Repository;
-    using Framework.UI;
-    using Project.Contracts.TableMgmt;
+    using Lorsanix.Framework.UI;
+    using TelviTo.Contracts.TableMgmt;
     using System;
     using Lorsanix.Business.Entities.TableMgmt;
     using System.Windows.Forms;
@@ -91,7 +91,7 @@ namespace TelviTo.WinForms.ReportMgmt
                 listForm.Table = this.list;
                 // Preselects the record picked last time. It is null on the first open.
                 listForm.SelectedObject = this.currentDisplayedBusinessObject;
-                listForm.Mode = Contracts.TableMgmt.TableMode.Select;               
+                listForm.Mode = Contracts.TableMgmt.TableMode.Selection;               
 
                 // The callback runs once the dialog closes. Any result other than Ok leaves the
                 // editor untouched.

@@ -1,15 +1,15 @@
 namespace TelviTo.WinForms.ReportMgmt
 {
-    using Data.Contracts.ReportMgmt;    
+    using Lorsanix.Data.Contracts.ReportMgmt;    
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.Filtering;
     using DevExpress.XtraEditors.Repository;
-    using Framework;
-    using Framework.UI;
-    using Framework.Xpo;
-    using Project.Contracts.ReportMgmt;
-    using Project.Contracts.TableMgmt;
+    using Lorsanix.Framework;
+    using Lorsanix.Framework.UI;
+    using Lorsanix.Framework.Xpo;
+    using TelviTo.Contracts.ReportMgmt;
+    using TelviTo.Contracts.TableMgmt;
     using System;
     using Lorsanix.Business.Entities.TableMgmt;
     using DevExpress.Xpo;
@@ -92,7 +92,7 @@ namespace TelviTo.WinForms.ReportMgmt
                 listForm.Table = this.list;
                 // Preselects the record picked last time. It is null on the first open.
                 listForm.SelectedObject = this.currentDisplayedBusinessObject;
-                listForm.Mode = Contracts.TableMgmt.TableMode.Select;               
+                listForm.Mode = Contracts.TableMgmt.TableMode.Selection;               
 
                 // The callback runs once the dialog closes. Any result other than Ok leaves the
                 // editor untouched.

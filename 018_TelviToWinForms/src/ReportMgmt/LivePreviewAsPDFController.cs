@@ -1,6 +1,6 @@
 using Lorsanix.Business.Entities.ReportMgmt;
 using Lorsanix.Data.Contracts.ReportMgmt;
-using Lorsanix.DatabaseFactory;
+using Lorsanix.Database;
 using Lorsanix.Framework;
 using Lorsanix.Framework.Reports;
 using Lorsanix.Framework.UI;
@@ -9,6 +9,7 @@ using Lorsanix.Framework.UI.WinForms.Forms;
 using Lorsanix.Framework.Xpo;
 using TelviTo.Contracts;
 using TelviTo.WinForms.Properties;
+using Settings = TelviTo.WinForms.Properties.Settings;
 using TelviTo.WinForms.ReportMgmt.Views;
 using DevExpress.Utils;
 using DevExpress.Xpo;
@@ -141,7 +142,7 @@ namespace TelviTo.WinForms.ReportMgmt {
             // to listen to, and the pane stays empty.
             if (observableMain == null) return;
 
-            IObservable<LivePreviewActionTypeEvent> observableComboBox = Observable.FromEventPattern<EventArgs>(livePreviewControl.BarEditItemReports, "EditValueChanged").Select(x => LivePreviewActionTypeEvent.SelectedReportChanged);
+            IObservable<LivePreviewActionTypeEvent> observableComboBox = Observable.FromEventPattern<EventArgs>(livePreviewControl.BarEditItemReports, "EditValueChanged").Select(x => LivePreviewActionTypeEvent.ReportChanged);
             // EditValue is read once here; a changed throttling value only takes effect because
             // its change handler calls ShowLivePreview, which resubscribes.
             double throttlingTimeInSeconds = Convert.ToDouble(livePreviewControl.BarEditItemThrottlingTime.EditValue);
@@ -153,7 +154,7 @@ namespace TelviTo.WinForms.ReportMgmt {
             // rendering a record that no longer exists. The final Where drops results while
             // automatic update is switched off, but the report is still built first.
             var observablePreview = Observable.Merge(observableMain, observableComboBox).Merge(replayObservalbeUpdateLPReport).Throttle(TimeSpan.FromSeconds(throttlingTimeInSeconds))
-                .Select(x => x == LivePreviewActionTypeEvent.DataSourceDeleted ? Stream.Null : GetReport()).Where(x => livePreviewControl.AutomaticUpdateEnabled);
+                .Select(x => x == LivePreviewActionTypeEvent.Deleted ? Stream.Null : GetReport()).Where(x => livePreviewControl.AutomaticUpdateEnabled);
 
             // OnErrorResumeNext with the same sequence twice lets the preview survive exactly one
             // faulted rebuild; a second fault ends the subscription until the pane is shown again.
@@ -163,7 +164,7 @@ namespace TelviTo.WinForms.ReportMgmt {
 
             // The replay subject is pushed only after the subscription exists, so the first
             // preview is rendered as soon as the pane opens without waiting for a record event.
-            replayObservalbeUpdateLPReport.OnNext(LivePreviewActionTypeEvent.SelectedReportChanged);
+            replayObservalbeUpdateLPReport.OnNext(LivePreviewActionTypeEvent.ReportChanged);
         }
 
         private IObservable<LivePreviewActionTypeEvent> GetObservable() {
@@ -172,9 +173,9 @@ namespace TelviTo.WinForms.ReportMgmt {
             // observed.
             if (observable == null && dataForm != null) {
                 IXpoDataManager dataManager = dataForm.DataManager;
-                IObservable<LivePreviewActionTypeEvent> observable1 = Observable.FromEventPattern<EventArgs>(dataManager, "CurrentObjectChanged").Select(x => LivePreviewActionTypeEvent.DataSourceChanged);
-                IObservable<LivePreviewActionTypeEvent> observable2 = Observable.FromEventPattern<EventArgs>(dataManager, "Saved").Select(x => LivePreviewActionTypeEvent.DataSourceSaved);
-                IObservable<LivePreviewActionTypeEvent> observable3 = Observable.FromEventPattern<EventArgs>(dataManager, "Deleted").Select(x => LivePreviewActionTypeEvent.DataSourceDeleted);
+                IObservable<LivePreviewActionTypeEvent> observable1 = Observable.FromEventPattern<EventArgs>(dataManager, "CurrentObjectChanged").Select(x => LivePreviewActionTypeEvent.CurrentObjectChanged);
+                IObservable<LivePreviewActionTypeEvent> observable2 = Observable.FromEventPattern<EventArgs>(dataManager, "Saved").Select(x => LivePreviewActionTypeEvent.Saved);
+                IObservable<LivePreviewActionTypeEvent> observable3 = Observable.FromEventPattern<EventArgs>(dataManager, "Deleted").Select(x => LivePreviewActionTypeEvent.Deleted);
                 IObservable<LivePreviewActionTypeEvent> observables = observable1.Merge(observable2).Merge(observable3);
 
                 var masterDataManager = dataManager as XpoMasterDetailDataManager;
@@ -182,7 +183,7 @@ namespace TelviTo.WinForms.ReportMgmt {
                     // Deleting a detail row also clears the preview, while detail changes and
                     // saves are not listened to.
                     foreach (var detailDataManager in masterDataManager.DetailManagers) {
-                        var detailObservable3 = Observable.FromEventPattern<EventArgs>(detailDataManager, "Deleted").Select(x => LivePreviewActionTypeEvent.DataSourceDeleted);
+                        var detailObservable3 = Observable.FromEventPattern<EventArgs>(detailDataManager, "Deleted").Select(x => LivePreviewActionTypeEvent.Deleted);
                         observables = observables.Merge(detailObservable3);
                     }
                 }

@@ -7,8 +7,8 @@ using Lorsanix.Framework.UI.WinForms.Components;
 using Lorsanix.Framework.UI.WinForms.Forms;
 using Lorsanix.Framework.Xpo;
 using TelviTo.Contracts;
-using TelviTo.Reports.XM;
 using TelviTo.WinForms.Properties;
+using Settings = TelviTo.WinForms.Properties.Settings;
 using TelviTo.WinForms.ReportMgmt.Views;
 using Core.Images;
 using DevExpress.Utils;
@@ -197,7 +197,7 @@ namespace TelviTo.WinForms.ReportMgmt
       return observable;
     }
 
-    void UpdateLivePreviewAsync(Report reportBO, LivePreviewActionTypeEvent action = LivePreviewActionTypeEvent.LastObject)
+    void UpdateLivePreviewAsync(Report reportBO, LivePreviewActionTypeEvent action = LivePreviewActionTypeEvent.AnyChange)
     {
       // Serialises refreshes so two background builds never write into the preview control at the
       // same time.
@@ -289,7 +289,7 @@ namespace TelviTo.WinForms.ReportMgmt
 
       Task.Factory.StartNew(() =>
       {
-        UpdateLivePreviewAsync(livePreviewControl.SelectedReport, LivePreviewActionTypeEvent.LastObject);
+        UpdateLivePreviewAsync(livePreviewControl.SelectedReport, LivePreviewActionTypeEvent.AnyChange);
       }).ContinueWith(t =>
       {
         if (t.Exception != null)

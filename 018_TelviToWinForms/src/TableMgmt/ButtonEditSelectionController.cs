@@ -78,7 +78,7 @@ namespace TelviTo.WinForms.TableMgmt
         /// Data selector controls take the entity through their own Value property, so their
         /// conversion logic runs; other editors get it as the raw EditValue.
         /// </summary>
-        private void AssignSelectedObject(Framework.Xpo.BusinessEntity selectedObject)
+        private void AssignSelectedObject(Lorsanix.Framework.Xpo.BusinessEntity selectedObject)
         {
             if (EditControl is SpinEditDataSelector spinEditDataSelector)
             {
@@ -88,7 +88,7 @@ namespace TelviTo.WinForms.TableMgmt
             {
                 comboBoxEditDataSelector.Value = selectedObject;
             }
-            else if (EditControl is Framework.UI.WinForms.Controls.TextEdit textEdit)
+            else if (EditControl is Lorsanix.Framework.UI.WinForms.Controls.TextEdit textEdit)
             {
                 textEdit.Value = selectedObject;
             }
@@ -103,7 +103,7 @@ namespace TelviTo.WinForms.TableMgmt
         /// </summary>
         public void ShowSelectionDialog()
         {
-            using (new Framework.UI.WinForms.WaitCursor())
+            using (new Lorsanix.Framework.UI.WinForms.WaitCursor())
             {
                 // Without a callback there is no view to show, so the request is ignored silently.
                 if (TableViewCommandCallback == null)
@@ -123,7 +123,7 @@ namespace TelviTo.WinForms.TableMgmt
                 {
                     // Only an Ok result replaces the value; cancelling leaves the editor
                     // unchanged.
-                    if (result == Framework.UI.DialogViewResult.Ok)
+                    if (result == Lorsanix.Framework.UI.DialogViewResult.OK)
                     {
                         AssignSelectedObject(command.SelectedObject);
                     }

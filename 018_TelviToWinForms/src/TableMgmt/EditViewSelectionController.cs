@@ -2,7 +2,6 @@ using Lorsanix.Business.Entities.TableMgmt;
 using Lorsanix.Framework.UI.WinForms.Controls;
 using Lorsanix.Framework.UI.WinForms.Forms;
 using Lorsanix.Framework.Xpo;
-using Lorsanix.Framework.Xpo.DataManager;
 using TelviTo.Contracts.Core;
 using TelviTo.Contracts.TableMgmt;
 using TelviTo.WinForms.TableMgmt.Views;
@@ -42,7 +41,7 @@ namespace TelviTo.WinForms.TableMgmt
         /// </summary>
         private void ShowFormSelection(Control controlThatRequestsSelection)
         {
-            using (new Framework.UI.WinForms.WaitCursor())
+            using (new Lorsanix.Framework.UI.WinForms.WaitCursor())
             {
                 try
                 {
@@ -103,7 +102,7 @@ namespace TelviTo.WinForms.TableMgmt
                 }
                 catch (Exception ex)
                 {
-                    Framework.ExceptionDialog.ShowException(ex);
+                    Lorsanix.Framework.ExceptionDialog.ShowException(ex);
                 }
             }
         }
@@ -119,7 +118,7 @@ namespace TelviTo.WinForms.TableMgmt
 
             try
             {
-                if (controlThatRequestsSelection is Framework.UI.WinForms.Controls.LinkLabel link)
+                if (controlThatRequestsSelection is Lorsanix.Framework.UI.WinForms.Controls.LinkLabel link)
                 {
                     if (link.LinkedEditControl is IXpoEditable linkedControl)
                     {

@@ -172,7 +172,7 @@ namespace TelviTo.WinForms.TableMgmt
                 var gridColumn = gridView.Columns.Add();
 
                 gridColumn.VisibleIndex = gridView.Columns.Count;
-                gridColumn.Width = column.Width.ScaleToCurrentDPI();
+                gridColumn.Width = PixelCalculator.ScaleToCurrentDPI(column.Width);
                 gridColumn.Caption = this.GetColumnCaption(column);
 
                 gridColumn.FieldName = expressionName;
@@ -181,9 +181,9 @@ namespace TelviTo.WinForms.TableMgmt
                 gridColumn.UnboundType = DevExpress.Data.UnboundColumnType.Object;
 
 
-                gridColumn.Fixed = column.FixedStyle;
+                gridColumn.Fixed = (DevExpress.XtraGrid.Columns.FixedStyle)column.FixedStyle;
 
-                gridColumn.OptionsFilter.FilterPopupMode = column.FilterPopUpMode;
+                gridColumn.OptionsFilter.FilterPopupMode = (DevExpress.XtraGrid.Columns.FilterPopupMode)column.FilterPopUpMode;
 
                 // Sortierung
                 if (column.ColumnSortIndex != null)
@@ -193,13 +193,13 @@ namespace TelviTo.WinForms.TableMgmt
 
                 if (column.ColumnSortOrder != null)
                 {
-                    gridColumn.SortOrder = column.ColumnSortOrder.Value;
+                    gridColumn.SortOrder = (DevExpress.Data.ColumnSortOrder)column.ColumnSortOrder.Value;
                 }
 
                 gridColumn.GroupIndex = column.GroupIndex;
                 gridColumn.GroupFormat.FormatString = column.GroupDisplayFormat ?? string.Empty;
                 gridColumn.GroupFormat.FormatType = DevExpress.Utils.FormatType.Custom;
-                gridColumn.GroupInterval = column.GroupInterval;
+                gridColumn.GroupInterval = (DevExpress.XtraGrid.ColumnGroupInterval)column.GroupInterval;
 
                 gridColumn.SummaryItem.DisplayFormat = column.SummaryDisplayFormat ?? string.Empty;
                 // Without a summary field name, the column's own field is summarized.
@@ -207,7 +207,7 @@ namespace TelviTo.WinForms.TableMgmt
 
                 if (!string.IsNullOrEmpty(gridColumn.SummaryItem.FieldName))
                 {
-                    gridColumn.SummaryItem.SummaryType = column.SummaryType;
+                    gridColumn.SummaryItem.SummaryType = (DevExpress.Data.SummaryItemType)column.SummaryType;
                 }
 
                 // Each summarized column also gets a group summary with the same type, field and

@@ -109,16 +109,16 @@ namespace TelviTo.WinForms.Wizards
 
                     switch (r.TaskState)
                     {
-                        case Database.Tasks.TaskState.Default:
+                        case Lorsanix.Database.Tasks.TaskState.Waiting:
                             result = Core.Images.Default.Null;
                             break;
-                        case Database.Tasks.TaskState.Executing:
+                        case Lorsanix.Database.Tasks.TaskState.Executing:
                             result = Core.Images.Default.Progress;
                             break;
-                        case Database.Tasks.TaskState.Executed:
+                        case Lorsanix.Database.Tasks.TaskState.Succeeded:
                             result = Core.Images.Default.Tick;
                             break;
-                        case Database.Tasks.TaskState.Error:
+                        case Lorsanix.Database.Tasks.TaskState.Error:
                             result = Core.Images.Default.Error;
                             break;
                     }

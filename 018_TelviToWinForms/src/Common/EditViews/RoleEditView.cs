@@ -581,7 +581,7 @@ namespace TelviTo.WinForms.Common.EditViews
             }
         }
 
-        void gridViewUserTenantAccess_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
+        void gridViewUserTenantAccess_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)
         {
             // The display text is built from the User row rather than from e.Value, so the name
             // column shows the full formatted name and the system column shows a label instead of

@@ -49,17 +49,17 @@ namespace TelviTo.WinForms.Common.EditViews
         /// <summary>
         /// Repository fuer Anwendungen.
         /// </summary>
-        private Data.Contracts.Master.IApplicationRepository applicationRepository;
+        private Lorsanix.Data.Contracts.Master.IApplicationRepository applicationRepository;
 
         /// <summary>
         /// Repository fuer Rollen.
         /// </summary>
-        private Data.Contracts.Master.IRoleRepository roleRepository;
+        private Lorsanix.Data.Contracts.Master.IRoleRepository roleRepository;
 
         /// <summary>
         /// tree list node controller
         /// </summary>
-        private Framework.UI.WinForms.Controllers.TreeListCheckedNodeController treeListNodeController;
+        private Lorsanix.Framework.UI.WinForms.Controllers.TreeListCheckedNodeController treeListNodeController;
 
         /// <summary>
         /// Class constructor.
@@ -117,8 +117,8 @@ namespace TelviTo.WinForms.Common.EditViews
             Session = IoC.Resolve<SessionManager>().MasterSessionStore.CreateSession();
 
             DataManager.Repository = IoC.Resolve<IUserRepository>(Session);
-            applicationRepository = IoC.Resolve<Data.Contracts.Master.IApplicationRepository>(Session);
-            roleRepository = IoC.Resolve<Data.Contracts.Master.IRoleRepository>(Session);
+            applicationRepository = IoC.Resolve<Lorsanix.Data.Contracts.Master.IApplicationRepository>(Session);
+            roleRepository = IoC.Resolve<Lorsanix.Data.Contracts.Master.IRoleRepository>(Session);
 
 
             CommandResetPassword = new Command(DoCommandResetPassword, barButtonItemResetPassword);
@@ -467,7 +467,7 @@ namespace TelviTo.WinForms.Common.EditViews
             base.ShowDataStateCore(e);
 
             // Passwort zuruecksetzen nur im Ansichtsmodus:
-            bool dataMode = (e.CurrentDataState == DataState.Browse);
+            bool dataMode = (e.CurrentDataState == DataState.Exists);
 
             CommandResetPassword.Enabled = dataMode;
 
@@ -591,7 +591,7 @@ namespace TelviTo.WinForms.Common.EditViews
         private void DataManager_DataStateChanged(object sender, DataStateChangedEventArgs e)
         {
             bool dataMode = (e.CurrentDataState == DataState.New ||
-                             e.CurrentDataState == DataState.Edit);
+                             e.CurrentDataState == DataState.Modified);
 
             groupControlPassword.Visible = dataMode;
         }
@@ -660,7 +660,7 @@ namespace TelviTo.WinForms.Common.EditViews
                     user.AddRoleMember(role, tenant);
 
                     // Update data environment
-                    DataManager.DataProcessing(XpoDatamanagerCommands.SetDataStateEdit);
+                    DataManager.DataProcessing(XpoDatamanagerCommands.AnyChange);
                 }
                 else
                 {
@@ -668,7 +668,7 @@ namespace TelviTo.WinForms.Common.EditViews
                     user.RemoveRoleMember(role, tenant);
 
                     // Update data environment
-                    DataManager.DataProcessing(XpoDatamanagerCommands.SetDataStateEdit);
+                    DataManager.DataProcessing(XpoDatamanagerCommands.AnyChange);
                 }
             }
         }
@@ -679,7 +679,7 @@ namespace TelviTo.WinForms.Common.EditViews
         private void treeListApplicationTenantAccess_AfterCheckNode(object sender, NodeEventArgs e)
         {
             // Update data environment
-            DataManager.DataProcessing(XpoDatamanagerCommands.SetDataStateEdit);
+            DataManager.DataProcessing(XpoDatamanagerCommands.AnyChange);
         }
 
         /// <summary>

@@ -1,9 +1,5 @@
-using Lorsanix.Framework.DataAccess;
-using Lorsanix.Framework.IO;
 using Lorsanix.Framework.UI.WinForms;
-using Lorsanix.Framework.UI.WinForms.Extensions;
 using Lorsanix.Framework.UI.WinForms.Forms;
-using Lorsanix.Master.Business.Entities.Abstractions;
 using TelviTo.Reports;
 using DevExpress.Data;
 using DevExpress.LookAndFeel;
@@ -13,6 +9,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.Extensions;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.UserDesigner;
+using ICommandHandler = DevExpress.XtraReports.UserDesigner.ICommandHandler;
 using DevExpress.XtraTreeList.Nodes.Operations;
 using System.IO.Compression;
 using System.Windows.Forms;

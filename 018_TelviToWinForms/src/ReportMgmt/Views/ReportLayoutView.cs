@@ -14,7 +14,6 @@ using Lorsanix.Framework.UI.WinForms;
 using Lorsanix.Framework.UI.WinForms.Controllers;
 using Lorsanix.Framework.UI.WinForms.Forms;
 using Lorsanix.Framework.Xpo;
-using TelviTo.WinForms.Administration.Views;
 using Core.Images;
 using DevExpress.Utils.Design;
 using DevExpress.Xpo;
@@ -274,7 +273,7 @@ namespace TelviTo.WinForms.ReportMgmt.Views
 
           if (report != null)
           {
-              if (report.State == BusinessEntityState.Added ||
+              if (report.State == BusinessEntityState.New ||
                   report.State == BusinessEntityState.Changed)
               {
                   isDirty = true;
@@ -283,7 +282,7 @@ namespace TelviTo.WinForms.ReportMgmt.Views
               {
                   // A report counts as dirty when any of its layouts is Added or Changed, even if
                   // the report entity itself is unchanged.
-                  isDirty = report.Layouts.Where(x => x.State == BusinessEntityState.Added ||
+                  isDirty = report.Layouts.Where(x => x.State == BusinessEntityState.New ||
                                                       x.State == BusinessEntityState.Changed).Count() > 0;
               }
           }

@@ -613,9 +613,9 @@ namespace TelviTo.WinForms.ReportMgmt.Views
 
         private Lorsanix.Framework.Printing.IPrinterService printerService;
         private Lorsanix.Business.Entities.ReportMgmt.ReportPrinterSetting localSettings;
-        private Framework.UI.WinForms.Forms.Command cmdShowPrinterPreferencesDialog;
-        private Framework.UI.WinForms.Forms.Command cmdSaveSettingsAsDefault;
-        private Framework.UI.WinForms.Forms.Command cmdDeleteLocalUserSettings;
+        private Lorsanix.Framework.UI.WinForms.Forms.Command cmdShowPrinterPreferencesDialog;
+        private Lorsanix.Framework.UI.WinForms.Forms.Command cmdSaveSettingsAsDefault;
+        private Lorsanix.Framework.UI.WinForms.Forms.Command cmdDeleteLocalUserSettings;
 
         private DevExpress.XtraEditors.PanelControl panelControl1;
         private DevExpress.XtraEditors.SimpleButton simpleButtonCancel;

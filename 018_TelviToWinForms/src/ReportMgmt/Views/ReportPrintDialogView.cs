@@ -68,9 +68,9 @@ namespace TelviTo.WinForms.ReportMgmt.Views
             // Initialize members:
             printerService = Lorsanix.Framework.IoC.Resolve<Lorsanix.Framework.Printing.IPrinterService>();
             PrinterSettings = new Dictionary<string, System.Drawing.Printing.PrinterSettings>();
-            cmdShowPrinterPreferencesDialog = new Framework.UI.WinForms.Forms.Command(DoShowPrinterPreferencesDialog, buttonPrinterSettings);
-            cmdSaveSettingsAsDefault = new Framework.UI.WinForms.Forms.Command(DoSaveSettingsAsDefault, dropDownButtonDefault);
-            cmdDeleteLocalUserSettings = new Framework.UI.WinForms.Forms.Command(DoDeleteLocalUserSettings, barButtonItemRevertUserSettings);
+            cmdShowPrinterPreferencesDialog = new Lorsanix.Framework.UI.WinForms.Forms.Command(DoShowPrinterPreferencesDialog, buttonPrinterSettings);
+            cmdSaveSettingsAsDefault = new Lorsanix.Framework.UI.WinForms.Forms.Command(DoSaveSettingsAsDefault, dropDownButtonDefault);
+            cmdDeleteLocalUserSettings = new Lorsanix.Framework.UI.WinForms.Forms.Command(DoDeleteLocalUserSettings, barButtonItemRevertUserSettings);
 
             // Initialize data bindings:
             bindingContext.Add(comboBoxEditTrayFirstPage, "EditValue", ReportPrinterSetting.Fields.TrayFirstPage);

@@ -6,7 +6,6 @@ namespace TelviTo.WinForms.ReportMgmt.Views
 	using Lorsanix.Framework;
 	using Lorsanix.Framework.Xpo;
 	using Lorsanix.Framework.UI.WinForms.Forms;
-	using TelviTo.WinForms.Infrastructure.Controls;
 	using Lorsanix.Business.Entities.ReportMgmt.Helpers;
 	using Lorsanix.Data.Contracts.ReportMgmt;
 	using Lorsanix.Framework.Printing;

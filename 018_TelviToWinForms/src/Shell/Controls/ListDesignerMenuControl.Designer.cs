@@ -11,6 +11,7 @@ using Lorsanix.Framework.UI.WinForms.Controllers;
 using Lorsanix.Framework.Xpo;
 using TelviTo.Contracts.TableMgmt;
 using TelviTo.WinForms.Properties;
+using Settings = TelviTo.WinForms.Properties.Settings;
 
 namespace TelviTo.WinForms.Shell.Controls
 {

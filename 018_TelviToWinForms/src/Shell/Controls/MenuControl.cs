@@ -19,6 +19,7 @@ namespace TelviTo.WinForms.Shell.Controls
     using DevExpress.XtraEditors;
 
     using Properties;
+    using Settings = TelviTo.WinForms.Properties.Settings;
     using Controls;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraTreeList;

@@ -45,7 +45,7 @@ namespace TelviTo.WinForms.Shell.Controls
 
                 // The whole child list is rebuilt on every collection change, whatever the change
                 // kind.
-                viewManager.Views.CollectionChanged += (sender, e) => { UpdateTree(); };
+                ((System.Collections.Specialized.INotifyCollectionChanged)viewManager.Views).CollectionChanged += (sender, e) => { UpdateTree(); };
             }
             catch (Exception ex)
             {

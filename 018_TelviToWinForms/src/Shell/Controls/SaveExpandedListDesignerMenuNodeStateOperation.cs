@@ -23,13 +23,13 @@ namespace TelviTo.WinForms.Shell.Controls {
                 if (Properties.Settings.Default.ExpandedListDesignerNodes == null)
                     Properties.Settings.Default.ExpandedListDesignerNodes = new ArrayList();
 
-                var tableGroup = node.Tag as Business.Entities.TableMgmt.TableGroup;
+                var tableGroup = node.Tag as Lorsanix.Business.Entities.TableMgmt.TableGroup;
                 // The Contains check keeps each Id once even when the operation runs repeatedly
                 // without clearing the list.
                 if (tableGroup != null && node.Expanded && !Properties.Settings.Default.ExpandedListDesignerNodes.Contains(tableGroup.Id))
                     Properties.Settings.Default.ExpandedListDesignerNodes.Add(tableGroup.Id);
 
-                var table = node.Tag as Business.Entities.TableMgmt.Table;
+                var table = node.Tag as Lorsanix.Business.Entities.TableMgmt.Table;
                 if (table != null && node.Expanded && !Properties.Settings.Default.ExpandedListDesignerNodes.Contains(table.Id))
                     Properties.Settings.Default.ExpandedListDesignerNodes.Add(table.Id);
             }

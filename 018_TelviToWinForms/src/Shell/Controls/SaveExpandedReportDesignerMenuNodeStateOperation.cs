@@ -10,7 +10,7 @@ namespace TelviTo.WinForms.Shell.Controls {
     internal sealed class SaveExpandedReportDesignerMenuNodeStateOperation : TreeListOperation {
         public override void Execute(TreeListNode node) {
             try {
-                var tag = node.Tag as Business.Entities.ReportMgmt.ReportGroup;
+                var tag = node.Tag as Lorsanix.Business.Entities.ReportMgmt.ReportGroup;
                 // Nodes whose tag is not a ReportGroup, such as individual reports, are ignored.
                 if (tag == null || !node.Visible)
                     return;

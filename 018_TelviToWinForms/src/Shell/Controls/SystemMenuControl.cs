@@ -3,11 +3,11 @@ namespace TelviTo.WinForms.Shell.Controls
     using System;
     using System.Windows.Forms;
     using DevExpress.XtraEditors;
-    using Framework;
-    using Framework.UI.WinForms.Forms;
-    using Data.Contracts.Master;
-    using Project.Contracts.Master;
-    using Project.Contracts.DatabaseMgmt;
+    using Lorsanix.Framework;
+    using Lorsanix.Framework.UI.WinForms.Forms;
+    using Lorsanix.Data.Contracts.Master;
+    using TelviTo.Contracts.Master;
+    using TelviTo.Contracts.DatabaseMgmt;
 
     public partial class SystemMenuControl : XtraUserControl
     {

@@ -3,7 +3,6 @@ using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Common;
 using Lorsanix.Framework;
 using Lorsanix.Framework.Xpo;
-using Lorsanix.Master.Business.Entities.MasterData;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -199,19 +198,19 @@ namespace TelviTo.WinForms.Shell.Data
                 // "Open" is defined differently per type: for quotes it means not inactive, for
                 // orders not Erfuellt, and for invoices not Bezahlt.
                 OpenOffers = proposalQuery.Where(p => p.Inactive == false).Count();
-                OpenOrders = orderQuery.Where(o => o.AuftragStatus != Master.Business.Entities.MasterData.Enums.OrderStatusType.Erfuellt).Count(); ;
-                OpenInvoices = invoiceQuery.Where(i => i.RechnungStatus != Master.Business.Entities.MasterData.Enums.InvoiceStatusType.Bezahlt).Count();
+                OpenOrders = orderQuery.Where(o => o.AuftragStatus != AuftragStatus.Erledigt).Count(); ;
+                OpenInvoices = invoiceQuery.Where(i => i.RechnungStatus != RechnungStatus.Erledigt).Count();
 
                 // An order or invoice in Bearbeitung is also counted as open above.
-                OrdersInEditMode = orderQuery.Where(o => o.AuftragStatus == Master.Business.Entities.MasterData.Enums.OrderStatusType.Bearbeitung).Count();
-                InvoicesInEditMode = invoiceQuery.Where(i => i.RechnungStatus == Master.Business.Entities.MasterData.Enums.InvoiceStatusType.Bearbeitung).Count();
+                OrdersInEditMode = orderQuery.Where(o => o.AuftragStatus == AuftragStatus.InBearbeitung).Count();
+                InvoicesInEditMode = invoiceQuery.Where(i => i.RechnungStatus == RechnungStatus.InBearbeitung).Count();
 
                 // This counts any invoice with a positive due amount, whatever its status.
                 DueInvoices = invoiceQuery.Where(i => i.BetragFaellig > 0).Count();
                 // An invoice counts as reminded only if it is unpaid, still has an open amount,
                 // and at least one of its reminder items belongs to a dunning run with status
                 // Erledigt.
-                RemindedInvoices = invoiceQuery.Where(i => i.RechnungStatus != Master.Business.Entities.MasterData.Enums.InvoiceStatusType.Bezahlt && i.BetragOffen > 0 && i.Mahnpositionen.Any(m=>m.Mahnung.Mahnlauf.Status == Master.Business.Entities.MasterData.Enums.AbstractBillStatus.Erledigt)).Count();
+                RemindedInvoices = invoiceQuery.Where(i => i.RechnungStatus != RechnungStatus.Erledigt && i.BetragOffen > 0 && i.Mahnpositionen.Any(m=>m.Mahnung.Mahnlauf.Status == MahnlaufStatus.Definitiv)).Count();
             }
         }
     }

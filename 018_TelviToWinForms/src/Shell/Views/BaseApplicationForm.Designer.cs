@@ -498,7 +498,7 @@ namespace TelviTo.WinForms.Shell.Views
             this.panelApplicationUpdateInfo.Controls.Add(this.labelSoftwareUpdateInfo);
             this.panelApplicationUpdateInfo.Controls.Add(this.btnInstallUpdate);
             this.panelApplicationUpdateInfo.Controls.Add(this.labelControl1);
-            this.panelApplicationUpdateInfo.DisplayImageStyle = Lorsanix.Framework.UI.WinForms.Controls.DisplayImageStyle.Stretch;
+            this.panelApplicationUpdateInfo.DisplayImageStyle = Lorsanix.Framework.UI.WinForms.Controls.DisplayImageStyle.None;
             this.panelApplicationUpdateInfo.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelApplicationUpdateInfo.Location = new System.Drawing.Point(0, 0);
             this.panelApplicationUpdateInfo.Name = "panelApplicationUpdateInfo";
@@ -626,7 +626,7 @@ namespace TelviTo.WinForms.Shell.Views
             this.panelSqlServerUpdateWarning.Controls.Add(this.svgImageBox2);
             this.panelSqlServerUpdateWarning.Controls.Add(this.btnCloseSqlServerUpdateWarning);
             this.panelSqlServerUpdateWarning.Controls.Add(this.labelControl9);
-            this.panelSqlServerUpdateWarning.DisplayImageStyle = Lorsanix.Framework.UI.WinForms.Controls.DisplayImageStyle.Stretch;
+            this.panelSqlServerUpdateWarning.DisplayImageStyle = Lorsanix.Framework.UI.WinForms.Controls.DisplayImageStyle.None;
             this.panelSqlServerUpdateWarning.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelSqlServerUpdateWarning.Location = new System.Drawing.Point(0, 214);
             this.panelSqlServerUpdateWarning.Name = "panelSqlServerUpdateWarning";
@@ -682,7 +682,7 @@ namespace TelviTo.WinForms.Shell.Views
             this.panelDatabaseBackupWarning.Controls.Add(this.labelControl3);
             this.panelDatabaseBackupWarning.Controls.Add(this.buttonShowDatabaseBackup);
             this.panelDatabaseBackupWarning.Controls.Add(this.labelControl4);
-            this.panelDatabaseBackupWarning.DisplayImageStyle = Lorsanix.Framework.UI.WinForms.Controls.DisplayImageStyle.Stretch;
+            this.panelDatabaseBackupWarning.DisplayImageStyle = Lorsanix.Framework.UI.WinForms.Controls.DisplayImageStyle.None;
             this.panelDatabaseBackupWarning.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelDatabaseBackupWarning.Location = new System.Drawing.Point(0, 132);
             this.panelDatabaseBackupWarning.Name = "panelDatabaseBackupWarning";

@@ -5,10 +5,12 @@ using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.IO;
+using File = System.IO.File;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Lorsanix.Database;
 using Lorsanix.Business.Contracts.ApplicationMgmt;
 using Lorsanix.Data.Contracts.Master;
 using Lorsanix.Framework;
@@ -17,7 +19,6 @@ using Lorsanix.Framework.UI;
 using Lorsanix.Framework.UI.WinForms;
 using Lorsanix.Framework.UI.WinForms.Controllers;
 using Lorsanix.Framework.UI.WinForms.Forms;
-using Lorsanix.Framework.UI.WinForms.Settings;
 using Lorsanix.Framework.Utilities;
 using Lorsanix.Master.LicenseManagement;
 using TelviTo.Contracts.Core;
@@ -43,8 +44,8 @@ namespace TelviTo.WinForms.Shell.Views
         private ITenantRepository tenantRepository;
         private IUserRepository userRepository;
         private IApplicationServiceClient applicationServiceClient;
-        private Master.Business.Entities.Tenant tenant;
-        private Master.Business.Entities.User user;
+        private Lorsanix.Master.Business.Entities.Tenant tenant;
+        private Lorsanix.Master.Business.Entities.User user;
         private IViewManager viewManager;
         private Command cmdChangeTenant;
         private Command cmdChangePassword;
@@ -120,7 +121,7 @@ namespace TelviTo.WinForms.Shell.Views
         private void LoadHomeContentView()
         {
             this.panelContent.Controls.Clear();
-            if (this.ApplicationMode == ApplicationMode.Normal)
+            if (this.ApplicationMode == ApplicationMode.Default)
             {
                 if (this.homeContentView == null)
                     this.homeContentView = new HomeContentView();
@@ -330,7 +331,7 @@ namespace TelviTo.WinForms.Shell.Views
                 var databaseFactory = DatabaseFactory.CreateDatabaseFactory();
                 var databaseStore = databaseFactory.CreateDatabaseStore();
 
-                if (!(await databaseStore.GetDatabaseBackupValidator().AreDatabaseBackupsDoneAsync(TelviTo.WinForms.Properties.Settings.Default.DaysSinceLastDatabaseBackup)))
+                if (!(await databaseStore.GetDatabaseBackupValidator().AreDatabaseBackupsDoneAsync(TelviTo.WinForms.Properties.Settings.Default.DaysSinceLastDatabaseBackup, true)))
                 {
                     this.panelDatabaseBackupWarning.Show();
 
@@ -398,7 +399,7 @@ namespace TelviTo.WinForms.Shell.Views
                         var appMode = ApplicationMode.SystemManagement;
                         this.tenant = this.tenantRepository.Get(ApplContext.Instance.TenantId);
                         if (this.SetTenantConnection())
-                            appMode = ApplicationMode.Normal;
+                            appMode = ApplicationMode.Default;
 
                         this.LoadMenu(appMode);
                         ApplContext.Instance.IsAdmin = this.userRepository.IsAdmin(ApplContext.Instance.UserId, ApplContext.Instance.TenantId);
@@ -561,7 +562,7 @@ namespace TelviTo.WinForms.Shell.Views
                 command.ShowViewAsDialog = true;
                 command.ShowDialog((result) =>
                 {
-                    if (result == DialogViewResult.Ok)
+                    if (result == DialogViewResult.OK)
                     {
                         this.panelDatabaseBackupWarning.Visible = false;
                     }
@@ -794,7 +795,7 @@ namespace TelviTo.WinForms.Shell.Views
             this.viewManager.CloseView(view);
         }
 
-        public void LoadMenu(ApplicationMode applicationMode = ApplicationMode.Normal)
+        public void LoadMenu(ApplicationMode applicationMode = ApplicationMode.Default)
         {
             this.ApplicationMode = applicationMode;
 
@@ -812,7 +813,7 @@ namespace TelviTo.WinForms.Shell.Views
             if (this.tenant == null)
                 this.ApplicationMode = ApplicationMode.SystemManagement;
 
-            if (this.ApplicationMode == ApplicationMode.Normal)
+            if (this.ApplicationMode == ApplicationMode.Default)
             {
                 this.splitContainerControl1.PanelVisibility = SplitPanelVisibility.Both;
 
@@ -821,6 +822,10 @@ namespace TelviTo.WinForms.Shell.Views
                 this.barButtonItemChangeTenant.Caption = "Mandant wechseln...";
                 this.backstageViewTabItemReportDesign.Enabled = true;
                 this.backstageViewTabItemTableDesign.Enabled = true;
+                // The report and list designer menus read the tenant database, which only this
+                // mode has open.
+                this.reportDesigner.LoadMenu();
+                this.listDesigner.LoadMenu();
             }
             else
             {
@@ -833,8 +838,6 @@ namespace TelviTo.WinForms.Shell.Views
             this.UpdateSystemManagementActions();
             this.systemMenuControl.UpdateSystemManagementActions();
 
-            this.reportDesigner.LoadMenu();
-            this.listDesigner.LoadMenu();
             this.LoadHomeContentView();
             this.UpdateStatusBar();
         }

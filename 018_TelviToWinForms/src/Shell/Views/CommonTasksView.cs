@@ -307,7 +307,7 @@ namespace TelviTo.WinForms.Shell.Views
                 // The wizard is run directly, not through ExecuteCommand, so the view flags are
                 // never set for it.
                 var command = IoC.Resolve<IShowInvoiceWizard>();
-                command.WizardMode = InvoiceWizardMode.StandardBilling;
+                command.WizardMode = InvoiceWizardMode.InvoicingCustomer;
                 command.Execute();
             }
             catch (Exception ex)
@@ -355,7 +355,7 @@ namespace TelviTo.WinForms.Shell.Views
         {
             // Any status other than UebergabeProduktion counts as open, so orders in InArbeit show
             // up both here and under "in Bearbeitung".
-            var filter = Auftrag.Fields.AuftragStatus != new OperandValue(AuftragStatus.UebergabeProduktion);
+            var filter = Auftrag.Fields.AuftragStatus != new OperandValue(AuftragStatus.Erledigt);
             ShowOrders(filter, "Offene Auftäge");
         }
 
@@ -364,7 +364,7 @@ namespace TelviTo.WinForms.Shell.Views
         /// </summary>
         private void DoShowOrdersInEditMode()
         {
-            var filter = Auftrag.Fields.AuftragStatus == new OperandValue(AuftragStatus.InArbeit);
+            var filter = Auftrag.Fields.AuftragStatus == new OperandValue(AuftragStatus.InBearbeitung);
             ShowOrders(filter, "Auftäge in Bearbeitung");
         }
 
@@ -375,7 +375,7 @@ namespace TelviTo.WinForms.Shell.Views
         {
             // Every status except Bezahlt counts as open, so invoices in InArbeit are included
             // here too.
-            var filter = Rechnung.Fields.RechnungStatus != new OperandValue(RechnungStatus.Bezahlt);
+            var filter = Rechnung.Fields.RechnungStatus != new OperandValue(RechnungStatus.Erledigt);
             ShowInvoices(filter, "Offene Rechnungen");
         }
 
@@ -384,7 +384,7 @@ namespace TelviTo.WinForms.Shell.Views
         /// </summary>
         private void DoShowInvoicesInEditMode()
         {
-            var filter = Rechnung.Fields.RechnungStatus == new OperandValue(RechnungStatus.InArbeit);
+            var filter = Rechnung.Fields.RechnungStatus == new OperandValue(RechnungStatus.InBearbeitung);
             ShowInvoices(filter, "Rechnungen in Bearbeitung");
         }
 
@@ -407,7 +407,7 @@ namespace TelviTo.WinForms.Shell.Views
             // An invoice counts as reminded only if it still has an open amount above zero, is not
             // paid, and has at least one reminder position whose dunning run is Abgeschlossen. The
             // repository turns this expression into the criteria the table view needs.
-            var filter = invoiceRepository.GetFilter(i => i.BetragOffen > 0 && i.RechnungStatus != RechnungStatus.Bezahlt && i.Mahnpositionen.Any(m => m.Mahnung.Mahnlauf.Status == MahnlaufStatus.Abgeschlossen));
+            var filter = invoiceRepository.GetFilter(i => i.BetragOffen > 0 && i.RechnungStatus != RechnungStatus.Erledigt && i.Mahnpositionen.Any(m => m.Mahnung.Mahnlauf.Status == MahnlaufStatus.Definitiv));
             ShowInvoices(filter, "Gemahnte Rechnungen");
         }
 

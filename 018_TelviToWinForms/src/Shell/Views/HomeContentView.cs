@@ -20,10 +20,10 @@ namespace TelviTo.WinForms.Shell.Views
         /// </summary>
         private System.Collections.Generic.IEnumerable<Type> monitoredBusinessEntityTypes = new Type[]
         {
-            typeof(Business.Entities.OrderMgmt.Auftrag),
-            typeof(Business.Entities.OrderMgmt.Offerte),
-            typeof(Business.Entities.OrderMgmt.Rechnung),
-            typeof(Business.Entities.DebtorsMgmt.Mahnlauf)
+            typeof(Lorsanix.Business.Entities.OrderMgmt.Auftrag),
+            typeof(Lorsanix.Business.Entities.OrderMgmt.Offerte),
+            typeof(Lorsanix.Business.Entities.OrderMgmt.Rechnung),
+            typeof(Lorsanix.Business.Entities.DebtorsMgmt.Mahnlauf)
         };
 
         public HomeContentView()

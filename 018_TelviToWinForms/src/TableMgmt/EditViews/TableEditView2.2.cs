@@ -8,14 +8,12 @@ using System.Windows.Forms;
 using Lorsanix.Framework.Xpo;
 using DevExpress.Xpo;
 using Lorsanix.Framework.UI.WinForms.Forms;
-using Lorsanix.Framework.ExtensionMethods;
 using DevExpress.Data.Filtering;
 using Lorsanix.Framework;
 using DevExpress.Utils;
 using TelviTo.WinForms.Common;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Lorsanix.Framework.Xpo.Common;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
@@ -89,7 +87,7 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
 
         }
 
-        private string GetLayoutName(Business.Entities.TableMgmt.TableLayout layout)
+        private string GetLayoutName(Lorsanix.Business.Entities.TableMgmt.TableLayout layout)
         {
 
             var result = layout.Name;
@@ -105,7 +103,7 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
         /// Updates the filter designer and datasource TreeList to the fields of the current datacontext.
         /// </summary>
         /// <param name="list">Current list</param>
-        private void UpdateFilterSourceControl(Business.Entities.TableMgmt.Table list)
+        private void UpdateFilterSourceControl(Lorsanix.Business.Entities.TableMgmt.Table list)
         {
             // Any failure while resolving the repository or filling the tree is swallowed, so the
             // filter editor and field browser stay on their previous source and the layout tree
@@ -115,7 +113,7 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
 
                 // A null result from the resolve, or a contract type that is not an IRepository,
                 // throws on the next line and ends up in the empty catch.
-                IRepository blFramework = Framework.IoC.Resolve(list.BusinessContractType) as IRepository;
+                IRepository blFramework = Lorsanix.Framework.IoC.Resolve(list.BusinessContractType) as IRepository;
 
                 var entities = blFramework.GetEntities();
                 var collection = blFramework.GetCollection();
@@ -360,7 +358,7 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
 
             foreach (GridColumn column in gridViewColumnDesigner.Columns)
             {
-                var tableColumn = column.Tag as Business.Entities.TableMgmt.TableColumn;
+                var tableColumn = column.Tag as Lorsanix.Business.Entities.TableMgmt.TableColumn;
                 if (tableColumn != null)
                 {
                     if (tableColumn != null)
@@ -419,7 +417,7 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
 
             // Group nodes have no TableLayout tag and are skipped; only layout nodes get their
             // caption refreshed, for example with the inactive suffix.
-            var layout = treeListLayouts.FocusedNode.Tag as Business.Entities.TableMgmt.TableLayout;
+            var layout = treeListLayouts.FocusedNode.Tag as Lorsanix.Business.Entities.TableMgmt.TableLayout;
             if (layout == null)
                 return;
 
@@ -447,7 +445,7 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
 
         #region Public methods
 
-        public void UpdateList(Business.Entities.TableMgmt.Table list)
+        public void UpdateList(Lorsanix.Business.Entities.TableMgmt.Table list)
         {
             // Update the form with the refreshed list
             this.list = blList.Get(list.Id);
@@ -582,7 +580,7 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
         private void treeListLayouts_BeforeFocusNode(object sender, BeforeFocusNodeEventArgs e)
         {
             // Folder nodes carry no tag, so they can never take focus; only layout nodes can.
-            var layout = e.Node.Tag as Business.Entities.TableMgmt.TableLayout;
+            var layout = e.Node.Tag as Lorsanix.Business.Entities.TableMgmt.TableLayout;
             e.CanFocus = layout != null;
         }
 
@@ -595,7 +593,7 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
             Cursor cursor = null;
             try
             {
-                var layout = e.Node.Tag as Business.Entities.TableMgmt.TableLayout;
+                var layout = e.Node.Tag as Lorsanix.Business.Entities.TableMgmt.TableLayout;
                 // Reselecting the current layout is ignored, which avoids reloading the designer
                 // and preview.
                 if (layout != null && !layout.Equals(listLayout))
@@ -624,12 +622,12 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
         private void treeListLayouts_MouseClick(object sender, MouseEventArgs e)
         {
 
-            Business.Entities.TableMgmt.TableLayout tableLayout = null;
+            Lorsanix.Business.Entities.TableMgmt.TableLayout tableLayout = null;
 
             var info = treeListLayouts.CalcHitInfo(e.Location);
             if (info.Node != null)
             {
-                tableLayout = info.Node.Tag as Business.Entities.TableMgmt.TableLayout;
+                tableLayout = info.Node.Tag as Lorsanix.Business.Entities.TableMgmt.TableLayout;
                 // A click on the layout already focused does not raise AfterFocusNode, so the
                 // click handler also switches layouts when the focus and the current layout
                 // differ.

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Lorsanix.Framework.Utilities.DataTypes;
 using DevExpress.XtraBars;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
@@ -13,32 +12,19 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraGrid.Columns;
 using Lorsanix.Framework.Utilities;
-using Lorsanix.Framework.UI.WinForms.BaseClasses;
 using Lorsanix.Framework.UI.WinForms.Forms;
-using Lorsanix.Framework.UI.WinForms.LookAndFeel;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
-using Lorsanix.Framework.Utilities.Common;
 using DevExpress.XtraGrid.Dragging;
 
 using Lorsanix.Business;
 using Lorsanix.Business.Entities;
-using Lorsanix.Business.CardiacCath;
 using Lorsanix.Business.Contracts;
-using Lorsanix.Business.Services;
-using Lorsanix.Business.ServiceLocators;
 using Lorsanix.Data;
 using Lorsanix.Data.Contracts;
-using Lorsanix.Data.ContractRepositories;
-using Lorsanix.Data.DataModels;
-using Lorsanix.Data.Repositories;
-using Lorsanix.Data.ServiceLocators;
 using TelviTo.Contracts;
-using TelviTo.ReportFolders;
-using TelviTo.WinForms.ReportFolders;
 using Lorsanix.Business.Entities.TableMgmt;
 using TelviTo.Reports;
-using TelviTo.WinForms.TableMgmt.Classes;
 
 namespace TelviTo.WinForms.TableMgmt.EditViews
 {

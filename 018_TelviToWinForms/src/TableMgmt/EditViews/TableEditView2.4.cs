@@ -3,10 +3,8 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
     using Lorsanix.Business.Entities.TableMgmt;
     using Lorsanix.Data.Contracts.ReportMgmt;
     using Lorsanix.Framework.UI;
-    using Lorsanix.Framework.UI.Validations;
     using Lorsanix.Framework.UI.WinForms.Forms;
     using Lorsanix.Framework.Windows;
-    using Lorsanix.Framework.Windows.Forms.Design;
     using Lorsanix.Framework.Windows.Forms.FilterControlBase;
     using TelviTo.Contracts.ReportMgmt;
     using TelviTo.Contracts.TableMgmt;

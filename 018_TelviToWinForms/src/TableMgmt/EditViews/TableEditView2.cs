@@ -1,15 +1,12 @@
-using Lorsanix.Business.Entities.DatabaseMgmt;
 using Lorsanix.Business.Entities.TableMgmt;
 using Lorsanix.Data.Contracts.TableMgmt;
 using Lorsanix.Framework;
 using Lorsanix.Framework.Data;
-using Lorsanix.Framework.Diagnostics;
 using Lorsanix.Framework.UI.WinForms;
 using Lorsanix.Framework.UI.WinForms.Controllers;
 using Lorsanix.Framework.UI.WinForms.Forms;
 using Lorsanix.Framework.Windows.Forms;
 using Lorsanix.Framework.Windows.Forms.FilterControlBase;
-using Lorsanix.Framework.Windows.Forms.FilterControlBridge;
 using Lorsanix.Framework.Xpo;
 using TelviTo.Contracts.TableMgmt;
 using Core.Images;
@@ -19,7 +16,6 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraCharts;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Design;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -285,7 +281,7 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
                     {
                         // The table is reloaded after the delete, so its Layouts collection no
                         // longer holds the removed layout before the tree is rebuilt.
-                        this.blListLayout.Delete((Business.Entities.TableMgmt.TableLayout)this.listLayout);
+                        this.blListLayout.Delete((Lorsanix.Business.Entities.TableMgmt.TableLayout)this.listLayout);
                         this.blList.Reload(this.list);
                         this.UpdateList();
                     }
@@ -335,7 +331,7 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
             {
                 // The new layout is created in the table's own session, so it is saved together
                 // with the table.
-                newLayout = new Business.Entities.TableMgmt.TableLayout(this.list.Session);
+                newLayout = new Lorsanix.Business.Entities.TableMgmt.TableLayout(this.list.Session);
                 newLayout.Name = "[New Layout...]";
                 this.list.Layouts.Add(newLayout);
             }
@@ -458,17 +454,17 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
             this.cmdUpdatePreview = new Command(async () => await UpdatePreviewAsync(), this.btnUpdatePreview);
             this.cmdShowComplexFilterEditor = new Command(() => DoShowComplexFilterEditor(), this.buttonEditComplexFilter);
 
-            this.bindingContextList.Add(this.textEditListBezeichnung, "EditValue", Business.Entities.TableMgmt.Table.Fields.Name);
-            this.bindingContextList.Add(this.memoEditListBeschreibung, "EditValue", Business.Entities.TableMgmt.Table.Fields.Description);
-            this.bindingContextList.Add(this.lookUpEditDefaultLayout, "EditValue", Business.Entities.TableMgmt.Table.Fields.DefaultLayout);
+            this.bindingContextList.Add(this.textEditListBezeichnung, "EditValue", Lorsanix.Business.Entities.TableMgmt.Table.Fields.Name);
+            this.bindingContextList.Add(this.memoEditListBeschreibung, "EditValue", Lorsanix.Business.Entities.TableMgmt.Table.Fields.Description);
+            this.bindingContextList.Add(this.lookUpEditDefaultLayout, "EditValue", Lorsanix.Business.Entities.TableMgmt.Table.Fields.DefaultLayout);
 
 
-            this.bindingContextListLayout.Add(this.textEditLayoutBezeichnung, "EditValue", Business.Entities.TableMgmt.TableLayout.Fields.Name);
-            this.bindingContextListLayout.Add(this.memoEditLayoutBeschreibung, "EditValue", Business.Entities.TableMgmt.TableLayout.Fields.Description);
-            this.bindingContextListLayout.Add(this.filterEditorControl, "FilterString", Business.Entities.TableMgmt.TableLayout.Fields.SimpleFilter);
-            this.bindingContextListLayout.Add(this.checkEditIsSystemLayout, "EditValue", Business.Entities.TableMgmt.TableLayout.Fields.IsSystem);
-            this.bindingContextListLayout.Add(this.checkEditInactive, "EditValue", Business.Entities.TableMgmt.TableLayout.Fields.IsInactive);
-            this.bindingContextListLayout.Add(this.memoEditComplexFilter, "EditValue", Business.Entities.TableMgmt.TableLayout.Fields.ComplexFilter);
+            this.bindingContextListLayout.Add(this.textEditLayoutBezeichnung, "EditValue", Lorsanix.Business.Entities.TableMgmt.TableLayout.Fields.Name);
+            this.bindingContextListLayout.Add(this.memoEditLayoutBeschreibung, "EditValue", Lorsanix.Business.Entities.TableMgmt.TableLayout.Fields.Description);
+            this.bindingContextListLayout.Add(this.filterEditorControl, "FilterString", Lorsanix.Business.Entities.TableMgmt.TableLayout.Fields.SimpleFilter);
+            this.bindingContextListLayout.Add(this.checkEditIsSystemLayout, "EditValue", Lorsanix.Business.Entities.TableMgmt.TableLayout.Fields.IsSystem);
+            this.bindingContextListLayout.Add(this.checkEditInactive, "EditValue", Lorsanix.Business.Entities.TableMgmt.TableLayout.Fields.IsInactive);
+            this.bindingContextListLayout.Add(this.memoEditComplexFilter, "EditValue", Lorsanix.Business.Entities.TableMgmt.TableLayout.Fields.ComplexFilter);
 
             this.repositoryItemComboBoxEditColumnType.Items.AddEnum(typeof(Lorsanix.Business.Entities.TableMgmt.UnboundColumnType));
             this.repositoryItemImageComboBoxFixedStyle.Items.AddEnum(typeof(Lorsanix.Business.Entities.TableMgmt.FixedStyle));
@@ -511,7 +507,7 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
                 {
                     // Layouts and their columns count as unsaved when they are changed or new. The
                     // loops stop at the first one found.
-                    foreach (Business.Entities.TableMgmt.TableLayout list in this.list.Layouts)
+                    foreach (Lorsanix.Business.Entities.TableMgmt.TableLayout list in this.list.Layouts)
                     {
                         if (((BusinessEntity)list).State == BusinessEntityState.Changed || ((BusinessEntity)list).State == BusinessEntityState.New)
                         {
@@ -521,7 +517,7 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
 
                         if (!isDirty)
                         {
-                            foreach (Business.Entities.TableMgmt.TableColumn column in list.Columns)
+                            foreach (Lorsanix.Business.Entities.TableMgmt.TableColumn column in list.Columns)
                             {
                                 if (((BusinessEntity)column).State == BusinessEntityState.Changed || ((BusinessEntity)column).State == BusinessEntityState.New)
                                 {

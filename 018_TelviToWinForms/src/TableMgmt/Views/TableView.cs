@@ -32,6 +32,7 @@ namespace TelviTo.WinForms.TableMgmt.Views
     using Lorsanix.Business.Entities.ReportMgmt;
     using Lorsanix.Business.Entities.TableMgmt;
     using Lorsanix.Data.Contracts.ReportMgmt;
+    using Lorsanix.Framework.UI;
     using Lorsanix.Framework;
     using Lorsanix.Framework.UI.WinForms;
     using Lorsanix.Framework.UI.WinForms.Forms;
@@ -195,7 +196,7 @@ namespace TelviTo.WinForms.TableMgmt.Views
         ///     Gibt an, ob die Liste als eigenständige Auswahl-Liste verwendet wird oder ob es sich um
         ///     den reinen Listen-Viewer handelt.
         /// </summary>
-        [DefaultValue(TableMode.ListOnly)]
+        [DefaultValue(TableMode.Selection)]
         public TableMode TableDisplayMode
         {
             get
@@ -264,7 +265,7 @@ namespace TelviTo.WinForms.TableMgmt.Views
         {
             // Setting the mode here runs UpdateListMode, so the form starts as a picker dialog
             // until a caller switches it.
-            this.TableDisplayMode = TableMode.ListOnly;
+            this.TableDisplayMode = TableMode.Selection;
 
             this.barEditItemLayout.EditValueChanged += this.barEditItemLayout_EditValueChanged;
 
@@ -378,22 +379,22 @@ namespace TelviTo.WinForms.TableMgmt.Views
             this.UpdateInfo();
         }
 
-        public static TableView Create(Business.Entities.TableMgmt.Table list)
+        public static TableView Create(Lorsanix.Business.Entities.TableMgmt.Table list)
         {
             return Create(list, null, null);
         }
 
-        public static TableView Create(Business.Entities.TableMgmt.Table list, CriteriaOperator filter)
+        public static TableView Create(Lorsanix.Business.Entities.TableMgmt.Table list, CriteriaOperator filter)
         {
             return Create(list, null, filter);
         }
 
-        public static TableView Create(Business.Entities.TableMgmt.Table list, SortingCollection sorting)
+        public static TableView Create(Lorsanix.Business.Entities.TableMgmt.Table list, SortingCollection sorting)
         {
             return Create(list, sorting, null);
         }
 
-        public static TableView Create(Business.Entities.TableMgmt.Table list, SortingCollection sorting, CriteriaOperator filter)
+        public static TableView Create(Lorsanix.Business.Entities.TableMgmt.Table list, SortingCollection sorting, CriteriaOperator filter)
         {
             // Initializer order matters here. List must come last because its setter calls
             // Connect, which should see the initial filter and sorting already in place.
@@ -494,13 +495,13 @@ namespace TelviTo.WinForms.TableMgmt.Views
         private void barEditItemLayout_EditValueChanged(object sender, EventArgs e)
         {
             // The layout picker appears only when there are at least two layouts to choose from.
-            // In ListOnly mode the whole standalone bar is hidden as well, since the picker is its
+            // In Selection mode the whole standalone bar is hidden as well, since the picker is its
             // only content.
             bool multipleLayouts = this.HasMultipleLayouts();
 
             this.barEditItemLayout.Visibility = multipleLayouts ? BarItemVisibility.Always : BarItemVisibility.Never;
 
-            if (multipleLayouts == false && this.TableDisplayMode == TableMode.ListOnly)
+            if (multipleLayouts == false && this.TableDisplayMode == TableMode.Selection)
             {
                 this.standaloneBarDockControl1.Visible = false;
             }
@@ -541,7 +542,7 @@ namespace TelviTo.WinForms.TableMgmt.Views
             //DX UIFloatingPanel sendet während des Aufbaus auch selection changed nachrichten?
             var listLivePreviewObservable = Observable
                 .FromEventPattern(this.gridViewSelection, "SelectionChanged")
-                .Select(x => LivePreviewActionTypeEvent.UIFloatingPanelShowAction);
+                .Select(x => LivePreviewActionTypeEvent.CurrentObjectChanged);
 
             // The extender is attached to the report ribbon group and the content splitter. It
             // pulls its data through GetReportDataSource.
@@ -627,13 +628,13 @@ namespace TelviTo.WinForms.TableMgmt.Views
         }
 
         /// <summary>
-        /// ReportOnly is the full list window: ribbon enabled, export and print offered,
-        /// multi-select allowed. ListOnly is a picker dialog: ribbon collapsed and disabled, OK and
+        /// View is the full list window: ribbon enabled, export and print offered,
+        /// multi-select allowed. Selection is a picker dialog: ribbon collapsed and disabled, OK and
         /// Cancel buttons visible, single selection, no group panel.
         /// </summary>
         private void UpdateListMode()
         {
-            if (this.TableDisplayMode == TableMode.ReportOnly)
+            if (this.TableDisplayMode == TableMode.View)
             {
                 this.standaloneBarDockControl1.Visible = false;
 
@@ -654,7 +655,7 @@ namespace TelviTo.WinForms.TableMgmt.Views
 
                 this.AllowMultipleSelection = true;
             }
-            else if (this.TableDisplayMode == TableMode.ListOnly)
+            else if (this.TableDisplayMode == TableMode.Selection)
             {
                 this.standaloneBarDockControl1.Visible = true;
 
@@ -689,12 +690,12 @@ namespace TelviTo.WinForms.TableMgmt.Views
             Dictionary<Guid, Point> points = null;
             Dictionary<Guid, Size> sizes = null;
 
-            if (this.TableDisplayMode == TableMode.ListOnly)
+            if (this.TableDisplayMode == TableMode.Selection)
             {
                 points = TelviTo.WinForms.Properties.Settings.Default.ListFormSelectionPositions;
                 sizes = TelviTo.WinForms.Properties.Settings.Default.ListFormSelectionSizes;
             }
-            else if (this.TableDisplayMode == TableMode.ReportOnly)
+            else if (this.TableDisplayMode == TableMode.View)
             {
                 points = TelviTo.WinForms.Properties.Settings.Default.ListFormPositions;
                 sizes = TelviTo.WinForms.Properties.Settings.Default.ListFormSizes;
@@ -727,12 +728,12 @@ namespace TelviTo.WinForms.TableMgmt.Views
             Dictionary<Guid, Point> points = null;
             Dictionary<Guid, Size> sizes = null;
 
-            if (this.TableDisplayMode == TableMode.ListOnly)
+            if (this.TableDisplayMode == TableMode.Selection)
             {
                 points = TelviTo.WinForms.Properties.Settings.Default.ListFormSelectionPositions;
                 sizes = TelviTo.WinForms.Properties.Settings.Default.ListFormSelectionSizes;
             }
-            else if (this.TableDisplayMode == TableMode.ReportOnly)
+            else if (this.TableDisplayMode == TableMode.View)
             {
                 points = TelviTo.WinForms.Properties.Settings.Default.ListFormPositions;
                 sizes = TelviTo.WinForms.Properties.Settings.Default.ListFormSizes;
@@ -1168,13 +1169,13 @@ namespace TelviTo.WinForms.TableMgmt.Views
             // auto-filter row or headers are ignored.
             if (hi.RowHandle >= 0)
             {
-                if (this.TableDisplayMode == TableMode.ListOnly)
+                if (this.TableDisplayMode == TableMode.Selection)
                 {
                     // Setting DialogResult closes the picker when it is shown modally and returns
                     // OK to the caller.
                     this.DialogResult = DialogResult.OK;
                 }
-                else if (this.TableDisplayMode == TableMode.ReportOnly)
+                else if (this.TableDisplayMode == TableMode.View)
                 {
                     this.ShowEditor(hi.RowHandle);
                 }

@@ -5,11 +5,9 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Lorsanix.Database.Model;
-using Lorsanix.Database.SqlServer.Connection;
 using Lorsanix.Database.SqlServer.Data;
 using Lorsanix.Framework;
 using Lorsanix.Framework.UI.WinForms.Forms;
-using Lorsanix.Framework.UI.WinForms.Enumerations;
 using Lorsanix.Framework.Xpo;
 using Core.Images;
 using DevExpress.Xpo;
@@ -268,7 +266,7 @@ namespace TelviTo.WinForms.TenantMgmt.Views
         private void ListSubFolders(TreeListNode parentNode, string computerName, string parentFolder)
         {
             // Get the sub folders from the server.
-            string[] folders = fileManager.GetSubfolders(parentFolder);
+            string[] folders = fileManager.GetSubfolders(parentFolder).ToArray();
 
             // Loop through all results and add them to the tree view.
             foreach (string folder in folders)
@@ -297,7 +295,7 @@ namespace TelviTo.WinForms.TenantMgmt.Views
         private void ListFiles(TreeListNode parentNode, string computerName, string folder)
         {
             // Get the files from the server.
-            string[] files = fileManager.GetFiles(folder);
+            string[] files = fileManager.GetFiles(folder).ToArray();
 
             // Loop through all results and add them to the tree view.
             foreach (string file in files)

@@ -95,11 +95,11 @@ namespace TelviTo.WinForms.TenantMgmt.Views
       ClientCopyOption result = ClientCopyOption.None;
       if (checkEditDeleteDocuments.Checked)
       {
-        result = ClientCopyOption.DeleteDocuments;
+        result = ClientCopyOption.DeleteDocumentsInTarget;
       }
       else if (checkEditDeleteDocumentsAndCustomers.Checked)
       {
-        result = ClientCopyOption.DeleteDocumentsAndCustomers;
+        result = ClientCopyOption.DeleteDocumentsAndCustomersInTarget;
       }
 
       return result;

@@ -1,3 +1,4 @@
+using Lorsanix.Database;
 using Lorsanix.Database.Data;
 using Lorsanix.Database.Model;
 using Lorsanix.Database.SqlServer.Data;
@@ -5,7 +6,9 @@ using Lorsanix.Framework;
 using Lorsanix.Framework.UI.WinForms.Controls;
 using Lorsanix.Framework.UI.WinForms.Forms;
 using Lorsanix.Framework.Xpo;
-using TelviTo.Reports.DevExpress;
+using LabelControl = DevExpress.XtraEditors.LabelControl;
+using MemoEdit = DevExpress.XtraEditors.MemoEdit;
+using PanelControl = DevExpress.XtraEditors.PanelControl;
 using Core.Images;
 using DevExpress.Data.Filtering;
 using DevExpress.Utils;
@@ -291,7 +294,7 @@ namespace TelviTo.WinForms.TenantMgmt.Views
 
 			this.popupEditBackupPath.Text = backupFolder;
 
-			this.treeListSqlServerFolderStructure.ExpandPath(backupFolder);
+			TreeListHelper.ExpandPath(this.treeListSqlServerFolderStructure, backupFolder);
 
 
 		}

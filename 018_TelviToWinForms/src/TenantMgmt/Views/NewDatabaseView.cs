@@ -1,5 +1,6 @@
 using DevExpress.Xpo;
 using System;
+using Lorsanix.Database;
 using Lorsanix.Framework;
 using Lorsanix.Framework.Xpo;
 using Lorsanix.Data.Contracts.Master;
@@ -7,7 +8,6 @@ using Lorsanix.Master.Business.Entities;
 using Lorsanix.Database.Model;
 using Lorsanix.Database.Migrations.Create;
 using Lorsanix.Database.Tasks;
-using Lorsanix.Framework.UI.WinForms.Internals;
 
 namespace TelviTo.WinForms.TenantMgmt.Views
 {
@@ -52,7 +52,7 @@ namespace TelviTo.WinForms.TenantMgmt.Views
             {
                 // The radio group stores a bool: true is the item labelled "Leerer Mandant", false
                 // "Demo-Mandant".
-                var newDatabaseType = (bool)radioGroupCreateEmptyTenant.EditValue ? DatabaseType.ClientWithData : DatabaseType.Client;
+                var newDatabaseType = (bool)radioGroupCreateEmptyTenant.EditValue ? DatabaseType.Client : DatabaseType.DemoClient;
 
                 // Datenbank neu erstellen
                 IDatabaseCreator installer = DatabaseFactory.CreateDatabaseFactory().CreateDatabaseInstaller();
@@ -61,16 +61,15 @@ namespace TelviTo.WinForms.TenantMgmt.Views
                 // Only the client database is created; the master database named in the options is
                 // expected to exist.
                 options.CreateMasterDatabase = false;
-                // The third argument is true only for DatabaseType.Client, as the trailing comment
-                // notes.
-                options.AddClientDatabase(textEditDatabaseName.Text, textEditDatabaseDescription.Text, newDatabaseType == DatabaseType.Client); //Client == Demo
+                // The third argument asks for the demo data.
+                options.AddClientDatabase(textEditDatabaseName.Text, textEditDatabaseDescription.Text, newDatabaseType == DatabaseType.DemoClient);
                 // Schritte für das Erstellen der Datenbank aufbereiten
                 var steps = installer.CreateTaskList(options);
 
 
                 // Progress Anzeigen
                 xtraTabControlMain.SelectedTabPage = xtraTabPageDatabaseCopyProgress;
-                string msg = newDatabaseType == DatabaseType.ClientWithData ? "Neuer Mandant wird erstellt..." : "Neuer Demo-Mandant wird erstellt...";
+                string msg = newDatabaseType == DatabaseType.Client ? "Neuer Mandant wird erstellt..." : "Neuer Demo-Mandant wird erstellt...";
                 xtraTabPageDatabaseCopyProgress.ShowWaitIndicator("Bitte warten", msg, 300, 80, false);
 
                 // Datenbankkopie ausführen

@@ -10,6 +10,7 @@ using Lorsanix.Framework.UI.WinForms.Forms;
 using Lorsanix.Framework.Xpo;
 using Lorsanix.Master.Business.Entities;
 using TelviTo.WinForms.Properties;
+using Settings = TelviTo.WinForms.Properties.Settings;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

@@ -3,7 +3,6 @@ using Lorsanix.Database.Model;
 using Lorsanix.Database.SqlServer.Installers;
 using Lorsanix.Framework;
 using Lorsanix.Framework.Data.Sql;
-using Lorsanix.Framework.Dbms;
 using Lorsanix.Framework.UI.WinForms.Controllers;
 using TelviTo.WinForms.Wizards.DatabaseInstallWizard.InstallDatabaseControllers;
 using TelviTo.WinForms.Wizards.DatabaseInstallWizard.InstallSqlServerControllers;
@@ -61,7 +60,7 @@ namespace TelviTo.WinForms.Wizards.DatabaseInstallWizard
             WizardForm.textEditApplAdminPassword1.Properties.PasswordChar = bulletPlus;
             WizardForm.textEditApplAdminPassword2.Properties.PasswordChar = bulletPlus;
 
-            SqlServerDownloadLink = SqlServerDownloadLinkManager.Instance.GetSqlServerDownloadLink(SqlServerVersion.Act2019, SqlServerLanguage.Chinese_Simplified);
+            SqlServerDownloadLink = SqlServerDownloadLinkManager.Instance.GetSqlServerDownloadLink(SqlServerVersion.Express2019, SqlServerLanguage.English);
         }
 
         internal string GetLocalSqlExpr2012SetupFile()

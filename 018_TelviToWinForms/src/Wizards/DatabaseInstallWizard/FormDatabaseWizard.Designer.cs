@@ -1,6 +1,6 @@
 namespace TelviTo.WinForms.Wizards.DatabaseInstallWizard
 {
-    public class FormDatabaseWizard : Framework.UI.WinForms.Forms.FormXpoWizard
+    public class FormDatabaseWizard : Lorsanix.Framework.UI.WinForms.Forms.FormXpoWizard
     {
         /// <summary>
         /// Erforderliche Designervariable.
@@ -14,13 +14,13 @@ namespace TelviTo.WinForms.Wizards.DatabaseInstallWizard
             // ----------------------------------------------
             // Übergabe des Wizard Bildes
             // ----------------------------------------------
-            this.wizardControlMain.Image = Framework.Properties.Resources.ImageWizardLeft;
+            this.wizardControlMain.Image = Lorsanix.Framework.Properties.Resources.ImageWizardLeft;
 
             // ----------------------------------------------
             // Erzeugt die Tabreihenfolge für alle Controls im
             // Container-Control.
             // ----------------------------------------------
-            new Framework.UI.WinForms.Controllers.TabOrderController(this).SetTabOrder(Framework.UI.WinForms.Controllers.TabOrderController.TabScheme.AcrossThenDown);
+            new Lorsanix.Framework.UI.WinForms.Controllers.TabOrderController(this).SetTabOrder(Lorsanix.Framework.UI.WinForms.Controllers.TabOrderController.TabScheme.AcrossThenDown);
 
             // ----------------------------------------------
             // SqlServerConnectionControl 

@@ -6,7 +6,6 @@ using System.Reactive.Subjects;
 using System.Text;
 using System.Windows.Forms;
 using Lorsanix.Database.Tasks;
-using Lorsanix.Framework.Extensions;
 using Lorsanix.Framework.UI.WinForms.Controllers;
 
 using DevExpress.XtraEditors;

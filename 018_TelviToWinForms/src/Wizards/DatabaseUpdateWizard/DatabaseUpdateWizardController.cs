@@ -8,7 +8,6 @@ using Lorsanix.Database.Data;
 using Lorsanix.Database.Migrations.Update;
 using Lorsanix.Database.Security;
 using Lorsanix.Framework;
-using Lorsanix.Framework.Extensions;
 using Lorsanix.Framework.UI.WinForms.Controllers;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;

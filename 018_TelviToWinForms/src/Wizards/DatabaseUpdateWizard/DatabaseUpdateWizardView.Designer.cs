@@ -42,7 +42,7 @@ namespace TelviTo.WinForms.Wizards.DatabaseUpdateWizard
         internal LabelControl labelControl3;
         internal LabelControl labelControl4;
         internal TextEdit textEditApplicationPassword;
-        private Project.WinForms.Common.Controls.SqlServerConnectionControl sqlServerConnectionControl1;
+        private TelviTo.WinForms.Common.Controls.SqlServerConnectionControl sqlServerConnectionControl1;
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)

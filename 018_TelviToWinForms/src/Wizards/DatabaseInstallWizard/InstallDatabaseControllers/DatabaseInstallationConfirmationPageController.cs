@@ -41,14 +41,14 @@ namespace TelviTo.WinForms.Wizards.DatabaseInstallWizard.InstallDatabaseControll
 
             // Demo and empty tenants hang under the master node, matching the options used on the
             // progress page.
-            if (this.Controller.CreateDatabaseOption == CreateDatabaseOption.CreateDemoDbAndEmptyDb ||
-                this.Controller.CreateDatabaseOption == CreateDatabaseOption.CreateDemoDbOnly)
+            if (this.Controller.CreateDatabaseOption == CreateDatabaseOption.CreateBoth ||
+                this.Controller.CreateDatabaseOption == CreateDatabaseOption.CreateDemoClient)
             {
                 this.WizardForm.treeListInstallOptions.AppendNode(new object[] { $"Demo Mandanten Datenbank: {this.Controller.DemoClientDatabaseName}" }, masterDbNode);
             }
 
-            if (this.Controller.CreateDatabaseOption == CreateDatabaseOption.CreateDemoDbAndEmptyDb ||
-                this.Controller.CreateDatabaseOption == CreateDatabaseOption.CreateEmptyDbOnly)
+            if (this.Controller.CreateDatabaseOption == CreateDatabaseOption.CreateBoth ||
+                this.Controller.CreateDatabaseOption == CreateDatabaseOption.CreateClient)
             {
                 this.WizardForm.treeListInstallOptions.AppendNode(new object[] { $"Leere Mandanten Datenbank: {this.Controller.EmptyClientDatabaseName}" }, masterDbNode);
             }

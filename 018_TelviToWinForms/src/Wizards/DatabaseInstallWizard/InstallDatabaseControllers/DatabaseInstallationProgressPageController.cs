@@ -105,14 +105,14 @@ namespace TelviTo.WinForms.Wizards.DatabaseInstallWizard.InstallDatabaseControll
                 AdministratorPassword = this.Controller.ApplAdminPassword,
             };
 
-            if (this.Controller.CreateDatabaseOption == CreateDatabaseOption.CreateDemoDbAndEmptyDb ||
-                this.Controller.CreateDatabaseOption == CreateDatabaseOption.CreateEmptyDbOnly)
+            if (this.Controller.CreateDatabaseOption == CreateDatabaseOption.CreateBoth ||
+                this.Controller.CreateDatabaseOption == CreateDatabaseOption.CreateClient)
             {
                 createDatabaseOptions.AddClientDatabase(this.Controller.EmptyClientDatabaseName, this.Controller.EmptyClientDatabaseDescription);
             }
 
-            if (this.Controller.CreateDatabaseOption == CreateDatabaseOption.CreateDemoDbAndEmptyDb ||
-                this.Controller.CreateDatabaseOption == CreateDatabaseOption.CreateDemoDbOnly)
+            if (this.Controller.CreateDatabaseOption == CreateDatabaseOption.CreateBoth ||
+                this.Controller.CreateDatabaseOption == CreateDatabaseOption.CreateDemoClient)
             {
                 // Only the demo tenant passes true here, marking it apart from the empty tenant.
                 createDatabaseOptions.AddClientDatabase(this.Controller.DemoClientDatabaseName, this.Controller.DemoClientDatabaseDescription,true);
@@ -159,6 +159,8 @@ namespace TelviTo.WinForms.Wizards.DatabaseInstallWizard.InstallDatabaseControll
                     {
                         Settings.Default.MasterConnection = string.Empty;
                     }
+
+                    Settings.Default.Save();
                 }
                 catch (Exception e)
                 {

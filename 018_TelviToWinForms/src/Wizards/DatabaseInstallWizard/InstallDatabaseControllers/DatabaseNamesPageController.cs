@@ -159,17 +159,17 @@ namespace TelviTo.WinForms.Wizards.DatabaseInstallWizard.InstallDatabaseControll
             if (this.WizardForm.checkEditInstallDemoTenant.Checked &&
                 this.WizardForm.checkEditInstallEmptyTenant.Checked)
             {
-                this.Controller.CreateDatabaseOption = CreateDatabaseOption.CreateDemoDbAndEmptyDb;
+                this.Controller.CreateDatabaseOption = CreateDatabaseOption.CreateBoth;
             }
             else if (this.WizardForm.checkEditInstallDemoTenant.Checked &&
                      !this.WizardForm.checkEditInstallEmptyTenant.Checked)
             {
-                this.Controller.CreateDatabaseOption = CreateDatabaseOption.CreateDemoDbOnly;
+                this.Controller.CreateDatabaseOption = CreateDatabaseOption.CreateDemoClient;
             }
             else if (!this.WizardForm.checkEditInstallDemoTenant.Checked &&
                     this.WizardForm.checkEditInstallEmptyTenant.Checked)
             {
-                this.Controller.CreateDatabaseOption = CreateDatabaseOption.CreateEmptyDbOnly;
+                this.Controller.CreateDatabaseOption = CreateDatabaseOption.CreateClient;
             }
 
 

@@ -56,12 +56,12 @@ namespace TelviTo.WinForms.Wizards.DatabaseInstallWizard.InstallSqlServerControl
 
 		private SqlServerVersion GetVersion()
 		{
-			return SqlServerVersion.V2019Compact;
+			return SqlServerVersion.Express2019;
 		}
 
 		private SqlServerArchitecture GetArchitecture()
 		{
-			return SqlServerArchitecture.X64;
+			return SqlServerArchitecture.x64;
 		}
 		
 		/// <summary>
@@ -72,7 +72,7 @@ namespace TelviTo.WinForms.Wizards.DatabaseInstallWizard.InstallSqlServerControl
 		{
 			// Passes the version enum directly instead of calling GetVersion; both currently give
 			// the same value.
-			SqlServerDownloadLink link = SqlServerDownloadLinkManager.Instance.GetSqlServerDownloadLink(SqlServerVersion.V2019Compact, GetLanguage(), GetArchitecture());
+			SqlServerDownloadLink link = SqlServerDownloadLinkManager.Instance.GetSqlServerDownloadLink(SqlServerVersion.Express2019, GetLanguage(), GetArchitecture());
 
 			WizardForm.hyperLinkEditSqlDownloadLink.Text = link.Url;
 			// The file size is shown unchanged followed by "MByte", so the link data is expected

@@ -1,6 +1,5 @@
 #region Logging Directives Using
 
-using LoggingExtensions.Log4Net;
 
 #endregion // Logging Directives Using
 
