@@ -1,0 +1,154 @@
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using Lorsanix.Data.Contracts.CustomerMgmt;
+using Lorsanix.Data.Contracts.Master;
+using Lorsanix.Database;
+using Lorsanix.Database.Data;
+using Lorsanix.Database.Migrations.Create;
+using Lorsanix.Database.Model;
+using Lorsanix.Database.SqlServer.Utilities;
+using Lorsanix.Database.Tasks;
+using Lorsanix.Framework;
+using Lorsanix.Framework.Xpo;
+using Xunit;
+
+namespace Database.Tests
+{
+    public class DatabaseAdministrationTests : IClassFixture<ProgramInstallation>
+    {
+        readonly ProgramInstallation installation;
+
+        public DatabaseAdministrationTests(ProgramInstallation installation)
+        {
+            this.installation = installation;
+            Assert.True(installation.Installed, installation.Error?.ToString());
+        }
+
+        /// <summary>The database store of the tenant administration and the start's version check.</summary>
+        static IDatabaseStore LoadStore()
+        {
+            var store = DatabaseFactory.CreateDatabaseFactory().CreateDatabaseStore();
+            store.Load(false);
+            return store;
+        }
+
+        /// <summary>A tenant made as the tenant administration's new-tenant view makes it.</summary>
+        static void CreateTenant(string name, string description, bool demoData)
+        {
+            var options = new CreateDatabaseOptions(ProgramInstallation.MasterDatabase) { CreateMasterDatabase = false };
+            options.AddClientDatabase(name, description, demoData);
+            var runner = new TaskListRunner(DatabaseFactory.CreateDatabaseFactory().CreateDatabaseInstaller().CreateTaskList(options));
+            Assert.True(runner.Run(), runner.Error?.ToString());
+        }
+
+        /// <summary>The demo data's first customer in a tenant database.</summary>
+        int DemoCustomers(string database)
+        {
+            using (var connection = new SqlConnection(installation.ClientConnectionString(database)))
+            using (var command = new SqlCommand("SELECT COUNT(*) FROM [Stammdaten].[Adressen] WHERE [Name] = @name", connection))
+            {
+                command.Parameters.AddWithValue("@name", "Muster AG");
+                connection.Open();
+                return (int)command.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void InstallCreatesMasterAndTenantAtTheExpectedVersions()
+        {
+            Assert.All(installation.Tasks, t => Assert.True(t.HasExecuted && !t.HasError, t.TaskName));
+
+            var validator = DatabaseFactory.CreateDatabaseFactory().CreateDatabaseStore().GetDatabaseVersionValidator();
+            Assert.Equal(ProgramInstallation.MasterDatabase, validator.MasterDatabase.Name);
+            Assert.Equal(15, validator.MasterDatabase.Version);
+            var client = Assert.Single(validator.ClientDatabases, c => c.Name == ProgramInstallation.ClientDatabase);
+            Assert.Equal(18, client.Version);
+            Assert.True(client.IsClient);
+            Assert.True(validator.AreAllDatabasesOk);
+
+            // The administrator logs in with the password the wizard set (SHA-512 of the UTF-16 text, as the login view hashes it).
+            using (var sha = SHA512.Create())
+            {
+                var users = IoC.Resolve<IUserRepository>();
+                Assert.True(users.LogIn("administrator", sha.ComputeHash(Encoding.Unicode.GetBytes(ProgramInstallation.AdministratorPassword)), out _));
+                users.LogOut();
+            }
+        }
+
+        [Fact]
+        public void TenantBackupRestoredUnderAnotherNameIsListedWithItsVersion()
+        {
+            CreateTenant("Mandant2", "Mandant Zwei", demoData: true);
+            Assert.Equal(1, DemoCustomers("Mandant2"));
+            var store = LoadStore();
+            var source = store.ClientDatabases.Single(c => c.Name == ProgramInstallation.ClientDatabase);
+            var target = store.ClientDatabases.Single(c => c.Name == "Mandant2");
+            var backupFile = Path.Combine(store.Server.DefaultBackupDirectory, "Mandant1_V18.bak");
+
+            source.BackupDatabaseTo(backupFile);
+
+            using (var connection = store.Server.CreateConnection())
+            {
+                connection.Open();
+                var backup = RestoreHelper.GetBackupFile(connection, backupFile);
+                var info = Assert.Single(backup.BackupFileInfos);
+                Assert.True(info.IsLorsanixBackup);
+                Assert.Equal(18, info.LorsanixBackupInfo.Version);
+                Assert.Equal(ProgramInstallation.ClientDatabase, info.DatabaseName);
+                Assert.True(backup.CanRestoreTo(target, out var errors, out _), string.Join("\n", errors));
+            }
+            target.RestoreDatabaseFrom(backupFile);
+
+            store.Reload();
+            Assert.Equal(0, DemoCustomers("Mandant2"));
+            var restored = Assert.Single(store.ClientDatabases, c => c.Name == "Mandant2");
+            Assert.Equal(18, restored.Version);
+            Assert.True(store.GetDatabaseVersionValidator().AreAllDatabasesOk);
+        }
+
+        [Fact]
+        public void TenantCopyHoldsTheSourcesCustomers()
+        {
+            var sessionManager = IoC.Resolve<SessionManager>();
+            sessionManager.InitializeClientSessionStore(installation.ClientConnectionString(ProgramInstallation.ClientDatabase));
+            var customers = IoC.Resolve<ICustomerRepository>();
+            var customer = customers.Create();
+            customer.Name = "Kopierte AG";
+            customer.Nr = 4711;
+            customers.Save(customer);
+
+            var source = LoadStore().ClientDatabases.Single(c => c.Name == ProgramInstallation.ClientDatabase);
+            ((IClientDatabaseInfo)source).CopyDatabaseTo("Mandant1_Copy", "Mandant Eins Kopie", ClientCopyOption.None);
+
+            var copy = Assert.Single(LoadStore().ClientDatabases, c => c.Name == "Mandant1_Copy");
+            Assert.Equal(18, copy.Version);
+            sessionManager.InitializeClientSessionStore(installation.ClientConnectionString("Mandant1_Copy"));
+            var copied = IoC.Resolve<ICustomerRepository>().GetEntities().Select(c => (c.Nr, c.Name)).ToList();
+            Assert.Contains((4711L, "Kopierte AG"), copied);
+            sessionManager.InitializeClientSessionStore(installation.ClientConnectionString(ProgramInstallation.ClientDatabase));
+            Assert.Equal(IoC.Resolve<ICustomerRepository>().GetEntities().Select(c => (c.Nr, c.Name)).OrderBy(c => c.Nr), copied.OrderBy(c => c.Nr));
+        }
+
+        [Fact]
+        public void NameOfADeletedTenantIsFreeAgainButNotOneWithAFileLeft()
+        {
+            var creator = DatabaseFactory.CreateDatabaseFactory().CreateDatabaseInstaller();
+            CreateTenant("Mandant3", "Mandant Drei", demoData: false);
+            var refused = creator.CanCreateDatabase("Mandant3");
+            Assert.False(refused.CanCreateDatabase);
+            Assert.Contains("Mandant3", refused.ErrorText);
+
+            LoadStore().ClientDatabases.Single(c => c.Name == "Mandant3").DeleteDatabase();
+
+            Assert.DoesNotContain(LoadStore().ClientDatabases, c => c.Name == "Mandant3");
+            Assert.True(creator.CanCreateDatabase("Mandant3").CanCreateDatabase);
+
+            // A data file left on disk blocks its name although no database has it.
+            File.WriteAllText(Path.Combine(installation.Server.DataFolder, "Verwaist.mdf"), string.Empty);
+            Assert.Contains("Datenbank-Datei", creator.CanCreateDatabase("Verwaist").ErrorText);
+        }
+    }
+}
