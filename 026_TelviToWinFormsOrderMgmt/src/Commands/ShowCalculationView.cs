@@ -1,7 +1,6 @@
 using Lorsanix.Business.Entities.OrderMgmt;
 using TelviTo.Contracts.Properties;
 using TelviTo.Contracts.TableMgmt;
-using TelviTo.WinForms.Commands.Views;
 using Lorsanix.Framework.Xpo;
 using TelviTo.Contracts.OrderMgmt;
 using TelviTo.WinForms.OrderMgmt.Views;
@@ -9,7 +8,7 @@ using TelviTo.WinForms.OrderMgmt.ViewModels;
 
 namespace TelviTo.WinForms.OrderMgmt.Commands
 {
-    public class ShowCalculationView : Framework.UI.ShowViewCommand<PositionCalculationView>, IShowCalculationView
+    public class ShowCalculationView : Lorsanix.Framework.UI.ShowViewCommand<PositionCalculationView>, IShowCalculationView
     {
         public IOrderMgmtHeader OrderMgmtHeader { get; set; }
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Lorsanix.Common;
 using TelviTo.Contracts.Properties;
 using TelviTo.Contracts.TableMgmt;
-using TelviTo.WinForms.Commands.Views;
 using Lorsanix.Framework.Xpo;
 using Lorsanix.Framework.UI;
 using TelviTo.Contracts.OrderMgmt;

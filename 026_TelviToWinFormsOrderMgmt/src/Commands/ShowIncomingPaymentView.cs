@@ -72,7 +72,7 @@ namespace TelviTo.WinForms.OrderMgmt.Commands
 
                 // FinishInvoice is called only when the user ticked finishing and the status after
                 // saving is not Bezahlt.
-                if (view.RechnungErledigen && Invoice.RechnungStatus != RechnungStatus.Bezahlt)
+                if (view.RechnungErledigen && Invoice.RechnungStatus != RechnungStatus.Erledigt)
                 {
                     // wenn Rechnung nicht vollständig bezahlt wurde,aber erledigt markiert wird
                     InvoiceRepository.FinishInvoice(Invoice);

@@ -2,7 +2,6 @@ using Lorsanix.Framework.UI;
 using Lorsanix.Framework.Xpo;
 using TelviTo.Contracts.OrderMgmt;
 using TelviTo.Contracts.TableMgmt;
-using TelviTo.WinForms.Commands.Views;
 using TelviTo.WinForms.OrderMgmt.EditViews.Invoice;
 using Lorsanix.Business.Entities.CustomerMgmt;
 

@@ -37,7 +37,7 @@ namespace TelviTo.WinForms.OrderMgmt.Commands
                                                                   {
                                                                       Customer = this.Customer,
                                                                       Invoice = this.Invoice,
-                                                                      BusinessInvoice = this.InvoiceRepository ?? Framework.IoC.Resolve<IInvoiceRepository>(),
+                                                                      BusinessInvoice = this.InvoiceRepository ?? Lorsanix.Framework.IoC.Resolve<IInvoiceRepository>(),
                                                                       WizardMode = this.WizardMode,
                                                                       OrderFilter = this.OrderFilter,
                                                                       OrderEditView = this.OrderEditView

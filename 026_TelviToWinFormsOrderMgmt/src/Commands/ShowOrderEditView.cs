@@ -5,7 +5,6 @@ using Lorsanix.Framework.UI;
 using Lorsanix.Framework.Xpo;
 using TelviTo.Contracts.OrderMgmt;
 using TelviTo.Contracts.TableMgmt;
-using TelviTo.WinForms.Commands.Views;
 using TelviTo.WinForms.OrderMgmt.EditViews.Order;
 using DevExpress.XtraEditors;
 using Lorsanix.Business.Entities.CustomerMgmt;

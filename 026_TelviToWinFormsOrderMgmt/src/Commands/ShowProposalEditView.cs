@@ -5,7 +5,6 @@ using Lorsanix.Framework.Xpo;
 using TelviTo.Contracts.OrderMgmt;
 using TelviTo.Contracts.Properties;
 using TelviTo.Contracts.TableMgmt;
-using TelviTo.WinForms.Commands.Views;
 using TelviTo.WinForms.OrderMgmt.EditViews.Offer;
 using DevExpress.XtraEditors;
 using Lorsanix.Business.Entities.CustomerMgmt;

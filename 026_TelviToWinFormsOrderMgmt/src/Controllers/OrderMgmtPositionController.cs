@@ -236,7 +236,7 @@ namespace TelviTo.WinForms.OrderMgmt.Controllers
 
             // Save comes before Refresh so the tree reloads with the new order already stored.
             this.DataManager.DataProcessing(XpoDatamanagerCommands.Save);
-            this.DataManager.DataProcessing(XpoDatamanagerCommands.Refresh);
+            this.DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
         }
 
         public void MoveNodeDown(TreeListNode nodeToMove)
@@ -277,7 +277,7 @@ namespace TelviTo.WinForms.OrderMgmt.Controllers
                 }
             }
             this.DataManager.DataProcessing(XpoDatamanagerCommands.Save);
-            this.DataManager.DataProcessing(XpoDatamanagerCommands.Refresh);
+            this.DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
         }
 
         public void MoveNodeOneLevelUp(TreeListNode nodeToMove)
@@ -315,7 +315,7 @@ namespace TelviTo.WinForms.OrderMgmt.Controllers
                 nodePosition.Reihenfolge = val + 1;
             }
             this.DataManager.DataProcessing(XpoDatamanagerCommands.Save);
-            this.DataManager.DataProcessing(XpoDatamanagerCommands.Refresh);
+            this.DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
         }
 
         public void ApplySorting(IHierachicalOrderMgmtPosition newPosition, TreeListNode selectedNode)
@@ -417,7 +417,7 @@ namespace TelviTo.WinForms.OrderMgmt.Controllers
                 dragPosition.Reihenfolge = reihenfolgeWert + 1;
 
                 this.DataManager.DataProcessing(XpoDatamanagerCommands.Save);
-                this.DataManager.DataProcessing(XpoDatamanagerCommands.Refresh);
+                this.DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
 
                 e.Effect = DragDropEffects.None;
                 // Clearing the flag tells TreeList_AfterDragNode to ignore the node event that
@@ -458,7 +458,7 @@ namespace TelviTo.WinForms.OrderMgmt.Controllers
                 try
                 {
                     this.TreeList.ShowWaitIndicator("Ungültige Positions-Verschiebung!", "Positionen werden neu angeordnet");
-                    this.DataManager.DataProcessing(XpoDatamanagerCommands.Reset);
+                    this.DataManager.DataProcessing(XpoDatamanagerCommands.Undo);
                 }
                 finally
                 {
@@ -493,7 +493,7 @@ namespace TelviTo.WinForms.OrderMgmt.Controllers
             }
 
             this.DataManager.DataProcessing(XpoDatamanagerCommands.Save);
-            this.DataManager.DataProcessing(XpoDatamanagerCommands.Refresh);
+            this.DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
         }
 
         #endregion OnDrag

@@ -29,7 +29,7 @@ namespace TelviTo.WinForms.OrderMgmt.Services
 
         public IViewManager ViewManager
         {
-            get { return _viewManager ?? (_viewManager = Framework.IoC.Resolve<IViewManager>()); }
+            get { return _viewManager ?? (_viewManager = Lorsanix.Framework.IoC.Resolve<IViewManager>()); }
             set { _viewManager = value; }
         }
 
@@ -81,7 +81,7 @@ namespace TelviTo.WinForms.OrderMgmt.Services
                     if (updateNecessary)
                     {
                         // update order form
-                        view.DataManager.DataProcessing(XpoDatamanagerCommands.Refresh);
+                        view.DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
                     }
                 }
             }
@@ -108,7 +108,7 @@ namespace TelviTo.WinForms.OrderMgmt.Services
                         continue;
 
                     // update order form
-                    view.DataManager.DataProcessing(XpoDatamanagerCommands.Refresh);
+                    view.DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
                 }
             }
             catch (System.Exception ex)
@@ -156,7 +156,7 @@ namespace TelviTo.WinForms.OrderMgmt.Services
                     if (updateNecessary)
                     {
                         // update delivery note form
-                        view.DataManager.DataProcessing(XpoDatamanagerCommands.Refresh);
+                        view.DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
                     }
                 }
             }
@@ -458,7 +458,7 @@ namespace TelviTo.WinForms.OrderMgmt.Services
                     if (updateNecessary)
                     {
                         // update invoice form
-                        view.DataManager.DataProcessing(XpoDatamanagerCommands.Refresh);
+                        view.DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
                     }
                 }
             }

@@ -171,17 +171,17 @@ namespace TelviTo.WinForms.OrderMgmt.ViewModels
                 {
                     switch ( type.Value )
                     {
-                        case TransportkostenBerechnungsmethode.Prozent_Nettobetrag:
+                        case TransportkostenBerechnungsmethode.ProzentsatzVomPositionsTotalInklRabatt:
                             // Percent of the line total. For example, 200.00 at 5 % gives 10.00.
                             shippingCosts = Math.Round ( OrderMgmtPosition.Total / 100 * amount.Value, Rounding );
                             break;
-                        case TransportkostenBerechnungsmethode.Prozent_Verkaufspreis:
+                        case TransportkostenBerechnungsmethode.ProzentsatzVomPositionsTotalExklRabatt:
                             shippingCosts = Math.Round ( OrderMgmtPosition.NettoBetrag / 100 * amount.Value, Rounding );
                             break;
-                        case TransportkostenBerechnungsmethode.Prozent_Preis:
+                        case TransportkostenBerechnungsmethode.ProzentsatzVomEinzelpreis:
                             shippingCosts = Math.Round ( OrderMgmtPosition.Preis / 100 * amount.Value, Rounding );
                             break;
-                        case TransportkostenBerechnungsmethode.Fix_StueckWeise:
+                        case TransportkostenBerechnungsmethode.FixBetrag:
                             // The fixed amount is used as is only when product rates are exclusive
                             // and the line's VAT code is exclusive; otherwise it is converted to
                             // the VAT-inclusive rate for the document date.
@@ -197,7 +197,7 @@ namespace TelviTo.WinForms.OrderMgmt.ViewModels
                                 shippingCosts = Math.Round ( ( inkl), Rounding );
                             }
                             break;
-                        case TransportkostenBerechnungsmethode.Fix_PositionsWeise:
+                        case TransportkostenBerechnungsmethode.FixBetragProEinheit:
                             if ( !OrderMgmtPosition.Produkt.AnsaetzeInklusiv
                                             && OrderMgmtPosition.MwstCode.IsExklusiv )
                             {

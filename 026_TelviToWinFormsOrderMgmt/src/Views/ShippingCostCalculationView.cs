@@ -9,6 +9,7 @@ using Lorsanix.Framework.Xpo;
 using TelviTo.Contracts.ProductMgmt;
 using TelviTo.WinForms.OrderMgmt.Properties;
 using TelviTo.WinForms.OrderMgmt.ViewModels;
+using Settings = TelviTo.WinForms.OrderMgmt.Properties.Settings;
 
 namespace TelviTo.WinForms.OrderMgmt.Views
 {
@@ -128,7 +129,7 @@ namespace TelviTo.WinForms.OrderMgmt.Views
                     spinEditDataSelectorProduct.Value = product;
                 }
                 else
-                    spinEditDataSelectorProduct.Value = articleRepository.Get(DataLoadDirection.LastOne);
+                    spinEditDataSelectorProduct.Value = articleRepository.Get(DataLoadDirection.Last);
 
                 textEditPercent.EditValue = Settings.Default.ShippingCost_Percent;
                 textEditAmount.EditValue = Settings.Default.ShippingCost_Amount;

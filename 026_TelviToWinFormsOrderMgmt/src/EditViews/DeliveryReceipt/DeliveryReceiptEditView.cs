@@ -26,23 +26,23 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.DeliveryReceipt
     /// (AuftragLieferscheinposition) focused in the positions tree. Only the delivered quantity of
     /// a position is editable here.
     /// </summary>
-    public class DeliveryReceiptEditView : FormXpoRibbonData
+    public class DeliveryReceiptEditView : FormXpoRibbonData, Lorsanix.Framework.UI.IEditView
     {
         private Command commandDetailDelete;
         private IOrderRepository orderRepository;
         private IContainer components;
         private DevExpress.XtraEditors.SplitContainerControl splitContainerContent;
 
-        private Framework.UI.WinForms.Controls.TreeListDataNavigator2 treeListDataNavigatorMain;
+        private Lorsanix.Framework.UI.WinForms.Controls.TreeListDataNavigator2 treeListDataNavigatorMain;
 
         private XpoMasterDetailDataManager xpoDataManager;
         private XpoDetailDataManager xpoDetailDataManager;
-        private Framework.UI.WinForms.Controls.LinkLabel linkLabelOrder;
-        private Framework.UI.WinForms.Controls.SpinEditDataSelector spinEditDataSelectorOrder;
+        private Lorsanix.Framework.UI.WinForms.Controls.LinkLabel linkLabelOrder;
+        private Lorsanix.Framework.UI.WinForms.Controls.SpinEditDataSelector spinEditDataSelectorOrder;
         private DevExpress.XtraEditors.GroupControl groupControl2;
         private DevExpress.XtraEditors.GroupControl groupControl1;
         private DevExpress.XtraEditors.SplitContainerControl splitContainerControl1;
-        private Framework.UI.WinForms.Controls.DetailTreeListOld detailTreeListDetail;
+        private Lorsanix.Framework.UI.WinForms.Controls.DetailTreeListOld detailTreeListDetail;
         private DevExpress.XtraBars.BarManager barManagerDetail;
         private DevExpress.XtraBars.Bar barDetail;
         private DevExpress.XtraBars.BarDockControl barDockControl1;
@@ -52,11 +52,11 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.DeliveryReceipt
         private DevExpress.XtraBars.BarButtonItem barButtonDetailSave;
         private DevExpress.XtraBars.BarButtonItem barButtonDetailUndo;
         private DevExpress.XtraBars.BarButtonItem barButtonDetailDelete;
-        private Framework.UI.WinForms.Controls.DateEdit dateEditMainLieferdatum;
-        private Framework.UI.WinForms.Controls.Label labelDetailEinheit;
-        private Framework.UI.WinForms.Controls.TextEdit textEditDetailMenge;
-        private Framework.UI.WinForms.Controls.Label labelDetailMenge;
-        private Framework.UI.WinForms.Controls.TextEdit textEditLieferscheinNr;
+        private Lorsanix.Framework.UI.WinForms.Controls.DateEdit dateEditMainLieferdatum;
+        private Lorsanix.Framework.UI.WinForms.Controls.Label labelDetailEinheit;
+        private Lorsanix.Framework.UI.WinForms.Controls.TextEdit textEditDetailMenge;
+        private Lorsanix.Framework.UI.WinForms.Controls.Label labelDetailMenge;
+        private Lorsanix.Framework.UI.WinForms.Controls.TextEdit textEditLieferscheinNr;
         private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnPosition;
         private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnMengeGeliefert;
         private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnBestellmenge;
@@ -65,11 +65,11 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.DeliveryReceipt
         private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnEinheit;
         private DevExpress.XtraEditors.TimeEdit timeEditLieferzeit;
         private DevExpress.XtraBars.StandaloneBarDockControl standaloneBarDockControl1;
-        private Framework.UI.WinForms.Controls.Label label2;
-        private Framework.UI.WinForms.Controls.Label label1;
-        private Framework.UI.WinForms.Controls.MemoEdit memoEditShippingAddress;
-        private Framework.UI.WinForms.Controls.Label label4;
-        private Framework.UI.WinForms.Controls.Label label3;
+        private Lorsanix.Framework.UI.WinForms.Controls.Label label2;
+        private Lorsanix.Framework.UI.WinForms.Controls.Label label1;
+        private Lorsanix.Framework.UI.WinForms.Controls.MemoEdit memoEditShippingAddress;
+        private Lorsanix.Framework.UI.WinForms.Controls.Label label4;
+        private Lorsanix.Framework.UI.WinForms.Controls.Label label3;
         private DevExpress.XtraEditors.SplitContainerControl splitContainerMain;
         private DevExpress.Utils.SvgImageCollection svgImageCollectionPositions;
 
@@ -89,10 +89,10 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.DeliveryReceipt
 
         private void Init()
         {
-            this.Session = Framework.IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
-            this.DataManager.Repository = Framework.IoC.Resolve<IOrderDeliveryNoteRepository>(this.Session);
-            this.xpoDetailDataManager.Repository = Framework.IoC.Resolve<IOrderDeliveryNoteItemRepository>(this.Session);
-            this.orderRepository = Framework.IoC.Resolve<IOrderRepository>(this.Session);
+            this.Session = Lorsanix.Framework.IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            this.DataManager.Repository = Lorsanix.Framework.IoC.Resolve<IOrderDeliveryNoteRepository>(this.Session);
+            this.xpoDetailDataManager.Repository = Lorsanix.Framework.IoC.Resolve<IOrderDeliveryNoteItemRepository>(this.Session);
+            this.orderRepository = Lorsanix.Framework.IoC.Resolve<IOrderRepository>(this.Session);
             this.spinEditDataSelectorOrder.BusinessLogic = this.orderRepository;
             this.spinEditDataSelectorOrder.Value = null;
 
@@ -103,10 +103,10 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.DeliveryReceipt
             this.RegisterSplitContainerPositionSave(this.splitContainerContent);
             this.ribbonPageGroupStandard.Text = "Lieferschein";
 
-            var tableRepository = Framework.IoC.Resolve<Data.Contracts.TableMgmt.ITableRepository>();
+            var tableRepository = Lorsanix.Framework.IoC.Resolve<Lorsanix.Data.Contracts.TableMgmt.ITableRepository>();
             this.RegisterSelectionController(() => tableRepository.GetOrderDeliveryReceiptTable(), this.GetFilter, null);
 
-            var reportCategoryRepository = Framework.IoC.Resolve<Data.Contracts.ReportMgmt.IReportCategoryRepository>();
+            var reportCategoryRepository = Lorsanix.Framework.IoC.Resolve<Lorsanix.Data.Contracts.ReportMgmt.IReportCategoryRepository>();
             reportCategoryRepository.CreateSession();
             // Print data is a collection filtered to the current note's Id. No note means null is
             // returned as the data source.
@@ -321,8 +321,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.DeliveryReceipt
                 // view is browsing or editing. Any other case, including a note without an order,
                 // leaves it false.
                 readOnly = order.AuftragFakturaStatus == AuftragFakturaStatus.NichtFakturiert &&
-                           order.AuftragStatus == AuftragStatus.Offen &&
-                           (e.CurrentDataState == DataState.Browse || e.CurrentDataState == DataState.Edit);
+                           order.AuftragStatus == AuftragStatus.InBearbeitung &&
+                           (e.CurrentDataState == DataState.Exists || e.CurrentDataState == DataState.Modified);
             }
 
             // ReadOnly is the inverse of the flag, so the form is editable only under the
@@ -341,7 +341,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.DeliveryReceipt
             try
             {
                 Cursor = Cursors.WaitCursor;
-                this.DataManager.DataProcessing(XpoDatamanagerCommands.Refresh);
+                this.DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
             }
             catch (Exception ex)
             {
@@ -433,12 +433,12 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.DeliveryReceipt
         {
             SortingCollection sorting = new SortingCollection(new SortProperty("Nr", SortingDirection.Ascending));
 
-            var showView = Framework.IoC.Resolve<Project.Contracts.OrderMgmt.IShowOrderTableView>();
-            showView.Mode = Project.Contracts.TableMgmt.TableMode.Select;
+            var showView = Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.OrderMgmt.IShowOrderTableView>();
+            showView.Mode = TelviTo.Contracts.TableMgmt.TableMode.Selection;
             showView.ShowViewAsDialog = true;
             showView.Sorting = sorting;
             showView.Execute();
-            if (showView.DialogResult == Framework.UI.DialogViewResult.Ok)
+            if (showView.DialogResult == Lorsanix.Framework.UI.DialogViewResult.OK)
             {
                 this.spinEditDataSelectorOrder.Value = this.spinEditDataSelectorOrder.BusinessLogic.Get(showView.SelectedObject.GetKeyValue());
             }
@@ -449,7 +449,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.DeliveryReceipt
             await this.RefreshTreeListNavigatorAsync();
 
             // Reloads the current object after the navigator is refilled for the new order.
-            this.DataManager.LoadObject(DataLoadDirection.Current);
+            this.DataManager.LoadObject(DataLoadDirection.Actual);
         }
 
         #endregion Detail Events
@@ -1304,8 +1304,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.DeliveryReceipt
             }
         }
 
-        private Framework.UI.WinForms.BindingContext bindingContextMaster = new Framework.UI.WinForms.BindingContext();
-        private Framework.UI.WinForms.BindingContext bindingContextDetail = new Framework.UI.WinForms.BindingContext();
+        private Lorsanix.Framework.UI.WinForms.BindingContext bindingContextMaster = new Lorsanix.Framework.UI.WinForms.BindingContext();
+        private Lorsanix.Framework.UI.WinForms.BindingContext bindingContextDetail = new Lorsanix.Framework.UI.WinForms.BindingContext();
 
         #region Detail Funktionen
 
@@ -1336,8 +1336,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.DeliveryReceipt
                 // Unlike the master state check, this one enables position delete only in Browse
                 // state, so it stays off while a position is new or being edited.
                 readOnly = order.AuftragFakturaStatus == AuftragFakturaStatus.NichtFakturiert &&
-                           order.AuftragStatus == AuftragStatus.Offen &&
-                           e.CurrentDataState == DataState.Browse;
+                           order.AuftragStatus == AuftragStatus.InBearbeitung &&
+                           e.CurrentDataState == DataState.Exists;
             }
             this.commandDetailDelete.Enabled = readOnly;
         }
@@ -1544,7 +1544,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.DeliveryReceipt
             // being edited, so pending input is not dropped.
             if (this.xpoDetailDataManager.CurrentObject != businessEntity
                 && this.xpoDetailDataManager.DataState != DataState.New
-                && this.xpoDetailDataManager.DataState != DataState.Edit)
+                && this.xpoDetailDataManager.DataState != DataState.Modified)
             {
                 this.SetCurrentDetailObject(hInfo.Node);
             }
@@ -1751,7 +1751,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.DeliveryReceipt
                     return;
                 }
 
-                if (this.xpoDetailDataManager.DataState == DataState.New || this.xpoDetailDataManager.DataState == DataState.Edit)
+                if (this.xpoDetailDataManager.DataState == DataState.New || this.xpoDetailDataManager.DataState == DataState.Modified)
                 {
                     e.CanFocus = false;
                 }

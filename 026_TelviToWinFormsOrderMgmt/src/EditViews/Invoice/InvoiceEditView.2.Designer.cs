@@ -560,7 +560,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             this.comboBoxEditLieferart.ShowEmptyEntry = true;
             this.comboBoxEditLieferart.Size = new System.Drawing.Size(231, 20);
             this.comboBoxEditLieferart.TabIndex = 24;
-            this.comboBoxEditLieferart.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.FW_TABTRANSPORTMITTEL;
+            this.comboBoxEditLieferart.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.Lieferart;
             this.comboBoxEditLieferart.UseGlobalStyleController = false;
             this.comboBoxEditLieferart.Validation.Mandatory = false;
             this.comboBoxEditLieferart.Value = null;

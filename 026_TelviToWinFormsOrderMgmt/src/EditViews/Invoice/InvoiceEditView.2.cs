@@ -3,7 +3,6 @@ using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Framework.UI.WinForms.Components;
 using Lorsanix.Framework.UI.WinForms.Controls;
 using Lorsanix.Framework.UI.WinForms.Forms;
-using TelviTo.WinForms.OrderMgmt.Images;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraBars;
 using System;

@@ -13,11 +13,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;
 using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Business.Entities.CustomerMgmt;
-using Lorsanix.Framework.Configuration;
-using Lorsanix.Business.Entities.OrderMgmt.Searchables;
 using System.Windows.Threading;
 using DevExpress.XtraGrid.Views.Grid;
-using Lorsanix.Business.Contracts.GlobalMgmt;
 using Lorsanix.Business.Contracts.OrderMgmt;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Lorsanix.Business.Entities.MasterDataMgmt;
@@ -26,7 +23,6 @@ using Lorsanix.Data.Contracts.MasterDataMgmt;
 using Lorsanix.Data.Contracts.OrderMgmt;
 using TelviTo.WinForms.OrderMgmt.EditViews.Offer;
 using TelviTo.WinForms.OrderMgmt.EditViews.Order;
-using Lorsanix.Framework.Configuration.Schema;
 using TelviTo.WinForms.OrderMgmt.Commands;
 using TelviTo.WinForms.OrderMgmt.ViewModels;
 using TelviTo.WinForms.OrderMgmt.Views;
@@ -54,7 +50,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
                 // block reattaches them even if binding throws.
                 UnregisterUserEvents();
 
-                var invoice = DataManager.CurrentObject as Business.Entities.OrderMgmt.Rechnung;
+                var invoice = DataManager.CurrentObject as Lorsanix.Business.Entities.OrderMgmt.Rechnung;
 
                 if (invoice != null)
                 {
@@ -81,7 +77,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         /// </summary>
         private void ApplyCompanyDefaultValues()
         {
-            var entity = DataManager.CurrentObject as Business.Entities.OrderMgmt.Rechnung;
+            var entity = DataManager.CurrentObject as Lorsanix.Business.Entities.OrderMgmt.Rechnung;
             if (entity == null || entity.Firma == null)
             {
                 return;
@@ -108,7 +104,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         /// </summary>
         private void ApplyCustomerDefaultValues()
         {
-            var invoice = DataManager.CurrentObject as Business.Entities.OrderMgmt.Rechnung;
+            var invoice = DataManager.CurrentObject as Lorsanix.Business.Entities.OrderMgmt.Rechnung;
             var kunde = spinEditCustomerNr.Value as Kunde;
             // Skipped while the data manager is loading, so opening a stored invoice does not
             // overwrite its saved terms, addresses and dunning procedure with the customer's
@@ -147,7 +143,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         /// Sets the rechnung mwst code edit mode.
         /// </summary>
         /// <param name="rechnung">The rechnung.</param>
-        private void SetRechnungMwstCodeEditMode(Business.Entities.OrderMgmt.Rechnung rechnung)
+        private void SetRechnungMwstCodeEditMode(Lorsanix.Business.Entities.OrderMgmt.Rechnung rechnung)
         {
             // The tax code stays editable for new invoices and for invoices without positions. It
             // is locked only once a saved invoice has positions.
@@ -166,7 +162,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         /// </summary>
         private void UpdateTotalInfo()
         {
-            var invoice = DatamanagerRechnung.CurrentObject as Business.Entities.OrderMgmt.Rechnung;
+            var invoice = DatamanagerRechnung.CurrentObject as Lorsanix.Business.Entities.OrderMgmt.Rechnung;
             if (invoice != null)
             {
                 // The same formatted text goes to both the ribbon caption and the form label.
@@ -190,7 +186,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         /// </summary>
         private void UpdateShowInvoiceRunCommand()
         {
-            var invoice = DatamanagerRechnung.CurrentObject as Business.Entities.OrderMgmt.Rechnung;
+            var invoice = DatamanagerRechnung.CurrentObject as Lorsanix.Business.Entities.OrderMgmt.Rechnung;
             // Only the first invoice-run position is looked at. An invoice without one hides the
             // command.
             var invoiceRun = invoice?.RechnungslaufPositionen.FirstOrDefault()?.Rechnungslauf;
@@ -238,7 +234,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 
             // Only the position editor for the current position type gets the filter. The other
             // editors keep the filter they had before.
-            if (RechnungPosType == RechnungPositionType.Rechnungsposition)
+            if (RechnungPosType == RechnungPositionType.Position)
             {
                 rechnungspositionsControl.SetMwstSatzFilter(mwstSatzFilter);
             }
@@ -256,7 +252,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         /// Sets the actions visible state.
         /// </summary>
         /// <param name="rechnung">The rechnung.</param>
-        private void SetActionsVisibleState(Business.Entities.OrderMgmt.Rechnung rechnung)
+        private void SetActionsVisibleState(Lorsanix.Business.Entities.OrderMgmt.Rechnung rechnung)
         {
             if (rechnung == null)
             {
@@ -265,7 +261,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 
             // State combines the invoice status with the journal state and is used as the key into
             // the lookup tables below.
-            var state = GetState(DataManager.CurrentObject as Business.Entities.OrderMgmt.Rechnung);
+            var state = GetState(DataManager.CurrentObject as Lorsanix.Business.Entities.OrderMgmt.Rechnung);
 
             try
             {
@@ -296,7 +292,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
                 }
 
                 //Settings Action buttons enable / disnable
-                commandNewOrder.Enabled = commandNewProposal.Enabled = navBarItemBearbeitungAbschliessen.Enabled = navBarItemBetragErhalten.Enabled = navBarItemErledigen.Enabled = navBarItemKundeFakturieren.Enabled = navBarItemNachbearbeiten.Enabled = DataManager.DataState == DataState.Edit;
+                commandNewOrder.Enabled = commandNewProposal.Enabled = navBarItemBearbeitungAbschliessen.Enabled = navBarItemBetragErhalten.Enabled = navBarItemErledigen.Enabled = navBarItemKundeFakturieren.Enabled = navBarItemNachbearbeiten.Enabled = DataManager.DataState == DataState.Exists;
                 // Enabling the payment action needs both edit mode and permission for payments in
                 // the combined state. The lookup runs only when edit mode is active.
                 if (navBarItemBetragErhalten.Enabled)
@@ -305,10 +301,10 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
                 }
 
                 //general enables, disabled button                
-                commandCalculatePositions.Enabled = DataManager.DataState == DataState.Edit;
+                commandCalculatePositions.Enabled = DataManager.DataState == DataState.Exists;
                 // Shipping cost calculation also requires the invoice itself to be editable, while
                 // position calculation requires only edit mode.
-                commandCalculateShippingCosts.Enabled = DataManager.DataState == DataState.Edit && rechnung.IsEditable;
+                commandCalculateShippingCosts.Enabled = DataManager.DataState == DataState.Exists && ((IOrderMgmtHeader)rechnung).IsEditable;
             }
             finally
             {
@@ -321,7 +317,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         /// </summary>
         private void UpdateRechnungStateText()
         {
-            var rechnung = DataManager.CurrentObject as Business.Entities.OrderMgmt.Rechnung;
+            var rechnung = DataManager.CurrentObject as Lorsanix.Business.Entities.OrderMgmt.Rechnung;
             if (rechnung == null)
             {
                 return;
@@ -337,7 +333,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         /// </summary>
         private void RefreshState()
         {
-            var rechnung = DataManager.CurrentObject as Business.Entities.OrderMgmt.Rechnung;
+            var rechnung = DataManager.CurrentObject as Lorsanix.Business.Entities.OrderMgmt.Rechnung;
             if (rechnung == null)
             {
                 return;
@@ -347,7 +343,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             UpdateRechnungStateText();            
 
             // define lock status 
-            var stateLock = GetState(DataManager.CurrentObject as Business.Entities.OrderMgmt.Rechnung);
+            var stateLock = GetState(DataManager.CurrentObject as Lorsanix.Business.Entities.OrderMgmt.Rechnung);
             CommandDelete.Enabled = LookUpTableHelper.LookUpDeleteInvoice[stateLock];
             // The whole form becomes read-only whenever the lookup says that invoices in this
             // combined state are not editable.
@@ -363,7 +359,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         /// </summary>
         /// <param name="rechnung">The rechnung.</param>
         /// <returns>Status.</returns>
-        internal static Status GetState(Business.Entities.OrderMgmt.Rechnung rechnung)
+        internal static Status GetState(Lorsanix.Business.Entities.OrderMgmt.Rechnung rechnung)
         {
             if (rechnung == null)
             {
@@ -388,7 +384,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             }
             // A journal counts only while it is not yet Released. An invoice whose journal is
             // released keeps its base state.
-            if (rechnung.RechnungsJournal != null && rechnung.RechnungsJournal.State != BusinessEntityState.Released)
+            if (rechnung.RechnungsJournal != null && rechnung.RechnungsJournal.State != BusinessEntityState.Unchanged)
             {
                 // Moves to the next Status value, so it relies on each base state being directly
                 // followed by its journalised variant. For example, InBearbeitung with an
@@ -422,7 +418,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         /// </summary>
         private void SetCurrencyEditMode()
         {
-            var currency = comboBoxCurrency.Value as Business.Entities.MasterDataMgmt.Waehrung;
+            var currency = comboBoxCurrency.Value as Lorsanix.Business.Entities.MasterDataMgmt.Waehrung;
             bool isVisible = true;
             // The exchange rate only matters for a currency other than the default one. With no
             // currency or the default currency the rate field is hidden and no longer mandatory.
@@ -439,7 +435,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         /// </summary>
         private void UpdateCurrencyRate()
         {
-            var currency = comboBoxCurrency.Value as Business.Entities.MasterDataMgmt.Waehrung;
+            var currency = comboBoxCurrency.Value as Lorsanix.Business.Entities.MasterDataMgmt.Waehrung;
             if (currency == null || currency.IsDefault)
             {
                 return;
@@ -447,7 +443,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             // The current time is used only when no invoice is loaded. Otherwise the rate is taken
             // for the invoice date.
             var rechnungsDatum = DateTime.Now;
-            var rechnung = DataManager.CurrentObject as Business.Entities.OrderMgmt.Rechnung;
+            var rechnung = DataManager.CurrentObject as Lorsanix.Business.Entities.OrderMgmt.Rechnung;
             if (rechnung != null)
             {
                 rechnungsDatum = rechnung.RechnungsDatum;
@@ -461,7 +457,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         private void DoBearbeitungAbschliessen()
         {
             var repository = DataManager.Repository as IInvoiceRepository;
-            var rechnung = DataManager.CurrentObject as Business.Entities.OrderMgmt.Rechnung;
+            var rechnung = DataManager.CurrentObject as Lorsanix.Business.Entities.OrderMgmt.Rechnung;
             if (repository == null || rechnung == null)
             {
                 return;
@@ -473,7 +469,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
                 // ResumeAnyChange runs in finally, on both success and error.
                 DataManager.SuppressAnyChange();              
                 repository.FinishInvoiceProcessing(rechnung);
-                DataManager.DataProcessing(XpoDatamanagerCommands.Refresh);
+                DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
             }
             catch (Exception ex)
             {
@@ -491,7 +487,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         private void DoAuftragNachbearbeiten()
         {
             var repository = DataManager.Repository as IInvoiceRepository;
-            var rechnung = DataManager.CurrentObject as Business.Entities.OrderMgmt.Rechnung;
+            var rechnung = DataManager.CurrentObject as Lorsanix.Business.Entities.OrderMgmt.Rechnung;
             if (repository == null || rechnung == null)
             {
                 return;
@@ -500,7 +496,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             {
                 DataManager.SuppressAnyChange();
                 repository.ReEditInvoice(rechnung);
-                DataManager.DataProcessing(XpoDatamanagerCommands.Refresh);
+                DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
             }
             catch (Exception ex)
             {
@@ -518,7 +514,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         private void DoAuftragErledigen()
         {
             var repository = DataManager.Repository as IInvoiceRepository;
-            var rechnung = DataManager.CurrentObject as Business.Entities.OrderMgmt.Rechnung;
+            var rechnung = DataManager.CurrentObject as Lorsanix.Business.Entities.OrderMgmt.Rechnung;
             if (repository == null || rechnung == null)
             {
                 return;
@@ -526,7 +522,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             DialogResult result = DialogResult.OK;
             // An invoice that is not fully paid can still be closed, but only after the user
             // confirms with OK. A fully paid invoice is closed without asking.
-            if (rechnung.Zahlstatus != RechnungZahlstatus.Bezahlt)
+            if (rechnung.Zahlstatus != RechnungZahlstatus.VollstaendigBezahlt)
             {
                 result = XtraMessageBox.Show("Die Rechnung ist noch nicht vollständig bezahlt.\n\n Wollen Sie den Rechnungsstatus trotzdem auf erledigt setzen.?", "Erledigen bestätigen.", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
             }
@@ -536,7 +532,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
                 {
                     DataManager.SuppressAnyChange();
                     repository.FinishInvoice(rechnung);
-                    DataManager.DataProcessing(XpoDatamanagerCommands.Refresh);
+                    DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
                 }
                 catch (Exception ex)
                 {
@@ -558,12 +554,12 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             {
                 var command = IoC.Resolve<IShowIncomingPaymentView>();
                 command.Parent = this;
-                command.Invoice = DatamanagerRechnung.CurrentObject as Business.Entities.OrderMgmt.Rechnung;
+                command.Invoice = DatamanagerRechnung.CurrentObject as Lorsanix.Business.Entities.OrderMgmt.Rechnung;
                 command.InvoiceRepository = DatamanagerRechnung.Repository as IInvoiceRepository;
                 command.Execute();
                 // Refreshes after the payment dialog whatever the dialog result was, so recorded
                 // payments show in totals and status.
-                DataManager.DataProcessing(XpoDatamanagerCommands.Refresh);
+                DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
                 // The finance info is updated only when its control has been activated, which
                 // avoids loading it for a tab that was never opened.
                 if (rechnungFinanceInfoControl.Activated)
@@ -582,7 +578,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         /// </summary>
         private void DoKundeFakturieren()
         {            
-            var invoice = DataManager.CurrentObject as Business.Entities.OrderMgmt.Rechnung;
+            var invoice = DataManager.CurrentObject as Lorsanix.Business.Entities.OrderMgmt.Rechnung;
             // Re-billing needs a customer, because the wizard is started for that customer.
             if (invoice == null || invoice.Kunde == null)
             {
@@ -594,9 +590,9 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
                 command.InvoiceRepository = DataManager.Repository as IInvoiceRepository;
                 command.Customer = invoice.Kunde;
                 command.Invoice = invoice;
-                command.WizardMode = InvoiceWizardMode.InvoiceDataEdit;
+                command.WizardMode = InvoiceWizardMode.OnInvoice;
                 command.Execute();
-                DataManager.DataProcessing(XpoDatamanagerCommands.Refresh);
+                DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
             }
             catch (Exception ex)
             {
@@ -610,7 +606,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         /// </summary>        
         private void DoCreateProposalFromInvoice()
         {            
-            var invoice = DataManager.CurrentObject as Business.Entities.OrderMgmt.Rechnung;
+            var invoice = DataManager.CurrentObject as Lorsanix.Business.Entities.OrderMgmt.Rechnung;
             if (invoice == null)
             {
                 return;
@@ -630,7 +626,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         /// </summary>        
         private void DoCreateOrderFromInvoice()
         {            
-            var invoice = DataManager.CurrentObject as Business.Entities.OrderMgmt.Rechnung;
+            var invoice = DataManager.CurrentObject as Lorsanix.Business.Entities.OrderMgmt.Rechnung;
             if (invoice == null)
             {
                 return;
@@ -659,11 +655,11 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             command.ShowViewAsDialog = true;
             command.OrderMgmtHeader = orderMgmtHeader;            
             command.Execute();
-            if (command.DialogResult == DialogViewResult.Ok)
+            if (command.DialogResult == DialogViewResult.OK)
             {
                 // SetReference runs before saving so that the values changed in the calculation
                 // dialog are saved together with the invoice.
-                DataManager.DataProcessing(XpoDatamanagerCommands.SetReference);
+                DataManager.DataProcessing(XpoDatamanagerCommands.AnyChange);
                 DoCommandSave();
             }
         }
@@ -692,7 +688,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
                 var request = shippingCalculationForm.ViewModel.CreateShippingCostRequest();
                 if (businessService.AddShippingCosts(request))
                 {
-                    DataManager.DataProcessing(XpoDatamanagerCommands.SetReference);
+                    DataManager.DataProcessing(XpoDatamanagerCommands.AnyChange);
                     DoCommandSave();
                     // After saving, the new shipping cost position is found by the product number
                     // from the request and selected. Positions without a product are skipped so
@@ -719,7 +715,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         /// </summary>
         private void DoShowInvoiceRun()
         {
-            var invoice = DataManager.CurrentObject as Business.Entities.OrderMgmt.Rechnung;
+            var invoice = DataManager.CurrentObject as Lorsanix.Business.Entities.OrderMgmt.Rechnung;
             var invoiceRun = invoice?.RechnungslaufPositionen.FirstOrDefault()?.Rechnungslauf;
             if (invoiceRun == null)
             {
@@ -762,7 +758,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         /// Shows the invoice.
         /// </summary>
         /// <param name="rechnung"></param>
-        public void ShowInvoice(Business.Entities.OrderMgmt.Rechnung rechnung)
+        public void ShowInvoice(Lorsanix.Business.Entities.OrderMgmt.Rechnung rechnung)
         {
             if (rechnung == null)
             {

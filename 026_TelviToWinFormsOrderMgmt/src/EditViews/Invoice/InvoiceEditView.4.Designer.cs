@@ -1,7 +1,7 @@
 #pragma warning disable IDE0017 // Objektinitialisierung vereinfachen
 namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 {
-    public partial class InvoiceEditView : Framework.UI.WinForms.Forms.FormXpoRibbonData
+    public partial class InvoiceEditView : Lorsanix.Framework.UI.WinForms.Forms.FormXpoRibbonData
     {
         /// <summary>
         /// Required method for Designer support - do not modify

@@ -1,22 +1,16 @@
 using Lorsanix.Framework;
-using Lorsanix.Framework.Authentication;
-using Lorsanix.Framework.Commands;
-using Lorsanix.Framework.Logging;
 using Lorsanix.Framework.UI.WinForms.Components;
 using Lorsanix.Framework.UI.WinForms.Controls;
 using Lorsanix.Framework.UI.WinForms.Forms;
 using TelviTo.WinForms.OrderMgmt.Commands;
 using Lorsanix.Framework.Xpo;
-using Lorsanix.Business.Entities.AddressMgmt;
 using Lorsanix.Business.Entities.CustomerMgmt;
 using Lorsanix.Business.Entities.MasterDataMgmt;
 using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Business.Entities.ProductMgmt;
-using TelviTo.Contracts.WorkflowMgmt;
 using TelviTo.Contracts.Master;
 using TelviTo.Contracts.CustomerMgmt;
 using TelviTo.Contracts.OrderMgmt;
-using TelviTo.Contracts.MasterDataMgmt;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTreeList;
@@ -27,25 +21,12 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using Lorsanix.Framework.Json;
-using Lorsanix.Common.Reporting;
 using Lorsanix.Common;
-using Lorsanix.Framework.UI.WinForms.Utilities;
 using DevExpress.XtraTab;
-using TelviTo.WinForms.OrderMgmt.Authentication;
-using TelviTo.WinForms.OrderMgmt.ShowViewCommands;
-using TelviTo.Contracts.Help;
-using TelviTo.Contracts.MailMgmt;
-using TelviTo.Contracts.AssetMgmt;
 using DevExpress.XtraRichEdit.API.Native;
-using TelviTo.Contracts.CalculationMgmt;
-using TelviTo.Contracts.ResourceMgmt;
 using TelviTo.Contracts;
-using Lorsanix.Framework.UI.WinForms.MVVM.BaseViewModels;
 using TelviTo.Contracts.DebtorsMgmt;
-using TelviTo.Contracts.PurchaseMgmt;
 using Lorsanix.Business.Entities.DebtorsMgmt;
-using Lorsanix.Business.Entities.PurchaseMgmt;
 
 namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 {
@@ -345,14 +326,14 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
                                 // the save persists the deletion rather than the old current
                                 // object.
                                 DataManager.Reset();
-                                DataManager.DataProcessing(XpoDatamanagerCommands.SAVING);
+                                DataManager.DataProcessing(XpoDatamanagerCommands.Save);
                             }
                             catch (Exception ex)
                             {
                                 ExceptionDialog.ShowException(ex);
                                 // A failed save is undone so the invoice is restored in the data
                                 // manager after the error is shown.
-                                DataManager.DataProcessing(XpoDatamanagerCommands.UNDOING);
+                                DataManager.DataProcessing(XpoDatamanagerCommands.Undo);
                             }
                             finally
                             {
@@ -366,7 +347,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
                         // An invoice without payments, reminders or invoice run positions goes
                         // through the data manager's normal delete command.
                         this.Cursor = Cursors.WaitCursor;
-                        DataManager.DataProcessing(XpoDatamanagerCommands.DELETING);
+                        DataManager.DataProcessing(XpoDatamanagerCommands.Delete);
                     }
                 }
                 catch (Exception ex)
@@ -396,20 +377,18 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
                     this.comboBoxEditMainFirma.Enabled = true;
                     this.comboBoxEditMainFirma.ReadOnly = false;
                     break;
-                case DataState.Editing:
+                case DataState.Modified:
                     this.spinEditCustomerNr.Enabled = true;
                     this.spinEditCustomerNr.ReadOnly = false;  
                     this.comboBoxEditMainFirma.Enabled = true;
                     this.comboBoxEditMainFirma.ReadOnly = false;
                     break;
-                case DataState.Browsing:
-                case DataState.Saving:
+                case DataState.Exists:
                     this.spinEditCustomerNr.Enabled = false;
                     this.spinEditCustomerNr.ReadOnly = true;
                     this.comboBoxEditMainFirma.Enabled = false;
                     this.comboBoxEditMainFirma.ReadOnly = true;
                     break;
-                case DataState.Deleting:
                 case DataState.Undefined:
                 default:
                     break;
@@ -491,7 +470,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         {
             // Saving is handled by the position type that is currently selected. If none of these
             // types matches, nothing extra happens before the save.
-            if (this.RechnungPosType == RechnungPositionType.Rechnungsposition)
+            if (this.RechnungPosType == RechnungPositionType.Position)
             {
                 this.SavingRechnungsposition(e);
                 return;

@@ -483,7 +483,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             this.zahlStatusControl1.Name = "zahlStatusControl1";
             this.zahlStatusControl1.Size = new System.Drawing.Size(196, 59);
             this.zahlStatusControl1.TabIndex = 0;
-            this.zahlStatusControl1.ZahlStatus = Lorsanix.Business.Entities.OrderMgmt.RechnungZahlstatus.Offen;
+            this.zahlStatusControl1.ZahlStatus = Lorsanix.Business.Entities.OrderMgmt.RechnungZahlstatus.NichtBezahlt;
             // 
             // rechnungStatusControl1
             // 

@@ -1,35 +1,13 @@
-using Lorsanix.Business.Contracts.CommonContracts;
-using Lorsanix.Business.Contracts.ExportContracts;
-using Lorsanix.Business.Contracts.ParameterContracts;
-using Lorsanix.Business.Contracts.ReportContracts;
-using Lorsanix.Business.Contracts.UseCaseContracts;
-using Lorsanix.Business.Contracts.UseCaseContracts.OrderMgmt;
-using Lorsanix.Business.Entities.AddressMgmt;
-using Lorsanix.Business.Entities.CommonMgmt;
-using Lorsanix.Business.Entities.EmployeeMgmt;
 using Lorsanix.Business.Entities.MasterDataMgmt;
 using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Business.Entities.ProductMgmt;
 using Lorsanix.Business.Entities.ReportMgmt;
 using Lorsanix.Data.Contracts;
-using Lorsanix.Defaults;
 using Lorsanix.Framework;
-using Lorsanix.Framework.Common;
-using Lorsanix.Framework.UI.WinForms.Commands.Base;
-using Lorsanix.Framework.UI.WinForms.Common;
 using Lorsanix.Framework.UI.WinForms.Components;
 using Lorsanix.Framework.UI.WinForms.Controls;
-using Lorsanix.Framework.UI.WinForms.Controls.PreviewControl;
-using Lorsanix.Framework.UI.WinForms.EditView;
-using Lorsanix.Framework.UI.WinForms.Extensions;
 using Lorsanix.Framework.UI.WinForms.Forms;
-using Lorsanix.Framework.UI.WinForms.HelperFunctions;
-using Lorsanix.Framework.UI.WinForms.ViewManager;
-using Lorsanix.Framework.UI.WinForms.Wizard.Base;
-using Lorsanix.Framework.Validation;
 using Lorsanix.Framework.Xpo;
-using Lorsanix.Framework.Xpo.Extensions;
-using TelviTo.WinForms.OrderMgmt.localization;
 using Core.Images;
 using DevExpress.Skins;
 using DevExpress.Utils;
@@ -236,7 +214,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             // The data manager is chosen by RechnungPosType, so it belongs to the line that was
             // selected last, not to the node the user is trying to focus.
             var datamanager = GetCurrentDetailDatamanager();
-            if (datamanager.DataState == Framework.DataState.Inserting || datamanager.DataState == Framework.DataState.Editing)
+            if (datamanager.DataState == Lorsanix.Framework.DataState.New || datamanager.DataState == Lorsanix.Framework.DataState.Modified)
                 e.CanFocus = false;
         }
 
@@ -572,7 +550,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 
             // Reloading is skipped while the editor is inserting or editing, which matches the
             // rule in CanFocusNode.
-            if (currentDetailDm.CurrentObject != businessEntityOnClickedRow && currentDetailDm.DataState != Framework.DataState.Editing && currentDetailDm.DataState != Framework.DataState.Inserting)
+            if (currentDetailDm.CurrentObject != businessEntityOnClickedRow && currentDetailDm.DataState != Lorsanix.Framework.DataState.Modified && currentDetailDm.DataState != Lorsanix.Framework.DataState.New)
             {
                 SetCurrentDetailObject(hitInfo.Node);
             }

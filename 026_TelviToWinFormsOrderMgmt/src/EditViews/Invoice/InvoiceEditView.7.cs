@@ -1,31 +1,18 @@
 using System.Windows.Forms;
-using Lorsanix.Framework.UI.Extensions;
 using Lorsanix.Framework.UI.WinForms.Forms;
-using Lorsanix.Business.Entities.Extensions;
 using Lorsanix.Business.Entities.DebtorsMgmt;
 using Lorsanix.Business.Entities.OrderMgmt;
-using Lorsanix.Common.Extensions;
 using Lorsanix.Framework.Xpo;
 using TelviTo.Contracts.OrderMgmt;
 using TelviTo.Contracts.ProductMgmt;
 using TelviTo.Contracts.TableMgmt;
-using TelviTo.WinForms.OrderMgmt.EditViewControls.DeliveryNoteControls;
-using TelviTo.WinForms.OrderMgmt.EditViewControls.InvoicecControls;
-using TelviTo.WinForms.OrderMgmt.EditViewControls.InvoiceControls;
-using TelviTo.WinForms.OrderMgmt.EditViewControls.OrderControls;
 using TelviTo.WinForms.OrderMgmt.Properties;
-using Lorsanix.Framework.UI.WinForms.Extensions;
 using Lorsanix.Framework.UI;
 using DevExpress.Xpo;
-using Lorsanix.Framework.Xpo.Extensions;
-using Lorsanix.Business.Entities.OrderMgmt.Extensions;
-using Lorsanix.Framework.UI.Messages;
 using Lorsanix.Data.Contracts;
 using Lorsanix.Framework;
 using TelviTo.Contracts.CustomerMgmt;
 using TelviTo.Contracts.MainDataMgmt;
-using TelviTo.WinForms.Commands.EmailServices;
-using TelviTo.WinForms.Commands.InvoiceManagement.Commands;
 using DevExpress.XtraEditors;
 
 namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice {

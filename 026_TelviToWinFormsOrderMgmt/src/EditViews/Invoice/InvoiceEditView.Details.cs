@@ -4,38 +4,26 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Lorsanix.Framework;
-using Lorsanix.Framework.Global;
-using Lorsanix.Framework.Environment;
 using Lorsanix.Framework.UI.WinForms;
 using Lorsanix.Framework.UI.WinForms.Components;
 using Lorsanix.Framework.UI.WinForms.Controls;
 using Lorsanix.Framework.UI.WinForms.Design;
 using Lorsanix.Framework.UI.WinForms.Forms;
-using Lorsanix.Framework.UI.WinForms.Messaging;
 using Lorsanix.Framework.Xpo;
 
 using Lorsanix.Data.Contracts.OrderMgmt;
 
 using Lorsanix.Business.Contracts.OrderMgmt;
-using Lorsanix.Business.Contracts.Reporting;
 using Lorsanix.Business.Entities.OrderMgmt;
 using TelviTo.Contracts.OrderMgmt;
-using TelviTo.Reporting;
-using TelviTo.WinForms.OrderMgmt.Navigation;
 using TelviTo.WinForms.OrderMgmt.Controllers;
 using Lorsanix.Business.Entities;
-using Lorsanix.Data.Contracts.Reporting;
-using Lorsanix.Business.Contracts.Common;
-using TelviTo.WinForms.Utils;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraVerticalGrid.Events;
-using Lorsanix.Business.Entities.QualityManagement;
-using TelviTo.WinForms.OrderMgmt.EditViews.OrderProcessing;
-using Lorsanix.Framework.UI.WinForms.Utils;
 using DevExpress.XtraBars;
 
 namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
@@ -52,7 +40,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 				if (rechnungspositionsControl.Datamanager.DataProcessing(XpoDatamanagerCommands.New)) {
 					RechnungPosType = RechnungPositionType.Position;
 				}
-				UpdateRechnungPositionTypesButtonState(DataState.Browse);
+				UpdateRechnungPositionTypesButtonState(DataState.Empty);
 			} catch (Exception ex) { ExceptionDialog.ShowException(ex); }
 		}
 
@@ -63,7 +51,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 				if (rechnungStructure.Datamanager.DataProcessing(XpoDatamanagerCommands.New)) {
 					RechnungPosType = RechnungPositionType.Structure;
 				}
-				UpdateRechnungPositionTypesButtonState(DataState.Browse);
+				UpdateRechnungPositionTypesButtonState(DataState.Empty);
 			} catch (Exception ex) { ExceptionDialog.ShowException(ex); }
 		}
 
@@ -74,7 +62,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 				if (rechnungAkontoposition1.Datamanager.DataProcessing(XpoDatamanagerCommands.New)) {
 					RechnungPosType = RechnungPositionType.Akontoposition;
 				}
-				UpdateRechnungPositionTypesButtonState(DataState.Browse);
+				UpdateRechnungPositionTypesButtonState(DataState.Empty);
 			} catch (Exception ex) { ExceptionDialog.ShowException(ex); }
 		}
 
@@ -86,7 +74,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 				// The target data manager is put into Edit before the wizard runs. Unlike the
 				// other New commands, positions of this type are created by the invoice wizard in
 				// offset mode, not by a New on the data manager.
-				rechnungAkontoverrechnungsposition.Datamanager.DataProcessing(XpoDatamanagerCommands.Edit);
+				rechnungAkontoverrechnungsposition.Datamanager.DataProcessing(XpoDatamanagerCommands.AnyChange);
 
 				IShowInvoiceWizard showRechnungAkontoverrechnung = IoC.Resolve<IShowInvoiceWizard>();
 				showRechnungAkontoverrechnung.InvoiceRepository = base.DataManager.Repository as IInvoiceRepository;
@@ -94,7 +82,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 				// rechnung comes from an "as" cast. If the current object is not a Rechnung, this
 				// line throws and the exception dialog is shown instead of the wizard.
 				showRechnungAkontoverrechnung.Customer = rechnung.Kunde;
-				showRechnungAkontoverrechnung.WizardMode = InvoiceWizardMode.NewInvoiceAkontoverrechnungAkontorechnung;
+				showRechnungAkontoverrechnung.WizardMode = InvoiceWizardMode.InvoicingOnAccountOnly;
 				showRechnungAkontoverrechnung.Execute();
 				// The invoice is reloaded by its Id so that positions added by the wizard appear
 				// in the view.
@@ -109,7 +97,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 				if (invoiceTextpositionControl1.Datamanager.DataProcessing(XpoDatamanagerCommands.New)) {
 					RechnungPosType = RechnungPositionType.Textposition;
 				}
-				UpdateRechnungPositionTypesButtonState(DataState.Browse);
+				UpdateRechnungPositionTypesButtonState(DataState.Empty);
 			}  catch (Exception ex) { ExceptionDialog.ShowException(ex); }
 		}
 		
@@ -163,7 +151,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 				// FillPositionsTree left it.
 				FillPositionsTree(base.DataManager.CurrentObject as Rechnung);
 				detailTreeListPositions.NodesIterator.DoOperation(node => { if (node.Tag == copiedObject) { detailTreeListPositions.FocusedNode = node; } });
-			} catch (Exception ex) { ExceptionDialog.ShowException(ex); base.DataManager.DataProcessing(XpoDatamanagerCommands.Cancel); }
+			} catch (Exception ex) { ExceptionDialog.ShowException(ex); base.DataManager.DataProcessing(XpoDatamanagerCommands.Undo); }
 			finally { UpdateTotalInfo(); RefreshState(); }
 		}
 
@@ -208,7 +196,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 			// Browse and BrowseChanged keep the status-based value.
 			switch (dataState) {
 				// wenn der Datamanager von der DetailpositionsForm verwendet wird
-				case DataState.Browse:
+				case DataState.Empty:
 					// die Commands zum Kopieren und Löschen, werden hier in jedem Fall deaktiviert.
 					commandDeleteDetailPosition.Disable();
 					commandCopyDetailPosition.Disable();
@@ -221,7 +209,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 					break;
 				// BrowseChanged means a position is selected. Copy is granted by the add-new
 				// table, because a copy adds a new position.
-				case DataState.BrowseChanged:
+				case DataState.Exists:
 					// wird hier mittels Lookup entschieden, ob dem Benutzer der Command zum löschen einer Detailposition zuglässig ist.
 					commandDeleteDetailPosition.Enabled = LookUpTableHelper.LookUpDeleteDetailPosition[detailDataStatus];
 					// wird hier mittels Lookuptable entschieden, ob dem Benutzer der Command zum kopieren einer Rechnungsposition zugelässig ist.
@@ -233,7 +221,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 					commandNewRechnungAkontoposition.Enabled = LookUpTableHelper.LookUpAddNewDetailPosition[detailDataStatus];
 					commandNewRechnungAkontoverrechnungsposition.Enabled = LookUpTableHelper.LookUpAddNewDetailPosition[detailDataStatus];
 					break;
-				case DataState.EditChanged:
+				case DataState.Modified:
 					commandDeleteDetailPosition.Disable();
 					commandCopyDetailPosition.Disable();
 					commandNewRechnungsposition.Disable();
@@ -245,7 +233,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 					panelControlDetailRight.Enabled = false;
 					break;
 				// wenn eine neue RechnungPosition in die DetailpositionsForm eigefügt wird
-				case DataState.Edit:
+				case DataState.New:
 					commandDeleteDetailPosition.Disable();
 					commandCopyDetailPosition.Disable();
 					commandNewRechnungsposition.Disable();
@@ -287,7 +275,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 		private void SavingRechnungStructure(CancelEventArgs e)
 		{
 			if (rechnungStructure.Datamanager.CurrentObject == null || rechnungStructure.Datamanager.Repository == null){ return; }
-			if (rechnungStructure.Datamanager.DataState != DataState.Edit ||
+			if (rechnungStructure.Datamanager.DataState != DataState.New ||
 			!rechnungStructure.Datamanager.IsBusinessObjectNew) { return; }
 
 			Rechnungstrukturposition newRechnungstrukturposition = rechnungStructure.Datamanager.CurrentObject as Rechnungstrukturposition;
@@ -305,7 +293,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 		private void SavingRechnungsposition(CancelEventArgs e)
 		{
 			if (rechnungspositionsControl.Datamanager.CurrentObject == null || rechnungspositionsControl.Datamanager.Repository == null) { return; }
-			if (rechnungspositionsControl.Datamanager.DataState != DataState.Edit ||
+			if (rechnungspositionsControl.Datamanager.DataState != DataState.New ||
 			!rechnungspositionsControl.Datamanager.IsBusinessObjectNew) { return; }
 
 			RechnungBasisposition newRechnungsposition = rechnungspositionsControl.Datamanager.CurrentObject as RechnungBasisposition;
@@ -319,7 +307,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 		private void SavingRechnungLieferscheinposition(CancelEventArgs e)
 		{
 			if (rechnungLieferscheinposition.Datamanager.CurrentObject == null || rechnungLieferscheinposition.Datamanager.Repository == null) { return; }
-			if (rechnungLieferscheinposition.Datamanager.DataState != DataState.Edit ||
+			if (rechnungLieferscheinposition.Datamanager.DataState != DataState.New ||
 			!rechnungLieferscheinposition.Datamanager.IsBusinessObjectNew) { return; }
 
 			RechnungBasisposition newRechnungLieferscheinposition = rechnungLieferscheinposition.Datamanager.CurrentObject as RechnungBasisposition;
@@ -333,7 +321,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 		private void SavingRechnungAuftragsposition(CancelEventArgs e)
 		{
 			if (rechnungAuftragsposition.Datamanager.CurrentObject == null || rechnungAuftragsposition.Datamanager.Repository == null) { return; }
-			if (rechnungAuftragsposition.Datamanager.DataState != DataState.Edit ||
+			if (rechnungAuftragsposition.Datamanager.DataState != DataState.New ||
 			!rechnungAuftragsposition.Datamanager.IsBusinessObjectNew) { return; }
 
 			RechnungBasisposition newRechnungAuftragsposition = rechnungAuftragsposition.Datamanager.CurrentObject as RechnungBasisposition;
@@ -347,7 +335,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 		private void SavingRechnungAkontoverrechnungsposition(CancelEventArgs e)
 		{
 			if (rechnungAkontoverrechnungsposition.Datamanager.CurrentObject == null || rechnungAkontoverrechnungsposition.Datamanager.Repository == null) { return; }
-			if (rechnungAkontoverrechnungsposition.Datamanager.DataState != DataState.Edit ||
+			if (rechnungAkontoverrechnungsposition.Datamanager.DataState != DataState.New ||
 			!rechnungAkontoverrechnungsposition.Datamanager.IsBusinessObjectNew) { return; }
 
 			RechnungBasisposition newRechnungAkontoverrechnungsposition = rechnungAkontoverrechnungsposition.Datamanager.CurrentObject as RechnungBasisposition;
@@ -361,7 +349,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 		private void SavingRechnungAkontoposition(CancelEventArgs e)
 		{
 			if (rechnungAkontoposition1.Datamanager.CurrentObject == null || rechnungAkontoposition1.Datamanager.Repository == null) { return; }
-			if (rechnungAkontoposition1.Datamanager.DataState != DataState.Edit ||
+			if (rechnungAkontoposition1.Datamanager.DataState != DataState.New ||
 			!rechnungAkontoposition1.Datamanager.IsBusinessObjectNew) { return; }
 
 			RechnungBasisposition newRechnungAkontoposition = rechnungAkontoposition1.Datamanager.CurrentObject as RechnungBasisposition;
@@ -375,7 +363,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 		private void SavingRechnungTextposition(CancelEventArgs e)
 		{
 			if (invoiceTextpositionControl1.Datamanager.CurrentObject == null || invoiceTextpositionControl1.Datamanager.Repository == null) { return; }
-			if (invoiceTextpositionControl1.Datamanager.DataState != DataState.Edit ||
+			if (invoiceTextpositionControl1.Datamanager.DataState != DataState.New ||
 			!invoiceTextpositionControl1.Datamanager.IsBusinessObjectNew) { return; }
 
 			Rechnungtextposition newRechnungTextposition = invoiceTextpositionControl1.Datamanager.CurrentObject as Rechnungtextposition;

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using Lorsanix.Business.Entities.MasterDataMgmt;
 using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Common;
-using Lorsanix.Common.XPO;
-using Lorsanix.Data.Contracts.CrmMgmt;
 using Lorsanix.Data.Contracts.CustomerMgmt;
 using Lorsanix.Data.Contracts.MasterDataMgmt;
 using Lorsanix.Data.Contracts.OrderMgmt;
@@ -17,29 +15,22 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTab;
 using Lorsanix.Framework.UI.WinForms;
 using Lorsanix.Framework;
-using Lorsanix.Business.Contracts.CrmMgmt.Actions;
-using TelviTo.Contracts.OrderMgmt.Reports;
-using TelviTo.WinForms.Commands;
 using Lorsanix.Common.Controls;
 using Lorsanix.Framework.Xpo;
-using Lorsanix.Framework.UI.WinForms.UICommands;
 using Lorsanix.Framework.UI.WinForms.Components;
 using DevExpress.Xpo;
 using DevExpress.XtraTreeList.Columns;
-using Lorsanix.Common.TreeList;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Lorsanix.Common.Extensions;
 using Lorsanix.Business.Entities;
 using DevExpress.XtraEditors.ButtonPanel;
 using Lorsanix.Framework.UI.WinForms.Controllers;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraNavBar;
-using Lorsanix.Business.Entities.ProjectMgmt;
 using DevExpress.XtraBars;
 
 namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 {
-    public partial class InvoiceEditView : FormXpoRibbonData
+    public partial class InvoiceEditView : FormXpoRibbonData, Lorsanix.Framework.UI.IEditView
     {
         private const int ImageIndex_FolderClosedPageBreak = 6;
 
@@ -128,7 +119,6 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         private NavBarGroupClientHeightController navBarGroupClientHeightController;
 
         #region Controls
-        private System.ComponentModel.IContainer components;
         private DevExpress.XtraTab.XtraTabControl tabControlMain;
         private DevExpress.XtraTab.XtraTabPage xtraTabPageMain;
         private Lorsanix.Framework.UI.WinForms.Controls.TextEdit textEditMainNr;
@@ -353,6 +343,40 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             new TabOrderController(this).SetTabOrder(TabOrderController.TabScheme.ColumnAndRow);
         }
 
+        /// <summary>
+        /// Wires the view once its controls exist: session and repositories first, then commands,
+        /// field bindings, the controls attached to the data manager, and the status bar.
+        /// </summary>
+        private void Init()
+        {
+            AssignBusinessLogic();
+            // The selectors list their repository's entries only once filled; a bound value
+            // finds its entry among them.
+            foreach (var selector in new Lorsanix.Framework.UI.WinForms.Controls.ComboBoxEditDataSelector[] { comboBoxEditMainFirma, comboBoxEditMainMwstCode, comboBoxEditMainZahlungskondition, comboBoxCurrency, comboBoxEditDunningProcedure, comboBoxEditLieferart, comboBoxEditZahlungsart })
+            {
+                selector.Fill();
+            }
+            InitCommands();
+            InitDataBindings();
+            AttachControlsToDataManager();
+            CreateStatusBar();
+
+            // The line editors follow the invoice's data manager; each needs its Parent before its
+            // own Init.
+            foreach (var detailDatamanager in new[] { rechnungspositionsControl.Datamanager, rechnungStructure.Datamanager, rechnungAkontoposition1.Datamanager, rechnungAkontoverrechnungsposition.Datamanager, rechnungAuftragsposition.Datamanager, invoiceTextpositionControl1.Datamanager, rechnungLieferscheinposition.Datamanager, rechnungZahlungskontrolle1.Datamanager })
+            {
+                DatamanagerRechnung.AttachDetailDataManager(detailDatamanager);
+            }
+            rechnungspositionsControl.Init();
+            rechnungStructure.Init();
+            rechnungAkontoposition1.Init();
+            rechnungAkontoverrechnungsposition.Init();
+            rechnungAuftragsposition.Init();
+            invoiceTextpositionControl1.Init();
+            rechnungLieferscheinposition.Init();
+            rechnungZahlungskontrolle1.Init();
+        }
+
         #region Properties
 
         /// <summary>
@@ -466,54 +490,54 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             // values therefore share one unit of work, and objects from one repository can be
             // assigned to another's objects. Any repository added later should also be resolved
             // with this Session.
-            Session = Framework.IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            Session = Lorsanix.Framework.IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
             // The invoice repository drives the main DataManager. The repositories below serve the
             // position, discount and payment controls, which each edit one kind of line.
-            DataManager.Repository = Framework.IoC.Resolve<IInvoiceRepository>(Session);
+            DataManager.Repository = Lorsanix.Framework.IoC.Resolve<IInvoiceRepository>(Session);
 
-            discountControl1.BusinessLogic = Framework.IoC.Resolve<IInvoiceDiscountItemRepository>(Session);
+            discountControl1.BusinessLogic = Lorsanix.Framework.IoC.Resolve<IInvoiceDiscountItemRepository>(Session);
 
-            rechnungspositionsControl.Datamanager.Repository = Framework.IoC.Resolve<IInvoiceItemRepository>(Session);
-            rechnungStructure.Datamanager.Repository = Framework.IoC.Resolve<IInvoiceGroupItemRepository>(Session);
-            rechnungAkontoposition1.Datamanager.Repository = Framework.IoC.Resolve<IInvoicePrepaymentItemRepository>(Session);
-            rechnungAkontoverrechnungsposition.Datamanager.Repository = Framework.IoC.Resolve<IInvoicePrepaymentCreditItemRepository>(Session);
-            rechnungAuftragsposition.Datamanager.Repository = Framework.IoC.Resolve<IInvoiceOrderItemRepository>(Session);
-            invoiceTextpositionControl1.Datamanager.Repository = Framework.IoC.Resolve<IInvoiceTextItemRepository>(Session);
-            rechnungLieferscheinposition.Datamanager.Repository = Framework.IoC.Resolve<IInvoiceOrderDeliveryNoteItemRepository>(Session);
-            rechnungZahlungskontrolle1.Datamanager.Repository = Framework.IoC.Resolve<IPaymentItemRepository>(Session);
+            rechnungspositionsControl.Datamanager.Repository = Lorsanix.Framework.IoC.Resolve<IInvoiceItemRepository>(Session);
+            rechnungStructure.Datamanager.Repository = Lorsanix.Framework.IoC.Resolve<IInvoiceGroupItemRepository>(Session);
+            rechnungAkontoposition1.Datamanager.Repository = Lorsanix.Framework.IoC.Resolve<IInvoicePrepaymentItemRepository>(Session);
+            rechnungAkontoverrechnungsposition.Datamanager.Repository = Lorsanix.Framework.IoC.Resolve<IInvoicePrepaymentCreditItemRepository>(Session);
+            rechnungAuftragsposition.Datamanager.Repository = Lorsanix.Framework.IoC.Resolve<IInvoiceOrderItemRepository>(Session);
+            invoiceTextpositionControl1.Datamanager.Repository = Lorsanix.Framework.IoC.Resolve<IInvoiceTextItemRepository>(Session);
+            rechnungLieferscheinposition.Datamanager.Repository = Lorsanix.Framework.IoC.Resolve<IInvoiceOrderDeliveryNoteItemRepository>(Session);
+            rechnungZahlungskontrolle1.Datamanager.Repository = Lorsanix.Framework.IoC.Resolve<IPaymentItemRepository>(Session);
             // The address formatter is resolved with the same session, so addresses it formats
             // come from the objects being edited.
-            addressFormatter = Framework.IoC.Resolve<IAddressFormatter>(Session);
+            addressFormatter = Lorsanix.Framework.IoC.Resolve<IAddressFormatter>(Session);
 
-            comboBoxEditMainFirma.Repository = Framework.IoC.Resolve<ICompanyRepository>(Session);
+            comboBoxEditMainFirma.Repository = Lorsanix.Framework.IoC.Resolve<ICompanyRepository>(Session);
 
-            comboBoxEditMainMwstCode.Repository = Framework.IoC.Resolve<ITaxCodeRepository>(Session);
+            comboBoxEditMainMwstCode.Repository = Lorsanix.Framework.IoC.Resolve<ITaxCodeRepository>(Session);
             
-            comboBoxEditMainZahlungskondition.Repository = Framework.IoC.Resolve<IPaymentConditionRepository>(Session);
+            comboBoxEditMainZahlungskondition.Repository = Lorsanix.Framework.IoC.Resolve<IPaymentConditionRepository>(Session);
 
-            comboBoxCurrency.Repository = Framework.IoC.Resolve<ICurrencyRepository>(Session);
+            comboBoxCurrency.Repository = Lorsanix.Framework.IoC.Resolve<ICurrencyRepository>(Session);
 
-            comboBoxEditDunningProcedure.Repository = Framework.IoC.Resolve<IReminderProcedureRepository>(Session);
+            comboBoxEditDunningProcedure.Repository = Lorsanix.Framework.IoC.Resolve<IReminderProcedureRepository>(Session);
             
-            comboBoxEditLieferart.Repository = Framework.IoC.Resolve<ILookupTableValueRepository>(Session);
+            comboBoxEditLieferart.Repository = Lorsanix.Framework.IoC.Resolve<ILookupTableValueRepository>(Session);
             // All four customer number selectors (customer, shipping, invoice and mail address)
             // share one ICustomerRepository instance, so each address can be any customer
             // reachable through the same session.
             spinEditCustomerNr.BusinessLogic =
                 spinEditShippingAddressNr.BusinessLogic =
                     spinEditInvoiceAddressNr.BusinessLogic =
-                        spinEditMailAddressNr.BusinessLogic = Framework.IoC.Resolve<ICustomerRepository>(Session);
+                        spinEditMailAddressNr.BusinessLogic = Lorsanix.Framework.IoC.Resolve<ICustomerRepository>(Session);
 
             // The four contact selectors share one IContactRepository instance for the same
             // reason, and all of them read contacts through this view's session.
             comboBoxEditCustomerContact.Repository =
                 comboBoxShippingAddressContact.Repository =
                     comboBoxInvoiceAddressContact.Repository =
-                        comboBoxMailAddressContact.Repository = Framework.IoC.Resolve<IContactRepository>(Session);
+                        comboBoxMailAddressContact.Repository = Lorsanix.Framework.IoC.Resolve<IContactRepository>(Session);
 
-            gridLookUpEditZahlstelle.Repository = Framework.IoC.Resolve<IPaymentOfficeRepository>(Session);
+            gridLookUpEditZahlstelle.Repository = Lorsanix.Framework.IoC.Resolve<IPaymentOfficeRepository>(Session);
 
-            comboBoxEditZahlungsart.Repository = Framework.IoC.Resolve<IPaymentMethodRepository>(Session);
+            comboBoxEditZahlungsart.Repository = Lorsanix.Framework.IoC.Resolve<IPaymentMethodRepository>(Session);
         }
         #endregion
     }

@@ -134,13 +134,13 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             // Reloading drops unsaved positions from the collection; the temporary journal itself
             // is then detached.
             rechnung.RechnungsJournalpositionen.Reload();
-            if (rechnung.RechnungsJournal != null && rechnung.RechnungsJournal.State == BusinessEntityState.Temporary)
+            if (rechnung.RechnungsJournal != null && rechnung.RechnungsJournal.State == BusinessEntityState.New)
                 rechnung.RechnungsJournal = null;
 
             foreach (var payment in rechnung.Zahlungen)
             {
                 payment.ZahlungsJournalpositionen.Reload();
-                if (payment.RechnungsJournal != null && payment.RechnungsJournal.State == BusinessEntityState.Temporary)
+                if (payment.RechnungsJournal != null && payment.RechnungsJournal.State == BusinessEntityState.New)
                     payment.RechnungsJournal = null;
             }
         }
@@ -152,7 +152,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             var journalPosition = (sender as GridView).GetRow((sender as GridView).GetRowHandle(e.ListSourceRowIndex)) as RechnungsJournalposition;
             if (journalPosition == null) return;
 
-            if (journalPosition.State == BusinessEntityState.Temporary && e.Column == colRechnungsFinanceInfoJournalDatum)
+            if (journalPosition.State == BusinessEntityState.New && e.Column == colRechnungsFinanceInfoJournalDatum)
                 e.DisplayText = "nicht journalisiert";
         }
 
@@ -161,7 +161,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             var paymentPosition = (sender as GridView).GetRow((sender as GridView).GetRowHandle(e.ListSourceRowIndex)) as ZahlungsPosition;
             if (paymentPosition == null) return;
 
-            if (paymentPosition.RechnungsJournal != null && paymentPosition.RechnungsJournal.State == BusinessEntityState.Temporary && e.Column == colZahlungsInfoZahlung_Journaldatum)
+            if (paymentPosition.RechnungsJournal != null && paymentPosition.RechnungsJournal.State == BusinessEntityState.New && e.Column == colZahlungsInfoZahlung_Journaldatum)
                 e.DisplayText = "nicht journalisiert";
         }
 
@@ -172,7 +172,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 
             // The detail view is cloned per master row, so its columns are not the designer
             // instances; matching by FieldName finds the date column in every clone.
-            if (journalPosition.State == BusinessEntityState.Temporary && e.Column.FieldName.Equals(colZahlungsJournalInfo_Journaldatum.FieldName))
+            if (journalPosition.State == BusinessEntityState.New && e.Column.FieldName.Equals(colZahlungsJournalInfo_Journaldatum.FieldName))
                 e.DisplayText = "nicht journalisiert";
         }
 

@@ -193,7 +193,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             this.textEditAkontobetrag.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditAkontobetrag.ReadOnly = false;
             this.textEditAkontobetrag.Size = new System.Drawing.Size(204, 20);
-            this.textEditAkontobetrag.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Numeric;
+            this.textEditAkontobetrag.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Number;
             this.textEditAkontobetrag.TabIndex = 13;
             this.textEditAkontobetrag.Validation.Mandatory = true;
             this.textEditAkontobetrag.Value = null;

@@ -104,7 +104,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         /// </summary>
         internal void Init()
         {
-            this.gridLookUpEditMwst.Repository = Framework.IoC.Resolve<ITaxRateRepository>();
+            this.gridLookUpEditMwst.Repository = Lorsanix.Framework.IoC.Resolve<ITaxRateRepository>();
             this.gridLookUpEditMwst.Repository.SyncSession(this.Datamanager.Repository);
             this.gridLookUpEditMwst.Fill();
 
@@ -147,7 +147,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             // Despite its name, true means the print text stays editable: only an open invoice, or
             // one being edited after journalising, unlocks it. Every other state sets the memo to
             // read-only.
-            var readOnlyJournal = (state == InvoiceEditView.Status.Offen || state == InvoiceEditView.Status.InBearbeitungUndJournalisiert);
+            var readOnlyJournal = (state == InvoiceEditView.Status.InBearbeitung || state == InvoiceEditView.Status.InBearbeitungUndJournalisiert);
 
             this.memoEditDruckText.ReadOnly = !readOnlyJournal;
         }

@@ -84,7 +84,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         private Label label14;
         private Label label13;
         private Label label9;
-        private LabelControl labelControl5;
+        private DevExpress.XtraEditors.LabelControl labelControl5;
 
         public InvoicePositionControl()
         {
@@ -412,7 +412,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 
         internal void UpdateControlsEditableState()
         {
-            this.spinEditArtikelBez.ReadOnly = this.spinEditArtikelNr.ReadOnly = (this.Datamanager.DataState != DataState.Edit) && (this.Datamanager.DataState != DataState.New);
+            this.spinEditArtikelBez.ReadOnly = this.spinEditArtikelNr.ReadOnly = (this.Datamanager.DataState != DataState.Modified) && (this.Datamanager.DataState != DataState.New);
 
             InvoiceEditView.Status status = InvoiceEditView.GetState(this.Datamanager.Parent.CurrentObject as Rechnung);
 
@@ -420,6 +420,26 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
                 || (status == InvoiceEditView.Status.InBearbeitungUndJournalisiert);
 
             this.memoEditDrucktext.ReadOnly = this.memoEditPositionstext.ReadOnly = !isEditable;
+        }
+
+        /// <summary>
+        /// Must be called once, after Datamanager.Parent is set (as its sister
+        /// InvoicePositionFromDeliveryReceiptControl): product and tax-rate lookups in the data
+        /// manager's session, the editors attached and bound, and the data manager's events.
+        /// </summary>
+        internal void Init()
+        {
+            this.spinEditArtikelNr.BusinessLogic = this.spinEditArtikelBez.BusinessLogic = Lorsanix.Framework.IoC.Resolve<Lorsanix.Data.Contracts.ProductMgmt.IArticleRepository>(this.Datamanager.Repository.Session);
+            this.gridLookUpEditMwstSatz.Repository = Lorsanix.Framework.IoC.Resolve<Lorsanix.Data.Contracts.MasterDataMgmt.ITaxRateRepository>(this.Datamanager.Repository.Session);
+            this.gridLookUpEditMwstSatz.Fill();
+            this.AttachControlsToDataManager();
+            this.InitDataBindings();
+
+            // Saving the invoice also gives the user a chance to resolve a hand-typed Total.
+            this.Datamanager.Parent.Saving += (s, e) => this.ShowPositionCalculationDialog();
+            this.Datamanager.CurrentObjectChanging += this.Datamanager_CurrentObjectChanging;
+            this.Datamanager.CurrentObjectChanged += this.Datamanager_CurrentObjectChanged;
+            this.Datamanager.DataStateChanged += this.Datamanager_DataStateChanged;
         }
 
         protected override void OnLoad(EventArgs e)
@@ -956,7 +976,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             this.textEditTotalDeckungsbeitrag.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditTotalDeckungsbeitrag.Properties.ReadOnly = true;
             this.textEditTotalDeckungsbeitrag.Size = new System.Drawing.Size(124, 18);
-            this.textEditTotalDeckungsbeitrag.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Blue;
+            this.textEditTotalDeckungsbeitrag.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditTotalDeckungsbeitrag.TabIndex = 40;
             this.textEditTotalDeckungsbeitrag.TabStop = false;
             this.textEditTotalDeckungsbeitrag.Validation.Mandatory = false;
@@ -978,7 +998,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             this.textEditDeckungsbeitragProEht.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditDeckungsbeitragProEht.Properties.ReadOnly = true;
             this.textEditDeckungsbeitragProEht.Size = new System.Drawing.Size(106, 18);
-            this.textEditDeckungsbeitragProEht.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Blue;
+            this.textEditDeckungsbeitragProEht.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditDeckungsbeitragProEht.TabIndex = 41;
             this.textEditDeckungsbeitragProEht.TabStop = false;
             this.textEditDeckungsbeitragProEht.Validation.Mandatory = false;
@@ -997,7 +1017,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             this.textEditEinstandspreis.Properties.Mask.EditMask = "n4";
             this.textEditEinstandspreis.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditEinstandspreis.Size = new System.Drawing.Size(106, 20);
-            this.textEditEinstandspreis.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Blue;
+            this.textEditEinstandspreis.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditEinstandspreis.TabIndex = 42;
             this.textEditEinstandspreis.Validation.Mandatory = false;
             this.textEditEinstandspreis.Value = null;
@@ -1046,7 +1066,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             this.textEditMenge.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditMenge.Properties.Mask.UseMaskAsDisplayFormat = true;
             this.textEditMenge.Size = new System.Drawing.Size(106, 20);
-            this.textEditMenge.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Blue;
+            this.textEditMenge.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditMenge.TabIndex = 5;
             this.textEditMenge.Validation.Mandatory = true;
             this.textEditMenge.Value = null;
@@ -1077,7 +1097,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             this.textEditTotal.Properties.Mask.EditMask = "n2";
             this.textEditTotal.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditTotal.Size = new System.Drawing.Size(125, 20);
-            this.textEditTotal.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Blue;
+            this.textEditTotal.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditTotal.TabIndex = 7;
             this.textEditTotal.Validation.Mandatory = true;
             this.textEditTotal.Value = null;
@@ -1095,7 +1115,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             this.textEditBetrag.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditBetrag.Properties.ReadOnly = true;
             this.textEditBetrag.Size = new System.Drawing.Size(124, 20);
-            this.textEditBetrag.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Blue;
+            this.textEditBetrag.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditBetrag.TabIndex = 7;
             this.textEditBetrag.TabStop = false;
             this.textEditBetrag.Validation.Mandatory = false;
@@ -1112,7 +1132,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             this.textEditRabatt.Properties.Mask.EditMask = "n4";
             this.textEditRabatt.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditRabatt.Size = new System.Drawing.Size(106, 20);
-            this.textEditRabatt.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Blue;
+            this.textEditRabatt.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditRabatt.TabIndex = 7;
             this.textEditRabatt.Validation.Mandatory = false;
             this.textEditRabatt.Value = null;
@@ -1150,7 +1170,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             this.textEditPreis.Properties.Mask.EditMask = "n4";
             this.textEditPreis.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditPreis.Size = new System.Drawing.Size(106, 20);
-            this.textEditPreis.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Blue;
+            this.textEditPreis.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditPreis.TabIndex = 7;
             this.textEditPreis.Validation.Mandatory = true;
             this.textEditPreis.Value = null;
@@ -1312,7 +1332,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.spinEditArtikelNr.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.spinEditArtikelNr.Size = new System.Drawing.Size(156, 20);
-            this.spinEditArtikelNr.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Blue;
+            this.spinEditArtikelNr.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.spinEditArtikelNr.TabIndex = 0;
             this.spinEditArtikelNr.Validation.Mandatory = true;
             this.spinEditArtikelNr.Value = null;

@@ -98,7 +98,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 		private DevExpress.XtraEditors.TextEdit textEditAuftragTotal;
 		private DevExpress.XtraEditors.TextEdit textEditAuftragRabatt;
 
-		private Framework.UI.WinForms.BindingContext bindingContext = new Framework.UI.WinForms.BindingContext();
+		private Lorsanix.Framework.UI.WinForms.BindingContext bindingContext = new Lorsanix.Framework.UI.WinForms.BindingContext();
 
 		public InvoicePositionFromDeliveryReceiptControl()
 		{
@@ -107,7 +107,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 
 		public event EventHandler<DataEventArgs<MwstCode>> GetMwstCode;
 
-		public Framework.UI.WinForms.Components.XpoDetailDataManager Datamanager
+		public Lorsanix.Framework.UI.WinForms.Components.XpoDetailDataManager Datamanager
 		{
 			get { return DatamanagerRechnungsposition; }
 		}
@@ -116,7 +116,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 		/// Hides the WinForms BindingContext. Field bindings for this control live in the framework
 		/// context, which is swapped to a new business object on every current-object change.
 		/// </summary>
-		public new Framework.UI.WinForms.BindingContext BindingContext
+		public new Lorsanix.Framework.UI.WinForms.BindingContext BindingContext
 		{
 			get { return bindingContext; }
 		}
@@ -287,7 +287,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 				decimal amount = Convert.ToDecimal(textEditMenge.EditValue);
 				var price = Convert.ToDecimal(textEditPreis.EditValue);
 				var total = amount * price;
-				textEditBetrag.EditValue = Framework.Utilities.Math.Round(total, rounding);
+				textEditBetrag.EditValue = Lorsanix.Framework.Utilities.Math.Round(total, rounding);
 			}
 			catch (Exception ex)
 			{
@@ -323,11 +323,11 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 				// A discount of zero or below is ignored and only rounding is applied.
 				if (discount > 0)
 				{
-					total = Framework.Utilities.Math.Round(total - (total * discount / 100), rounding);
+					total = Lorsanix.Framework.Utilities.Math.Round(total - (total * discount / 100), rounding);
 				}
 				else
 				{
-					total = Framework.Utilities.Math.Round(total, rounding);
+					total = Lorsanix.Framework.Utilities.Math.Round(total, rounding);
 				}
 				textEditTotal.EditValue = total;
 			}
@@ -429,7 +429,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 			}
 			try
 			{
-				var command = Framework.IoC.Resolve<IShowOrderEditView>();
+				var command = Lorsanix.Framework.IoC.Resolve<IShowOrderEditView>();
 				command.ShowExistingView = false;
 				command.InitialBusinessEntityId = detailPosition.AuftragverarbeitungsPosition.Auftragposition.Auftrag.Id;
 				command.Execute();
@@ -452,7 +452,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 			}
 			try
 			{
-				var command = Framework.IoC.Resolve<IShowDeliveryReceiptEditView>();
+				var command = Lorsanix.Framework.IoC.Resolve<IShowDeliveryReceiptEditView>();
 				command.ShowExistingView = false;
 
 				command.InitialBusinessEntityId = detailPosition.AuftragverarbeitungsPosition.Lieferscheinposition.Lieferschein.Id;
@@ -471,7 +471,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 		/// </summary>
 		internal void Init()
 		{
-			gridLookUpEditMwstSatz.Repository = Framework.IoC.Resolve<ITaxRateRepository>();
+			gridLookUpEditMwstSatz.Repository = Lorsanix.Framework.IoC.Resolve<ITaxRateRepository>();
 			gridLookUpEditMwstSatz.Repository.SyncSession(Datamanager.Repository);
 			gridLookUpEditMwstSatz.Fill();
 			AttachControlsToDataManager();
@@ -516,8 +516,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 		/// </summary>
 		internal void UpdateControlsEditableState()
 		{
-			var state = InvoiceEditView.GetState(Datamanager.Parent.CurrentObject as Business.Entities.OrderMgmt.Rechnung);
-			var editable = state == InvoiceEditView.Status.NeuerAuftrag
+			var state = InvoiceEditView.GetState(Datamanager.Parent.CurrentObject as Lorsanix.Business.Entities.OrderMgmt.Rechnung);
+			var editable = state == InvoiceEditView.Status.InBearbeitung
 				|| state == InvoiceEditView.Status.InBearbeitungUndJournalisiert;
 			memoEditDrucktext.ReadOnly = memoEditPositionstext.ReadOnly = !editable;
 		}
@@ -527,7 +527,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 		/// <summary>
 		/// Rebinds the panel whenever the data manager moves to another position.
 		/// </summary>
-		private void Datamanager_CurrentObjectChanged(object sender, Framework.Xpo.BusinessEntityEventArgs e)
+		private void Datamanager_CurrentObjectChanged(object sender, Lorsanix.Framework.Xpo.BusinessEntityEventArgs e)
 		{
 			SetDataBindings(e.BusinessObject as RechnungAuftragverarbeitungsPosition);
 			SetDetailPositionUnit();
@@ -977,7 +977,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 			textEditTotalDeckungsbeitrag.Properties.Mask.MaskType = MaskType.Numeric;
 			textEditTotalDeckungsbeitrag.Properties.ReadOnly = true;
 			textEditTotalDeckungsbeitrag.Size = new System.Drawing.Size(124, 18);
-			textEditTotalDeckungsbeitrag.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Numeric;
+			textEditTotalDeckungsbeitrag.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Number;
 			textEditTotalDeckungsbeitrag.TabIndex = 40;
 			textEditTotalDeckungsbeitrag.TabStop = false;
 			textEditTotalDeckungsbeitrag.Validation.Mandatory = false;
@@ -999,7 +999,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 			textEditDeckungsbeitragProEht.Properties.Mask.MaskType = MaskType.Numeric;
 			textEditDeckungsbeitragProEht.Properties.ReadOnly = true;
 			textEditDeckungsbeitragProEht.Size = new System.Drawing.Size(106, 18);
-			textEditDeckungsbeitragProEht.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Numeric;
+			textEditDeckungsbeitragProEht.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Number;
 			textEditDeckungsbeitragProEht.TabIndex = 41;
 			textEditDeckungsbeitragProEht.TabStop = false;
 			textEditDeckungsbeitragProEht.Validation.Mandatory = false;
@@ -1018,7 +1018,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 			textEditEinstandspreis.Properties.Mask.EditMask = "n4";
 			textEditEinstandspreis.Properties.Mask.MaskType = MaskType.Numeric;
 			textEditEinstandspreis.Size = new System.Drawing.Size(106, 20);
-			textEditEinstandspreis.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Numeric;
+			textEditEinstandspreis.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Number;
 			textEditEinstandspreis.TabIndex = 42;
 			textEditEinstandspreis.Validation.Mandatory = false;
 			textEditEinstandspreis.Value = null;
@@ -1067,7 +1067,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 			textEditMenge.Properties.Mask.MaskType = MaskType.Numeric;
 			textEditMenge.Properties.Mask.UseMaskAsDisplayFormat = true;
 			textEditMenge.Size = new System.Drawing.Size(106, 20);
-			textEditMenge.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Numeric;
+			textEditMenge.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Number;
 			textEditMenge.TabIndex = 5;
 			textEditMenge.Validation.Mandatory = true;
 			textEditMenge.Value = null;
@@ -1098,7 +1098,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 			textEditTotal.Properties.Mask.EditMask = "n2";
 			textEditTotal.Properties.Mask.MaskType = MaskType.Numeric;
 			textEditTotal.Size = new System.Drawing.Size(125, 20);
-			textEditTotal.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Numeric;
+			textEditTotal.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Number;
 			textEditTotal.TabIndex = 7;
 			textEditTotal.Validation.Mandatory = true;
 			textEditTotal.Value = null;
@@ -1116,7 +1116,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 			textEditBetrag.Properties.Mask.MaskType = MaskType.Numeric;
 			textEditBetrag.Properties.ReadOnly = true;
 			textEditBetrag.Size = new System.Drawing.Size(124, 20);
-			textEditBetrag.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Numeric;
+			textEditBetrag.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Number;
 			textEditBetrag.TabIndex = 7;
 			textEditBetrag.TabStop = false;
 			textEditBetrag.Validation.Mandatory = false;
@@ -1133,7 +1133,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 			textEditRabatt.Properties.Mask.EditMask = "n4";
 			textEditRabatt.Properties.Mask.MaskType = MaskType.Numeric;
 			textEditRabatt.Size = new System.Drawing.Size(106, 20);
-			textEditRabatt.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Numeric;
+			textEditRabatt.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Number;
 			textEditRabatt.TabIndex = 7;
 			textEditRabatt.Validation.Mandatory = false;
 			textEditRabatt.Value = null;
@@ -1172,7 +1172,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 			textEditPreis.Properties.Mask.EditMask = "n4";
 			textEditPreis.Properties.Mask.MaskType = MaskType.Numeric;
 			textEditPreis.Size = new System.Drawing.Size(106, 20);
-			textEditPreis.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Numeric;
+			textEditPreis.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Number;
 			textEditPreis.TabIndex = 7;
 			textEditPreis.Validation.Mandatory = true;
 			textEditPreis.Value = null;
@@ -1317,7 +1317,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 			spinEditArtikelNr.Properties.ReadOnly = true;
 			spinEditArtikelNr.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			spinEditArtikelNr.Size = new System.Drawing.Size(156, 20);
-			spinEditArtikelNr.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Numeric;
+			spinEditArtikelNr.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Number;
 			spinEditArtikelNr.TabIndex = 0;
 			spinEditArtikelNr.TabStop = false;
 			spinEditArtikelNr.Validation.Mandatory = true;

@@ -2,7 +2,6 @@
 using Lorsanix.Framework;
 using Lorsanix.Business.Contracts;
 using Lorsanix.Business.Contracts.OrderMgmt;
-using Lorsanix.Business.Contracts.MasterDataMgmt;
 using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Common;
 using Lorsanix.Framework.UI.WinForms;
@@ -136,7 +135,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 			InvoiceEditView.Status status = InvoiceEditView.GetState(Datamanager.Parent.CurrentObject as Rechnung);
 			// Editing is allowed in two states, plain edit and in progress and already
 			// journalised; every other state makes the text read-only.
-			bool toEdit = (status == InvoiceEditView.Status.Edit) || (status == InvoiceEditView.Status.InBearbeitungUndJournalisiert);
+			bool toEdit = (status == InvoiceEditView.Status.InBearbeitung) || (status == InvoiceEditView.Status.InBearbeitungUndJournalisiert);
 
 			rtfEdit1.ReadOnly = !toEdit;
 		}

@@ -18,14 +18,10 @@ using Lorsanix.Framework.UI.WinForms.Components;
 using Lorsanix.Framework.Xpo;
 
 using Lorsanix.Data.Contracts.MasterDataMgmt;
-using Lorsanix.Data.Contracts.FibuMgmt;
 using Lorsanix.Business.Entities.OrderMgmt;
-using TelviTo.ProjectMgmt;
 using TelviTo.Contracts.MainDataMgmt;
 
 using DevExpress.Data.Filtering;
-using Lorsanix.Business.Entities.FibuMgmt;
-using Lorsanix.Business.Entities.MainDataMgmt;
 
 using BindingContext = Lorsanix.Framework.UI.WinForms.BindingContext;
 
@@ -128,7 +124,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
                     gridControlFibuJournal.DataSource = rechnungeingangsposition.ZahlungsJournalpositionen;
                 }
 
-                SetDetailButtonState(new DataStateChangedEventArgs(DataState.Busy, Datamanager.DataState));
+                SetDetailButtonState(new DataStateChangedEventArgs(DataState.Undefined, Datamanager.DataState));
             }
             finally
             {
@@ -171,7 +167,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 
                     break;
 
-                case DataState.Idle:
+                case DataState.Exists:
 
                     bool allowDelete = InvoiceEditView.LookUpTableHelper.LookUpAllowDeletePayment[state];
                     
@@ -186,7 +182,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 
                     break;
 
-                case DataState.Edit:
+                case DataState.Modified:
 
                     commandDetailDelete.Disable();
                     commandDetailNew.Enabled = InvoiceEditView.LookUpTableHelper.LookUpAllowAddPayment[state];
@@ -200,7 +196,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 
                     break;
 
-                case DataState.Busy:
+                case DataState.Undefined:
 
                     commandDetailDelete.Disable();
                     commandDetailNew.Disable();
@@ -277,7 +273,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         {
             try
             {
-                Datamanager.DataProcessing(XpoDatamanagerCommands.NewDataItem);
+                Datamanager.DataProcessing(XpoDatamanagerCommands.New);
             }
             catch (Exception ex)
             {
@@ -320,7 +316,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             InitDataBindings();
 
 
-            comboBoxEditDataSelectorZahlungsart.RegisterEditViewController(barManagerMain, () => IoC.Resolve<IShowPaymentMethodEditView>(), ContainerControlEditContextMenu.ComboBoxEditDataSelector);
+            comboBoxEditDataSelectorZahlungsart.RegisterEditViewController(barManagerMain, () => IoC.Resolve<IShowPaymentMethodEditView>(), ContainerControlEditContextMenu.Both);
 
             this.commandDetailDelete = new Command(DoCommandDetailDelete);
             this.commandDetailDelete.Attach(barButtonItemDelete);

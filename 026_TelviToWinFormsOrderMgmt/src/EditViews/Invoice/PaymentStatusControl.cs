@@ -15,7 +15,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         private Dictionary<RechnungZahlstatus, DevExpress.XtraEditors.PictureEdit> lookupPictures;
 
         // Current status
-        private RechnungZahlstatus zahlStatus = RechnungZahlstatus.Unbezahlt; // Default
+        private RechnungZahlstatus zahlStatus = RechnungZahlstatus.NichtBezahlt; // Default
 
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.LabelControl labelNichtBezahlt;
@@ -36,18 +36,18 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             // Initialize dictionaries with mappings
             lookupLabels = new Dictionary<RechnungZahlstatus, DevExpress.XtraEditors.LabelControl>
             {
-                { RechnungZahlstatus.Unbezahlt, this.labelNichtBezahlt },
+                { RechnungZahlstatus.NichtBezahlt, this.labelNichtBezahlt },
                 { RechnungZahlstatus.TeilweiseBezahlt, this.labelTeilweiseBezahlt },
-                { RechnungZahlstatus.Bezahlt, this.labelVollstaendigBezahlt },
+                { RechnungZahlstatus.VollstaendigBezahlt, this.labelVollstaendigBezahlt },
             };
 
             // Both dictionaries must be filled after InitializeComponent, since before it the
             // label and picture fields are still null.
             lookupPictures = new Dictionary<RechnungZahlstatus, DevExpress.XtraEditors.PictureEdit>
             {
-                { RechnungZahlstatus.Unbezahlt, this.pictureNichtBezahlt },
+                { RechnungZahlstatus.NichtBezahlt, this.pictureNichtBezahlt },
                 { RechnungZahlstatus.TeilweiseBezahlt, this.pictureTeilweiseBezahlt },
-                { RechnungZahlstatus.Bezahlt, this.pictureVollstaendigBezahlt },
+                { RechnungZahlstatus.VollstaendigBezahlt, this.pictureVollstaendigBezahlt },
             };
         }
 

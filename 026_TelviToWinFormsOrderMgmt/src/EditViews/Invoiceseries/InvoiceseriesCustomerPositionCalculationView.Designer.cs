@@ -422,7 +422,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             this.textEditMenge.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditMenge.Properties.Mask.UseMaskAsDisplayFormat = true;
             this.textEditMenge.Size = new System.Drawing.Size(129, 20);
-            this.textEditMenge.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Numeric;
+            this.textEditMenge.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Number;
             this.textEditMenge.TabIndex = 5;
             this.textEditMenge.Validation.Mandatory = true;
             this.textEditMenge.Value = null;
@@ -454,7 +454,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             this.textEditTotal.Properties.Mask.EditMask = "n2";
             this.textEditTotal.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditTotal.Size = new System.Drawing.Size(202, 20);
-            this.textEditTotal.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Numeric;
+            this.textEditTotal.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Number;
             this.textEditTotal.TabIndex = 7;
             this.textEditTotal.Validation.Mandatory = true;
             this.textEditTotal.Value = null;
@@ -471,7 +471,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             this.textEditRabatt.Properties.Mask.EditMask = "n4";
             this.textEditRabatt.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditRabatt.Size = new System.Drawing.Size(123, 20);
-            this.textEditRabatt.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Numeric;
+            this.textEditRabatt.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Number;
             this.textEditRabatt.TabIndex = 7;
             this.textEditRabatt.Validation.Mandatory = false;
             this.textEditRabatt.Value = null;
@@ -511,7 +511,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             this.textEditPreis.Properties.Mask.EditMask = "n4";
             this.textEditPreis.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditPreis.Size = new System.Drawing.Size(123, 20);
-            this.textEditPreis.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Numeric;
+            this.textEditPreis.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Number;
             this.textEditPreis.TabIndex = 7;
             this.textEditPreis.Validation.Mandatory = true;
             this.textEditPreis.Value = null;

@@ -1,6 +1,4 @@
 using Lorsanix.Business.Entities.OrderMgmt;
-using Lorsanix.Common.Utilities;
-using Lorsanix.Data.Contracts.SystemManagement.Enums;
 using Lorsanix.Framework;
 using Lorsanix.Framework.UI.WinForms.Controllers;
 using Lorsanix.Framework.UI.WinForms.Forms;
@@ -26,7 +24,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
     public partial class InvoiceseriesCustomerPositionCalculationView : FormXpoOkCancel
     {
         private List<CustomerCalculationPosition> customerPositions;
-        private DevExpress.Xpo.XPCollection<Business.Entities.CustomerMgmt.Kunde> expressionSource;
+        private DevExpress.Xpo.XPCollection<Lorsanix.Business.Entities.CustomerMgmt.Kunde> expressionSource;
 
         /// <summary>
         /// Constructor for the InvoiceseriesCustomerPositionCalculationView.
@@ -318,7 +316,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             var first = customerPositions.FirstOrDefault();
             if (first != null)
             {
-                expressionSource = new DevExpress.Xpo.XPCollection<Business.Entities.CustomerMgmt.Kunde>(first.Kunde.Session, false)
+                expressionSource = new DevExpress.Xpo.XPCollection<Lorsanix.Business.Entities.CustomerMgmt.Kunde>(first.Kunde.Session, false)
                 {
                     TopReturnedObjects = 0
                 };

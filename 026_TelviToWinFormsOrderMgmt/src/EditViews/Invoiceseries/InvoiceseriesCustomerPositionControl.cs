@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Windows.Forms;
-using Lorsanix.Business.Entities.AccountingConfiguration;
 using Lorsanix.Business.Entities.MasterDataMgmt;
 using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Business.Entities.ProductMgmt;
 using Lorsanix.Framework;
 using Lorsanix.Framework.UI;
 using Lorsanix.Framework.UI.WinForms;
-using Lorsanix.Framework.UI.WinForms.Commands;
 using Lorsanix.Framework.UI.WinForms.Controllers;
 using Lorsanix.Framework.Utilities;
 using TelviTo.Contracts.MainDataMgmt;
@@ -363,6 +361,30 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             // Cleared on every path so the dialog does not come back on the next validation
             // without a new edit.
             this.isTotalPosDirty = false;
+        }
+
+        /// <summary>
+        /// Wires the editor to the series' data manager: product and tax-rate lookups in the
+        /// manager's session, the field bindings, and the inner editors' changes forwarded as
+        /// AnyChange.
+        /// </summary>
+        internal void Init(Lorsanix.Framework.UI.WinForms.Components.XpoDataManager dataManager)
+        {
+            var session = dataManager.Repository.Session;
+            this.spinEditArtikelNr.BusinessLogic = this.spinEditArtikelBez.BusinessLogic = IoC.Resolve<Lorsanix.Data.Contracts.ProductMgmt.IArticleRepository>(session);
+            this.gridLookUpEditMwstSatz.Repository = IoC.Resolve<Lorsanix.Data.Contracts.MasterDataMgmt.ITaxRateRepository>(session);
+            this.gridLookUpEditMwstSatz.Fill();
+            this.InitDataBindings();
+            this.editControls = new IXpoEditable[]
+            {
+                this.spinEditArtikelNr, this.spinEditArtikelBez, this.memoEditDrucktext, this.memoEditPositionstext,
+                this.textEditMenge, this.textEditPreis, this.textEditRabatt, this.textEditTotal, this.gridLookUpEditMwstSatz,
+                this.textEditKonto, this.textEditErtragminderungsKonto, this.textEditKostenstelle, this.checkEditDokumentenRabattAktiv
+            };
+            foreach (var editControl in this.editControls)
+            {
+                editControl.AnyChange += this.editControl_AnyChange;
+            }
         }
 
         protected override void OnLoad(EventArgs e)
@@ -755,7 +777,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             this.textEditTotal.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditTotal.ReadOnly = false;
             this.textEditTotal.Size = new System.Drawing.Size(180, 20);
-            this.textEditTotal.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Numeric;
+            this.textEditTotal.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Number;
             this.textEditTotal.TabIndex = 7;
             this.textEditTotal.Validation.Mandatory = true;
             this.textEditTotal.Value = null;
@@ -914,7 +936,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             this.spinEditArtikelNr.ReadOnly = true;
             this.spinEditArtikelNr.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.spinEditArtikelNr.Size = new System.Drawing.Size(184, 20);
-            this.spinEditArtikelNr.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Numeric;
+            this.spinEditArtikelNr.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Number;
             this.spinEditArtikelNr.TabIndex = 0;
             this.spinEditArtikelNr.TabStop = false;
             this.spinEditArtikelNr.Validation.Mandatory = true;
@@ -1021,7 +1043,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             this.textEditMenge.Properties.Mask.UseMaskAsDisplayFormat = true;
             this.textEditMenge.ReadOnly = false;
             this.textEditMenge.Size = new System.Drawing.Size(129, 20);
-            this.textEditMenge.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Numeric;
+            this.textEditMenge.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Number;
             this.textEditMenge.TabIndex = 5;
             this.textEditMenge.Validation.Mandatory = true;
             this.textEditMenge.Value = null;
@@ -1240,7 +1262,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             this.textEditRabatt.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditRabatt.ReadOnly = false;
             this.textEditRabatt.Size = new System.Drawing.Size(123, 20);
-            this.textEditRabatt.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Numeric;
+            this.textEditRabatt.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Number;
             this.textEditRabatt.TabIndex = 7;
             this.textEditRabatt.Validation.Mandatory = false;
             this.textEditRabatt.Value = null;
@@ -1280,7 +1302,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             this.textEditPreis.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditPreis.ReadOnly = false;
             this.textEditPreis.Size = new System.Drawing.Size(123, 20);
-            this.textEditPreis.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Numeric;
+            this.textEditPreis.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Number;
             this.textEditPreis.TabIndex = 7;
             this.textEditPreis.Validation.Mandatory = true;
             this.textEditPreis.Value = null;

@@ -218,12 +218,12 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
 
                 var customersView = IoC.Resolve<IShowCustomerTableView>();
                 customersView.Caption = "Kunden auswählen";
-                customersView.Mode = Contracts.TableMgmt.TableMode.Choose;
+                customersView.Mode = Contracts.TableMgmt.TableMode.Selection;
                 customersView.ShowViewAsDialog = true;
                 customersView.AllowMultipleSelection = true;
                 customersView.Execute();
 
-                if (customersView.DialogResult == DialogViewResult.Ok)
+                if (customersView.DialogResult == DialogViewResult.OK)
                 {
                     var customerIds = customersView.SelectedObjectIds;
 
@@ -737,7 +737,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             if (this.SelectedPosition != null)
             {
                 // Focus cannot move away while the selected entry is new or disposed.
-                e.CanFocus = !this.SelectedPosition.IsNew() && this.SelectedPosition.State != BusinessEntityState.Disposed;
+                e.CanFocus = !this.SelectedPosition.IsNew() && this.SelectedPosition.State != BusinessEntityState.Deleted;
             }
         }
 

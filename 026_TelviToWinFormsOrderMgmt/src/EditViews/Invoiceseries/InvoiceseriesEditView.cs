@@ -13,26 +13,23 @@ using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Common.Controls;
 using Lorsanix.Data.Contracts.OrderMgmt;
 using Lorsanix.Framework;
-using Lorsanix.Framework.Resources;
 using Lorsanix.Framework.UI;
 using Lorsanix.Framework.UI.WinForms.Components;
 using Lorsanix.Framework.UI.WinForms.Controllers;
 using Lorsanix.Framework.UI.WinForms.Forms;
 using Lorsanix.Framework.Xpo;
-using Lorsanix.Common.EditViews.Report.ReportExecution;
 using Lorsanix.Business.Entities.ReportMgmt;
 using Lorsanix.Business.Entities.MasterDataMgmt;
 using TelviTo.Contracts.MainDataMgmt;
 using Lorsanix.Data.Contracts.ReportMgmt;
 using TelviTo.Contracts.TableMgmt;
 using Lorsanix.Data.Contracts.TableMgmt;
-using TelviTo.WinForms.Commands.ReportMgmt;
 using TelviTo.Contracts.ReportMgmt;
 using Lorsanix.Business.Entities.TableMgmt;
 
 namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
 {
-    public partial class InvoiceseriesEditView : FormXpoRibbonData
+    public partial class InvoiceseriesEditView : FormXpoRibbonData, Lorsanix.Framework.UI.IEditView
     {
         // Data
         private IInvoiceseriesRepository invoiceseriesRepository;
@@ -65,6 +62,24 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             new TabOrderController(this).SetTabOrder(Lorsanix.Framework.UI.WinForms.Controllers.TabOrderController.TabScheme.SpreadsheetStyle);
         }
 
+        /// <summary>
+        /// Wires the view once its controls exist: session and repositories, the controls attached
+        /// to the data manager, field bindings, the two commands, and the customer and position
+        /// controls on the series' data manager.
+        /// </summary>
+        private void Init()
+        {
+            AssignBusinessLogic();
+            AttachControlsToDataManager();
+            InitDataBindings();
+            cmdCreateInvoices = new Command(DoCommandCreateInvoices);
+            cmdCreateInvoices.Attach(navBarItemCreateInvoices);
+            cmdUpdateUpdateCustomerInvoiceHeaders = new Command(DoUpdateCustomerInvoiceHeaders);
+            cmdUpdateUpdateCustomerInvoiceHeaders.Attach(barButtonItemUpdateCustomerInvoiceHeaders);
+            customerPositionsControl.Init(xpoDataManager);
+            positionsControl.Init(xpoDataManager);
+        }
+
         private void AssignBusinessLogic()
         {
             Session = IoC.Resolve<SessionManager>(null).ClientSessionStore.CreateSession();
@@ -78,16 +93,16 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             ((IXpoSessionProvider)this.invoiceseriesBusinessEngine).Session = base.Session;      
 
             // Fill ComboBoxEditDataSelector
-            this.comboBoxInvoiceShippingType.Repository = IoC.Resolve<Data.Contracts.MasterDataMgmt.ILookupTableValueRepository>(Session);
+            this.comboBoxInvoiceShippingType.Repository = IoC.Resolve<Lorsanix.Data.Contracts.MasterDataMgmt.ILookupTableValueRepository>(Session);
 
             // Fill LookupControls
-            this.comboBoxInvoiceCompany.Repository = IoC.Resolve<Data.Contracts.MasterDataMgmt.ICompanyRepository>(Session);
-            this.comboBoxInvoiceTaxCode.Repository = IoC.Resolve<Data.Contracts.MasterDataMgmt.ITaxCodeRepository>(Session);
+            this.comboBoxInvoiceCompany.Repository = IoC.Resolve<Lorsanix.Data.Contracts.MasterDataMgmt.ICompanyRepository>(Session);
+            this.comboBoxInvoiceTaxCode.Repository = IoC.Resolve<Lorsanix.Data.Contracts.MasterDataMgmt.ITaxCodeRepository>(Session);
 
-            this.comboBoxInvoicePaymentCondition.Repository = IoC.Resolve<Data.Contracts.MasterDataMgmt.IPaymentConditionRepository>(Session);
-            this.comboBoxInvoiceCurrency.Repository = IoC.Resolve<Data.Contracts.MasterDataMgmt.ICurrencyRepository>(Session);
-            this.comboBoxInvoiceReminderProcedure.Repository = IoC.Resolve<Data.Contracts.MasterDataMgmt.IReminderProcedureRepository>(Session);
-            this.comboBoxInvoicePaymentOffice.Repository = IoC.Resolve<Data.Contracts.MasterDataMgmt.IPaymentOfficeRepository>(Session);
+            this.comboBoxInvoicePaymentCondition.Repository = IoC.Resolve<Lorsanix.Data.Contracts.MasterDataMgmt.IPaymentConditionRepository>(Session);
+            this.comboBoxInvoiceCurrency.Repository = IoC.Resolve<Lorsanix.Data.Contracts.MasterDataMgmt.ICurrencyRepository>(Session);
+            this.comboBoxInvoiceReminderProcedure.Repository = IoC.Resolve<Lorsanix.Data.Contracts.MasterDataMgmt.IReminderProcedureRepository>(Session);
+            this.comboBoxInvoicePaymentOffice.Repository = IoC.Resolve<Lorsanix.Data.Contracts.MasterDataMgmt.IPaymentOfficeRepository>(Session);
         }
 
         private void AttachControlsToDataManager()
@@ -257,7 +272,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             Serienrechnung serienRechnung = this.DataManager.CurrentObject as Serienrechnung;
             if (serienRechnung != null)
             {
-                isCommandEnabled = (this.DataManager.DataState == DataState.Navigating) && !serienRechnung.IsNew() && serienRechnung.Rechnungen.Any();
+                isCommandEnabled = (this.DataManager.DataState == DataState.Exists) && !serienRechnung.IsNew() && serienRechnung.Rechnungen.Any();
             }
 
             cmdUpdateUpdateCustomerInvoiceHeaders.Enabled = isCommandEnabled;
@@ -349,7 +364,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             catch (Exception ex)
             {
                 ExceptionDialog.ShowException(ex);
-                DataManager.DataProcessing(XpoDatamanagerCommands.RefreshCurrent);
+                DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
             }
         }
 
@@ -379,7 +394,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
                             this.FindForm().ShowWaitIndicator("Bitte warten", "Kunden Rechnungen werden aktualisiert...", 300, 80, true);
 
                             await invoiceseriesBusinessEngine.UpdateCustomerInvoiceFieldsAsync(invoice, view.Fields);
-                            DataManager.DataProcessing(XpoDatamanagerCommands.RefreshCurrent);
+                            DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
 
                         }
                         finally
@@ -392,7 +407,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             catch (Exception ex)
             {
                 ExceptionDialog.ShowException(ex);
-                DataManager.DataProcessing(XpoDatamanagerCommands.RefreshCurrent);
+                DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
             }
         }
         #endregion
@@ -522,24 +537,18 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
 
                     this.EnableAllTabPages();
                     break;
-                case DataState.Editing:
+                case DataState.Modified:
                     this.comboBoxInvoiceCompany.Enabled = true;
                     this.comboBoxInvoiceCompany.ReadOnly = false;
 
                     this.RestrictAccessToSelectedTabPage();
                     break;
-                case DataState.Navigating:
+                case DataState.Exists:
                     this.comboBoxInvoiceCompany.Enabled = false;
                     this.comboBoxInvoiceCompany.ReadOnly = true;
 
                     this.EnableAllTabPages();
                     cmdCreateInvoices.Enable();
-                    break;
-                case DataState.NavigatingAndEditing:
-                    this.comboBoxInvoiceCompany.Enabled = false;
-                    this.comboBoxInvoiceCompany.ReadOnly = true;
-
-                    this.RestrictAccessToSelectedTabPage();
                     break;
                 default:
                     this.EnableAllTabPages();
@@ -1131,7 +1140,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             this.comboBoxInvoiceShippingType.Size = new System.Drawing.Size(259, 20);
             this.comboBoxInvoiceShippingType.StyleController = this.layoutControlMain;
             this.comboBoxInvoiceShippingType.TabIndex = 23;
-            this.comboBoxInvoiceShippingType.TableDefinition = Business.Entities.MasterDataMgmt.TableDefinition.Invoiceseries;
+            this.comboBoxInvoiceShippingType.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.Lieferart;
             this.comboBoxInvoiceShippingType.UseGlobalStyleController = false;
             this.comboBoxInvoiceShippingType.Validation.Mandatory = false;
             this.comboBoxInvoiceShippingType.Value = null;
@@ -2009,23 +2018,23 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
         private DevExpress.XtraNavBar.NavBarGroup navBarGroupInvoiceSeries;
         private InvoiceseriesInvoiceRunsControl invoiceRunsControl;
         private InvoiceseriesPositionsControl positionsControl;
-        private Framework.UI.WinForms.Controls.ComboBoxEditDataSelector comboBoxInvoiceCompany;
-        private Framework.UI.WinForms.Controls.TextEdit textEditInvoiceDescription;
-        private Framework.UI.WinForms.Controls.MemoEdit memoEditInvoiceLetterClosingText;
-        private Framework.UI.WinForms.Controls.MemoEdit memoEditInoivceLetterBeginningText;
-        private Framework.UI.WinForms.Controls.TextEdit textEditInvoiceCurrencyRate;
-        private Framework.UI.WinForms.Controls.TextEdit textEditInvoiceOurSign;
-        private Framework.UI.WinForms.Controls.TextEdit textEditInvoiceYourSign;
-        private Framework.UI.WinForms.Controls.TextEdit textEditInvoiceReference;
-        private Framework.UI.WinForms.Controls.ComboBoxEditDataSelector comboBoxInvoiceCurrency;
-        private Framework.UI.WinForms.Controls.ComboBoxEditDataSelector comboBoxInvoicePaymentCondition;
-        private Framework.UI.WinForms.Controls.ComboBoxEditDataSelector comboBoxInvoicePaymentOffice;
-        private Framework.UI.WinForms.Controls.ComboBoxEditDataSelector comboBoxInvoiceTaxCode;
-        private Framework.UI.WinForms.Controls.ComboBoxEditDataSelector comboBoxInvoiceReminderProcedure;
-        private Common.Controls.ComboBoxEditTables comboBoxInvoiceShippingType;
-        private Framework.UI.WinForms.Controls.MemoEdit memoEditInvoiceShippingDescription;
-        private Framework.UI.WinForms.Controls.DateEdit dateEditInvoiceShippingDate;
-        private Framework.UI.WinForms.Controls.CheckEdit checkEditInactive;
+        private Lorsanix.Framework.UI.WinForms.Controls.ComboBoxEditDataSelector comboBoxInvoiceCompany;
+        private Lorsanix.Framework.UI.WinForms.Controls.TextEdit textEditInvoiceDescription;
+        private Lorsanix.Framework.UI.WinForms.Controls.MemoEdit memoEditInvoiceLetterClosingText;
+        private Lorsanix.Framework.UI.WinForms.Controls.MemoEdit memoEditInoivceLetterBeginningText;
+        private Lorsanix.Framework.UI.WinForms.Controls.TextEdit textEditInvoiceCurrencyRate;
+        private Lorsanix.Framework.UI.WinForms.Controls.TextEdit textEditInvoiceOurSign;
+        private Lorsanix.Framework.UI.WinForms.Controls.TextEdit textEditInvoiceYourSign;
+        private Lorsanix.Framework.UI.WinForms.Controls.TextEdit textEditInvoiceReference;
+        private Lorsanix.Framework.UI.WinForms.Controls.ComboBoxEditDataSelector comboBoxInvoiceCurrency;
+        private Lorsanix.Framework.UI.WinForms.Controls.ComboBoxEditDataSelector comboBoxInvoicePaymentCondition;
+        private Lorsanix.Framework.UI.WinForms.Controls.ComboBoxEditDataSelector comboBoxInvoicePaymentOffice;
+        private Lorsanix.Framework.UI.WinForms.Controls.ComboBoxEditDataSelector comboBoxInvoiceTaxCode;
+        private Lorsanix.Framework.UI.WinForms.Controls.ComboBoxEditDataSelector comboBoxInvoiceReminderProcedure;
+        private Lorsanix.Common.Controls.ComboBoxEditTables comboBoxInvoiceShippingType;
+        private Lorsanix.Framework.UI.WinForms.Controls.MemoEdit memoEditInvoiceShippingDescription;
+        private Lorsanix.Framework.UI.WinForms.Controls.DateEdit dateEditInvoiceShippingDate;
+        private Lorsanix.Framework.UI.WinForms.Controls.CheckEdit checkEditInactive;
         private InvoiceseriesCustomerPositionsControl customerPositionsControl;
         private DevExpress.XtraBars.StandaloneBarDockControl standaloneBarDockControl1;
         private DevExpress.XtraBars.BarManager barManager1;

@@ -374,7 +374,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             this.textEditMenge.Properties.Mask.UseMaskAsDisplayFormat = true;
             this.textEditMenge.ReadOnly = false;
             this.textEditMenge.Size = new System.Drawing.Size(129, 20);
-            this.textEditMenge.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.NoStyle;
+            this.textEditMenge.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditMenge.TabIndex = 5;
             this.textEditMenge.Validation.Mandatory = true;
             this.textEditMenge.Value = null;
@@ -407,7 +407,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             this.textEditTotal.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditTotal.ReadOnly = false;
             this.textEditTotal.Size = new System.Drawing.Size(180, 20);
-            this.textEditTotal.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.NoStyle;
+            this.textEditTotal.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditTotal.TabIndex = 7;
             this.textEditTotal.Validation.Mandatory = true;
             this.textEditTotal.Value = null;
@@ -425,7 +425,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             this.textEditRabatt.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditRabatt.ReadOnly = false;
             this.textEditRabatt.Size = new System.Drawing.Size(123, 20);
-            this.textEditRabatt.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.NoStyle;
+            this.textEditRabatt.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditRabatt.TabIndex = 7;
             this.textEditRabatt.Validation.Mandatory = false;
             this.textEditRabatt.Value = null;
@@ -465,7 +465,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             this.textEditPreis.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditPreis.ReadOnly = false;
             this.textEditPreis.Size = new System.Drawing.Size(123, 20);
-            this.textEditPreis.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.NoStyle;
+            this.textEditPreis.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditPreis.TabIndex = 7;
             this.textEditPreis.Validation.Mandatory = true;
             this.textEditPreis.Value = null;
@@ -661,7 +661,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.spinEditArtikelNr.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.spinEditArtikelNr.Size = new System.Drawing.Size(184, 20);
-            this.spinEditArtikelNr.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.NoStyle;
+            this.spinEditArtikelNr.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.spinEditArtikelNr.TabIndex = 0;
             this.spinEditArtikelNr.Validation.Mandatory = true;
             this.spinEditArtikelNr.Value = null;

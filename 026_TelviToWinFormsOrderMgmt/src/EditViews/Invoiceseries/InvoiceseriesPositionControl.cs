@@ -375,6 +375,30 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
 
         #region Helper methods
         
+        /// <summary>
+        /// Wires the editor to the series' data manager: product and tax-rate lookups in the
+        /// manager's session, the field bindings, and the inner editors' changes forwarded as
+        /// AnyChange.
+        /// </summary>
+        internal void Init(Lorsanix.Framework.UI.WinForms.Components.XpoDataManager dataManager)
+        {
+            var session = dataManager.Repository.Session;
+            this.spinEditArtikelNr.BusinessLogic = this.spinEditArtikelBez.BusinessLogic = IoC.Resolve<Lorsanix.Data.Contracts.ProductMgmt.IArticleRepository>(session);
+            this.gridLookUpEditMwstSatz.Repository = IoC.Resolve<Lorsanix.Data.Contracts.MasterDataMgmt.ITaxRateRepository>(session);
+            this.gridLookUpEditMwstSatz.Fill();
+            this.InitDataBindings();
+            this.editControls = new IXpoEditable[]
+            {
+                this.spinEditArtikelNr, this.spinEditArtikelBez, this.memoEditDrucktext, this.memoEditPositionstext,
+                this.textEditMenge, this.textEditPreis, this.textEditRabatt, this.textEditTotal, this.gridLookUpEditMwstSatz,
+                this.textEditKonto, this.textEditErtragminderungsKonto, this.textEditKostenstelle, this.checkEditDokumentenRabattAktiv
+            };
+            foreach (var editControl in this.editControls)
+            {
+                editControl.AnyChange += this.editControl_AnyChange;
+            }
+        }
+
         protected override void OnLoad(EventArgs e)
         {
 			base.OnLoad(e);

@@ -210,7 +210,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)(this.textEditOfferPosMenge.Properties)).Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)(this.textEditOfferPosMenge.Properties)).Mask.UseMaskAsDisplayFormat = true;
             this.textEditOfferPosMenge.Size = new System.Drawing.Size(106, 20);
-            this.textEditOfferPosMenge.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.ReadOnlyAndEditable;
+            this.textEditOfferPosMenge.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditOfferPosMenge.TabIndex = 5;
             this.textEditOfferPosMenge.Validation.Mandatory = true;
             this.textEditOfferPosMenge.Value = null;
@@ -241,7 +241,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)(this.textEditOfferPosTotal.Properties)).Mask.EditMask = "n2";
             ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)(this.textEditOfferPosTotal.Properties)).ValidateOnEnterKey = true;
             this.textEditOfferPosTotal.Size = new System.Drawing.Size(124, 20);
-            this.textEditOfferPosTotal.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.ReadOnlyAndEditable;
+            this.textEditOfferPosTotal.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditOfferPosTotal.TabIndex = 7;
             this.textEditOfferPosTotal.Validation.Mandatory = true;
             this.textEditOfferPosTotal.Value = null;
@@ -257,7 +257,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)(this.textEditOfferPosRabatt.Properties)).Mask.EditMask = "n4";
             ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)(this.textEditOfferPosRabatt.Properties)).Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditOfferPosRabatt.Size = new System.Drawing.Size(106, 20);
-            this.textEditOfferPosRabatt.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.ReadOnlyAndEditable;
+            this.textEditOfferPosRabatt.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditOfferPosRabatt.TabIndex = 7;
             this.textEditOfferPosRabatt.Validation.Mandatory = false;
             this.textEditOfferPosRabatt.Value = null;
@@ -288,7 +288,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)(this.textEditOfferPosBetrag.Properties)).Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             ((DevExpress.XtraEditors.Repository.RepositoryItem)(this.textEditOfferPosBetrag.Properties)).ReadOnly = true;
             this.textEditOfferPosBetrag.Size = new System.Drawing.Size(124, 18);
-            this.textEditOfferPosBetrag.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.ReadOnlyAndEditable;
+            this.textEditOfferPosBetrag.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditOfferPosBetrag.TabIndex = 7;
             this.textEditOfferPosBetrag.TabStop = false;
             this.textEditOfferPosBetrag.Validation.Mandatory = false;
@@ -310,7 +310,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)(this.textEditOfferPosTotalDeckungsbeitrag.Properties)).Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             ((DevExpress.XtraEditors.Repository.RepositoryItem)(this.textEditOfferPosTotalDeckungsbeitrag.Properties)).ReadOnly = true;
             this.textEditOfferPosTotalDeckungsbeitrag.Size = new System.Drawing.Size(124, 18);
-            this.textEditOfferPosTotalDeckungsbeitrag.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.ReadOnlyAndEditable;
+            this.textEditOfferPosTotalDeckungsbeitrag.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditOfferPosTotalDeckungsbeitrag.TabIndex = 7;
             this.textEditOfferPosTotalDeckungsbeitrag.TabStop = false;
             this.textEditOfferPosTotalDeckungsbeitrag.Validation.Mandatory = false;
@@ -332,7 +332,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)(this.textEditOfferPosDeckungsbeitragProEht.Properties)).Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             ((DevExpress.XtraEditors.Repository.RepositoryItem)(this.textEditOfferPosDeckungsbeitragProEht.Properties)).ReadOnly = true;
             this.textEditOfferPosDeckungsbeitragProEht.Size = new System.Drawing.Size(106, 18);
-            this.textEditOfferPosDeckungsbeitragProEht.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.ReadOnlyAndEditable;
+            this.textEditOfferPosDeckungsbeitragProEht.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditOfferPosDeckungsbeitragProEht.TabIndex = 7;
             this.textEditOfferPosDeckungsbeitragProEht.TabStop = false;
             this.textEditOfferPosDeckungsbeitragProEht.Validation.Mandatory = false;
@@ -351,7 +351,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)(this.textEditOfferPosEinstandspreis.Properties)).Mask.EditMask = "n4";
             ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)(this.textEditOfferPosEinstandspreis.Properties)).Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditOfferPosEinstandspreis.Size = new System.Drawing.Size(106, 20);
-            this.textEditOfferPosEinstandspreis.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.ReadOnlyAndEditable;
+            this.textEditOfferPosEinstandspreis.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditOfferPosEinstandspreis.TabIndex = 7;
             this.textEditOfferPosEinstandspreis.Validation.Mandatory = false;
             this.textEditOfferPosEinstandspreis.Value = null;
@@ -390,7 +390,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)(this.textEditOfferPosVerkaufspreis.Properties)).Mask.EditMask = "n4";
             ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)(this.textEditOfferPosVerkaufspreis.Properties)).Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditOfferPosVerkaufspreis.Size = new System.Drawing.Size(106, 22);
-            this.textEditOfferPosVerkaufspreis.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.ReadOnlyAndEditable;
+            this.textEditOfferPosVerkaufspreis.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditOfferPosVerkaufspreis.TabIndex = 7;
             this.textEditOfferPosVerkaufspreis.Validation.Mandatory = true;
             this.textEditOfferPosVerkaufspreis.Value = null;

@@ -4,10 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Lorsanix.Framework;
 using Lorsanix.Framework.UI;
-using Lorsanix.Framework.UI.Lookup;
 using Lorsanix.Framework.UI.WinForms.Components;
 using Lorsanix.Framework.UI.WinForms.Forms;
-using Lorsanix.Common.Helpers;
 using TelviTo.Contracts.OrderMgmt;
 using Lorsanix.Data.Contracts.MasterDataMgmt;
 using Lorsanix.Business.Entities.CustomerMgmt;
@@ -629,12 +627,12 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
         private void DoCreateNewFromInvoice()
         {
             var dlg = IoC.Resolve<IShowInvoiceTableView>();
-            dlg.Mode = TableMode.Lookup;
+            dlg.Mode = TableMode.Selection;
             dlg.ShowViewAsDialog = true;
             dlg.TableId = Lorsanix.Business.Entities.TableMgmt.Table.TableInvoiceId;
             dlg.Execute();
 
-            if (dlg.DialogResult == DialogViewResult.Ok)
+            if (dlg.DialogResult == DialogViewResult.OK)
             {
                 var item = dlg.SelectedObject as Rechnung;
                 if (item != null)

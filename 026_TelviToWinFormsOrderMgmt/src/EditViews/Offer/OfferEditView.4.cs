@@ -1,11 +1,11 @@
 using Lorsanix.Business.Entities.CustomerMgmt;
 using Lorsanix.Business.Entities.MasterDataMgmt;
 using Lorsanix.Business.Entities.OrderMgmt;
+using Lorsanix.Business.Entities.TableMgmt;
 using Lorsanix.Framework;
 using Lorsanix.Framework.UI;
 using Lorsanix.Framework.UI.WinForms.Components;
 using Lorsanix.Framework.UI.WinForms.Forms;
-using Lorsanix.Framework.Utils.Network;
 using Lorsanix.Framework.Xpo;
 using TelviTo.Contracts.OrderMgmt;
 using TelviTo.Contracts.TableMgmt;
@@ -26,14 +26,9 @@ using System;
 using System.Linq;
 using System.Runtime.Versioning;
 using System.Windows.Forms;
-using XLoc = TelviTo.Contracts.Administration.Localization.Auftragsverwaltung.Texts;
-using ToolTipConst = TelviTo.Contracts.Administration.Localization.Auftragsverwaltung.ToolTips;
-using GlobLoc = Lorsanix.Contracts.Localization.Global.Texts;
 using DevExpress.Utils;
 using Lorsanix.Business.Contracts.OrderMgmt;
 using Lorsanix.Business.Contracts.OrderMgmt.DTO;
-using Lorsanix.Business.Entities.Interfaces.OrderMgmt;
-using Lorsanix.Business.Entities.EmployeeMgmt;
 
 namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
 {
@@ -46,12 +41,12 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
 		private void DoCreateNewFromOrder()
 		{
 			var showFile = IoC.Resolve<IShowOrderTableView>();
-			showFile.Mode = TableMode.Display;
+			showFile.Mode = TableMode.View;
 			showFile.ShowViewAsDialog = true;
 			showFile.TableId = Table.TableOrderId;
 			showFile.Execute();
 
-			if (showFile.DialogResult == DialogViewResult.DialogViewOk)
+			if (showFile.DialogResult == DialogViewResult.OK)
 			{
 				if (showFile.SelectedObject is Auftrag order)
 				{
@@ -79,7 +74,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
 				showCalculation.OrderMgmtHeader = header;
 				showCalculation.Execute();
 
-				if (showCalculation.DialogResult == DialogViewResult.DialogViewOk)
+				if (showCalculation.DialogResult == DialogViewResult.OK)
 				{
 					DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
 					DoCommandSave();
@@ -141,7 +136,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
 		{
 			// The import only runs if the current quote can be put into edit mode; if that fails
 			// nothing is copied and the form stays unchanged.
-			if (!DataManager.DataProcessing(XpoDatamanagerCommands.EditCurrentObject))
+			if (!DataManager.DataProcessing(XpoDatamanagerCommands.AnyChange))
 				return;
 
 			var data = DataManager.CurrentObject as Offerte;
@@ -203,7 +198,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
 		/// </summary>
 		internal void ImportDataFromOrder(Auftrag order)
 		{
-			if (!DataManager.DataProcessing(XpoDatamanagerCommands.EditCurrentObject))
+			if (!DataManager.DataProcessing(XpoDatamanagerCommands.AnyChange))
 				return;
 
 			var data = DataManager.CurrentObject as Offerte;

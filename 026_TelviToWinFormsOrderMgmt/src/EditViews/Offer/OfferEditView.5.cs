@@ -1,15 +1,12 @@
 using Lorsanix.Framework;
 using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Business.Entities.ProductMgmt;
-using Lorsanix.Framework.Commands;
 using Lorsanix.Framework.UI;
 using Lorsanix.Framework.UI.WinForms.Components;
 using Lorsanix.Framework.UI.WinForms.Controls;
 using Lorsanix.Framework.UI.WinForms.Forms;
 using Lorsanix.Framework.Xpo;
-using TelviTo.WinForms.Commands;
 using TelviTo.WinForms.OrderMgmt.Views;
-using TelviTo.WinForms.Shared.Menus;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -22,23 +19,16 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.Menu;
-using DevExpress.XtraTreeList.Localization;
 using DevExpress.XtraTreeList.StyleFormatConditions;
 using DevExpress.XtraGrid;
 using TelviTo.Contracts.OrderMgmt;
 using TelviTo.Contracts.CustomerMgmt;
 using Lorsanix.Business.Entities.CustomerMgmt;
 using TelviTo.Contracts.MainDataMgmt;
-using Lorsanix.Utilities;
 using TelviTo.Contracts.ReportMgmt;
 using Lorsanix.Framework.Utilities;
-using TelviTo.WinForms.OrderMgmt.Helper;
 using Lorsanix.Business.Entities;
-using TelviTo.WinForms.OrderMgmt.Wizards.Offer;
 using Lorsanix.Business.Entities.MasterDataMgmt;
-using TelviTo.Contracts.SecurityMgmt;
-using Lorsanix.Business.Entities.ProductMgmt.Service;
 using TelviTo.Contracts.TableMgmt;
 using Lorsanix.Business.Entities.ReportMgmt;
 using DevExpress.XtraRichEdit;
@@ -378,7 +368,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             // The detail object is not swapped while the current one is new or being edited, so
             // unsaved input stays in place.
             if (manager.CurrentObject != entity
-                && manager.DataState != DataState.Edited
+                && manager.DataState != DataState.Modified
                 && manager.DataState != DataState.New)
             {
                 SetCurrentDetailObject(hInfo.Node);

@@ -13,8 +13,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 using DevExpress.Utils.Menu;
 
-using Lorsanix.Common.Helpers;
-using Lorsanix.Common.Trace;
 using Lorsanix.Framework;
 using Lorsanix.Framework.Security;
 using Lorsanix.Framework.UI;
@@ -24,22 +22,11 @@ using Lorsanix.Framework.UI.WinForms.Controls;
 using Lorsanix.Framework.Xpo;
 using Lorsanix.Framework.Data;
 using Lorsanix.Framework.Services;
-using Lorsanix.Framework.Business;
-using Lorsanix.Framework.Data.Contracts;
-using Lorsanix.Framework.Workflow;
-using Lorsanix.Framework.UI.WinForms.Actions;
-using Lorsanix.Framework.UI.WinForms.Controls.Grid;
 
 using Lorsanix.Business.Contracts;
 using Lorsanix.Business.Entities.MasterDataMgmt;
-using Lorsanix.Business.Entities.ProjectMgmt;
 using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Data.Contracts.OrderMgmt;
-using TelviTo.WinForms.Commands.OrderMgmt;
-using TelviTo.WinForms.OrderMgmt.EditViews.Offer.GridConfigurations;
-using TelviTo.WinForms.OrderMgmt.EditViews.Offer.Wizards;
-using TelviTo.WinForms.OrderMgmt.EditViews.Offer.TreeListConfigurations;
-using TelviTo.WinForms.OrderMgmt.EditViews.Offer.VgridConfigurations;
 
 #endregion
 

@@ -1,13 +1,10 @@
 using Lorsanix.Framework;
-using Lorsanix.Framework.Data.Contracts;
-using Lorsanix.Framework.UI.WinForms.Clippers;
 using Lorsanix.Framework.UI.WinForms.Components;
 using Lorsanix.Framework.UI.WinForms.Controls;
 using Lorsanix.Framework.UI.WinForms.Forms;
 using Lorsanix.Framework.Xpo;
 using TelviTo.WinForms.OrderMgmt.Commands;
 using TelviTo.WinForms.OrderMgmt.Controllers;
-using TelviTo.WinForms.OrderMgmt.EditCollections;
 using TelviTo.WinForms.OrderMgmt.Properties;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList;
@@ -18,9 +15,8 @@ using System.Linq;
 
 namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
 {
-    using AppBusiness = Lorsanix.Business.Entities.MasterDataMgmt.App;
-    using Entities = Business.Entities.OrderMgmt;
-    using EntitiesMwst = Business.Entities.MasterDataMgmt;
+    using Entities = Lorsanix.Business.Entities.OrderMgmt;
+    using EntitiesMwst = Lorsanix.Business.Entities.MasterDataMgmt;
 
     public partial class OfferEditView
     {
@@ -120,7 +116,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
                 var copiedObject = dataManager.Repository.Copy(dataManager.CurrentObject);
 
                 this.DataManager.DataProcessing(XpoDatamanagerCommands.Save);
-                this.DataManager.DataProcessing(XpoDatamanagerCommands.Refresh);
+                this.DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
 
                 // The tree is searched by reference, so the new node is found only if the refresh
                 // keeps the same object instance as the one the copy returned.
@@ -138,7 +134,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
 
                 // If the copy, save or refresh fails, pending changes of the offer are cancelled
                 // so no half-saved copy is left behind.
-                this.DataManager.DataProcessing(XpoDatamanagerCommands.Cancel);
+                this.DataManager.DataProcessing(XpoDatamanagerCommands.Undo);
             }
             finally
             {
@@ -281,10 +277,10 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
         {
             switch (dataState)
             {
-                case DataState.Loading:
+                case DataState.Undefined:
                     break;
 
-                case DataState.View:
+                case DataState.Exists:
                     commandDeleteOfferPositionType.Disable();
                     commandCopyOfferContainerposition.Disable();
                     commandNewOfferPosition.Enable();
@@ -293,7 +289,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
                     panelControlDetailRight.Enabled = true;
                     break;
 
-                case DataState.Edit:
+                case DataState.Modified:
                     commandDeleteOfferPositionType.Enable();
                     commandCopyOfferContainerposition.Enable();
                     commandNewOfferPosition.Enable();
@@ -303,24 +299,6 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
                     break;
 
                 case DataState.New:
-                    commandDeleteOfferPositionType.Disable();
-                    commandCopyOfferContainerposition.Disable();
-                    commandNewOfferPosition.Disable();
-                    commandNewOfferStructure.Disable();
-                    commandNewOfferTextposition.Disable();
-                    panelControlDetailRight.Enabled = false;
-                    break;
-
-                case DataState.Saving:
-                    commandDeleteOfferPositionType.Disable();
-                    commandCopyOfferContainerposition.Disable();
-                    commandNewOfferPosition.Disable();
-                    commandNewOfferStructure.Disable();
-                    commandNewOfferTextposition.Disable();
-                    panelControlDetailRight.Enabled = false;
-                    break;
-
-                case DataState.Deleting:
                     commandDeleteOfferPositionType.Disable();
                     commandCopyOfferContainerposition.Disable();
                     commandNewOfferPosition.Disable();
@@ -345,7 +323,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
 
             // Only a new entry that is being saved is attached to the offer and sorted; saving an
             // existing entry leaves its parent and order as they are.
-            if (StructureDatamanager.DataState != DataState.Saving ||
+            if (StructureDatamanager.DataState != DataState.New ||
                 StructureDatamanager.CurrentObject.IsNew() == false)
             {
                 return;
@@ -376,7 +354,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
                 return;
             }
 
-            if (PositionDatamanager.DataState != DataState.Saving ||
+            if (PositionDatamanager.DataState != DataState.New ||
                 PositionDatamanager.CurrentObject.IsNew() == false)
             {
                 return;
@@ -403,7 +381,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
                 return;
             }
 
-            if (TextpositionDatamanager.DataState != DataState.Saving ||
+            if (TextpositionDatamanager.DataState != DataState.New ||
                 TextpositionDatamanager.CurrentObject.IsNew() == false)
             {
                 return;
@@ -659,7 +637,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
 
             // Focus cannot move to another node while a new entry is open or being saved, so the
             // entry being edited stays bound.
-            if(dataManager.DataState == DataState.Saving ||
+            if(dataManager.DataState == DataState.Modified ||
                dataManager.DataState == DataState.New)
             {
                 e.CanFocus = false;

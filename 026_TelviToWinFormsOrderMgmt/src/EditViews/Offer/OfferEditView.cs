@@ -12,33 +12,15 @@ using Lorsanix.Data.Contracts.MasterDataMgmt;
 using Lorsanix.Data.Contracts.OrderMgmt;
 using Lorsanix.Data.Contracts.ProductMgmt;
 using Lorsanix.Framework;
-using Lorsanix.Framework.Constants;
-using Lorsanix.Framework.Dictionary;
-using Lorsanix.Framework.Documents.Contracts;
-using Lorsanix.Framework.ExceptionHandling;
-using Lorsanix.Framework.Logging;
-using Lorsanix.Framework.Reporting;
 using Lorsanix.Framework.Security;
-using Lorsanix.Framework.Serialization;
-using Lorsanix.Framework.ServerApp;
 using Lorsanix.Framework.UI.WinForms;
-using Lorsanix.Framework.UI.WinForms.Activators;
-using Lorsanix.Framework.UI.WinForms.BoItemViewPropertyProvider;
 using Lorsanix.Framework.UI.WinForms.Components;
 using Lorsanix.Framework.UI.WinForms.Controllers;
 using Lorsanix.Framework.UI.WinForms.Controls;
-using Lorsanix.Framework.UI.WinForms.Controls.Custom;
-using Lorsanix.Framework.UI.WinForms.Dialogs;
 using Lorsanix.Framework.UI.WinForms.Forms;
-using Lorsanix.Framework.UI.WinForms.MdiViewManagement;
-using Lorsanix.Framework.UI.WinForms.Tools;
-using Lorsanix.Framework.UI.WinForms.Validation;
-using Lorsanix.Framework.Utility;
 using Lorsanix.Framework.Xpo;
 using TelviTo.Contracts.OrderMgmt;
 using TelviTo.WinForms.OrderMgmt.Controllers;
-using TelviTo.WinForms.OrderMgmt.Dialogs;
-using TelviTo.WinForms.OrderMgmt.Printing;
 using DevExpress.Data;
 using DevExpress.Printing;
 using DevExpress.RichEdit.Export.Rtf;
@@ -49,7 +31,6 @@ using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Layout;
@@ -58,9 +39,6 @@ using DevExpress.XtraRichEdit;
 using DevExpress.XtraTab;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using static Lorsanix.Framework.Constants.LorsanixConstants;
-using static Lorsanix.Framework.Constants.DialogConstants;
-using static Lorsanix.Framework.Validation.FrameworkExtension;
 using static DevExpress.XtraEditors.DropDownRange;
 using static System.FormattableString;
 using BindingContext = Lorsanix.Framework.UI.WinForms.BindingContext;
@@ -70,7 +48,7 @@ using Label = Lorsanix.Framework.UI.WinForms.Controls.Label;
 using TextEdit = Lorsanix.Framework.UI.WinForms.Controls.TextEdit;
 
 namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer {
-  public partial class OfferEditView : FormXpoRibbonData {
+  public partial class OfferEditView : FormXpoRibbonData, Lorsanix.Framework.UI.IEditView {
     /// <summary>
     /// Image indexes into the position image collection, used to mark lines that carry a page
     /// break; a group line uses the closed folder image and a position line the notebook image.

@@ -19,8 +19,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order {
         /// </summary>
         public InvoiceStatusOfOrderControl() {
             InitializeComponent();
-            lookupLabels = new Dictionary<AuftragFakturaStatus, LabelControl>() { { AuftragFakturaStatus.NichtFakturiert, labelNichtAbgerechnet }, { AuftragFakturaStatus.TeilweiseFakturiert, labelTeilweiseAbgerechnet }, { AuftragFakturaStatus.Fakturiert, labelVollstaendigAbgerechnet } };
-            lookupPictures = new Dictionary<AuftragFakturaStatus, PictureEdit>() { { AuftragFakturaStatus.NichtFakturiert, pictureNichtAbgerechnet }, { AuftragFakturaStatus.TeilweiseFakturiert, pictureTeilweiseAbgerechnet }, { AuftragFakturaStatus.Fakturiert, pictureVollstaendigAbgerechnet } };
+            lookupLabels = new Dictionary<AuftragFakturaStatus, LabelControl>() { { AuftragFakturaStatus.NichtFakturiert, labelNichtAbgerechnet }, { AuftragFakturaStatus.TeilweiseFakturiert, labelTeilweiseAbgerechnet }, { AuftragFakturaStatus.VollstaendigFakturiert, labelVollstaendigAbgerechnet } };
+            lookupPictures = new Dictionary<AuftragFakturaStatus, PictureEdit>() { { AuftragFakturaStatus.NichtFakturiert, pictureNichtAbgerechnet }, { AuftragFakturaStatus.TeilweiseFakturiert, pictureTeilweiseAbgerechnet }, { AuftragFakturaStatus.VollstaendigFakturiert, pictureVollstaendigAbgerechnet } };
         }
         public AuftragFakturaStatus AuftragRechnungStatus {
             get { return auftragStatus; }

@@ -12,23 +12,16 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraLayout;
 using System.Collections.Generic;
-using Lorsanix.Business.Enums.Core;
-using Lorsanix.Business.Enums.Project;
 using Lorsanix.Framework.UI.WinForms.Components;
 using Lorsanix.Framework.Xpo;
 using Lorsanix.Framework.UI.WinForms.Forms;
-using TelviTo.WinForms.OrderMgmt.BusinessLogic;
 using CriteriaOperator = DevExpress.Data.Filtering.CriteriaOperator;
 using GroupControl = DevExpress.XtraEditors.GroupControl;
-using Icons = Core.Images.Icons;
 using System;
 using System.Linq;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid;
-using Lorsanix.Business.Entities.Order;
-using Lorsanix.Framework.UI.WinForms.BusinessLogic;
 using System.Windows.Forms;
-using TelviTo.WinForms.OrderMgmt.DataManagers;
 
 namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
 {
@@ -57,7 +50,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
             this.textEditAuftragPosRabatt.Properties.Mask.EditMask = "n4";
             this.textEditAuftragPosRabatt.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditAuftragPosRabatt.Size = new System.Drawing.Size(106, 20);
-            this.textEditAuftragPosRabatt.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Tag;
+            this.textEditAuftragPosRabatt.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditAuftragPosRabatt.TabIndex = 7;
             this.textEditAuftragPosRabatt.Validation.Mandatory = false;
             this.textEditAuftragPosRabatt.Value = null;
@@ -84,7 +77,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
             this.textEditAuftragPosEinstandspreis.Properties.Mask.EditMask = "n4";
             this.textEditAuftragPosEinstandspreis.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditAuftragPosEinstandspreis.Size = new System.Drawing.Size(106, 20);
-            this.textEditAuftragPosEinstandspreis.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Tag;
+            this.textEditAuftragPosEinstandspreis.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditAuftragPosEinstandspreis.TabIndex = 7;
             this.textEditAuftragPosEinstandspreis.Validation.Mandatory = false;
             this.textEditAuftragPosEinstandspreis.Value = null;
@@ -136,7 +129,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
             this.textEditAuftragPosPreis.Properties.Mask.EditMask = "n4";
             this.textEditAuftragPosPreis.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditAuftragPosPreis.Size = new System.Drawing.Size(106, 20);
-            this.textEditAuftragPosPreis.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Tag;
+            this.textEditAuftragPosPreis.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditAuftragPosPreis.TabIndex = 7;
             this.textEditAuftragPosPreis.Validation.Mandatory = true;
             this.textEditAuftragPosPreis.Value = null;

@@ -14,34 +14,18 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraWizard;
 using Lorsanix.Business.Entities;
-using Lorsanix.Business.Entities.CrmMgmt;
 using Lorsanix.Business.Entities.MasterDataMgmt;
 using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Business.Entities.ProductMgmt;
-using Lorsanix.Business.Entities.PropertyMgmt;
-using Lorsanix.Business.Entities.StorageMgmt;
-using Lorsanix.Business.Entities.SystemMgmt;
-using Lorsanix.Business.Entities.WorkflowMgmt;
-using Lorsanix.Business.Processes.OrderMgmt;
 using Lorsanix.Data.Contracts;
 using Lorsanix.Framework;
-using Lorsanix.Framework.Assemblies;
-using Lorsanix.Framework.Encapsulation;
-using Lorsanix.Framework.PostalAddresses;
 using Lorsanix.Framework.UI.WinForms.Components;
 using Lorsanix.Framework.UI.WinForms.Controls;
-using Lorsanix.Framework.UI.WinForms.Data;
 using Lorsanix.Framework.UI.WinForms.Forms;
-using Lorsanix.Framework.UI.WinForms.Helpers;
-using Lorsanix.Framework.UI.WinForms.Helpers.Reporting;
-using Lorsanix.Framework.UI.WinForms.Resources;
 using Lorsanix.Framework.Utilities;
 using Lorsanix.Framework.Xpo;
 using TelviTo.Contracts.ProductMgmt;
 using TelviTo.WinForms.OrderMgmt.Views;
-using HandlerGroups = Lorsanix.Business.Entities.OrderMgmt.PositionHandlerGroups;
-using ProductPositionFrequencies = Lorsanix.Business.Entities.ProductMgmt.ProductPositionFrequencies;
-using ProductPositionTypes = Lorsanix.Business.Entities.ProductMgmt.ProductPositionTypes;
 
 namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
 {
@@ -386,7 +370,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
         {
             // Product number and description can only be edited while the position is being edited
             // or newly created. In every other state both are read-only.
-            this.spinEditAuftragPosArtikelBez.ReadOnly = this.spinEditAuftragPosArtikelNr.ReadOnly = this.PositionDatamanager.DataState != DataState.Edit && this.PositionDatamanager.DataState != DataState.New;
+            this.spinEditAuftragPosArtikelBez.ReadOnly = this.spinEditAuftragPosArtikelNr.ReadOnly = this.PositionDatamanager.DataState != DataState.Modified && this.PositionDatamanager.DataState != DataState.New;
         }
 
         /// <summary>
@@ -404,7 +388,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
                 {
                     // The week is the ISO week of the delivery date. With no date, the week is
                     // cleared to null.
-                    linkId = this.dateEditAuftragPosLieferdatum.DateTime.GetISOWeekNumber();
+                    linkId = this.dateEditAuftragPosLieferdatum.DateTime.GetIsoWeekNumber();
                 }
 
                 this.spinEditAuftragPosLieferwoche.EditValue = linkId;
@@ -629,7 +613,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="Lorsanix.Framework.UI.WinForms.Components.BusinessObjectChangingEventArgs"/> instance containing the event data.</param>
-        private void AuftragsPositionDataManager_CurrentObjectChanging(object sender, Framework.UI.WinForms.Components.BusinessObjectChangingEventArgs e)
+        private void AuftragsPositionDataManager_CurrentObjectChanging(object sender, Lorsanix.Framework.UI.WinForms.Components.BusinessObjectChangingEventArgs e)
         {
             // The product handlers are detached while the current position changes. Otherwise,
             // binding the next position's product to the editors would run the product-change
@@ -708,7 +692,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The SuccessEventArgs instance containing the event data.</param>
-        private void AuftragsPositionDataManager_Deleted(object sender, Framework.SuccessEventArgs e)
+        private void AuftragsPositionDataManager_Deleted(object sender, Lorsanix.Framework.SuccessEventArgs e)
         {
             this.SetTotalInfo();
         }
@@ -718,7 +702,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The Framework.Xpo.BusinessEntityEventArgs instance containing the event data.</param>
-        private void AuftragsStructureDataManager_CurrentObjectChanged(object sender, Framework.Xpo.BusinessEntityEventArgs e)
+        private void AuftragsStructureDataManager_CurrentObjectChanged(object sender, Lorsanix.Framework.Xpo.BusinessEntityEventArgs e)
         {
             this.SetDataBindingsOrderStructure(e.BusinessObject as Auftragstrukturposition);
         }
@@ -741,7 +725,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The Framework.Xpo.BusinessEntityEventArgs instance containing the event data.</param>
-        private void TextpositionDatamanager_CurrentObjectChanged(object sender, Framework.Xpo.BusinessEntityEventArgs e)
+        private void TextpositionDatamanager_CurrentObjectChanged(object sender, Lorsanix.Framework.Xpo.BusinessEntityEventArgs e)
         {
             this.SetDataBindingsTextposition(e.BusinessObject as Auftragtextposition);
         }

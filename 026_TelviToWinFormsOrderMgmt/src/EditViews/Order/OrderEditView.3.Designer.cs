@@ -157,7 +157,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
             // auftragRechnungStatusControl1
             // 
             this.auftragRechnungStatusControl1.AuftragRechnungStatus = Lorsanix.Business.Entities.OrderMgmt.
-                AuftragFakturaStatus.Unbearbeitet;
+                AuftragFakturaStatus.NichtFakturiert;
             this.auftragRechnungStatusControl1.Dock = System.Windows.Forms.DockStyle.Top;
             this.auftragRechnungStatusControl1.Location = new System.Drawing.Point(0, 138);
             this.auftragRechnungStatusControl1.Name = "auftragRechnungStatusControl1";
@@ -166,7 +166,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
             // 
             // auftragStatusControl1
             // 
-            this.auftragStatusControl1.AuftragStatus = Lorsanix.Business.Entities.OrderMgmt.AuftragStatus.Planung;
+            this.auftragStatusControl1.AuftragStatus = Lorsanix.Business.Entities.OrderMgmt.AuftragStatus.InBearbeitung;
             this.auftragStatusControl1.Dock = System.Windows.Forms.DockStyle.Top;
             this.auftragStatusControl1.Location = new System.Drawing.Point(0, 71);
             this.auftragStatusControl1.Margin = new System.Windows.Forms.Padding(3, 10, 3, 3);

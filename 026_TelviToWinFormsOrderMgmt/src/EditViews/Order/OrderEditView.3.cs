@@ -15,17 +15,12 @@ using DevExpress.XtraPrinting;
 using System;
 using System.Windows.Forms;
 using System.Linq;
-using Lorsanix.Common.Data.ConfigMgmt;
 using DevExpress.XtraBars;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.Model;
 using DevExpress.XtraTab;
 using Lorsanix.Framework.Utilities;
 using Lorsanix.Framework.UI.WinForms.Components;
-using Lorsanix.Data.Common.Configuration;
-using Lorsanix.Framework.UI.WinForms.Helper;
-using TelviTo.WinForms.OrderMgmt.PositionCalculationDialogs;
-using Lorsanix.Data.Contracts.DocumentMgmt;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.XtraGrid.Columns;
@@ -56,8 +51,30 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
             Init();
             // The whole form tabs across first. The article group below uses its own down-first
             // order.
-            new Lorsanix.Framework.UI.WinForms.Controllers.TabOrderController(this).SetTabOrder(Framework.UI.WinForms.Controllers.TabOrderController.TabScheme.AcrossFirst);
-            new Lorsanix.Framework.UI.WinForms.Controllers.TabOrderController(this.groupControlPositionArtikel).SetTabOrder(Framework.UI.WinForms.Controllers.TabOrderController.TabScheme.DownFirst);
+            new Lorsanix.Framework.UI.WinForms.Controllers.TabOrderController(this).SetTabOrder(Lorsanix.Framework.UI.WinForms.Controllers.TabOrderController.TabScheme.AcrossFirst);
+            new Lorsanix.Framework.UI.WinForms.Controllers.TabOrderController(this.groupControlPositionArtikel).SetTabOrder(Lorsanix.Framework.UI.WinForms.Controllers.TabOrderController.TabScheme.DownFirst);
+        }
+
+        /// <summary>
+        /// Wires the view once its controls exist: session and repositories first, then commands,
+        /// field bindings, the controls attached to the data manager, and the status bar.
+        /// </summary>
+        private void Init()
+        {
+            AssignBusinessLogic();
+            // The selectors list their repository's entries only once filled; a bound value
+            // finds its entry among them.
+            foreach (var selector in new ComboBoxEditDataSelector[] { comboBoxEditMainFirma, comboBoxEditMainMwstCode, comboBoxEditMainZahlungskondition, comboBoxEditMainLieferart, comboBoxCurrency })
+            {
+                selector.Fill();
+            }
+            InitCommands();
+            InitDataBindings();
+            AttachControlsToDataManager();
+            CreateStatusBar();
+            AuftragsDatamanager.AttachDetailDataManager(PositionDatamanager);
+            AuftragsDatamanager.AttachDetailDataManager(StructureDatamanager);
+            AuftragsDatamanager.AttachDetailDataManager(TextpositionDatamanager);
         }
         #endregion
 

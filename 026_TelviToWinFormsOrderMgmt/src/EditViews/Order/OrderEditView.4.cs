@@ -16,11 +16,8 @@ using DevExpress.Data.Filtering;
 using System.Collections.Generic;
 using Lorsanix.Common;
 using Lorsanix.Data.Contracts.OrderMgmt;
-using Lorsanix.Framework.UI.WinForms.BusinessLogic.OrderMgmt;
 using Lorsanix.Business.Entities;
-using Lorsanix.Business.Entities.MasterDataMgmt.Filters;
 using DevExpress.XtraEditors.DXErrorProvider;
-using TelviTo.WinForms.Commands.CommandHelpers;
 using Lorsanix.Framework.UI.WinForms.Controls;
 
 namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
@@ -430,7 +427,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
                 // finally block ensures the control is released.
                 navBarControlMain.BeginUpdate();
 
-                commandCalculatePositions.Enabled = (this.DataManager.DataState == DataState.Edit);
+                commandCalculatePositions.Enabled = (this.DataManager.DataState == DataState.Exists);
                 // Shipping cost calculation also needs the order header to be editable, on top of
                 // edit state.
                 commandCalculateShippingCosts.Enabled = commandCalculatePositions.Enabled && (order as IOrderMgmtHeader).IsEditable;
@@ -442,14 +439,14 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
                 // The actions are enabled only while the form is in edit state, even when they are
                 // visible.
                 cmdCreateDeliveryReceipts.Enabled = cmdDeleteDeliveryReceipts.Enabled = cmdFinishOrderProcessing.Enabled =
-                    cmdFinishOrder.Enabled = cmdReEditOrder.Enabled = cmdInvoiceOrder.Enabled = (this.DataManager.DataState == DataState.Edit);
+                    cmdFinishOrder.Enabled = cmdReEditOrder.Enabled = cmdInvoiceOrder.Enabled = (this.DataManager.DataState == DataState.Exists);
                 var hasPositions = order.Positionen.Any();
                 switch (order.AuftragStatus)
                 {
-                    case AuftragStatus.Accepted:
+                    case AuftragStatus.InBearbeitung:
                         // Invoicing is offered only for orders with lines whose invoicing is not
                         // finished.
-                        cmdInvoiceOrder.Visible = (order.AuftragFakturaStatus != AuftragFakturaStatus.Finished && hasPositions);
+                        cmdInvoiceOrder.Visible = (order.AuftragFakturaStatus != AuftragFakturaStatus.VollstaendigFakturiert && hasPositions);
                         cmdFinishOrderProcessing.Visible = true;
                         // Delivery receipts can be deleted only if at least one exists.
                         cmdDeleteDeliveryReceipts.Visible = (order.Lieferscheine.Count >= 1);
@@ -457,14 +454,14 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
                         // processed.
                         cmdCreateDeliveryReceipts.Visible = !(order.IsCompletelyProcessed());
                         break;
-                    case AuftragStatus.AcceptedProcessingFinished:
+                    case AuftragStatus.BearbeitungAbgeschlossen:
                         cmdFinishOrder.Visible = true;
                         cmdReEditOrder.Visible = true;
-                        cmdInvoiceOrder.Visible = (order.AuftragFakturaStatus != AuftragFakturaStatus.Finished && hasPositions);
+                        cmdInvoiceOrder.Visible = (order.AuftragFakturaStatus != AuftragFakturaStatus.VollstaendigFakturiert && hasPositions);
                         cmdDeleteDeliveryReceipts.Visible = (order.Lieferscheine.Count >= 1);
                         cmdCreateDeliveryReceipts.Visible = !(order.IsCompletelyProcessed());
                         break;
-                    case AuftragStatus.AcceptedFinished:
+                    case AuftragStatus.Erledigt:
                         cmdReEditOrder.Visible = true;
                         // A finished order can only be reopened for editing, never invoiced from
                         // here.
@@ -503,13 +500,13 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
             // Delete requires the status to allow it, no delivery receipts and no invoicing
             // started.
             CommandDelete.Enabled = (LookUpTableHelper.LookUpAllowDeleteOrder[order.AuftragStatus] && 
-                (order.Lieferscheine.Count <= 0) && order.AuftragFakturaStatus == AuftragFakturaStatus.None);
+                (order.Lieferscheine.Count <= 0) && order.AuftragFakturaStatus == AuftragFakturaStatus.NichtFakturiert);
             // The status lookup decides whether the whole form is read-only.
             ReadOnly = !LookUpTableHelper.LookUpAllowEditOrder[order.AuftragStatus];
             this.SetProductSelectionEditMode();
 
             // Only in edit mode of the order it is posible edit/change main text controls
-            var allowEditSimpleMainTextControls = (order.AuftragStatus == AuftragStatus.Edit);
+            var allowEditSimpleMainTextControls = (order.AuftragStatus == AuftragStatus.InBearbeitung);
             new List<IXpoEditable>
             {
                 textEditMainUnserZeichen,

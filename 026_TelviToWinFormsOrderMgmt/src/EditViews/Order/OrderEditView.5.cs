@@ -9,7 +9,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraVerticalGrid;
-using DevExpress.XtraVerticalGrid.Editors;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -26,7 +25,6 @@ using Lorsanix.Business.Entities.TableMgmt;
 using Lorsanix.Data.Contracts.OrderMgmt;
 using Lorsanix.Framework;
 using Lorsanix.Framework.UI;
-using Lorsanix.Framework.UI.Grid;
 using Lorsanix.Framework.UI.WinForms.Components;
 using Lorsanix.Framework.UI.WinForms.Controls;
 using Lorsanix.Framework.UI.WinForms.Forms;
@@ -205,7 +203,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
         showWizard.Execute();
 
         // Daten neu vom Server lesen (Menge offen soll aktualisiert werden)
-        DataManager.DataProcessing(XpoDatamanagerCommands.ReloadRequest);
+        DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
       }
       catch (Exception ex)
       {
@@ -237,7 +235,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
           repository.DeleteDeliveryReceipts(auftrag);
 
           // Daten neu vom Server lesen
-          DataManager.DataProcessing(XpoDatamanagerCommands.ReloadRequest);
+          DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
         }
       }
       catch (Exception ex)
@@ -274,7 +272,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
         {
           repository.FinishOrderProcessing(auftrag);
           // Daten neu vom Server lesen, damit alle Objekte aktualisiert werden!
-          DataManager.DataProcessing(XpoDatamanagerCommands.ReloadRequest);
+          DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
         }
       }
       catch (Exception ex)
@@ -300,7 +298,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
 
         repository.ReEditOrder(auftrag);
         // Daten neu vom Server lesen, damit alle Objekte aktualisiert werden!
-        DataManager.DataProcessing(XpoDatamanagerCommands.ReloadRequest);
+        DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
       }
       catch (Exception ex)
       {
@@ -326,14 +324,14 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
         DialogResult dlgResult = DialogResult.Yes;
         // Closing is confirmed only when invoicing is not yet completed; an order with status
         // Abgeschlossen is finished without asking.
-        if (auftrag.AuftragFakturaStatus != AuftragFakturaStatus.Abgeschlossen)
+        if (auftrag.AuftragFakturaStatus != AuftragFakturaStatus.VollstaendigFakturiert)
           dlgResult = XtraMessageBox.Show(Properties.Resources.MessageConfirmFinishOrder, Properties.Resources.MessageConfirmFinishOrderTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 
         if (dlgResult == DialogResult.Yes)
         {
           repository.FinishOrder(auftrag);
           // Daten neu vom Server lesen, damit alle Objekte aktualisiert werden!
-          DataManager.DataProcessing(XpoDatamanagerCommands.ReloadRequest);
+          DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
         }
       }
       catch (Exception ex)
@@ -376,7 +374,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
 
           IShowInvoiceWizard showWizard = IoC.Resolve<IShowInvoiceWizard>();
           showWizard.InvoiceRepository = rechnungsRepository;
-          showWizard.WizardMode = InvoiceWizardMode.FromOrder;
+          showWizard.WizardMode = InvoiceWizardMode.InvoicingOrder;
           showWizard.Customer = auftrag.Kunde;
           showWizard.OrderFilter = auftrag;
           showWizard.OrderEditView = this;
@@ -387,7 +385,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
           if (!showWizard.RequestOrderEditViewClosing)
           {
             // Daten neu vom Server lesen, damit alle Objekte aktualisiert werden!
-            DataManager.DataProcessing(XpoDatamanagerCommands.ReloadRequest);
+            DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
           }
         }
       }
@@ -438,7 +436,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
       {
         // The view is put into edit mode before saving so that the changes made in the calculation
         // dialog are stored.
-        DataManager.DataProcessing(XpoDatamanagerCommands.BeginEdit);
+        DataManager.DataProcessing(XpoDatamanagerCommands.AnyChange);
         this.DoCommandSave();
       }
     }
@@ -460,7 +458,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
 
         if (businessLayer.AddShippingCosts(request))
         {
-          DataManager.DataProcessing(XpoDatamanagerCommands.BeginEdit);
+          DataManager.DataProcessing(XpoDatamanagerCommands.AnyChange);
           this.DoCommandSave();
 
           // After saving, the shipping cost position is found by the product number from the
@@ -485,7 +483,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
     {
       // Copying only starts when the view can enter edit mode; otherwise the order is left
       // unchanged.
-      if (!DataManager.DataProcessing(XpoDatamanagerCommands.EditRequest))
+      if (!DataManager.DataProcessing(XpoDatamanagerCommands.AnyChange))
         return;
 
       Auftrag order = DataManager.CurrentObject as Auftrag;

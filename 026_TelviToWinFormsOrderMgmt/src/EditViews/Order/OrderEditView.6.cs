@@ -8,18 +8,15 @@ using DevExpress.XtraNavBar;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Images;
 using DevExpress.XtraEditors;
 using DevExpress.Data;
 using DevExpress.XtraEditors.ViewInfo;
 
 // Entities
-using Lorsanix.Business.Entities.Common.Diagnostschnitt;
 using Lorsanix.Business.Entities.CustomerMgmt;
 using Lorsanix.Business.Entities.MasterDataMgmt;
 using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Business.Entities.ProductMgmt;
-using Lorsanix.Business.Entities.ResourceMgmt;
 
 // Contracts
 using TelviTo.Contracts.Master;
@@ -28,8 +25,6 @@ using TelviTo.Contracts;
 // Framework
 using Lorsanix.Business.Contracts;
 using Lorsanix.Common;
-using Lorsanix.Common.Calculation;
-using Lorsanix.Common.Chart;
 using Lorsanix.Framework;
 using Lorsanix.Framework.Xpo;
 using Lorsanix.Framework.UI;
@@ -37,12 +32,9 @@ using Lorsanix.Framework.UI.WinForms.Components;
 using Lorsanix.Framework.UI.WinForms.Controls;
 using System.Runtime.Remoting.Messaging;
 using Lorsanix.Framework.UI.WinForms.Forms;
-using DevExpress.XtraExport;
 using TelviTo.WinForms.OrderMgmt.Properties;
 using DevExpress.XtraPrinting.Shape.Native;
 using DevExpress.XtraGrid;
-using Lorsanix.Framework.DevExpressXtraTreeList;
-using TelviTo.WinForms.OrderMgmt.Functions.Order;
 using DevExpress.CodeParser;
 using DevExpress.XtraRichEdit.Mouse;
 
@@ -426,7 +418,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
             // ten days either side of today. Example: opened on the 15th, only the 5th to the 25th
             // can be picked. Otherwise the limits are removed so older orders still show their
             // dates.
-            if ((e.CurrentDataState == DataState.Init) || (e.CurrentDataState == DataState.Empty))
+            if ((e.CurrentDataState == DataState.Undefined) || (e.CurrentDataState == DataState.Empty))
             {
                 this.dateEditMainAuftragsDatum.Properties.MinValue = DateTime.Now.AddDays(-10);
                 this.dateEditMainAuftragsDatum.Properties.MaxValue = DateTime.Now.AddDays(10);
@@ -504,7 +496,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
         /// </summary>
         private void AuftragsDataManager_Saving(object sender, CancelEventArgs e)
         {
-            if (this.AuftragsPositionType == AuftragPositionTypes.OrderPosition)
+            if (this.AuftragsPositionType == AuftragPositionTypes.Position)
             {
                 SavingOrderPosition(e);
             }

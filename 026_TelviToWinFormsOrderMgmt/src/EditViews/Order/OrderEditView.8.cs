@@ -1,16 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Lorsanix.Common.Presentationmodels.Interfaces;
-using Lorsanix.Data.Contracts.Interfaces;
-using Lorsanix.Framework.Constants;
-using Lorsanix.Framework.Entities.Helper;
 using Lorsanix.Framework.UI.WinForms.Controllers;
 using Lorsanix.Framework.UI.WinForms.Forms;
 using DevExpress.Xpo;
 using TelviTo.Contracts;
-using TelviTo.WinForms.Project.PresentationModels;
-using TelviTo.WinForms.Project.Views.Search;
 using DevExpress.Utils;
 using DevExpress.Utils.Frames;
 using DevExpress.XtraBars;
@@ -23,27 +17,17 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraLayout;
-using TelviTo.WinForms.Project.Resources;
 using System.Collections.Generic;
-using TelviTo.WinForms.OrderMgmt.Resources;
-using TelviTo.WinForms.Project.Views;
-using TelviTo.WinForms.Common;
-using Lorsanix.Common.Scripting;
 using DevExpress.XtraTreeList;
 using DevExpress.Data;
 using DevExpress.Skins;
-using TelviTo.WinForms.Project.DataAccessHelpers;
-using Lorsanix.Business.Entities.Database;
 using DevExpress.XtraTreeList.Data;
 using DevExpress.XtraTreeList.Nodes;
 using Lorsanix.Common;
 using DevExpress.LookAndFeel;
 using System.Drawing;
-using SelectionChangedEventHandler = DevExpress.XtraGrid.Views.Grid.SelectionChangedEventHandler;
 using CustomColumnDisplayTextEventHandler = DevExpress.XtraTreeList.CustomColumnDisplayTextEventHandler;
-using Lorsanix.Common.Presentationmodels;
 using DevExpress.Xpo.DB;
-using Lorsanix.Framework.UI.WinForms.Helper;
 
 namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
 {
@@ -672,7 +656,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
             this.textEditAuftragPosMenge.Properties.Mask.EditMask = "f2";
             this.textEditAuftragPosMenge.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditAuftragPosMenge.Properties.Mask.UseMaskAsDisplayFormat = true;
-            this.textEditAuftragPosMenge.StyleMode = Framework.UI.WinForms.Controls.StyleMode.UI;
+            this.textEditAuftragPosMenge.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditAuftragPosMenge.Size = new System.Drawing.Size(106, 20);
             this.textEditAuftragPosMenge.TabIndex = 5;
             this.textEditAuftragPosMenge.Validation.Mandatory = true;
@@ -703,7 +687,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
             this.textEditAuftragPosTotalDeckungsbeitrag.Properties.Mask.UseMaskAsDisplayFormat = true;
             this.textEditAuftragPosTotalDeckungsbeitrag.Properties.ReadOnly = true;
             this.textEditAuftragPosTotalDeckungsbeitrag.Size = new System.Drawing.Size(124, 20);
-            this.textEditAuftragPosTotalDeckungsbeitrag.StyleMode = Framework.UI.WinForms.Controls.StyleMode.UI;
+            this.textEditAuftragPosTotalDeckungsbeitrag.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditAuftragPosTotalDeckungsbeitrag.TabIndex = 7;
             this.textEditAuftragPosTotalDeckungsbeitrag.TabStop = false;
             this.textEditAuftragPosTotalDeckungsbeitrag.Validation.Mandatory = false;
@@ -724,7 +708,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
             this.textEditAuftragPosDeckungsbeitragProEht.Properties.Mask.UseMaskAsDisplayFormat = true;
             this.textEditAuftragPosDeckungsbeitragProEht.Properties.ReadOnly = true;
             this.textEditAuftragPosDeckungsbeitragProEht.Size = new System.Drawing.Size(106, 20);
-            this.textEditAuftragPosDeckungsbeitragProEht.StyleMode = Framework.UI.WinForms.Controls.StyleMode.UI;
+            this.textEditAuftragPosDeckungsbeitragProEht.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditAuftragPosDeckungsbeitragProEht.TabIndex = 7;
             this.textEditAuftragPosDeckungsbeitragProEht.TabStop = false;
             this.textEditAuftragPosDeckungsbeitragProEht.Validation.Mandatory = false;
@@ -744,7 +728,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
             this.textEditAuftragPosBetrag.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditAuftragPosBetrag.Properties.Mask.UseMaskAsDisplayFormat = true;
             this.textEditAuftragPosBetrag.Properties.ReadOnly = true;
-            this.textEditAuftragPosBetrag.StyleMode = Framework.UI.WinForms.Controls.StyleMode.UI;
+            this.textEditAuftragPosBetrag.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
 
             this.textEditAuftragPosBetrag.Size = new System.Drawing.Size(124, 20);
             this.textEditAuftragPosBetrag.TabIndex = 7;
@@ -768,7 +752,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
             this.textEditAuftragPosTotal.Properties.Mask.EditMask = "n2";
             this.textEditAuftragPosTotal.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.textEditAuftragPosTotal.Size = new System.Drawing.Size(124, 20);
-            this.textEditAuftragPosTotal.StyleMode = Framework.UI.WinForms.Controls.StyleMode.UI;
+            this.textEditAuftragPosTotal.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditAuftragPosTotal.TabIndex = 7;
             this.textEditAuftragPosTotal.Validation.Mandatory = true;
             this.textEditAuftragPosTotal.Value = null;

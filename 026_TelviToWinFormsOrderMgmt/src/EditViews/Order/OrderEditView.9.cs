@@ -5,11 +5,9 @@ using System.Collections.Generic;
 using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Business.Entities.ReportMgmt;
 using Lorsanix.Framework;
-using Lorsanix.Framework.DataModel;
 using Lorsanix.Framework.UI;
 using Lorsanix.Framework.UI.WinForms.Controls;
 using Lorsanix.Framework.UI.WinForms.Forms;
-using TelviTo.Common;
 using TelviTo.Contracts.MainDataMgmt;
 using TelviTo.Contracts.OrderMgmt;
 using TelviTo.Contracts.ProductMgmt;
@@ -18,7 +16,6 @@ using DevExpress.Xpo;
 using DevExpress.XtraBars;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Lorsanix.Business.Entities.ProductMgmt.Enums;
 
 
 
@@ -78,8 +75,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
                         = new Dictionary<AuftragStatus, bool>()
                         {
                             { AuftragStatus.InBearbeitung,              true },
-                            { AuftragStatus.Abgeschlossen,              true },
-                            { AuftragStatus.Storniert,                  false }
+                            { AuftragStatus.BearbeitungAbgeschlossen,              true },
+                            { AuftragStatus.Erledigt,                   false }
                         };
 
             public static Dictionary<AuftragStatus, bool> LookUpAllowEditOrder { get { return lookUpAllowEditOrder; } }
@@ -87,8 +84,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
                         = new Dictionary<AuftragStatus, bool>()
                         {
                             { AuftragStatus.InBearbeitung,             true },
-                            { AuftragStatus.Abgeschlossen,             false },
-                            { AuftragStatus.Storniert,                 false }
+                            { AuftragStatus.BearbeitungAbgeschlossen,             false },
+                            { AuftragStatus.Erledigt,                  false }
                         };
 
             /// <summary>
@@ -100,8 +97,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
                         = new Dictionary<AuftragStatus, bool>()
                         {
                             { AuftragStatus.InBearbeitung,              true },
-                            { AuftragStatus.Abgeschlossen,              false },
-                            { AuftragStatus.Storniert,                  false }
+                            { AuftragStatus.BearbeitungAbgeschlossen,              false },
+                            { AuftragStatus.Erledigt,                   false }
                         };
 
             public static Dictionary<AuftragStatus, bool> LookUpAllowAddPosition { get { return lookUpAllowAddPosition; } }
@@ -109,8 +106,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
                         = new Dictionary<AuftragStatus, bool>()
                         {
                             { AuftragStatus.InBearbeitung,              true },
-                            { AuftragStatus.Abgeschlossen,              false },
-                            { AuftragStatus.Storniert,                  false }
+                            { AuftragStatus.BearbeitungAbgeschlossen,              false },
+                            { AuftragStatus.Erledigt,                   false }
                         };
 
             public static Dictionary<AuftragStatus, bool> LookUpAllowEditPosition { get { return lookUpAllowEditPosition; } }
@@ -118,8 +115,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
                         = new Dictionary<AuftragStatus, bool>()
                         {
                             { AuftragStatus.InBearbeitung,              true },
-                            { AuftragStatus.Abgeschlossen,              false },
-                            { AuftragStatus.Storniert,                  false }
+                            { AuftragStatus.BearbeitungAbgeschlossen,              false },
+                            { AuftragStatus.Erledigt,                   false }
                         };
 
 

@@ -1,9 +1,6 @@
 using System;
-using Lorsanix.Business.Constants;
 using Lorsanix.Business.Entities.MasterDataMgmt;
 using Lorsanix.Business.Entities.OrderMgmt;
-using Lorsanix.Common.Helpers;
-using Lorsanix.Data.Contracts.Common;
 using Lorsanix.Data.Contracts.OrderMgmt;
 using Lorsanix.Framework;
 using Lorsanix.Framework.UI.WinForms.Forms;
@@ -11,32 +8,12 @@ using Lorsanix.Framework.UI.WinForms.Components;
 using Lorsanix.Data.Contracts.MasterDataMgmt;
 using Lorsanix.Framework.Exceptions;
 using Lorsanix.Framework.Xpo;
-using Lorsanix.Framework.UI.WinForms.Formatter;
-using Lorsanix.Business.Entities.ProjectMgmt;
-using Lorsanix.Data.Contracts.Constants;
-using Lorsanix.Data.Contracts.ProjectMgmt;
-using Lorsanix.Business.Constants.MasterDataMgmt;
-using Lorsanix.Data.Contracts.LogKeyBalMgmt;
-using Lorsanix.Business.Entities.LogKeyBalMgmt;
-using Lorsanix.Common.Messages.LogKey;
-using Lorsanix.Framework.UI.WinForms.Application;
 
 
 namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
 {
 	public partial class OrderEditView : FormXpoRibbonData
 	{
-		/// <summary>
-		/// The three kinds of order entry edited on this screen. The current kind decides which
-		/// data manager delete and binding work against.
-		/// </summary>
-		private enum AuftragPositionTypes
-		{
-			Position = 0,
-			Structure = 1,
-			Textposition = 2
-		}
-
 		private const int ImageIndex_FolderClosedPageBreak = 6;
 
 		/// <summary>
@@ -473,7 +450,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
 				ExceptionDialog.ShowException(ex);
 				// A failed copy or save cancels the pending changes on the order's data manager,
 				// so the order is not left half edited after the error dialog closes.
-				DataManager.DataProcessing(XpoDatamanagerCommands.Cancel);
+				DataManager.DataProcessing(XpoDatamanagerCommands.Undo);
 			}
 			finally
 			{

@@ -10,54 +10,23 @@ using DevExpress.XtraTreeList.Nodes;
 
 using Lorsanix;
 using Lorsanix.Data.Contracts;
-using Lorsanix.Data.Contracts.BusinessEntityLocking;
-using Lorsanix.Data.Contracts.Logging;
-using Lorsanix.Data.Contracts.RecordLocking;
 using Lorsanix.Framework;
-using Lorsanix.Framework.DataLocking;
-using Lorsanix.Framework.Logging;
-using Lorsanix.Framework.Resources;
-using Lorsanix.Framework.UI.DataLocking;
 using Lorsanix.Framework.UI.WinForms.Components;
 using Lorsanix.Framework.UI.WinForms.Controls;
 using Lorsanix.Framework.UI.WinForms.Forms;
-using Lorsanix.Framework.UI.WinForms.Interfaces;
-using Lorsanix.Framework.UI.WinForms.Model;
-using Lorsanix.Framework.UI.WinForms.Model.Forms;
-using Lorsanix.Framework.UI.WinForms.StatusMessages;
 using Lorsanix.Framework.Utilities;
 using Lorsanix.Framework.Xpo;
 using Lorsanix.Business.Contracts.OrderMgmt;
-using Lorsanix.Business.Contracts.OrderMgmt.Costs;
-using Lorsanix.Business.Contracts.ProjectMgmt;
-using Lorsanix.Business.Entities.Common;
-using Lorsanix.Business.Entities.ContactMgmt;
 using Lorsanix.Business.Entities.MasterDataMgmt;
 using Lorsanix.Business.Entities.OrderMgmt;
-using Lorsanix.Business.Entities.OrderMgmt.Costs;
-using Lorsanix.Business.Entities.ProjectMgmt;
-using Lorsanix.Business.Entities.ShortLists;
-using TelviTo.WinForms.Commands;
 using TelviTo.WinForms.OrderMgmt.Controllers;
-using TelviTo.WinForms.OrderMgmt.EditViews.AuftragsRepositories;
-using TelviTo.WinForms.OrderMgmt.Utilities;
-using TelviTo.WinForms.Properties;
-using TelviTo.WinForms.ProjectMgmt.EditViews.ProjectContactmgmtPerson.Common;
-using TelviTo.WinForms.ProjectMgmt.Utilities;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 
 namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
 {
-    public partial class OrderEditView : FormXpoRibbonData
+    public partial class OrderEditView : FormXpoRibbonData, Lorsanix.Framework.UI.IEditView
     {
-        enum AuftragPositionTypes
-        {
-            Position,
-            Structure,
-            Textposition
-        }
-
         /// <summary>
         /// Unsubscribing first keeps repeated calls from attaching each handler twice, which would
         /// run every recalculation twice per edit.
@@ -120,7 +89,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
                     // Even in read-only mode, the plain text fields stay editable for a new order.
                     // They also stay editable for an already saved entry of an order that is still
                     // in AuftragsErfassung. A new entry in that status stays locked.
-                    allowEditSimpleTextControls = order.IsNew() || (order.AuftragStatus == AuftragStatus.AuftragsErfassung && detailFocusedObject.IsNew() == false);
+                    allowEditSimpleTextControls = order.IsNew() || (order.AuftragStatus == AuftragStatus.InBearbeitung && detailFocusedObject.IsNew() == false);
                 }
 
                 // The editable controls all share one flag, so they are unlocked or locked
@@ -154,7 +123,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
                     commandNewTextposition.Enabled = LookUpTableHelper.LookUpAllowAddPosition[order2.AuftragStatus];
                     panelControlDetailRight.Enabled = LookUpTableHelper.LookUpAllowAddPosition[order2.AuftragStatus];
                     break;
-                case DataState.Browse:
+                case DataState.Exists:
                     // Delete needs both the order status and the item's PositionState to allow it.
                     commandDeleteDetailPosition.Enabled = LookUpTableHelper.LookUpAllowDeletePosition[order2.AuftragStatus] && LookUpTableHelperPosition.LookUpAllowDeletePosition[positionState];
                     // The chained assignment gives Copy and New Position the same value: both are
@@ -164,9 +133,9 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
                     commandNewTextposition.Enabled = LookUpTableHelper.LookUpAllowAddPosition[order2.AuftragStatus];
                     panelControlDetailRight.Enabled = LookUpTableHelper.LookUpAllowAddPosition[order2.AuftragStatus];
                     break;
-                // Locked, Edit and None all disable every structural command and the right-hand
+                // Modified and Undefined both disable every structural command and the right-hand
                 // panel, so the user cannot add or delete while a detail entry is being edited.
-                case DataState.Locked:
+                case DataState.Modified:
                     commandDeleteDetailPosition.Disable();
                     commandCopyDetailPosition.Disable();
 
@@ -175,16 +144,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
                     commandNewTextposition.Disable();
                     panelControlDetailRight.Enabled = false;
                     break;
-                case DataState.Edit:
-                    commandDeleteDetailPosition.Disable();
-                    commandCopyDetailPosition.Disable();
-
-                    commandNewPosition.Disable();
-                    commandNewStructure.Disable();
-                    commandNewTextposition.Disable();
-                    panelControlDetailRight.Enabled = false;
-                    break;
-                case DataState.None:
+                case DataState.Undefined:
                     commandDeleteDetailPosition.Disable();
                     commandCopyDetailPosition.Disable();
 
@@ -197,7 +157,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
 
             // While the order is being entered, every amount field is open whatever the item's
             // state. The per-item lookup tables only apply after that phase.
-            if (order2.AuftragStatus == AuftragStatus.AuftragsErfassung)
+            if (order2.AuftragStatus == AuftragStatus.InBearbeitung)
             {
                 //Auftragserfassung
                 dateEditAuftragPosLieferdatum.ReadOnly = 
@@ -217,63 +177,6 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
             SetProductSelectionEditMode();
         }
 
-        /// <summary>
-        /// Per-item permission tables keyed by PositionState. Each table must hold all four states,
-        /// because the indexer throws KeyNotFoundException for a missing key.
-        /// </summary>
-        static class LookUpTableHelperPosition
-        {
-            /// <summary>
-            /// Quantity, price, discount, total and tax rate are locked only once an item is
-            /// invoiced. Being on a delivery note alone does not lock them.
-            /// </summary>
-            public static readonly Dictionary<PositionState, bool> LookUpAllowEditMenge = new Dictionary<PositionState, bool>
-                                                                                          { 
-                                                                                            { PositionState.NichtAufLieferschein, true },
-                                                                                            { PositionState.NichtAufLieferscheinFakturiert, false },
-                                                                                            { PositionState.AufLieferschein, true },
-                                                                                            { PositionState.AufLieferscheinFakturiert, false }
-                                                                                          };
-            public static readonly Dictionary<PositionState, bool> LookUpAllowEditPreis = new Dictionary<PositionState, bool>
-                                                                                          { 
-                                                                                            { PositionState.NichtAufLieferschein, true },
-                                                                                            { PositionState.NichtAufLieferscheinFakturiert, false },
-                                                                                            { PositionState.AufLieferschein, true },
-                                                                                            { PositionState.AufLieferscheinFakturiert, false }
-                                                                                          };
-            public static readonly Dictionary<PositionState, bool> LookUpAllowEditRabatt = new Dictionary<PositionState, bool>
-                                                                                          { 
-                                                                                            { PositionState.NichtAufLieferschein, true },
-                                                                                            { PositionState.NichtAufLieferscheinFakturiert, false },
-                                                                                            { PositionState.AufLieferschein, true },
-                                                                                            { PositionState.AufLieferscheinFakturiert, false }
-                                                                                          };
-            public static readonly Dictionary<PositionState, bool> LookUpAllowEditTotal = new Dictionary<PositionState, bool>
-                                                                                          { 
-                                                                                            { PositionState.NichtAufLieferschein, true },
-                                                                                            { PositionState.NichtAufLieferscheinFakturiert, false },
-                                                                                            { PositionState.AufLieferschein, true },
-                                                                                            { PositionState.AufLieferscheinFakturiert, false }
-                                                                                          };
-            public static readonly Dictionary<PositionState, bool> LookUpAllowEditMwstSatz = new Dictionary<PositionState, bool>
-                                                                                          { 
-                                                                                            { PositionState.NichtAufLieferschein, true },
-                                                                                            { PositionState.NichtAufLieferscheinFakturiert, false },
-                                                                                            { PositionState.AufLieferschein, true },
-                                                                                            { PositionState.AufLieferscheinFakturiert, false }
-                                                                                          };
-            /// <summary>
-            /// Deleting works the other way round. An item on a delivery note can never be deleted,
-            /// even if it is not invoiced, but an invoiced item without a delivery note can be.
-            /// </summary>
-            public static readonly Dictionary<PositionState, bool> LookUpAllowDeletePosition = new Dictionary<PositionState, bool>
-                                                                                          { 
-                                                                                            { PositionState.NichtAufLieferschein, true },
-                                                                                            { PositionState.NichtAufLieferscheinFakturiert, true },
-                                                                                            { PositionState.AufLieferschein, false },
-                                                                                            { PositionState.AufLieferscheinFakturiert, false }
-                                                                                          };
-        }
 
         /// <summary>
         /// Folds the two flags "on a delivery note" and "invoiced" into one PositionState, which is
@@ -307,60 +210,6 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
         }
 
         /// <summary>
-        /// Runs only when the screen was opened with NewOrderParameterData. Each source entry is
-        /// cloned into the current order with the parent and Reihenfolge it was given. Entries
-        /// without a BaseContainerposition are skipped.
-        /// </summary>
-        private void CloneOrderStructure()
-        {
-            if ((CurrentParameterData is NewOrderParameterData) == false)
-            {
-                return;
-            }
-
-            //Falls es sich nicht um die Auftragserfassung handelt, brauchen wir hier nichts zu erledigen
-            //Bei der Auftragserfassung enthält NewOrderParameterData allerdings alle Positionen die noch geclont werden müssen
-            NewOrderParameterData createParameterData = CurrentParameterData as NewOrderParameterData;
-
-            foreach (ContainerpositionData data in createParameterData.Containerpositions)
-            {
-                if (data.BaseContainerposition == null)
-                {
-                    continue;
-                }
-
-                Auftrag order = DataManager.CurrentObject as Auftrag;
-                if (order != null)
-                {
-                    var containerposition = Lorsanix.Framework.Xpo.BaseContainerpositionExtensions.Clone(data.BaseContainerposition, order.Auftragstrukturpositionen, Session);
-                    containerposition.Parent = data.Parent;
-                    containerposition.Reihenfolge = data.Reihenfolge;
-                }
-            }
-
-            // Clearing the parameter data makes the cloning happen only once, even if this method
-            // is called again.
-            DataManager.CurrentParameterData = null;
-
-            using (new WaitIndicator())
-            {
-                try
-                {
-                    // Raising a state change whose old and new states are the same makes listeners
-                    // refresh and show the cloned entries. The finally block makes sure
-                    // CurrentDataChanged and StateChanged are raised even if a StateChanging
-                    // handler throws.
-                    DataManager.OnStateChanging(new DataManagerEventArgs(DataState, DataState));
-                }
-                finally
-                {
-                    DataManager.OnCurrentDataChanged(EventArgs.Empty);
-                    DataManager.OnStateChanged(new DataManagerEventArgs(DataState, DataState));
-                }
-            }
-        }
-
-        /// <summary>
         /// Attaches a new section to the order just before saving. Existing entries, and managers
         /// not in Edit, are left alone so an entry is never added twice.
         /// </summary>
@@ -371,7 +220,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
                 return;
             }
 
-            if (StructureDatamanager.DataState != DataState.Edit || StructureDatamanager.CurrentObject.IsNew() == false)
+            if (StructureDatamanager.DataState != DataState.New || StructureDatamanager.CurrentObject.IsNew() == false)
             {
                 return;
             }
@@ -400,7 +249,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
                 return;
             }
 
-            if (PositionDatamanager.DataState != DataState.Edit || PositionDatamanager.CurrentObject.IsNew() == false)
+            if (PositionDatamanager.DataState != DataState.New || PositionDatamanager.CurrentObject.IsNew() == false)
             {
                 return;
             }
@@ -426,7 +275,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
                 return;
             }
 
-            if (TextpositionDatamanager.DataState != DataState.Edit || TextpositionDatamanager.CurrentObject.IsNew() == false)
+            if (TextpositionDatamanager.DataState != DataState.New || TextpositionDatamanager.CurrentObject.IsNew() == false)
             {
                 return;
             }
@@ -686,8 +535,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
         {
             XpoDetailDataManager detailDatamanager = GetCurrentDetailDatamanager();
 
-            if (detailDatamanager.DataState == DataState.Locked
-                || detailDatamanager.DataState == DataState.Edit)
+            if (detailDatamanager.DataState == DataState.New
+                || detailDatamanager.DataState == DataState.Modified)
             {
                 e.CanFocus = false;
             }

@@ -54,8 +54,8 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
 
             // Only customers with at least one order whose billing status is not Erledigt are
             // listed.
-            customerLayoutController.InitialFilter = customerRepository.Query.TransformExpression<Kunde>(x =>
-                x.Auftraege.Any(o => o.AuftragFakturaStatus != AuftragFakturaStatus.Erledigt));
+            customerLayoutController.InitialFilter = customerRepository.Query.TransformExpression(x =>
+                x.Auftraege.Any(o => o.AuftragFakturaStatus != AuftragFakturaStatus.VollstaendigFakturiert));
             customerLayoutController.Connect(tableRepository.GetCustomerTable(), WizardForm.gridViewCustomerSelection);
             customerLayoutController.SetDefaultAppearanceAndBehavior(WizardForm.gridViewCustomerSelection);
 

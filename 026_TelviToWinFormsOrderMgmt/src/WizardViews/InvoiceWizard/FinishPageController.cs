@@ -28,21 +28,21 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
             InvoiceWizardMode wizardMode = Controller.WizardMode;
 
             // Only these three modes produce an invoice that can be opened afterwards.
-            WizardForm.checkEditShowRechnung.Visible = wizardMode == InvoiceWizardMode.CreateInvoice ||
-                                                   wizardMode == InvoiceWizardMode.CreateOrderInvoice ||
-                                                   wizardMode == InvoiceWizardMode.CreateInvoicePositions;
+            WizardForm.checkEditShowRechnung.Visible = wizardMode == InvoiceWizardMode.InvoicingNew ||
+                                                   wizardMode == InvoiceWizardMode.InvoicingOrder ||
+                                                   wizardMode == InvoiceWizardMode.InvoicingCustomer;
             WizardForm.checkEditShowRechnung.Text = $"Rechnung Nr. {Controller.Invoice.Nr} anzeigen.";
 
             // Offered only when billing a single order and the order filter already has the status
             // Erledigt.
-            WizardForm.checkEditFinishOrder.Visible = wizardMode == InvoiceWizardMode.CreateOrderInvoice &&
-                                                      Controller.OrderFilter.AuftragFakturaStatus == AuftragFakturaStatus.Erledigt;
+            WizardForm.checkEditFinishOrder.Visible = wizardMode == InvoiceWizardMode.InvoicingOrder &&
+                                                      Controller.OrderFilter.AuftragFakturaStatus == AuftragFakturaStatus.VollstaendigFakturiert;
             if (WizardForm.checkEditFinishOrder.Visible)
                 WizardForm.checkEditFinishOrder.Text = $"Auftrag Nr. {Controller.OrderFilter.Nr} erledigen.";
 
             // Closing the order editor only makes sense when the wizard was started from one
             // order.
-            WizardForm.checkEditCloseOrderEditView.Visible = wizardMode == InvoiceWizardMode.CreateOrderInvoice;
+            WizardForm.checkEditCloseOrderEditView.Visible = wizardMode == InvoiceWizardMode.InvoicingOrder;
         }
 
         protected override void PageCommittedCore()

@@ -1,10 +1,8 @@
-using Lorsanix.Framework.BusinessLogic.Data;
 using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Business.Entities.TableMgmt;
 using TelviTo.Contracts.OrderMgmt;
 using Lorsanix.Framework.UI;
 using TelviTo.Contracts.TableMgmt;
-using TelviTo.WinForms.Commands.Views.TableView;
 using Lorsanix.Data.Contracts.OrderMgmt;
 using Lorsanix.Framework;
 

@@ -2,18 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Lorsanix.Business.Entities.Common;
 using Lorsanix.Business.Entities.CustomerMgmt;
 using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Framework;
 using Lorsanix.Common;
 using Lorsanix.Data.Contracts.OrderMgmt;
-using Lorsanix.Framework.Logging;
 using Lorsanix.Framework.UI.WinForms.Controllers;
 using DevExpress.XtraEditors;
 using DevExpress.Xpo;
 using TelviTo.Contracts.OrderMgmt;
-using Lorsanix.Data.Contracts.Common;
 using Lorsanix.Business.Entities.MasterDataMgmt;
 using Lorsanix.Framework.UI;
 
@@ -98,20 +95,20 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
         {
             switch (this.WizardMode)
             {
-                case InvoiceWizardMode.Default:
+                case InvoiceWizardMode.InvoicingNew:
                     BillableOrders = BusinessOrder.GetBillableOrders(this.Customer,this.SelectedVATCode,this.SelectedCompany).ToList();
                     break;
-                case InvoiceWizardMode.InvoiceTotalOrder:
+                case InvoiceWizardMode.InvoicingOrder:
                     BillableOrders = BusinessOrder.GetBillableOrders(this.Customer, this.SelectedVATCode, this.SelectedCompany).ToList();
                     break;
-                case InvoiceWizardMode.FinalInvoice:
+                case InvoiceWizardMode.OnInvoice:
                     BillableOrders = BusinessOrder.GetBillableOrders(this.Customer, this.SelectedVATCode, this.SelectedCompany).ToList();
                     break;
-                case InvoiceWizardMode.InvoiceVentilation:
+                case InvoiceWizardMode.InvoicingOnAccountOnly:
                     // Ventilation invoices take no orders, only down-payment credits.
                     BillableOrders.Clear();
                     break;
-                case InvoiceWizardMode.MergedInvoice:
+                case InvoiceWizardMode.InvoicingCustomer:
                     BillableOrders = BusinessOrder.GetBillableOrders(this.Customer, this.SelectedVATCode, this.SelectedCompany).ToList();
                     break;
                 default:
@@ -240,25 +237,25 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
             // from there.
             switch (this.WizardMode)
             {
-                case InvoiceWizardMode.Default:
+                case InvoiceWizardMode.InvoicingNew:
                     result = base.GetPageController(typeof (CustomerSelectionPageController));
                     result.WizardPage.AllowBack = false;
                     break;
-                case InvoiceWizardMode.InvoiceTotalOrder:
+                case InvoiceWizardMode.InvoicingOrder:
                     result = base.GetPageController(typeof(PositionSelectionPageController));
                     result.WizardPage.AllowBack = false;
                     break;
 
-                case InvoiceWizardMode.FinalInvoice:
+                case InvoiceWizardMode.OnInvoice:
                     result = base.GetPageController(typeof(PositionSelectionPageController));
                     result.WizardPage.AllowBack = false;
                     break;
 
-                case InvoiceWizardMode.InvoiceVentilation:
+                case InvoiceWizardMode.InvoicingOnAccountOnly:
                     result = base.GetPageController(typeof(PositionSelectionPageController));
                     result.WizardPage.AllowBack = false;
                     break;
-                case InvoiceWizardMode.MergedInvoice:
+                case InvoiceWizardMode.InvoicingCustomer:
                     //is there any order/deposit combination which is invoice-able?
                     this.LoadBillablePositions();
                     // Company conflicts are checked before VAT code conflicts, so the company is
@@ -317,13 +314,13 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
 
             // Final invoice mode expects an existing Invoice and total-order mode an OrderFilter;
             // both are dereferenced without a check.
-            if (WizardMode == InvoiceWizardMode.FinalInvoice)
+            if (WizardMode == InvoiceWizardMode.OnInvoice)
             {
                 Customer = Invoice.Kunde;
                 SelectedVATCode = Invoice.MwstCode;
                 SelectedCompany = Invoice.Firma;
             }
-            else if (WizardMode == InvoiceWizardMode.InvoiceTotalOrder)
+            else if (WizardMode == InvoiceWizardMode.InvoicingOrder)
             {
                 Customer = OrderFilter.Kunde;
                 SelectedVATCode = OrderFilter.MwstCode;
@@ -364,7 +361,7 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
             try
             {
                 //finish order moved to invoice wizard
-                if (this.WizardMode == InvoiceWizardMode.InvoiceTotalOrder)
+                if (this.WizardMode == InvoiceWizardMode.InvoicingOrder)
                 {
                     try
                     {
@@ -377,7 +374,7 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
                             orderRepoLocal.SyncSession(BusinessInvoice);
                             var order = orderRepoLocal.Get(OrderFilter.Id);
                             //finish order
-                            if (order.AuftragFakturaStatus == AuftragFakturaStatus.FinalInvoice)
+                            if (order.AuftragFakturaStatus == AuftragFakturaStatus.VollstaendigFakturiert)
                             {
                                 orderRepoLocal.FinishOrder(order);
                             }
@@ -395,9 +392,9 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
                 }
 
                 
-                if (this.WizardMode == InvoiceWizardMode.InvoiceTotalOrder
-                    || this.WizardMode == InvoiceWizardMode.Default 
-                    || this.WizardMode == InvoiceWizardMode.MergedInvoice)
+                if (this.WizardMode == InvoiceWizardMode.InvoicingOrder
+                    || this.WizardMode == InvoiceWizardMode.InvoicingNew 
+                    || this.WizardMode == InvoiceWizardMode.InvoicingCustomer)
                 {
                     //wether to show the invoice view
                     if (this.ShowInvoiceEditView)

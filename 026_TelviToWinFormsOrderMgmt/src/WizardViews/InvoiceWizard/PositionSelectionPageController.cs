@@ -17,7 +17,7 @@ using TelviTo.Contracts.OrderMgmt;
 
 namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
 {
-    public class PositionSelectionPageController : WizardPage2Controller<FormAbrechnungsWizard, BaseWizardPage>
+    public class PositionSelectionPageController : WizardPage2Controller
     {
         private TreeListCheckedNodeController treeListCheckedNodeController;
         private Dictionary<BasisLieferschein, List<TreeListNode>> deliveryNoteToNodes = new Dictionary<BasisLieferschein, List<TreeListNode>>();
@@ -32,7 +32,7 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
             var isInvoiceable = false;
 
             var state = position.GetAuftragFakturaStatus();
-            isInvoiceable = state == AuftragFakturaStatus.Offen || state == AuftragFakturaStatus.Teilfakturiert;
+            isInvoiceable = state == AuftragFakturaStatus.NichtFakturiert || state == AuftragFakturaStatus.TeilweiseFakturiert;
 
             if (isInvoiceable && position.ProduktAufLieferschein)
             {
@@ -245,23 +245,23 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
 
             switch (this.Controller.WizardMode)
             {
-                case InvoiceWizardMode.Invoice:
+                case InvoiceWizardMode.InvoicingNew:
                     retVal = typeof(CustomerSelectionPageController);
                     break;
 
-                case InvoiceWizardMode.InvoiceRecurring:
+                case InvoiceWizardMode.InvoicingOrder:
                     retVal = typeof(PositionSelectionPageController);
                     break;
 
-                case InvoiceWizardMode.InvoiceCorrection:
+                case InvoiceWizardMode.InvoicingOnAccountOnly:
                     retVal = typeof(PositionSelectionPageController);
                     break;
 
-                case InvoiceWizardMode.InvoiceFinal:
+                case InvoiceWizardMode.OnInvoice:
                     retVal = typeof(PositionSelectionPageController);
                     break;
 
-                case InvoiceWizardMode.InvoicePosition:
+                case InvoiceWizardMode.InvoicingCustomer:
                     if (this.Controller.BillableOrdersHaveDifferentCompanies())
                     {
                         retVal = typeof(CompanySelectionPageController);
@@ -284,7 +284,7 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
         {
             // A final invoice takes company and VAT code from the existing invoice, because no
             // selection pages set them in that mode.
-            if (this.Controller.WizardMode == InvoiceWizardMode.InvoiceFinal)
+            if (this.Controller.WizardMode == InvoiceWizardMode.OnInvoice)
             {
                 this.Controller.SelectedCompany = this.Controller.Invoice.Firma;
                 this.Controller.SelectedVATCode = this.Controller.Invoice.MwstCode;

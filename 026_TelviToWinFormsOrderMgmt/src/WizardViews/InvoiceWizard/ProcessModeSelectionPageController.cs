@@ -1,25 +1,12 @@
 using System;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
-using Lorsanix.Business.Entities.Common;
 using Lorsanix.Business.Entities.MasterDataMgmt;
 using Lorsanix.Business.Entities.OrderMgmt;
-using Lorsanix.Framework.Common;
-using Lorsanix.Framework.Contracts.WinForms;
-using Lorsanix.Framework.UI.WinForms.Commands;
 using Lorsanix.Framework.UI.WinForms.Controllers;
-using Lorsanix.Framework.Types.MasterDataMgmt;
 using Lorsanix.Framework.UI.WinForms;
-using Lorsanix.Business.Contracts.Common;
-using Lorsanix.Framework.Utility;
-using Lorsanix.Framework.Exceptions.Logical;
-using Lorsanix.Framework.Exceptions.Technical;
 using DevExpress.Xpo;
-using Lorsanix.Framework.Types.OrderMgmt;
-using Lorsanix.Framework.Exceptions.Security;
 using TelviTo.Contracts.OrderMgmt;
-using TelviTo.WinForms.Commands;
-using TelviTo.WinForms.OrderMgmt.OrderMgmt4Mobil;
 
 namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
 {
@@ -91,7 +78,7 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
             }
             // When editing an invoice, company and VAT code are taken from that invoice,
             // overriding any filter values set above.
-            if (this.Controller.WizardMode == InvoiceWizardMode.FromInvoiceEdit)
+            if (this.Controller.WizardMode == InvoiceWizardMode.OnInvoice)
             {
                 this.Controller.SelectedCompany = this.Controller.Invoice.Firma;
                 this.Controller.SelectedVATCode = this.Controller.Invoice.MwstCode;

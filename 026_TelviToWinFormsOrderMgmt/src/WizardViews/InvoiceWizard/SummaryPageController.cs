@@ -2,25 +2,12 @@ using System;
 using System.Linq;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
-using Lorsanix.Business.Entities.Common;
 using Lorsanix.Business.Entities.MasterDataMgmt;
 using Lorsanix.Business.Entities.OrderMgmt;
-using Lorsanix.Framework.Common;
-using Lorsanix.Framework.Contracts.WinForms;
-using Lorsanix.Framework.UI.WinForms.Commands;
 using Lorsanix.Framework.UI.WinForms.Controllers;
-using Lorsanix.Framework.Types.MasterDataMgmt;
 using Lorsanix.Framework.UI.WinForms;
-using Lorsanix.Business.Contracts.Common;
-using Lorsanix.Framework.Utility;
-using Lorsanix.Framework.Exceptions.Logical;
-using Lorsanix.Framework.Exceptions.Technical;
 using DevExpress.Xpo;
-using Lorsanix.Framework.Types.OrderMgmt;
-using Lorsanix.Framework.Exceptions.Security;
 using TelviTo.Contracts.OrderMgmt;
-using TelviTo.WinForms.Commands;
-using TelviTo.WinForms.OrderMgmt.OrderMgmt4Mobil;
 
 namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
 {
@@ -210,17 +197,17 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
                 var text = "Rechnung erstellen";
                 switch (this.Controller.WizardMode)
                 {
-                    case TelviTo.Contracts.OrderMgmt.InvoiceWizardMode.FromOrder:
+                    case TelviTo.Contracts.OrderMgmt.InvoiceWizardMode.InvoicingNew:
                         break;
-                    case Project.Contracts.OrderMgmt.InvoiceWizardMode.FromHasZeitraum:
+                    case TelviTo.Contracts.OrderMgmt.InvoiceWizardMode.InvoicingOrder:
                         break;
-                    case Project.Contracts.OrderMgmt.InvoiceWizardMode.FromInvoiceEdit:
+                    case TelviTo.Contracts.OrderMgmt.InvoiceWizardMode.OnInvoice:
                         text = "Positionen importieren";
                         break;
-                    case Project.Contracts.OrderMgmt.InvoiceWizardMode.FromAkontoVerrechnung:
+                    case TelviTo.Contracts.OrderMgmt.InvoiceWizardMode.InvoicingOnAccountOnly:
                         text = "Akonto-Verrechnungsposition(en) erstellen";
                         break;
-                    case Project.Contracts.OrderMgmt.InvoiceWizardMode.FromTimeTracker:
+                    case TelviTo.Contracts.OrderMgmt.InvoiceWizardMode.InvoicingCustomer:
                         break;
                 }
                 return text;

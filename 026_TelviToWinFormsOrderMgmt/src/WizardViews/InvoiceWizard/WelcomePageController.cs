@@ -1,24 +1,11 @@
 using System;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
-using Lorsanix.Business.Entities.Common;
 using Lorsanix.Business.Entities.MasterDataMgmt;
 using Lorsanix.Business.Entities.OrderMgmt;
-using Lorsanix.Framework.Common;
-using Lorsanix.Framework.Contracts.WinForms;
-using Lorsanix.Framework.UI.WinForms.Commands;
 using Lorsanix.Framework.UI.WinForms.Controllers;
-using Lorsanix.Framework.Types.MasterDataMgmt;
 using Lorsanix.Framework.UI.WinForms;
-using Lorsanix.Business.Contracts.Common;
-using Lorsanix.Framework.Utility;
-using Lorsanix.Framework.Exceptions.Logical;
-using Lorsanix.Framework.Exceptions.Technical;
 using DevExpress.Xpo;
-using Lorsanix.Framework.Types.OrderMgmt;
-using Lorsanix.Framework.Exceptions.Security;
-using TelviTo.WinForms.Commands;
-using TelviTo.WinForms.OrderMgmt.OrderMgmt4Mobil;
 
 namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
 {
@@ -43,23 +30,23 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
 			Type result = null;
 			switch (this.Controller.WizardMode)
 			{
-				case TelviTo.Contracts.OrderMgmt.InvoiceWizardMode.FromOrder:
+				case TelviTo.Contracts.OrderMgmt.InvoiceWizardMode.InvoicingNew:
 					result = typeof(CustomerSelectionPageController);
 					break;
-				case Project.Contracts.OrderMgmt.InvoiceWizardMode.FromHasZeitraum:
+				case TelviTo.Contracts.OrderMgmt.InvoiceWizardMode.InvoicingOrder:
 					result = typeof(PositionSelectionPageController);
 					break;
-				case Project.Contracts.OrderMgmt.InvoiceWizardMode.FromInvoiceEdit:
+				case TelviTo.Contracts.OrderMgmt.InvoiceWizardMode.OnInvoice:
 					result = typeof(PositionSelectionPageController);
 					break;
-				case Project.Contracts.OrderMgmt.InvoiceWizardMode.FromAkontoVerrechnung:
+				case TelviTo.Contracts.OrderMgmt.InvoiceWizardMode.InvoicingOnAccountOnly:
 					// On-account mode takes company and VAT code from the existing invoice, which
 					// must already be set.
 					this.Controller.SelectedCompany = this.Controller.Invoice.Firma;
 					this.Controller.SelectedVATCode = this.Controller.Invoice.MwstCode;
 					result = typeof(PositionSelectionPageController);
 					break;
-				case Project.Contracts.OrderMgmt.InvoiceWizardMode.FromTimeTracker:
+				case TelviTo.Contracts.OrderMgmt.InvoiceWizardMode.InvoicingCustomer:
 					// Time tracker mode loads billable positions first, because the company and
 					// VAT checks below read them.
 					this.Controller.LoadBillablePositions();

@@ -1,14 +1,8 @@
-using Lorsanix.Business.Entities.ArticleMgmt;
-using Lorsanix.Business.Entities.ContactMgmt;
-using Lorsanix.Framework.BusinessLogic.Data;
 using Lorsanix.Business.Entities.CustomerMgmt;
 using Lorsanix.Business.Entities.OrderMgmt;
-using Lorsanix.Business.Entities.SupplierMgmt;
 using Lorsanix.Business.Entities.TableMgmt;
-using TelviTo.Contracts.ArticleMgmt;
 using TelviTo.Contracts.OrderMgmt;
 using TelviTo.Contracts.TableMgmt;
-using TelviTo.WinForms.Commands.Views.TableView;
 using Lorsanix.Data.Contracts;
 using Lorsanix.Data.Contracts.OrderMgmt;
 using Lorsanix.Framework.Xpo;

@@ -1,11 +1,9 @@
 using System;
 using Lorsanix.Framework;
-using Lorsanix.Framework.Logging;
 using Lorsanix.Framework.UI.WinForms.Controllers;
 using DevExpress.XtraWizard;
 using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Framework.Xpo;
-using Lorsanix.Data.Contracts.Common;
 using DevExpress.XtraEditors;
 
 namespace TelviTo.WinForms.OrderMgmt.WizardViews.OrderProcessingWizard
@@ -95,7 +93,7 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.OrderProcessingWizard
                 catch (Exception ex)
                 {
                     this.Log().Error("Error while processing order position save request.", ex);
-                    if (this.Controller.OrderProcessMode == OrderProcessingMode.ManuelWithConflictResolution)
+                    if (this.Controller.OrderProcessMode == OrderProcessingMode.Custom)
                     {
                         positionManipulated = true;
 

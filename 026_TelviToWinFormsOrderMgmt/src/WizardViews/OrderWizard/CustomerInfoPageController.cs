@@ -3,7 +3,6 @@ using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Data.Contracts.CustomerMgmt;
 using Lorsanix.Data.Contracts.MasterDataMgmt;
 using Lorsanix.Framework;
-using Lorsanix.Framework.Extensions;
 using Lorsanix.Framework.UI.WinForms.Controllers;
 using Lorsanix.Framework.UI.WinForms.Controls;
 using Lorsanix.Framework.UI.WinForms.Forms;

@@ -5,6 +5,7 @@ using Lorsanix.Data.Contracts.CustomerMgmt;
 using Lorsanix.Data.Contracts.OrderMgmt;
 using Lorsanix.Data.Contracts.ReportMgmt;
 using Lorsanix.Framework;
+using Lorsanix.Framework.UI;
 using Lorsanix.Framework.UI.WinForms.Controllers;
 using Lorsanix.Framework.UI.WinForms.Forms;
 using Lorsanix.Framework.Xpo;
@@ -187,7 +188,7 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.OrderWizard
                         datasource.Session = Order.Session;
                         datasource.BaseAdd(Order);
 
-                        Framework.Reports.BaseReport xpreport = BlReport.CreateReportForDatasource(report, datasource);
+                        Lorsanix.Framework.Reports.BaseReport xpreport = BlReport.CreateReportForDatasource(report, datasource);
 
                         xpreport.AssignDatasource(datasource);
                         previewService.ShowPreview(xpreport, report);

@@ -486,7 +486,7 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.OrderWizard
             this.textEditMainNr.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.textEditMainNr.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
             this.textEditMainNr.Size = new System.Drawing.Size(127, 20);
-            this.textEditMainNr.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.UserStyle;
+            this.textEditMainNr.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
             this.textEditMainNr.TabIndex = 41;
             this.textEditMainNr.Validation.Mandatory = true;
             this.textEditMainNr.Value = null;

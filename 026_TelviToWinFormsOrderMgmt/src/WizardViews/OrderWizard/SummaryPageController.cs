@@ -3,7 +3,6 @@ using System.Linq;
 using Lorsanix.Framework;
 using Lorsanix.Framework.UI.WinForms.Controllers;
 using Lorsanix.Business.Entities.OrderMgmt;
-using TelviTo.Contracts.AddressMgmt;
 using Lorsanix.Framework.Xpo;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;

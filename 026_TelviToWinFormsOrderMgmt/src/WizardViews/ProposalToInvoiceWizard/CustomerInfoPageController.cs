@@ -21,10 +21,10 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.ProposalToInvoiceWizard
   /// </summary>
   public class CustomerInfoPageController : WizardPage2Controller
   {
-    private Data.Contracts.MasterDataMgmt.ILanguageRepository blLanguage = null;
-    private Data.Contracts.MasterDataMgmt.ICityRepository blPostalCodeCountry = null;    
-    private Data.Contracts.MasterDataMgmt.ICountryRepository blCountry = null;
-    private Data.Contracts.CustomerMgmt.ICustomerRepository blKunde = null;
+    private Lorsanix.Data.Contracts.MasterDataMgmt.ILanguageRepository blLanguage = null;
+    private Lorsanix.Data.Contracts.MasterDataMgmt.ICityRepository blPostalCodeCountry = null;    
+    private Lorsanix.Data.Contracts.MasterDataMgmt.ICountryRepository blCountry = null;
+    private Lorsanix.Data.Contracts.CustomerMgmt.ICustomerRepository blKunde = null;
 
     public CustomerInfoPageController(ProposalToInvoiceWizardController controller, ProposalToInvoiceWizardView wizardForm, DevExpress.XtraWizard.BaseWizardPage wizardPage)
       : base(wizardPage)

@@ -374,7 +374,7 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.ProposalToInvoiceWizard
 			this.textEditMainNr.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
 			this.textEditMainNr.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Style3D;
 			this.textEditMainNr.Size = new System.Drawing.Size(127, 20);
-			this.textEditMainNr.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Success;
+			this.textEditMainNr.StyleMode = Lorsanix.Framework.UI.WinForms.Controls.StyleMode.Default;
 			this.textEditMainNr.TabIndex = 41;
 			this.textEditMainNr.Validation.Mandatory = true;
 			this.textEditMainNr.Value = null;

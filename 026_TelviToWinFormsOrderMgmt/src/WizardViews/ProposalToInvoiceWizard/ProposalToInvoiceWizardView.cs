@@ -22,7 +22,7 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.ProposalToInvoiceWizard
         {
             InitializeComponent();
             // Must follow InitializeComponent, which is what creates wizardControl1.
-            this.wizardControl1.Image = Framework.Properties.Resources.ImageWizardLeft;
+            this.wizardControl1.Image = Lorsanix.Framework.Properties.Resources.ImageWizardLeft;
 
             // Runs after the controls exist, so they are all included in the tab order.
             var tabCont = new TabOrderController(this);
