@@ -265,7 +265,8 @@ INSERT INTO [ReportManagement].[ReportGroups] ([Id],[Name],[BusinessContractType
 GO
 INSERT INTO [ReportManagement].[Reports] ([Id],[ReportGroupId],[Name],[IsSystem],[IsInactive],[ReportClassTypeName]) VALUES
 ('eb883ca9-3907-5780-bd04-f84066ee4fa4','b43fe683-79d3-491a-a7ac-a59cf64d75a1','Offerte',1,0,'TelviTo.Reports.OrderMgmt.Offer, TelviTo.Reports.OrderMgmt'),
-('07d646d4-2b26-52ce-9822-8b3c92b585c7','2733e2ba-5eef-4754-971c-5bbf7ea8f773',N'Auftragsbestätigung',1,0,'TelviTo.Reports.OrderMgmt.Order, TelviTo.Reports.OrderMgmt'),
-('409687d9-7a8b-5958-918b-7036ea792d7a','80e9c914-9ed2-42db-a890-b1dfb472aa95','Rechnung',1,0,'TelviTo.Reports.OrderMgmt.Invoice, TelviTo.Reports.OrderMgmt'),
-('17f312d6-f8e7-535a-ad0a-c04d317ef376','80e9c914-9ed2-42db-a890-b1dfb472aa95','Quittung',1,0,'TelviTo.Reports.OrderMgmt.PaymentReceipt, TelviTo.Reports.OrderMgmt')
+('a5ca46b5-4782-4007-a894-3c7b43d58854','2733e2ba-5eef-4754-971c-5bbf7ea8f773',N'Auftragsbestätigung',1,0,'TelviTo.Reports.OrderMgmt.Order, TelviTo.Reports.OrderMgmt'),
+('44e92753-18b0-4446-b48a-2c55f5972e87','80e9c914-9ed2-42db-a890-b1dfb472aa95','Rechnung',1,0,'TelviTo.Reports.OrderMgmt.Invoice, TelviTo.Reports.OrderMgmt'),
+('17f312d6-f8e7-535a-ad0a-c04d317ef376','80e9c914-9ed2-42db-a890-b1dfb472aa95','Quittung',1,0,'TelviTo.Reports.OrderMgmt.PaymentReceipt, TelviTo.Reports.OrderMgmt'),
+('f6e02bb0-185d-42ea-92b0-358b75ffc95b','87654cfd-dd8c-4789-9ee9-d9efff3c92b8','Mahnliste',1,0,'TelviTo.Reports.DebtorsMgmt.ReminderList, TelviTo.WinForms.DebtorsMgmt')
 GO

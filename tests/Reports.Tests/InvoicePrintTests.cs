@@ -12,7 +12,7 @@ namespace Reports.Tests
     public class InvoicePrintTests : IClassFixture<ProgramDatabases>
     {
         /// <summary>The invoice report row of the client database's seed (class TelviTo.Reports.OrderMgmt.Invoice).</summary>
-        static readonly Guid InvoiceReportId = new Guid("409687d9-7a8b-5958-918b-7036ea792d7a");
+        static readonly Guid InvoiceReportId = Lorsanix.Business.Entities.ReportMgmt.Report.ReportInvoiceId;
 
         public InvoicePrintTests(ProgramDatabases databases)
         {

@@ -55,7 +55,7 @@ namespace TelviTo.WinForms.DebtorsMgmt.Commands {
                     // status offen and it either has no payment before the cutoff or the payments
                     // before the cutoff sum to less than TotalBrutto, e.g. 100 total with 60 paid
                     // leaves 40 open.
-                    var rechnungen = pq.Where(i => i.Mahnpositionen.Any(x => x.Mahnung.Mahnlauf.Status == EnumReminderRunStatus.offen))
+                    var rechnungen = pq.Where(i => i.Mahnpositionen.Any(x => x.Mahnung.Mahnlauf.Status == MahnlaufStatus.Provisorisch))
                                        .Where(i => !i.Zahlungen.Any(x => x.Datum < duedateEndOfDay) 
                                                    || i.TotalBrutto - i.Zahlungen.Where(x => x.Datum < duedateEndOfDay)
                                                                     .Sum(x => x.Betrag) > 0m);

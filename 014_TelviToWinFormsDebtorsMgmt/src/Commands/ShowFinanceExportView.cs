@@ -2,7 +2,6 @@ using Lorsanix.Framework;
 using Lorsanix.Framework.UI;
 using TelviTo.Contracts.DebtorsMgmt;
 using TelviTo.WinForms.DebtorsMgmt.Views;
-using Lorsanix.Framework.Messages;
 using DevExpress.Xpo;
 using Lorsanix.Business.Entities.DebtorsMgmt;
 using TelviTo.Contracts.ReportMgmt;

@@ -1,3 +1,4 @@
+using Business = Lorsanix.Business;
 using DevExpress.Xpo;
 using System;
 using System.Linq;
@@ -278,7 +279,7 @@ namespace TelviTo.WinForms.DebtorsMgmt.Views
                 return;
             }
 
-            if (!FinanceInterfaceExport.Validate(ref errorMessage))
+            if (!FinanceInterfaceExport.Validate(out errorMessage))
             {
                 XtraMessageBox.Show(errorMessage, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -590,7 +591,7 @@ namespace TelviTo.WinForms.DebtorsMgmt.Views
 
             // Only the journal currently shown is cleared, matched by Id against the deleted
             // entity's key.
-            if (RechnungsJournal != null && RechnungsJournal.Id.Equals(message.KeyValue))
+            if (RechnungsJournal != null && RechnungsJournal.Id.Equals(message.Content))
                 RechnungsJournal = null;
         }
 

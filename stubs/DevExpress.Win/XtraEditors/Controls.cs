@@ -524,6 +524,18 @@ namespace DevExpress.XtraEditors
     {
         public CheckedListBoxControl() { Items = new CheckedListBoxItemCollection(this); }
 
+        /// <summary>
+        /// The selection mode asked for; WinForms' checked list box selects one item at most, so the
+        /// multiple modes select one there.
+        /// </summary>
+        public new SelectionMode SelectionMode
+        {
+            get => selectionMode;
+            set { selectionMode = value; base.SelectionMode = value == SelectionMode.None ? SelectionMode.None : SelectionMode.One; }
+        }
+
+        private SelectionMode selectionMode = SelectionMode.One;
+
         /// <summary>The items as <see cref="CheckedListBoxItem"/>s, whose CheckState follows the boxes.</summary>
         public new CheckedListBoxItemCollection Items { get; }
 

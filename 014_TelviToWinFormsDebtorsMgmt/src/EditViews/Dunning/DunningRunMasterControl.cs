@@ -25,6 +25,7 @@ using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
@@ -279,15 +280,11 @@ public class DunningRunMasterControl : XtraUserControl, IMasterControl
     {
         switch (e.CurrentDataState)
         {
-            case DataState.Browsing:
+            case DataState.Exists:
                 break;
-            case DataState.Success:
+            case DataState.New:
                 break;
-            case DataState.Inserting:
-                break;
-            case DataState.Editing:
-                break;
-            case DataState.Deleting:
+            case DataState.Modified:
                 break;
         }
     }
@@ -336,7 +333,7 @@ public class DunningRunMasterControl : XtraUserControl, IMasterControl
                 return;
 
             // In state 'Erfasst' show checkboxes for ACTIVE checks => Enable checkbox after clearing nodes
-            if (dunningRun.Status == MahnlaufStatus.Erfasst)
+            if (dunningRun.Status == MahnlaufStatus.Provisorisch)
             {
                 this.detailTreeListPositions.OptionsView.ShowCheckBoxes = true;
                 this.standaloneBarDockControl1.Visible = true;
@@ -442,10 +439,9 @@ public class DunningRunMasterControl : XtraUserControl, IMasterControl
 
     private void CanFocusNode(BeforeFocusNodeEventArgs e)
     {
-        // Focus may not leave the current node while the master is editing or deleting, so the
+        // Focus may not leave the current node while the master has unsaved changes, so the
         // detail control keeps the object being changed.
-        if (this.MasterDataManager.DataState == DataState.Editing ||
-            this.MasterDataManager.DataState == DataState.Deleting)
+        if (this.MasterDataManager.DataState == DataState.Modified)
         {
             e.CanFocus = false;
         }
@@ -554,7 +550,7 @@ public class DunningRunMasterControl : XtraUserControl, IMasterControl
         var dunningRun = this.MasterDataManager.CurrentObject as Mahnlauf;
         // A run already in status Gemahnt is left unchanged; the entities are updated first and
         // then the tree, whose check events are not relied on here.
-        if (dunningRun == null || dunningRun.Status == MahnlaufStatus.Gemahnt)
+        if (dunningRun == null || dunningRun.Status == MahnlaufStatus.Definitiv)
             return;
 
         dunningRun.Mahnungen.SelectMany(x => x.Mahnpositionen).ToList().ForEach(x => x.Aktiv = checkstate);
@@ -563,8 +559,8 @@ public class DunningRunMasterControl : XtraUserControl, IMasterControl
         if (checkstate) this.treeListCheckController.CheckAll();
         else this.treeListCheckController.UncheckAll();
 
-        // Switching the master to Editing marks the run as changed so that the ticks can be saved.
-        this.MasterDataManager.DataProcessing(XpoDatamanagerCommands.Edit);
+        // Signalling a change to the master marks the run as changed so that the ticks can be saved.
+        this.MasterDataManager.DataProcessing(XpoDatamanagerCommands.AnyChange);
     }
 
     #endregion
@@ -618,9 +614,9 @@ public class DunningRunMasterControl : XtraUserControl, IMasterControl
 
         // Check that this node is selected; if not: select it! 
         IDetailControl currentDetailControl = CurrentDetailControl;
-        // While the detail is editing or deleting, a click on a different object does not switch
+        // While the detail has unsaved changes, a click on a different object does not switch
         // the detail control.
-        if (currentDetailControl == null || (currentDetailControl.DataManager.CurrentObject != businessObject && !(currentDetailControl.DataManager.DataState == DataState.Editing || currentDetailControl.DataManager.DataState == DataState.Deleting)))
+        if (currentDetailControl == null || (currentDetailControl.DataManager.CurrentObject != businessObject && currentDetailControl.DataManager.DataState != DataState.Modified))
         {
             this.SetCurrentDetailObject(hi.Node);
         }
@@ -643,7 +639,7 @@ public class DunningRunMasterControl : XtraUserControl, IMasterControl
             dunning.Mahnpositionen.ToList().ForEach(x => x.Aktiv = e.Node.Checked);
         }
 
-        this.MasterDataManager.DataProcessing(XpoDatamanagerCommands.Edit);
+        this.MasterDataManager.DataProcessing(XpoDatamanagerCommands.AnyChange);
     }
 
     private void detailTreeListPositions_MouseUp(object sender, MouseEventArgs e)

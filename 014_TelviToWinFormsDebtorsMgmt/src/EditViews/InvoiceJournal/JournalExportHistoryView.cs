@@ -1,6 +1,4 @@
 using Lorsanix.Business.Entities.DebtorsMgmt;
-using Lorsanix.Data.Entities.Base;
-using Lorsanix.Data.Parameters;
 using Lorsanix.Framework.Xpo;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;

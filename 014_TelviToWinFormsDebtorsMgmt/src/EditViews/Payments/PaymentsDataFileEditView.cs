@@ -335,7 +335,7 @@ namespace TelviTo.WinForms.DebtorsMgmt.EditViews.Payments
             Color color = Color.Empty; 
             // Red for a reported error takes precedence over both orange checks, so the invoice
             // check only runs for transactions without an error.
-            if (paymentDataFilePosition.ErrorCode != PaymentErrorCode.OK)
+            if (paymentDataFilePosition.ErrorCode != PaymentErrorCode.None)
             {
                 color = Color.FromArgb(255, 91, 91); //red
             }
@@ -391,7 +391,7 @@ namespace TelviTo.WinForms.DebtorsMgmt.EditViews.Payments
             *       aber ESR für Rg1 & Rg2 = 1'900.- 
             */
 
-            if (items.Any(x => x.RechnungStatus != RechnungStatus.BezahltOK) &&
+            if (items.Any(x => x.RechnungStatus != RechnungStatus.Erledigt) &&
                 paymentDataFilePosition.PaymentPositions.Any())
             {
                 var totalOpenAmount = items.Sum(x => x.BetragOffen);

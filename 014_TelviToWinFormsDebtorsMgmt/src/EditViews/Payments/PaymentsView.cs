@@ -174,7 +174,7 @@ namespace TelviTo.WinForms.DebtorsMgmt.EditViews.Payments
             // Persists right after adding so the new position is stored before the outer positions
             // grid is refreshed; DataPositionsGrid must be set by the host, as it is dereferenced
             // here without a null check.
-            DataManager.DataProcessing(XpoDatamanagerCommands.Persist);
+            DataManager.DataProcessing(XpoDatamanagerCommands.Save);
             DataPositionsGrid.RefreshDataSource();
         }
 
@@ -237,14 +237,14 @@ namespace TelviTo.WinForms.DebtorsMgmt.EditViews.Payments
 
         #region Public Methods
         /// <summary>
-        /// Adding, deleting and editing are only allowed while the file status is Import; with no
+        /// Adding, deleting and editing are only allowed while the file status is Provisorisch; with no
         /// position everything is read-only.
         /// </summary>
         public void SetEditMode()
         {
             bool enableEdit = false;
             if (PaymentDataFilePosition != null)
-                enableEdit = (PaymentDataFilePosition.PaymentDataFile.Status == PaymentProcessingStatus.Import);
+                enableEdit = (PaymentDataFilePosition.PaymentDataFile.Status == PaymentProcessingStatus.Provisorisch);
             
             colAddPayment.Visible = enableEdit;
             colZahlungsLoeschen.Visible = enableEdit;
@@ -286,7 +286,7 @@ namespace TelviTo.WinForms.DebtorsMgmt.EditViews.Payments
 
             if(invoice != null)
             {
-                if(PaymentDataFilePosition.PaymentDataFile.Status == PaymentProcessingStatus.Import)
+                if(PaymentDataFilePosition.PaymentDataFile.Status == PaymentProcessingStatus.Provisorisch)
                 {
                     // Same remaining-amount rule as the invoice grid, limited to payments on this
                     // group's invoice. Example: open 250.00 minus 100.00 and 150.00 gives 0.00,
@@ -320,7 +320,7 @@ namespace TelviTo.WinForms.DebtorsMgmt.EditViews.Payments
         private void gridViewPayments_CellValueChanging(object sender, CellValueChangedEventArgs e)
         {
             // Saves on every change to a payment cell so the data manager keeps the edit.
-            DataManager.DataProcessing(XpoDatamanagerCommands.Persist);
+            DataManager.DataProcessing(XpoDatamanagerCommands.Save);
         }
 
         private void gridViewPayments_CellValueChanged(object sender, CellValueChangedEventArgs e)
@@ -343,7 +343,7 @@ namespace TelviTo.WinForms.DebtorsMgmt.EditViews.Payments
 
             // While the file is still being imported, the payments booked here are subtracted from
             // the open amount; after import the stored open amount is shown as it is.
-            if(PaymentDataFilePosition.PaymentDataFile.Status == PaymentProcessingStatus.Import)
+            if(PaymentDataFilePosition.PaymentDataFile.Status == PaymentProcessingStatus.Provisorisch)
             {
                 var esrPositions = PaymentDataFilePosition
                                    .PaymentPositions.Where(x => x.Rechnung == invoice);

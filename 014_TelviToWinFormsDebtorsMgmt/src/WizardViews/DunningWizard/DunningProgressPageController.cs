@@ -1,8 +1,5 @@
-using Lorsanix.Business.Contracts.DebtorsMgmt.Dunning;
-using Lorsanix.Business.Contracts.Reporting;
 using Lorsanix.Business.Entities.DebtorsMgmt;
 using Lorsanix.Framework;
-using Lorsanix.Framework.Logging.Log4NetCustomLogger;
 using Lorsanix.Framework.UI.WinForms.Controllers;
 using System;
 using System.Threading.Tasks;

@@ -1,14 +1,10 @@
 namespace TelviTo.WinForms.DebtorsMgmt.WizardViews.DunningWizard
 {
     using Lorsanix.Business.Contracts.DebtorsMgmt;
-    using Lorsanix.Business.Contracts.ReportMgmt;
-    using Lorsanix.Business.Contracts.SystemMgmt;
     using Lorsanix.Business.Entities.DebtorsMgmt;
-    using Lorsanix.Business.Entities.InvoiceMgmt;
     using Lorsanix.Framework.UI.WinForms.Forms;
     using DevExpress.XtraEditors.DXErrorProvider;
     using Lorsanix.Framework;
-    using Lorsanix.Common.WinForms.Presentation;
     using Lorsanix.Framework.Xpo;
 
     public partial class DunningWizardView : FormXpoWizard

@@ -1,7 +1,6 @@
 using Lorsanix.Business.Entities.DebtorsMgmt;
-using Lorsanix.Framework.UI.Winforms.Controllers;
-using Lorsanix.Framework.UI.WinForms.Command;
-using TelviTo.Winforms.Commands;
+using Lorsanix.Framework.UI.WinForms.Controllers;
+using Lorsanix.Framework.UI.WinForms.Forms;
 using DevExpress.Xpo;
 using System.Windows.Forms;
 

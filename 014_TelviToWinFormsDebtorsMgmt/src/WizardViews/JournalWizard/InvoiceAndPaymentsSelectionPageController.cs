@@ -1,8 +1,7 @@
 using Lorsanix.Business.Contracts.DebtorsMgmt.Journal;
 using Lorsanix.Business.Entities.OrderMgmt;
-using Lorsanix.Framework.UI.Winforms.Controllers;
-using Lorsanix.Framework.UI.WinForms.Command;
-using TelviTo.WinForms.Commands.DebtorsMgmt;
+using Lorsanix.Framework.UI.WinForms.Controllers;
+using Lorsanix.Framework.UI.WinForms.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraWizard;
 using System;

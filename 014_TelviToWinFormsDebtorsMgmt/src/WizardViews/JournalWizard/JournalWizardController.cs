@@ -1,3 +1,4 @@
+using Data = Lorsanix.Data;
 using Lorsanix.Business.Contracts.DebtorsMgmt.Journal;
 using Lorsanix.Business.Entities.DebtorsMgmt;
 using Lorsanix.Business.Entities.MasterDataMgmt;
@@ -5,8 +6,8 @@ using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Data.Contracts.DebtorsMgmt;
 using Lorsanix.Data.Contracts.MasterDataMgmt;
 using Lorsanix.Framework;
-using Lorsanix.Framework.UI.Winforms.Controllers;
-using Lorsanix.Framework.UI.WinForms.Command;
+using Lorsanix.Framework.UI.WinForms.Controllers;
+using Lorsanix.Framework.UI.WinForms.Forms;
 using TelviTo.Contracts.DebtorsMgmt;
 using TelviTo.Contracts.OrderMgmt;
 using System;

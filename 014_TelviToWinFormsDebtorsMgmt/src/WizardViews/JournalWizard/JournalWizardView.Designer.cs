@@ -1,3 +1,4 @@
+using Framework = Lorsanix.Framework;
 namespace TelviTo.WinForms.DebtorsMgmt.WizardViews.JournalWizard
 {
   partial class JournalWizardView

@@ -1,3 +1,5 @@
+using Framework = Lorsanix.Framework;
+using Business = Lorsanix.Business;
 namespace TelviTo.WinForms.DebtorsMgmt.WizardViews.JournalWizard
 {
   using Lorsanix.Framework.UI.WinForms.Forms;

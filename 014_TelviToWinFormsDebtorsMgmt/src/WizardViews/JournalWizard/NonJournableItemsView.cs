@@ -1,3 +1,5 @@
+using Framework = Lorsanix.Framework;
+using Business = Lorsanix.Business;
 namespace TelviTo.WinForms.DebtorsMgmt.WizardViews.JournalWizard
 {
     using Lorsanix.Business.Contracts.DebtorsMgmt.Journal;
@@ -127,9 +129,9 @@ namespace TelviTo.WinForms.DebtorsMgmt.WizardViews.JournalWizard
 
                 string text = string.Format("Rechnung Nr. {0}, {1}", invoice.Nr, customer);
 
-                // Shows the posting date only for an invoice whose journal exists with a known
+                // Shows the posting date only for an invoice whose journal exists in a stored
                 // state; this marks payments on invoices that were already posted.
-                if (invoice.RechnungsJournal != null && invoice.RechnungsJournal.State != Framework.Xpo.BusinessEntityState.Unbekannt)
+                if (invoice.RechnungsJournal != null && invoice.RechnungsJournal.State != Framework.Xpo.BusinessEntityState.New)
                 {
                     text += string.Format(" (journalisiert per {0})", invoice.RechnungsJournal.Journaldatum.ToString("dd.MM.yyyy"));
                 }

@@ -1,6 +1,5 @@
 using Lorsanix.Business.Contracts.DebtorsMgmt.Journal;
 using Lorsanix.Framework;
-using Lorsanix.Framework.Logging.Log4NetCustomLogger;
 using Lorsanix.Framework.UI.WinForms.Controllers;
 using System;
 using System.Threading.Tasks;

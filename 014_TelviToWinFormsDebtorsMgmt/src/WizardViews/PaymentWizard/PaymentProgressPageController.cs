@@ -1,5 +1,4 @@
 using Lorsanix.Framework;
-using Lorsanix.Framework.Logging.Log4NetCustomLogger;
 using Lorsanix.Framework.UI.WinForms.Controllers;
 using System;
 using System.Text;

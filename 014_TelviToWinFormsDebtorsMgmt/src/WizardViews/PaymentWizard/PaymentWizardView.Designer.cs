@@ -1,3 +1,4 @@
+using Framework = Lorsanix.Framework;
 using Lorsanix.Business.Entities.MasterDataMgmt;
 using Lorsanix.Framework.UI.WinForms.Forms;
 using DevExpress.Data.Filtering;

@@ -1,0 +1,265 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using DevExpress.Xpo;
+using DevExpress.XtraWizard;
+using Data.Tests;
+using Lorsanix.Business.Contracts.DebtorsMgmt;
+using Lorsanix.Business.Contracts.DebtorsMgmt.Journal;
+using Lorsanix.Business.DebtorsMgmt;
+using Lorsanix.Business.DebtorsMgmt.Journal;
+using Lorsanix.Business.ISO20022.camt054;
+using Lorsanix.Business.Contracts.ISO20022.camt054;
+using Lorsanix.Business.Entities.CustomerMgmt;
+using Lorsanix.Business.Entities.DebtorsMgmt;
+using Lorsanix.Business.Entities.MasterDataMgmt;
+using Lorsanix.Business.Entities.OrderMgmt;
+using Lorsanix.Framework;
+using Lorsanix.Framework.Xpo;
+using TelviTo.Contracts.OrderMgmt;
+using TelviTo.WinForms.DebtorsMgmt.Commands;
+using TelviTo.WinForms.DebtorsMgmt.WizardViews.DunningWizard;
+using TelviTo.WinForms.DebtorsMgmt.WizardViews.JournalWizard;
+using TelviTo.WinForms.DebtorsMgmt.WizardViews.PaymentWizard;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace Debtors.Tests
+{
+    /// <summary>
+    /// The jobs of the debtors part through the program's commands and wizards as a user clicks
+    /// through them (Next on every page, Finish at the end), on the program's business and
+    /// repositories; then what they stored is read back.
+    /// </summary>
+    public class DebtorsTests : IClassFixture<ProgramDatabases>
+    {
+        static readonly Guid MwstCodeExklusiv = new Guid("96a94968-05ab-4cc7-9a58-b518d2551b36");
+        static readonly Guid StandardMahnverfahren = new Guid("cd77a2b3-4475-45d8-bd7c-beecc6dfd60f");
+
+        public DebtorsTests(ProgramDatabases databases)
+        {
+            // What the program's start registers for these jobs besides the repositories (022 UnityLoader).
+            IoC.RegisterType<IReminderManager, ReminderManager>();
+            IoC.RegisterType<IFindJournableItems, FindJournableItems>();
+            IoC.RegisterType<ICreateJournal, CreateJournal>();
+            IoC.RegisterType<IPaymentFileManagerFactory, PaymentFileManagerFactory>();
+            IoC.RegisterType<IPaymentPositionsCreator, PaymentPositionsCreator>();
+            IoC.RegisterType<ICamt054Reader, Camt054Reader>();
+            // The orders part (026) hands in the service that refreshes open invoice windows; none is open here.
+            IoC.RegisterInstance<IOrderMgmtDataSyncService>(new NoOpenInvoiceForms());
+        }
+
+        [Fact]
+        public void AnOverdueInvoiceGetsAReminderInADunningRun()
+        {
+            var invoice = NewInvoice(7101, total: 500m, valuta: DateTime.Today.AddDays(-60), paid: 0m);
+
+            var command = new ShowDunningRunWizard();
+            ClickThrough<DunningWizardView>(command.Execute, onPage: (view, page) =>
+            {
+                // All companies, and no edit view to follow (it is the next job).
+                if (page.Name == "wpDunningInput") Field<DevExpress.XtraEditors.SimpleButton>(view, "btnMarkAll").PerformClick();
+                if (page.Name == "wpFinish") Field<DevExpress.XtraEditors.CheckEdit>(view, "checkEditOpenDunningRunEditView").Checked = false;
+            });
+
+            Assert.NotNull(command.DunningRun);
+            using (var check = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession())
+            {
+                var run = check.GetObjectByKey<Mahnlauf>(command.DunningRun.Id);
+                Assert.Equal(MahnlaufStatus.Provisorisch, run.Status);
+                var position = Assert.Single(run.Mahnungen.SelectMany(m => m.Mahnpositionen), p => p.Rechnung.Id == invoice.Id);
+                Assert.Equal(500m, position.Mahnbetrag);
+                Assert.Equal(1, position.Mahnstufe.Stufe);
+            }
+        }
+
+        [Fact]
+        public void AJournalHoldsThePaidInvoice()
+        {
+            var paid = NewInvoice(7201, total: 300m, valuta: DateTime.Today.AddDays(-5), paid: 300m);
+
+            var command = new ShowInvoiceJournalWizard();
+            ClickThrough<JournalWizardView>(command.Execute, onPage: (view, page) =>
+            {
+                // All companies.
+                if (page.Name == "wpJournalOptions") Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, "gridViewFirma").SelectAll();
+            });
+
+            Assert.NotNull(command.InvoiceJournal);
+            using (var check = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession())
+            {
+                var journal = check.GetObjectByKey<RechnungsJournal>(command.InvoiceJournal.Id);
+                Assert.Contains(journal.Rechnungen, r => r.Id == paid.Id);
+                Assert.Contains(journal.Zahlungen, z => z.Rechnung.Id == paid.Id && z.Betrag == 300m);
+            }
+        }
+
+        [Fact]
+        public void APaymentFileMarksTheMatchingInvoicePaid()
+        {
+            var invoice = NewPaymentOfficeAndInvoice(10049, 1000m);
+            var esr = EsrFile(EsrPayment10049);
+
+            var command = new ShowPaymentWizard { ShowPaymentDataFileInEditor = false };
+            ClickThrough<PaymentWizardView>(command.Execute, onPage: (view, page) =>
+            {
+                if (page.Name == "wpESRDataFileSelection") Field<DevExpress.XtraEditors.TextEdit>(view, "textEditPaymentDataFile").Text = esr;
+            });
+
+            Assert.NotNull(command.PaymentDataFile);
+            using (var check = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession())
+            {
+                // The imported file's payment is booked on the invoice and settles it.
+                var file = check.GetObjectByKey<PaymentDataFile>(command.PaymentDataFile.Id);
+                var payment = Assert.Single(file.PaymentDataFilePositions.SelectMany(p => p.PaymentPositions));
+                Assert.Equal(invoice.Id, payment.Rechnung.Id);
+                Assert.Equal(1000m, payment.Betrag);
+                Assert.True(payment.RechnungStatusErledigt);
+            }
+        }
+
+        [Fact]
+        public void APaymentFileWithABrokenLineIsReportedWithTheLine()
+        {
+            NewPaymentOfficeAndInvoice(10051, 1000m);
+            var file = EsrFile(EsrPayment10049.Substring(0, 39) + "XXXXXXXXXX" + EsrPayment10049.Substring(49), EsrTotal);
+            string shown = null;
+
+            var command = new ShowPaymentWizard { ShowPaymentDataFileInEditor = false };
+            ClickThrough<PaymentWizardView>(command.Execute, onPage: (view, page) =>
+            {
+                if (page.Name == "wpESRDataFileSelection") Field<DevExpress.XtraEditors.TextEdit>(view, "textEditPaymentDataFile").Text = file;
+                if (page.Name == string.Empty && shown == null)
+                {
+                    // The wizard's error page: its text is what the user reads; then the user cancels.
+                    shown = string.Join("\n", page.Controls.OfType<Control>().Select(c => c.Text));
+                    view.DialogResult = DialogResult.Cancel;
+                }
+            });
+
+            Assert.NotNull(shown);
+            Assert.Contains("Line: '" + EsrPayment10049.Substring(0, 39) + "XXXXXXXXXX", shown);
+            Assert.Contains("Line Nr: 1", shown);
+        }
+
+        const string EsrPayment10049 = "0020101234560000000000000000000001004970000100000401234567826120826120926121000000000000000000000120";
+        const string EsrTotal = "999010123456999999999999999999999999999000000100000000000000001261210000000120000000000";
+
+        static string EsrFile(params string[] lines)
+        {
+            var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "debtors-" + Guid.NewGuid().ToString("N") + ".v11");
+            System.IO.File.WriteAllLines(path, lines.Length == 1 ? new[] { lines[0], EsrTotal } : lines);
+            return path;
+        }
+
+        /// <summary>
+        /// A payment office (postal account 01-12345-6) whose references hold the invoice number
+        /// at 17-26, and an open invoice of that number.
+        /// </summary>
+        static Rechnung NewPaymentOfficeAndInvoice(long nr, decimal total)
+        {
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            var bank = new Zahlungsart(session) { Bezeichnung = "Bank", Konto = "1020" };
+            var pattern = new XElement("ESRReferencePattern",
+                Item(1, PaymentReferenceNrPlaceholder.Konstante, 16),
+                Item(2, PaymentReferenceNrPlaceholder.RechnungsNr, 10),
+                Item(3, PaymentReferenceNrPlaceholder.Konstante, 1));
+            var office = new Zahlstelle(session) { Bezeichnung = "PostFinance", PostkontoNr = "01-12345-6", ReferenzNrPattern = pattern, Zahlungsart = bank };
+            var firma = new Firma(session) { Nr = (int)nr, Name = "Firma " + nr };
+            var kunde = new Kunde(session) { Nr = (int)nr, Name = "Kunde " + nr };
+            var invoice = new Rechnung(session) { Nr = nr, Firma = firma, Kunde = kunde, TotalBrutto = total, RechnungStatus = RechnungStatus.BearbeitungAbgeschlossen };
+            var rows = new BusinessEntity[] { bank, office, firma, kunde, invoice };
+            foreach (var row in rows) row.SuppressValidation();
+            session.Save(rows);
+            return invoice;
+        }
+
+        static XElement Item(int nr, PaymentReferenceNrPlaceholder placeholder, int length) =>
+            new XElement("Item", new XElement("Nr", nr), new XElement("PlaceholderType", (int)placeholder), new XElement("Length", length), new XElement("Leftaligned", false));
+
+        /// <summary>
+        /// Runs the command while a timer plays the user: Next on each page that allows it (the
+        /// wizard moves on by itself from its progress pages), Yes to a question, Finish at the end.
+        /// </summary>
+        static void ClickThrough<TWizard>(Action execute, Action<TWizard, BaseWizardPage> onPage) where TWizard : Form
+        {
+            using (var timer = new Timer { Interval = 200 })
+            {
+                var deadline = DateTime.Now.AddSeconds(60);
+                timer.Tick += (s, e) =>
+                {
+                    var question = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.Modal && !(f is TWizard) && f.Text != string.Empty);
+                    if (question != null)
+                    {
+                        question.DialogResult = DialogResult.Yes;
+                        return;
+                    }
+                    var wizard = Application.OpenForms.OfType<TWizard>().FirstOrDefault(f => f.Visible);
+                    if (wizard == null) return;
+                    if (DateTime.Now > deadline) { wizard.DialogResult = DialogResult.Cancel; return; }
+                    var control = wizard.Controls.OfType<WizardControl>().Single();
+                    var page = control.SelectedPage;
+                    if (page == null) return;
+                    onPage(wizard, page);
+                    // Posted, so that a question the step asks gets its answer on a later tick.
+                    if (page.AllowNext || page is CompletionWizardPage) wizard.BeginInvoke(new Action(control.GoNext));
+                };
+                timer.Start();
+                execute();
+            }
+        }
+
+        /// <summary>
+        /// A saved invoice of a new company and customer, finished (printed), under the program's
+        /// standard dunning procedure, 30 days net, with a payment of the amount given.
+        /// </summary>
+        static Rechnung NewInvoice(long nr, decimal total, DateTime valuta, decimal paid)
+        {
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            var firma = new Firma(session) { Nr = (int)nr, Name = "Firma " + nr, DebitorenKonto = "1100" };
+            var kunde = new Kunde(session) { Nr = (int)nr, Name = "Kunde " + nr };
+            var bank = new Zahlungsart(session) { Bezeichnung = "Bank " + nr, Konto = "1020" };
+            var netto30 = new Zahlungskondition(session) { Bezeichnung = "30 Tage netto", Frist = 30 };
+            var chf = new Waehrung(session) { ISO = "CHF" };
+            var office = new Zahlstelle(session) { Bezeichnung = "Bank " + nr, Zahlungsart = bank };
+            var exklusiv = session.GetObjectByKey<MwstCode>(MwstCodeExklusiv);
+            var steuerfrei = new MwstSatz(session) { Satz = 0m, Rundung = 0.01m, BuchhaltungsCode = "U00" };
+            var invoice = new Rechnung(session)
+            {
+                Nr = nr, Firma = firma, Kunde = kunde, Zahlungskondition = netto30, MwstCode = exklusiv, Waehrung = chf, Zahlstelle = office,
+                Mahnverfahren = session.GetObjectByKey<Mahnverfahren>(StandardMahnverfahren),
+                RechnungsDatum = valuta, ValutaDatum = valuta, FibuBelegDatum = valuta,
+                TotalNetto = total, TotalBrutto = total, RechnungStatus = RechnungStatus.BearbeitungAbgeschlossen,
+            };
+            var rows = new BusinessEntity[] { firma, kunde, bank, chf, office, netto30, steuerfrei, invoice,
+                new Rechnungposition(session) { Rechnung = invoice, Reihenfolge = 1, ErtragsKonto = "3200", MwstCode = exklusiv, MwstSatz = steuerfrei, Total = total } }.ToList();
+            if (paid > 0m)
+            {
+                rows.Add(new ZahlungsPosition(session) { Rechnung = invoice, Betrag = paid, Datum = valuta.AddDays(1), Zahlungsart = bank });
+            }
+            // Only the fields the jobs read are set, so the entities' input rules are not checked here.
+            foreach (var row in rows) row.SuppressValidation();
+            session.Save(rows);
+            return invoice;
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            for (var type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (field != null) return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        sealed class NoOpenInvoiceForms : IOrderMgmtDataSyncService
+        {
+            public void UpdateInvoiceForms(RechnungsJournal rechnungsJournal) { }
+            public void Stop() { }
+            public void Start() { }
+        }
+    }
+}
