@@ -98,7 +98,7 @@ namespace TelviTo.WinForms.ReportMgmt
                 // editor untouched.
                 listForm.ShowDialog(result =>
                 {
-                    if (result == DialogViewResult.Ok)
+                    if (result == DialogViewResult.OK)
                     {
                         var selectedObject = listForm.SelectedObject;
 

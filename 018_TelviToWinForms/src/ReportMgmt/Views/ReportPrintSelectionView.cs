@@ -469,7 +469,7 @@ namespace TelviTo.WinForms.ReportMgmt.Views
 
             // The session belongs to this form, is disposed with it, and backs both repositories,
             // so reports and their data sources share one unit of work.
-            var session = IoC.Resolve<SessionManager>().MasterSessionStore.CreateSession();
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
             this.RegisterDisposable(session);
 
             this.blReport = IoC.Resolve<IReportRepository>(session);

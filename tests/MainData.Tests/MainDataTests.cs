@@ -1,0 +1,214 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using Data.Tests;
+using Lorsanix.Business.Entities.MasterDataMgmt;
+using Lorsanix.Data.Contracts.MasterDataMgmt;
+using Lorsanix.Framework;
+using Lorsanix.Framework.UI.WinForms.Components;
+using Lorsanix.Framework.UI.WinForms.Forms;
+using TelviTo.WinForms.MainDataMgmt.EditViews;
+using TelviTo.WinForms.MainDataMgmt.Views;
+using Xunit;
+
+namespace MainData.Tests
+{
+    /// <summary>
+    /// Each job of the main-data part as a user does it: open the view, type into its editors, press
+    /// its buttons; then read back what the repositories store.
+    /// </summary>
+    public class MainDataTests : IClassFixture<ProgramDatabases>, IDisposable
+    {
+        /// <summary>The captions of the message boxes and error dialogs the views showed; each is answered at once.</summary>
+        readonly List<string> dialogs = new List<string>();
+        readonly Timer dialogWatch = new Timer { Interval = 100 };
+
+        public MainDataTests(ProgramDatabases databases)
+        {
+            dialogWatch.Tick += (s, e) =>
+            {
+                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    dialogs.Add(dialog.Text);
+                    dialog.Close();
+                }
+            };
+            dialogWatch.Start();
+            // What the program's start registers besides the repositories (022 UnityLoader).
+            IoC.RegisterType<IAddressFormatter, Lorsanix.Data.MasterDataMgmt.AddressFormatter>();
+            // The search controller of the edit views is internal to 018.
+            var selection = System.Type.GetType("TelviTo.WinForms.TableMgmt.EditViewSelectionController, TelviTo.WinForms", true);
+            typeof(IoC).GetMethod(nameof(IoC.RegisterType)).MakeGenericMethod(typeof(TelviTo.Contracts.Core.IEditViewSelectionController), selection).Invoke(null, null);
+        }
+
+        [Fact]
+        public void NewLookupRowsAreStoredWithTheNextNumber()
+        {
+            var countryNr = IoC.Resolve<ICountryRepository>().GetNextCountryNumber();
+            using (var view = Open<CountryEditView>())
+            {
+                Assert.Equal(countryNr, ((Land)view.DataManager.CurrentObject).Nr);
+                Type(view, "editBezeichnung", "Österreich");
+                Type(view, "editKurzbezeichnung", "A");
+                Type(view, "editIsoCode", "AT");
+                Click(view, "barButtonItemSave");
+            }
+            Assert.Empty(dialogs);
+            var country = IoC.Resolve<ICountryRepository>().Find(Land.Fields.IsoCode == "AT");
+            Assert.Equal("Österreich", country.Bezeichnung);
+            Assert.Equal(countryNr, country.Nr);
+            Assert.Equal(countryNr + 1, IoC.Resolve<ICountryRepository>().GetNextCountryNumber());
+
+            var conditionNr = IoC.Resolve<IPaymentConditionRepository>().GetNextPaymentConditionNr();
+            using (var view = Open<PaymentConditionEditView>())
+            {
+                Type(view, "editBezeichnung", "60 Tage netto");
+                Type(view, "editFrist", 60);
+                Click(view, "barButtonItemSave");
+            }
+            var condition = IoC.Resolve<IPaymentConditionRepository>().Find(Zahlungskondition.Fields.Bezeichnung == "60 Tage netto");
+            Assert.Equal(conditionNr, condition.Nr);
+            Assert.Equal(60, condition.Frist);
+
+            using (var view = Open<CurrencyEditView>())
+            {
+                Type(view, "editISO", "SEK");
+                Type(view, "editBezeichnung", "Schwedische Krone");
+                Type(view, "editDrucktext", "SEK");
+                Click(view, "barButtonItemSave");
+            }
+            var currency = IoC.Resolve<ICurrencyRepository>().Find(Waehrung.Fields.ISO == "SEK");
+            Assert.Equal("Schwedische Krone", currency.Bezeichnung);
+            // The repository's defaults for a new currency are kept.
+            Assert.Equal(1M, currency.Einheit);
+
+            // The new country is offered where a country is chosen.
+            using (var view = Open<PostalcodeCityEditView>())
+            {
+                var land = (ComboBoxEdit)view.Controls.Find("editLand", true).Single();
+                Assert.Contains(land.Properties.Items.Cast<object>(), item => item.ToString() == "Österreich");
+            }
+        }
+
+        [Fact]
+        public void AnEmptyMandatoryFieldIsRefusedWithItsMessage()
+        {
+            string shown = null;
+            using (var view = Open<CountryEditView>())
+            {
+                view.DataManager.RequestShowValidationError += (s, e) => shown = e.Data;
+                Type(view, "editKurzbezeichnung", "L");
+                Click(view, "barButtonItemSave");
+                Assert.Equal(Lorsanix.Framework.DataState.New, view.DataManager.DataState);
+            }
+            Assert.Equal("Das Feld 'Bezeichnung' muss ausgefüllt werden.", shown);
+            Assert.Equal(new[] { "Validierungsfehler" }, dialogs);
+            Assert.Null(IoC.Resolve<ICountryRepository>().Find(Land.Fields.Kurzbezeichnung == "L"));
+        }
+
+        [Fact]
+        public void ACompanyIsEditedAndStored()
+        {
+            var id = IoC.Resolve<ICompanyRepository>().Find(Firma.Fields.Nr == 1).Id;
+            using (var view = Open<CompanyEditView>())
+            {
+                // As the company command opens it: on the stored company.
+                view.LoadBusinessEntity(id);
+                Type(view, "textEditMainLastname", "Muster Treuhand AG");
+                Type(view, "textEditMainAddressLine1", "Bahnhofstrasse 1");
+                Click(view, "barButtonItemSave");
+            }
+            Assert.Empty(dialogs);
+            var company = IoC.Resolve<ICompanyRepository>().Get(id);
+            Assert.Equal("Muster Treuhand AG", company.Name);
+            Assert.Equal("Bahnhofstrasse 1", company.Anschrift1);
+        }
+
+        [Fact]
+        public void AVatGroupIsStoredWithItsRate()
+        {
+            using (var view = Open<TaxEditView>())
+            {
+                Type(view, "textEditMainBezeichnung", "Normalsatz 2024");
+                Click(view, "barButtonDetailNew");
+                Type(view, "textEditDetailBezeichnung", "Normal");
+                Type(view, "textEditDetailKurzbezeichnung", "N");
+                Type(view, "textEditDetailMwstSatz", 8.1M);
+                Click(view, "barButtonItemSave");
+            }
+            Assert.Empty(dialogs);
+            var group = IoC.Resolve<ITaxGroupRepository>().Find(MwstGruppe.Fields.Bezeichnung1 == "Normalsatz 2024");
+            Assert.Equal(8.1M, group.MwstSaetze.Single().Satz);
+        }
+
+        [Fact]
+        public void ATextBrickIsEditedAndSelectedForAField()
+        {
+            Guid id;
+            using (var view = Open<TextBrickEditView>())
+            {
+                Type(view, "editName", "Zahlungshinweis");
+                Type(view, "editTyp", TextbausteinTyp.Mehrzeilig);
+                Click(view, "barButtonItemSave");
+                // Values are added to a stored definition and saved with it.
+                var values = Field<TextBrickValueEditControl>(view, "textBrickValueEditControl");
+                values.commandAddTextBrickValue.Execute();
+                Click(view, "barButtonItemSave");
+                id = ((TextbausteinDefinition)view.DataManager.CurrentObject).Id;
+            }
+            Assert.Empty(dialogs);
+            var definition = IoC.Resolve<ITextBrickDefinitionRepository>().Get(id);
+            var value = definition.TextbausteinWerte.Single();
+
+            using (var selection = new TextBrickSelectionView())
+            {
+                selection.UpdateTextBrickDefinition(id);
+                selection.Show();
+                Application.DoEvents();
+                Click(selection, "buttonOk");
+                Assert.Equal(value.Text, selection.SelectedTextBrickValue);
+            }
+        }
+
+        public void Dispose() => dialogWatch.Dispose();
+
+        static T Open<T>() where T : Form, new()
+        {
+            var view = new T();
+            view.Show();
+            Application.DoEvents();
+            return view;
+        }
+
+        static void Type(Form view, string editName, object value)
+        {
+            var edit = (BaseEdit)view.Controls.Find(editName, true).Single();
+            edit.Focus();
+            edit.EditValue = value;
+            Application.DoEvents();
+        }
+
+        /// <summary>Presses a button of the view (a bar item or a button) as a click does.</summary>
+        static void Click(Form view, string name)
+        {
+            var item = Field<object>(view, name);
+            if (item is BarItem barItem) barItem.PerformClick();
+            else ((SimpleButton)item).PerformClick();
+            Application.DoEvents();
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            for (var type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (field != null) return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+    }
+}
