@@ -174,6 +174,24 @@ namespace MainData.Tests
             }
         }
 
+        [Fact]
+        public void TheCountryListShowsTheStoredCountries()
+        {
+            IoC.RegisterType<TelviTo.Contracts.TableMgmt.ITableBuilder, TelviTo.WinForms.TableMgmt.TableBuilder>();
+            var table = IoC.Resolve<Lorsanix.Data.Contracts.TableMgmt.ITableRepository>().Get(Lorsanix.Business.Entities.TableMgmt.Table.TableCountryId);
+            var stored = IoC.Resolve<ICountryRepository>().GetEntities().Select(c => c.Bezeichnung).OrderBy(n => n).ToList();
+
+            using (var view = TelviTo.WinForms.TableMgmt.Views.TableView.Create(table))
+            {
+                view.Show();
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, "gridViewSelection");
+                for (var end = DateTime.Now.AddSeconds(20); DateTime.Now < end && grid.RowCount < stored.Count;) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                var shown = Enumerable.Range(0, grid.RowCount).Select(i => (string)grid.GetRowCellValue(i, "Bezeichnung")).OrderBy(n => n).ToList();
+                Assert.Equal(stored, shown);
+            }
+            Assert.Empty(dialogs);
+        }
+
         public void Dispose() => dialogWatch.Dispose();
 
         static T Open<T>() where T : Form, new()
