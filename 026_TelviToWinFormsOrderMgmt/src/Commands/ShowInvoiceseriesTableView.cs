@@ -6,6 +6,7 @@ using Lorsanix.Business.Entities.TableMgmt;
 using TelviTo.Contracts.OrderMgmt;
 using TelviTo.Contracts.TableMgmt;
 using TelviTo.WinForms.Commands.Views;
+using Framework = Lorsanix.Framework;
 
 namespace TelviTo.WinForms.OrderMgmt.Commands
 {

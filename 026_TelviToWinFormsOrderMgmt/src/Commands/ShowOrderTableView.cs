@@ -7,6 +7,7 @@ using Lorsanix.Business.Entities.TableMgmt;
 using TelviTo.Contracts.OrderMgmt;
 using TelviTo.Contracts.TableMgmt;
 using TelviTo.WinForms.Commands.Views;
+using Framework = Lorsanix.Framework;
 using Lorsanix.Common;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;

@@ -6,6 +6,7 @@ using Lorsanix.Framework.UI;
 using TelviTo.Contracts.OrderMgmt;
 using TelviTo.Contracts.TableMgmt;
 using TelviTo.WinForms.Commands.Views;
+using Framework = Lorsanix.Framework;
 using Lorsanix.Framework.Xpo;
 using Lorsanix.Business.Entities.TableMgmt;
 using DevExpress.XtraEditors;

@@ -114,7 +114,7 @@ namespace DevExpress.XtraGrid.Columns
     {
         public bool AllowEdit { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
+        public DefaultBoolean AllowGroup { get; set; }
         public bool AllowIncrementalSearch { get; set; } = true;
         public bool AllowMove { get; set; } = true;
         public bool AllowMoveToCustomizationForm { get; set; } = true;
@@ -140,6 +140,7 @@ namespace DevExpress.XtraGrid.Columns
     [DesignTimeVisible(false), ToolboxItem(false)]
     public class GridColumn : Component
     {
+        public bool AllowSummaryMenu { get; set; } = true;
         private int visibleIndex = -1;
         private bool visible;
         private ColumnSortOrder sortOrder;
