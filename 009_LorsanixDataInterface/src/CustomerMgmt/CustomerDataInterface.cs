@@ -87,7 +87,7 @@ namespace Lorsanix.DataInterface.CustomerMgmt
             }
 
             customerProgressInfo.Message = $"Verarbeitete Kunden: {customerSyncedCount}/{countImportCustomers}";
-            customerProgressInfo.Status = ProgressStepStatus.Completed;
+            customerProgressInfo.Status = ProgressStepStatus.Succeeded;
             progressView.UpdateProgress(customerProgressInfo);
 
             return customerProgressInfo;
@@ -140,7 +140,7 @@ namespace Lorsanix.DataInterface.CustomerMgmt
             }
 
             contactProgressInfo.Message = $"Verarbeitete Kontaktpersonen: {contactSyncedCount}/{countImportContacts}";
-            contactProgressInfo.Status = ProgressStepStatus.Completed;
+            contactProgressInfo.Status = ProgressStepStatus.Succeeded;
             progressView.UpdateProgress(contactProgressInfo);
 
             return contactProgressInfo;
@@ -287,7 +287,7 @@ namespace Lorsanix.DataInterface.CustomerMgmt
                 ApplyEntityInfoToDTO(customerMgmtDTO.Customers);
                 ApplyEntityInfoToDTO(customerMgmtDTO.Contacts);
                 // Steps are re-sent as Completed only once the commit has succeeded.
-                progressSteps.ForEach(x => { x.Status = ProgressStepStatus.Completed; progressView.UpdateProgress(x); });
+                progressSteps.ForEach(x => { x.Status = ProgressStepStatus.Succeeded; progressView.UpdateProgress(x); });
             }
             catch (Exception ex)
             {

@@ -273,7 +273,7 @@ namespace Lorsanix.DataInterface.CustomerMgmt
                 EnrichDTOWithBusinessEntities();
 
                 // Closes the "Überprüfe Datensätze." progress step opened above.
-                progress.Status = ProgressStepStatus.Done;
+                progress.Status = ProgressStepStatus.Succeeded;
                 ProgressUpdateService.UpdateProgress(progress);
             }
         }

@@ -163,7 +163,7 @@ namespace Lorsanix.DataInterface.Excel
             if (sheet == null)
             {
                 // Unable to open input ad sheet
-                this.ProgressUpdateService.UpdateProgress($"Das Arbeitsblatt '{worksheetName}' existiert nicht. Bitte überprüfen Sie die Excel-Datei.", ProgressStepStatus.Failed);
+                this.ProgressUpdateService.UpdateProgress($"Das Arbeitsblatt '{worksheetName}' existiert nicht. Bitte überprüfen Sie die Excel-Datei.", ProgressStepStatus.Error);
                 return result;
             }
 

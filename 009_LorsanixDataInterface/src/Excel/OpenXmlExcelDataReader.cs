@@ -103,7 +103,7 @@ namespace Lorsanix.DataInterface.Excel
         /// </summary>
         /// <param name="text">Message text.</param>
         /// <param name="status">Message status.</param>
-        private void ReportProgress(string text, ProgressStepStatus status = ProgressStepStatus.Neutral)
+        private void ReportProgress(string text, ProgressStepStatus status = ProgressStepStatus.None)
         {
             if (this.progressUpdateService == null)
             {
@@ -119,7 +119,7 @@ namespace Lorsanix.DataInterface.Excel
         /// <param name="key">Progress key.</param>
         /// <param name="text">Message text.</param>
         /// <param name="status">Message status.</param>
-        private void ReportProgress(string key, string text, ProgressStepStatus status = ProgressStepStatus.Neutral)
+        private void ReportProgress(string key, string text, ProgressStepStatus status = ProgressStepStatus.None)
         {
             if (this.progressUpdateService == null)
             {
@@ -422,7 +422,7 @@ namespace Lorsanix.DataInterface.Excel
 
             this.ReportProgress($"Lese Daten in Excel-Datei '{excelFile}'.");
 
-            this.ReportProgress("open", $"Öffne Arbeitsblatt: {worksheetName}", ProgressStepStatus.Active);
+            this.ReportProgress("open", $"Öffne Arbeitsblatt: {worksheetName}", ProgressStepStatus.InProgress);
             // The file is opened read-only, and the using block releases it once the rows are
             // read.
             using (SpreadsheetDocument spreadheetDocument = SpreadsheetDocument.Open(excelFile, false))
@@ -430,12 +430,12 @@ namespace Lorsanix.DataInterface.Excel
                 Sheet sheet = spreadheetDocument.WorkbookPart.Workbook.Descendants<Sheet>().Where(s => (string)s.Name == worksheetName).FirstOrDefault();
                 if (sheet == null)
                 {
-                    this.ReportProgress($"Das Arbeitsblatt '{worksheetName}' existiert nicht. Bitte überprüfen Sie die Excel-Datei.", ProgressStepStatus.Failed);
+                    this.ReportProgress($"Das Arbeitsblatt '{worksheetName}' existiert nicht. Bitte überprüfen Sie die Excel-Datei.", ProgressStepStatus.Error);
 
                     return result;
                 }
 
-                this.UpdateProgressState("open", ProgressStepStatus.Done);
+                this.UpdateProgressState("open", ProgressStepStatus.Succeeded);
 
                 // Retrieve a reference to the worksheet part.
                 WorksheetPart wsPart = (WorksheetPart)spreadheetDocument.WorkbookPart.GetPartById(sheet.Id);
@@ -465,7 +465,7 @@ namespace Lorsanix.DataInterface.Excel
             this.sharedStringTable = sharedStringTable;
 
             // Load ad rows
-            this.ReportProgress("progress", string.Format(this.progressInfoMessage, 0), ProgressStepStatus.Active);
+            this.ReportProgress("progress", string.Format(this.progressInfoMessage, 0), ProgressStepStatus.InProgress);
             long recordCount = 0;
 
             // Rows are filtered by their real RowIndex, not by position, so gaps in row numbers
@@ -481,12 +481,12 @@ namespace Lorsanix.DataInterface.Excel
                     // UI updates; rejected rows are not counted.
                     if (recordCount % 100 == 0)
                     {
-                        this.ReportProgress("progress", string.Format(this.progressInfoMessage, recordCount), ProgressStepStatus.Active);
+                        this.ReportProgress("progress", string.Format(this.progressInfoMessage, recordCount), ProgressStepStatus.InProgress);
                     }
                 }
             }
 
-            this.ReportProgress("progress", string.Format(this.progressInfoMessage, recordCount), ProgressStepStatus.Done);
+            this.ReportProgress("progress", string.Format(this.progressInfoMessage, recordCount), ProgressStepStatus.Succeeded);
             return dtoList;
         }
     }

@@ -32,16 +32,16 @@ namespace Lorsanix.DataInterface.ProductMgmt
             int articlesToImportUpdateCount = articlesToImportCount - articlesToImportNewCount;
             int articlesToNotImportCount = articles.Where(x => !x.Import).Count();
 
-            progressView.UpdateProgress(string.Format("Importiere {0} Artikel.", articlesToImportCount), ProgressStepStatus.Info);
-            progressView.UpdateProgress(string.Format("Anzahl Artikel neu: {0}", articlesToImportNewCount), ProgressStepStatus.Info);
-            progressView.UpdateProgress(string.Format("Anzahl Artikel updates: {0}", articlesToImportUpdateCount), ProgressStepStatus.Info);
-            progressView.UpdateProgress(string.Format("Anzahl Artikel nicht importiert: {0}", articlesToNotImportCount), ProgressStepStatus.Info);
+            progressView.UpdateProgress(string.Format("Importiere {0} Artikel.", articlesToImportCount), ProgressStepStatus.None);
+            progressView.UpdateProgress(string.Format("Anzahl Artikel neu: {0}", articlesToImportNewCount), ProgressStepStatus.None);
+            progressView.UpdateProgress(string.Format("Anzahl Artikel updates: {0}", articlesToImportUpdateCount), ProgressStepStatus.None);
+            progressView.UpdateProgress(string.Format("Anzahl Artikel nicht importiert: {0}", articlesToNotImportCount), ProgressStepStatus.None);
 
             // Nr
             long nextArticleNr = IoC.Resolve<IArticleRepository>(session).GetNextArticleNr();
 
             int processedArticleCount = 0;
-            var progress = progressView.UpdateProgress(string.Format("Verarbeitete Artikel: {0}/{1}", processedArticleCount, articlesToImportCount), ProgressStepStatus.MaxInProgress);
+            var progress = progressView.UpdateProgress(string.Format("Verarbeitete Artikel: {0}/{1}", processedArticleCount, articlesToImportCount), ProgressStepStatus.InProgress);
             foreach (ArticleDTO articleDTO in articles.Where(x => x.Import))
             {
                 //Otherwise the Nr would be overwritten.
@@ -62,7 +62,7 @@ namespace Lorsanix.DataInterface.ProductMgmt
                 session.Save(articleDTO.ArtikelBO);
                 // Price rows are saved separately, and only the modified ones, because saving the
                 // article does not cover them here.
-                articleDTO.ArtikelBO.Ansaetze.Where(x => x.State == Framework.Xpo.BusinessEntityState.Modified).ToList().ForEach(x => session.Save(x));
+                articleDTO.ArtikelBO.Ansaetze.Where(x => x.State == Framework.Xpo.BusinessEntityState.Changed).ToList().ForEach(x => session.Save(x));
 
                 processedArticleCount++;
 
@@ -77,7 +77,7 @@ namespace Lorsanix.DataInterface.ProductMgmt
 
             // progress done
             progress.Message = string.Format("Verarbeitete Artikel: {0}/{1}", processedArticleCount, articlesToImportCount);
-            progress.Status = ProgressStepStatus.Done;
+            progress.Status = ProgressStepStatus.Succeeded;
             progressView.UpdateProgress(progress);
 
             return progress;
@@ -94,16 +94,16 @@ namespace Lorsanix.DataInterface.ProductMgmt
             int categoryToImportUpdateCount = categoryToImportCount - categoryToImportNewCount;
             int categoryToNotImportCount = categories.Where(x => !x.Import).Count();
 
-            progressView.UpdateProgress(string.Format("Importiere {0} Kategorien.", categoryToImportCount), ProgressStepStatus.Info);
-            progressView.UpdateProgress(string.Format("Anzahl Kategorien neu: {0}", categoryToImportNewCount), ProgressStepStatus.Info);
-            progressView.UpdateProgress(string.Format("Anzahl Kategorien updates: {0}", categoryToImportUpdateCount), ProgressStepStatus.Info);
-            progressView.UpdateProgress(string.Format("Anzahl Kategorien nicht importiert: {0}", categoryToNotImportCount), ProgressStepStatus.Info);
+            progressView.UpdateProgress(string.Format("Importiere {0} Kategorien.", categoryToImportCount), ProgressStepStatus.None);
+            progressView.UpdateProgress(string.Format("Anzahl Kategorien neu: {0}", categoryToImportNewCount), ProgressStepStatus.None);
+            progressView.UpdateProgress(string.Format("Anzahl Kategorien updates: {0}", categoryToImportUpdateCount), ProgressStepStatus.None);
+            progressView.UpdateProgress(string.Format("Anzahl Kategorien nicht importiert: {0}", categoryToNotImportCount), ProgressStepStatus.None);
 
             // Nr
             int nextNr = IoC.Resolve<IProductCategoryRepository>(session).GetNextNr();
 
             int processedCount = 0;
-            var progress = progressView.UpdateProgress(string.Format("Verarbeitete Kategorien: {0}/{1}", processedCount, categoryToImportCount), ProgressStepStatus.MaxInProgress);
+            var progress = progressView.UpdateProgress(string.Format("Verarbeitete Kategorien: {0}/{1}", processedCount, categoryToImportCount), ProgressStepStatus.InProgress);
             foreach (ProductCategoryDTO categoryDTO in categories.Where(x => x.Import))
             {
                 if(categoryDTO.IsNew)
@@ -128,7 +128,7 @@ namespace Lorsanix.DataInterface.ProductMgmt
 
             // progress done
             progress.Message = string.Format("Verarbeitete Kategorien: {0}/{1}", processedCount, categoryToImportCount);
-            progress.Status = ProgressStepStatus.Done;
+            progress.Status = ProgressStepStatus.Succeeded;
             progressView.UpdateProgress(progress);
 
             return progress;
@@ -325,7 +325,7 @@ namespace Lorsanix.DataInterface.ProductMgmt
 
                 progressSteps.ForEach(x =>
                 {
-                    x.Status = ProgressStepStatus.Done;
+                    x.Status = ProgressStepStatus.Succeeded;
                     progressView.UpdateProgress(x);
 
                 });

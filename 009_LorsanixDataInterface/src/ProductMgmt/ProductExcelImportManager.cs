@@ -175,7 +175,7 @@ namespace Lorsanix.DataInterface.ProductMgmt {
 			}
 		}
 		internal void Import() {
-			this.ProgressUpdateService.UpdateProgress($"Lese Daten in Excel-Datei '{this.ExcelFile}'.", ProgressStepStatus.Info);
+			this.ProgressUpdateService.UpdateProgress($"Lese Daten in Excel-Datei '{this.ExcelFile}'.", ProgressStepStatus.None);
 			this.Result = new ProductMgmtDTO();
 			using (var doc = SpreadsheetDocument.Open(this.ExcelFile, false)) {
 				//import artikel
@@ -187,7 +187,7 @@ namespace Lorsanix.DataInterface.ProductMgmt {
 			// Enrichment runs only when both sheets produced a list; otherwise Result holds the
 			// raw rows and the progress step is never opened.
 			if (this.Result.Articles != null && this.Result.Categories != null) {
-				var stepInfo = this.ProgressUpdateService.UpdateProgress("Überprüfe Datensätze.", ProgressStepStatus.Running);
+				var stepInfo = this.ProgressUpdateService.UpdateProgress("Überprüfe Datensätze.", ProgressStepStatus.InProgress);
 
 				// CreateBusinessEntitiesLookupTables must run first because enrichment reads the
 				// lookups and defaults it builds.
@@ -212,7 +212,7 @@ namespace Lorsanix.DataInterface.ProductMgmt {
 				// removes duplicates.
 				this.Result.CategoryLookup = this.Result.CategoryLookup.Union(otherCategories);
 
-				stepInfo.Status = ProgressStepStatus.Done;
+				stepInfo.Status = ProgressStepStatus.Succeeded;
 				this.ProgressUpdateService.UpdateProgress(stepInfo);
 			}
 		}

@@ -183,7 +183,7 @@ namespace Lorsanix.DataInterface.Finance.AbaConnect
         XElement entry1 = AbaConnectXmlEntry.GetEntry(e.SollKonto, e.Habenkonto,
             e.Betrag, e.BuchungsDatum, e.Buchungstext1, e.Buchungstext2, e.Text,
             e.BelegNr.ToString(), createMwst, e.MwstTyp, e.Mwst,
-            e.MwstCode, "CHF", "CHF", "CHF", kostenstelle: e.Kostenstelle);
+            e.MwstCode, "CHF", "CHF", "CHF", habenKontoKostenstelle: e.Kostenstelle);
         xnodeList.Add((XNode)entry1);
       }
       return (IEnumerable<XNode>)xnodeList;
@@ -320,7 +320,7 @@ namespace Lorsanix.DataInterface.Finance.AbaConnect
       // have a sequence to test against.
       if (excludedCompanies == null)
         excludedCompanies = (IEnumerable<Firma>) new List<Firma>();
-      ProgressStepInfo progressStepInfo = this.progressUpdateService.UpdateProgress("Starte Export", ProgressStepStatus.Start);
+      ProgressStepInfo progressStepInfo = this.progressUpdateService.UpdateProgress("Starte Export", ProgressStepStatus.InProgress);
       string str1 = "FIBU";
       // FibuLight selects the VORE application in the task parameter instead of FIBU.
       if (this.abaConnectFibuFileExportControl.UseFibuLight)
@@ -362,12 +362,12 @@ namespace Lorsanix.DataInterface.Finance.AbaConnect
       progress.Action = (Delegate) new Action(() => Process.Start(this.abaConnectFibuFileExportControl.ExportFile));
       progress.ActionMessage = "Datei anzeigen";
       this.progressUpdateService.UpdateProgress(progress);
-      // The start step is moved from Start to InProgress once the file has been written.
+      // The start step is reported again once the file has been written.
       progressStepInfo.Status = ProgressStepStatus.InProgress;
       this.progressUpdateService.UpdateProgress(progressStepInfo);
       stopwatch.Stop();
       // Only the minutes, seconds and milliseconds parts of the elapsed time are shown.
-      this.progressUpdateService.UpdateProgress(string.Format("Export beendet, Dauer = {0} min {1} s {2} ms", (object) stopwatch.Elapsed.Minutes, (object) stopwatch.Elapsed.Seconds, (object) stopwatch.Elapsed.Milliseconds), ProgressStepStatus.Success);
+      this.progressUpdateService.UpdateProgress(string.Format("Export beendet, Dauer = {0} min {1} s {2} ms", (object) stopwatch.Elapsed.Minutes, (object) stopwatch.Elapsed.Seconds, (object) stopwatch.Elapsed.Milliseconds), ProgressStepStatus.Succeeded);
       financeExportResult.ExportFile = this.abaConnectFibuFileExportControl.ExportFile;
       financeExportResult.ExportAbacusFibuLight = new bool?(this.abaConnectFibuFileExportControl.UseFibuLight);
       financeExportResult.ExportTaxMethod = this.abaConnectFibuFileExportControl.MwstMethode.ToString();

@@ -290,7 +290,7 @@ namespace Lorsanix.DataInterface.Finance.Excel
                 excludedCompanies = new List<Business.Entities.MasterDataMgmt.Firma>();
             }
 
-            var lastProgressStep = this.progressUpdateService.UpdateProgress("Starte Export", ProgressStepStatus.Running);
+            var lastProgressStep = this.progressUpdateService.UpdateProgress("Starte Export", ProgressStepStatus.InProgress);
             // The same rounding goes into both entry requests and is reported in the result, so
             // every sheet and the returned value use one precision.
             var rounding = 0.01m;
@@ -301,11 +301,11 @@ namespace Lorsanix.DataInterface.Finance.Excel
                 ExcludedCompanies = excludedCompanies,
                 Rounding = rounding,
                 PackPaymentEntriesDaily = true,
-                InvoiceEntriesPackLevel = PackLevel.RecordToRecord,
+                InvoiceEntriesPackLevel = PackLevel.None,
             });
 
-            // This request differs from the first only in the invoice pack level (JournalToMonth
-            // instead of RecordToRecord). Sharing the exclusions and rounding keeps the condensed
+            // This request differs from the first only in the invoice pack level (Monthly
+            // instead of None). Sharing the exclusions and rounding keeps the condensed
             // sheets comparable with the full sheet.
             var responsePackedMonthly = EntryBusiness.GetEntries(new CreateEntriesRequest()
             {
@@ -313,7 +313,7 @@ namespace Lorsanix.DataInterface.Finance.Excel
                 ExcludedCompanies = excludedCompanies,
                 Rounding = rounding,
                 PackPaymentEntriesDaily = true,
-                InvoiceEntriesPackLevel = PackLevel.JournalToMonth,
+                InvoiceEntriesPackLevel = PackLevel.Monthly,
             });
 
             CheckForCancellation();
@@ -360,7 +360,7 @@ namespace Lorsanix.DataInterface.Finance.Excel
             // hours.
             this.progressUpdateService.UpdateProgress(
                 $"Export beendet, Dauer = {stopWatch.Elapsed.Minutes} min {stopWatch.Elapsed.Seconds} s {stopWatch.Elapsed.Milliseconds} ms",
-                ProgressStepStatus.Info);
+                ProgressStepStatus.None);
 
             interfaceExportResult.ExportFile = excelFile;
             // Hashed after SaveAs, so the checksum covers the file as written to disk.
