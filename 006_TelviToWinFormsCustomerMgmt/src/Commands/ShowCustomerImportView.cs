@@ -8,7 +8,6 @@ using Lorsanix.Business.Entities.MasterDataMgmt;
 using TelviTo.WinForms.CustomerMgmt.EditViews;
 using TelviTo.Contracts.CustomerMgmt;
 using TelviTo.Contracts.MainDataMgmt;
-using Lorsanix.DataInterface.Contracts.ImportMgmt.CustomerMgmt;
 using TelviTo.WinForms.CustomerMgmt.Views;
 namespace TelviTo.WinForms.CustomerMgmt.Commands{
     /// <summary>

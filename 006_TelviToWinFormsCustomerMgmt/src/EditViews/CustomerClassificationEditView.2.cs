@@ -410,7 +410,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
 				// Focus changes are unhooked while saving so that refreshes do not start a second,
 				// overlapping customer load. The finally block always hooks the handler back up.
 				treeListClassificationElements.FocusedNodeChanged -= treeListClassificationElements_FocusedNodeChanged;
-				var changedElements = SelectedClassification.Elemente.Where(x => x.State == BusinessEntityState.Dirty).ToList();
+				var changedElements = SelectedClassification.Elemente.Where(x => x.State == BusinessEntityState.Changed).ToList();
 				if (changedElements.Any())
 				{
 					customerClassificationElementRepository.Save(changedElements);
@@ -487,7 +487,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
 			// cleared here.
 			checkEditIsDefault.ReadOnly = selectedClassification != null && selectedClassification.Standard;
 			// The assistant needs a saved classification that is in edit mode.
-			cmdShowClassifcationAssistant.Enabled = !selectedClassification.IsNew() && e.CurrentDataState == DataState.Edit;
+			cmdShowClassifcationAssistant.Enabled = !selectedClassification.IsNew() && e.CurrentDataState == DataState.Modified;
 		}
 
 		#endregion

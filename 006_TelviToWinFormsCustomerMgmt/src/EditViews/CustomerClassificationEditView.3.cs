@@ -5,7 +5,6 @@ using Lorsanix.Framework;
 using Lorsanix.Framework.UI.WinForms;
 using Lorsanix.Framework.UI.WinForms.Components;
 using Lorsanix.Framework.UI.WinForms.Forms;
-using TelviTo.WinForms.Commands.Commands;
 using DevExpress.Utils;
 using DevExpress.Xpo;
 using DevExpress.XtraGrid.Views.Grid;

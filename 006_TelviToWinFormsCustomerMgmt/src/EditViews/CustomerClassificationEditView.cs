@@ -10,7 +10,6 @@ using Lorsanix.Business.Entities.TableMgmt;
 using Lorsanix.Data.Contracts.CustomerMgmt;
 using Lorsanix.Data.Contracts.TableMgmt;
 using Lorsanix.Framework;
-using Lorsanix.Framework.Logging;
 using Lorsanix.Framework.UI.WinForms;
 using Lorsanix.Framework.UI.WinForms.Components;
 using Lorsanix.Framework.UI.WinForms.Controllers;
@@ -234,7 +233,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
 					SelectedClassificationElement.Bezeichnung = editView.Bezeichnung;
 					// Only entities already persisted (State Old) are saved here. Any other state
 					// leaves the change in the object without a save call.
-					if (SelectedClassificationElement.State == BusinessEntityState.Old)
+					if (SelectedClassificationElement.State == BusinessEntityState.Unchanged)
 					{
 						customerClassificationElementRepository.Save(SelectedClassificationElement);
 					}

@@ -23,7 +23,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews {
         /// </summary>
         public Func<Kunde, IEnumerable<KundenKlassierungsElement>, Task> SaveTask { set; get; }
 
-        public Data.Contracts.CustomerMgmt.ICustomerRepository CustomerRepository { set; get; }
+        public Lorsanix.Data.Contracts.CustomerMgmt.ICustomerRepository CustomerRepository { set; get; }
 
         public System.Guid CustomerId { get; private set; }
 

@@ -161,7 +161,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
 			this.comboBoxEditAuswahl5.Size = new System.Drawing.Size(281, 20);
 			this.comboBoxEditAuswahl5.StyleController = this.layoutControlMain;
 			this.comboBoxEditAuswahl5.TabIndex = 26;
-			this.comboBoxEditAuswahl5.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.CustomerValueField5;
+			this.comboBoxEditAuswahl5.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.KundenAuswahl5;
 			this.comboBoxEditAuswahl5.UseGlobalStyleController = false;
 			this.comboBoxEditAuswahl5.Validation.Mandatory = false;
 			this.comboBoxEditAuswahl5.Value = null;
@@ -182,7 +182,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
 			this.comboBoxEditAuswahl4.Size = new System.Drawing.Size(281, 20);
 			this.comboBoxEditAuswahl4.StyleController = this.layoutControlMain;
 			this.comboBoxEditAuswahl4.TabIndex = 25;
-			this.comboBoxEditAuswahl4.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.CustomerValueField4;
+			this.comboBoxEditAuswahl4.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.KundenAuswahl4;
 			this.comboBoxEditAuswahl4.UseGlobalStyleController = false;
 			this.comboBoxEditAuswahl4.Validation.Mandatory = false;
 			this.comboBoxEditAuswahl4.Value = null;
@@ -203,7 +203,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
 			this.comboBoxEditAuswahl3.Size = new System.Drawing.Size(281, 20);
 			this.comboBoxEditAuswahl3.StyleController = this.layoutControlMain;
 			this.comboBoxEditAuswahl3.TabIndex = 24;
-			this.comboBoxEditAuswahl3.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.CustomerValueField3;
+			this.comboBoxEditAuswahl3.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.KundenAuswahl3;
 			this.comboBoxEditAuswahl3.UseGlobalStyleController = false;
 			this.comboBoxEditAuswahl3.Validation.Mandatory = false;
 			this.comboBoxEditAuswahl3.Value = null;
@@ -224,7 +224,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
 			this.comboBoxEditAuswahl2.Size = new System.Drawing.Size(281, 20);
 			this.comboBoxEditAuswahl2.StyleController = this.layoutControlMain;
 			this.comboBoxEditAuswahl2.TabIndex = 23;
-			this.comboBoxEditAuswahl2.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.CustomerValueField2;
+			this.comboBoxEditAuswahl2.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.KundenAuswahl2;
 			this.comboBoxEditAuswahl2.UseGlobalStyleController = false;
 			this.comboBoxEditAuswahl2.Validation.Mandatory = false;
 			this.comboBoxEditAuswahl2.Value = null;
@@ -245,7 +245,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
 			this.comboBoxEditAuswahl1.Size = new System.Drawing.Size(281, 20);
 			this.comboBoxEditAuswahl1.StyleController = this.layoutControlMain;
 			this.comboBoxEditAuswahl1.TabIndex = 22;
-			this.comboBoxEditAuswahl1.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.CustomerValueField1;
+			this.comboBoxEditAuswahl1.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.KundenAuswahl1;
 			this.comboBoxEditAuswahl1.UseGlobalStyleController = false;
 			this.comboBoxEditAuswahl1.Validation.Mandatory = false;
 			this.comboBoxEditAuswahl1.Value = null;

@@ -14,19 +14,12 @@ using Lorsanix.Framework.UI;
 using Lorsanix.Framework.UI.WinForms;
 using Lorsanix.Framework.UI.WinForms.Forms;
 using Lorsanix.Framework.UI.WinForms.Controls;
-using Lorsanix.Framework.UI.WinForms.Docking;
-using Lorsanix.Framework.UI.WinForms.Ribbon;
-using Lorsanix.Framework.UI.WinForms.Grid;
-using Lorsanix.Framework.UI.WinForms.DataRichEdit;
 
 using Lorsanix.Business.Contracts.CustomerMgmt;
 using Lorsanix.Data.Contracts.CustomerMgmt;
 using Lorsanix.Business.Entities;
-using Lorsanix.Business.Entities.Animals;
 using Lorsanix.Business.Entities.CustomerMgmt;
 using Lorsanix.Business.Entities.MasterDataMgmt;
-using Lorsanix.Business.Entities.PriceMgmt;
-using Lorsanix.Business.Entities.WorkMgmt;
 
 using TelviTo.Contracts.CustomerMgmt;
 using TelviTo.Contracts.OrderMgmt;
@@ -124,7 +117,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
                 layoutControlMain.Parent.ShowWaitIndicator("Bitte warten", "Daten werden geladen...", 220, 80, true);
                 // Customization extends the same layout, data manager and binding context that the
                 // field bindings use.
-                CustomizationManager.Instance.UpdateEditView(CustomizableEditViews.Customer, layoutControlMain, xpoDataManager, bindingContext);
+                CustomizationManager.Instance.UpdateEditView(CustomizableEditViews.CustomerEditView, layoutControlMain, xpoDataManager, bindingContext);
             }
             finally
             {
@@ -148,7 +141,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
             invoiceWizard.Customer = customer;
 
             // The wizard always starts in new-invoice mode for this single customer.
-            invoiceWizard.WizardMode = InvoiceWizardMode.NewInvoice;
+            invoiceWizard.WizardMode = InvoiceWizardMode.InvoicingNew;
             invoiceWizard.Execute();
         }
 

@@ -269,7 +269,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
             this.comboBoxMiscellaneousFormOfOrganization.Size = new System.Drawing.Size(281, 20);
             this.comboBoxMiscellaneousFormOfOrganization.StyleController = this.layoutControlMain;
             this.comboBoxMiscellaneousFormOfOrganization.TabIndex = 1;
-            this.comboBoxMiscellaneousFormOfOrganization.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.FormOfOrganization;
+            this.comboBoxMiscellaneousFormOfOrganization.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.Rechtsformen;
             this.comboBoxMiscellaneousFormOfOrganization.UseGlobalStyleController = false;
             this.comboBoxMiscellaneousFormOfOrganization.Validation.Mandatory = false;
             this.comboBoxMiscellaneousFormOfOrganization.Value = null;

@@ -11,18 +11,14 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
     using DevExpress.Data.Filtering;
 
     using Lorsanix.Framework;
-    using Lorsanix.Framework.UI.Contracts;
     using Lorsanix.Framework.UI.WinForms.Forms;
     using Lorsanix.Business.Entities;
     using Lorsanix.Business.Entities.CustomerMgmt;
-    using Lorsanix.Business.Entities.SalesMgmt;
     using Lorsanix.Business.Contracts;
-    using TelviTo.WinForms.Commands.Browsing;
     using Lorsanix.Framework.UI.WinForms.Controls;
     using Lorsanix.Framework.UI.WinForms.Controllers;
     using Lorsanix.Data.Contracts.TableMgmt;
     using TelviTo.Contracts.TableMgmt;
-    using TelviTo.Contracts.AddressMgmt;
     using TelviTo.WinForms.CustomerMgmt.Controllers;
     using Lorsanix.Common;
 
@@ -47,7 +43,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
         // jeweils auf gesicherte Daten reagieren. Entsprechend der unten stehenden Liste (in Text: wie sie
         // im Ribbon erscheinen)
         private Dictionary<DataState, bool> commandEnabledLookup = new Dictionary<DataState, bool>()
-        {{DataState.None, false}, {DataState.Browsing, true}, {DataState.Inserting, false}, {DataState.Editing, false}, {DataState.Deleting, false}};  
+        {{DataState.Undefined, false}, {DataState.Exists, true}, {DataState.New, false}, {DataState.Modified, false}, {DataState.Empty, false}};  
               
         /// <summary>
         /// Same keys as commandEnabledLookup, but Inserting maps to true here, so contacts count as
@@ -56,7 +52,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
         /// indexer throws KeyNotFoundException.
         /// </summary>
         private Dictionary<DataState, bool> contactsEditableLookup = new Dictionary<DataState, bool>()
-        {{DataState.None, false}, {DataState.Browsing, true}, {DataState.Inserting, true}, {DataState.Editing, false}, {DataState.Deleting, false}};
+        {{DataState.Undefined, false}, {DataState.Exists, true}, {DataState.New, true}, {DataState.Modified, false}, {DataState.Empty, false}};
 
         private Contracts.TableMgmt.ITableController contactListTableController;
         private Command cmdInvoiceCustomer;

@@ -14,10 +14,10 @@ using Lorsanix.DataInterface.Contracts.CustomerMgmt.DTO;
 using Lorsanix.Framework;
 using Lorsanix.Framework.Services;
 using Lorsanix.Framework.UI.WinForms.Forms;
-using Lorsanix.Framework.UI.WinForms.Views;
 using Lorsanix.Framework.Xpo;
 using TelviTo.Contracts.CustomerMgmt;
 using TelviTo.WinForms.CustomerMgmt.Properties;
+using Settings = TelviTo.WinForms.CustomerMgmt.Properties.Settings;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -26,7 +26,6 @@ using System.ComponentModel.Composition;
 using System.ComponentModel.Composition.Hosting;
 using System.IO;
 using System.Windows.Forms;
-using Lorsanix.Common.Constants;
 
 namespace TelviTo.WinForms.CustomerMgmt.Views
 {

@@ -2,31 +2,20 @@ using Lorsanix.Business;
 using Lorsanix.Business.Entities;
 using Lorsanix.Business.Entities.CustomerMgmt;
 using Lorsanix.Business.Entities.DebtorsMgmt;
-using Lorsanix.Business.Entities.DocumentMgmt;
 using Lorsanix.Business.Entities.MasterDataMgmt;
 using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Business.Entities.ProductMgmt;
 using Lorsanix.Business.Entities.TableMgmt;
 using Lorsanix.Common;
-using Lorsanix.Common.TableMgmt;
-using Lorsanix.Contracts.DataInterface.TableMgmt;
 using Lorsanix.Data.Contracts;
+using Lorsanix.Data.Contracts.DebtorsMgmt;
+using Lorsanix.Data.Contracts.OrderMgmt;
 using Lorsanix.DataInterface.Contracts;
 using Lorsanix.Framework;
-using Lorsanix.Framework.Logging;
-using Lorsanix.Framework.Runtime;
 using Lorsanix.Framework.UI;
 using Lorsanix.Framework.UI.WinForms;
-using Lorsanix.Framework.UI.WinForms.Actions;
-using Lorsanix.Framework.UI.WinForms.Binding;
 using Lorsanix.Framework.UI.WinForms.Forms;
-using Lorsanix.Framework.UI.WinForms.Mvvm.ViewModels;
-using Lorsanix.Framework.UI.WinForms.Services;
-using Lorsanix.Framework.UI.WinForms.Views;
-using Lorsanix.Framework.Xaf.IoC;
-using Lorsanix.Framework.XAF.IoC;
 using Lorsanix.Framework.Xpo;
-using Lorsanix.Framework.Xpo.Expressions;
 using TelviTo.Contracts;
 using TelviTo.Contracts.CustomerMgmt;
 using TelviTo.Contracts.DebtorsMgmt;
@@ -34,7 +23,6 @@ using TelviTo.Contracts.OrderMgmt;
 using TelviTo.WinForms.CustomerMgmt.Commands;
 using TelviTo.WinForms.CustomerMgmt.Properties;
 using DevExpress.Data.Filtering;
-using DevExpress.Export;
 using DevExpress.Persistent.Base;
 using DevExpress.Persistent.Base.Xpo;
 using DevExpress.Xpo;
@@ -81,24 +69,21 @@ namespace TelviTo.WinForms.CustomerMgmt.Views
                 // before the await would show zeros.
                 await System.Threading.Tasks.Task.Run(() => { 
 
-                // UnitOfWork.GetDataLayerWithIdentityMap... <-- darf unter keinen Umständen für das Laden der einzelnen DataViews verwendet werden
-                // --> führte u.a. zu einem OptimisticLockingFieldMismatchException mit dem PrimaryKeyValue 15 (Firma)
-                // OK --> UnitOfWork.GetDataLayer verwenden
-                var dataLayer = UnitOfWork.GetDataLayer();
-                // The collection and every view added below share this one data layer, so all
-                // counts are taken from the same source in one Load call.
-                var collection = Common.CollectionFactory.Create(dataLayer, Utils.CreateListFactory());
-
-                collection.AddDataView(new XPView(dataLayer, typeof(Offerte), "CreatedOn, Kunde, OffertePositionen_V, Summe_V, KundenAuftragsNr, DocumentKind, DocumentState, DocumentType".Split(',')) { Criteria = GetOpenOffersFilter(customer) });
-                collection.AddDataView(new XPView(dataLayer, typeof(Auftrag), "CreatedOn, Kunde, AuftragsPositionen_V, Summe_V, LieferScheinNr_KundenAuftragsNr, DocumentKind, DocumentState, DocumentType".Split(',')) { Criteria = GetOpenOrdersFilter(customer) });
-                collection.AddDataView(new XPView(dataLayer, typeof(Rechnung), "CreatedOn, Kunde, RechnungsPositionen1_V, BetragCHF1_V, DocumentKind, DocumentState, DocumentType".Split(',')) { Criteria = GetOpenInvoicesFilter(customer) });
-
-                collection.AddDataView(new XPView(dataLayer, typeof(Mahnung), "CreatedOn, Kunde".Split(',')) { Criteria = GetOpenRemindersFilter(customer) });
-
-                // The out parameters arrive in a fixed order: five totals, then four open counts.
-                // Swapping two of them would put one document kind's count on another's caption,
-                // with no compile error, since all are int.
-                collection.Load(out offersCount, out ordersCount, out invoicesCount, out remindersCount, out paymentsCount, out openOffersCount, out openOrdersCount, out openInvoicesCount, out openRemindersCount);
+                // The counts run in a session of their own: the view's session is not used off the
+                // UI thread. The totals count each document kind of the customer, the open counts
+                // apply the same filters as the open documents tab.
+                using (var countSession = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession())
+                {
+                    offersCount = IoC.Resolve<IOfferRepository>(countSession).GetCount(offerRepository.GetFilter(x => x.Kunde.Id == customer.Id));
+                    ordersCount = IoC.Resolve<IOrderRepository>(countSession).GetCount(orderRepository.GetFilter(x => x.Kunde.Id == customer.Id));
+                    invoicesCount = IoC.Resolve<IInvoiceRepository>(countSession).GetCount(invoiceRepository.GetFilter(x => x.Kunde.Id == customer.Id));
+                    remindersCount = IoC.Resolve<IReminderRepository>(countSession).GetCount(reminderRepository.GetFilter(x => x.Kunde.Id == customer.Id));
+                    paymentsCount = IoC.Resolve<Lorsanix.Data.Contracts.OrderMgmt.IPaymentItemRepository>(countSession).GetCount(paymentItemRepository.GetFilter(x => x.Rechnung.Kunde.Id == customer.Id));
+                    openOffersCount = IoC.Resolve<IOfferRepository>(countSession).GetCount(GetOpenOffersFilter(customer));
+                    openOrdersCount = IoC.Resolve<IOrderRepository>(countSession).GetCount(GetOpenOrdersFilter(customer));
+                    openInvoicesCount = IoC.Resolve<IInvoiceRepository>(countSession).GetCount(GetOpenInvoicesFilter(customer));
+                    openRemindersCount = IoC.Resolve<IReminderRepository>(countSession).GetCount(GetOpenRemindersFilter(customer));
+                }
                     });
 
                 tabPageOffers.Text = String.Format("Offerten ({0})", offersCount);
@@ -339,8 +324,8 @@ namespace TelviTo.WinForms.CustomerMgmt.Views
         /// </summary>
         private CriteriaOperator GetOpenOrdersFilter(Kunde customer)
         {
-            // Any order status other than Abgeschlossen counts as open.
-            return orderRepository.GetFilter(x => x.Kunde.Id == customer.Id && x.AuftragStatus != AuftragsStatus.Abgeschlossen);
+            // Any order status other than Erledigt counts as open.
+            return orderRepository.GetFilter(x => x.Kunde.Id == customer.Id && x.AuftragStatus != AuftragStatus.Erledigt);
         }
 
         /// <summary>
@@ -348,9 +333,9 @@ namespace TelviTo.WinForms.CustomerMgmt.Views
         /// </summary>
         private CriteriaOperator GetOpenInvoicesFilter(Kunde customer)
         {
-            // Any invoice status other than Beglichen counts as open, so partly paid invoices are
+            // Any invoice status other than Erledigt (paid) counts as open, so partly paid invoices are
             // open too.
-            return invoiceRepository.GetFilter(x => x.Kunde.Id == customer.Id && x.RechnungStatus != RechnungsStatuses.Beglichen);
+            return invoiceRepository.GetFilter(x => x.Kunde.Id == customer.Id && x.RechnungStatus != RechnungStatus.Erledigt);
         }
 
         /// <summary>
@@ -359,9 +344,9 @@ namespace TelviTo.WinForms.CustomerMgmt.Views
         private CriteriaOperator GetOpenRemindersFilter(Kunde customer)
         {
             // A reminder is open as long as at least one of its positions refers to an invoice
-            // that is not Beglichen. A reminder with no positions never matches.
+            // that is not Erledigt. A reminder with no positions never matches.
             return reminderRepository.GetFilter(x => x.Kunde.Id == customer.Id &&
-                       x.Mahnpositionen.Any(p => p.Rechnung.RechnungStatus != RechnungsStatuses.Beglichen));
+                       x.Mahnpositionen.Any(p => p.Rechnung.RechnungStatus != RechnungStatus.Erledigt));
         }
 
         /// <summary>
@@ -545,7 +530,7 @@ namespace TelviTo.WinForms.CustomerMgmt.Views
             var customer = this.DataManager.CurrentObject as Kunde;
             // A customer that has not been saved yet keeps the prompt title, in the same way
             // IsExistingCustomer gates loading.
-            if (customer != null && customer.State != BusinessEntityState.NewObject)
+            if (customer != null && customer.State != BusinessEntityState.New)
             {
                 title = $"Kunde: {customer.Nr} - {customer.Name}";
                 if (!String.IsNullOrWhiteSpace(customer.Anschrift1))

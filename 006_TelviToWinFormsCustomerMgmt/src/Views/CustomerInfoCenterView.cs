@@ -14,6 +14,7 @@ namespace TelviTo.WinForms.CustomerMgmt.Views
     using Lorsanix.Framework.Xpo;
     using TelviTo.Contracts.TableMgmt;
     using TelviTo.WinForms.CustomerMgmt.Properties;
+    using Settings = TelviTo.WinForms.CustomerMgmt.Properties.Settings;
     using DevExpress.XtraBars;
     using DevExpress.XtraBars.Ribbon;
     using DevExpress.XtraEditors.Repository;
@@ -26,6 +27,9 @@ namespace TelviTo.WinForms.CustomerMgmt.Views
     using System.Collections.Generic;
     using System.Threading.Tasks;
     using System.Windows.Forms;
+    // The file names Data.Contracts.* and Business.Entities.* relative to Lorsanix.
+    using Business = Lorsanix.Business;
+    using Data = Lorsanix.Data;
 
     /// <summary>
     /// CustomerInfoCenterView
@@ -391,7 +395,7 @@ namespace TelviTo.WinForms.CustomerMgmt.Views
         /// </summary>
         private bool IsExistingCustomer(Kunde customer)
         {
-            return customer != null && customer.State != BusinessEntityState.New && this.DataManager.DataState != DataState.Search;
+            return customer != null && customer.State != BusinessEntityState.New && this.DataManager.DataState != DataState.Empty;
         }
     }
 }

@@ -75,7 +75,7 @@ namespace TelviTo.WinForms.ProductMgmt.EditViews
 
 		private void LoadCustomization()
 		{
-			Common.Customization.CustomizationManager.Instance.UpdateEditView(Common.Customization.CustomizableEditViews.EditViewArticle, layoutControlMain, xpoDataManager, bindingContextMaster);
+			Lorsanix.Common.Customization.CustomizationManager.Instance.UpdateEditView(Lorsanix.Common.Customization.CustomizableEditViews.ProductEditView, layoutControlMain, xpoDataManager, bindingContextMaster);
 		}
 
 		protected override async void OnLoad(EventArgs e)
@@ -186,23 +186,19 @@ namespace TelviTo.WinForms.ProductMgmt.EditViews
 		{
 			switch (e.CurrentDataState)
 			{
-				case DataState.Browsing:
+				case DataState.Exists:
 					this.radioGroupPreisErfassung.Enabled = false;
 					this.chartPreisentwicklung.Enabled = false;
 					break;
-				case DataState.BrowsingNewObject:
+				case DataState.New:
 					this.radioGroupPreisErfassung.Enabled = true;
 					this.chartPreisentwicklung.Enabled = false;
 					break;
-				case DataState.Inserting:
-					this.radioGroupPreisErfassung.Enabled = true;
-					this.chartPreisentwicklung.Enabled = false;
-					break;
-				case DataState.Editing:
+				case DataState.Modified:
 					this.radioGroupPreisErfassung.Enabled = true;
 					this.chartPreisentwicklung.Enabled = true;
 					break;
-				case DataState.Deleted:
+				case DataState.Empty:
 					this.radioGroupPreisErfassung.Enabled = false;
 					this.chartPreisentwicklung.Enabled = false;
 					break;
@@ -319,7 +315,7 @@ namespace TelviTo.WinForms.ProductMgmt.EditViews
 			
 			// Only an article that is being edited and already has prices needs the confirmation
 			// and recalculation; a new or empty article just takes the flag in the else branch.
-			if (article != null && this.DataManager.IsLoading == false && this.DataManager.DataState == DataState.Editing && article.Ansaetze.Count > 0)
+			if (article != null && this.DataManager.IsLoading == false && this.DataManager.DataState == DataState.Modified && article.Ansaetze.Count > 0)
 			{
 				// Ask to continue
 				if (DevExpress.XtraEditors.XtraMessageBox.Show("Sie haben die Preiserfassung angepasst. Alle bereits erfassten Preise müssen neu gerechnet werden. Wollen Sie Fortfahren?", "Speicherung der Preise ändern?", System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.OK)
@@ -340,7 +336,7 @@ namespace TelviTo.WinForms.ProductMgmt.EditViews
 					}
 					catch (Exception ex)
 					{
-						ExceptionDialog.ShowException(ex, "", "");
+						ExceptionDialog.ShowException(ex, "");
 						e.Cancel = true;
 					}
 					finally
@@ -361,7 +357,7 @@ namespace TelviTo.WinForms.ProductMgmt.EditViews
 				// not written back.
 				if (article != null && this.DataManager.IsLoading == false)
 				{
-					if (this.DataManager.DataState == DataState.BrowsingNewObject || this.DataManager.DataState == DataState.Inserting)
+					if (this.DataManager.DataState == DataState.New)
 					{
 						// Handle direct changes (without GroupBox Check/Update UI...)
 						article.AnsaetzeInklusiv = newInclusiv;

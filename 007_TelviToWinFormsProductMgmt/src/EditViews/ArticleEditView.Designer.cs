@@ -669,7 +669,7 @@ namespace TelviTo.WinForms.ProductMgmt.EditViews
             this.comboBoxEditAuswahl5.Size = new System.Drawing.Size(629, 20);
             this.comboBoxEditAuswahl5.StyleController = this.layoutControlMain;
             this.comboBoxEditAuswahl5.TabIndex = 15;
-            this.comboBoxEditAuswahl5.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.SelectionValue5;
+            this.comboBoxEditAuswahl5.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.ArtikelAuswahl5;
             this.comboBoxEditAuswahl5.UseGlobalStyleController = false;
             this.comboBoxEditAuswahl5.Validation.Mandatory = false;
             this.comboBoxEditAuswahl5.Value = null;
@@ -704,7 +704,7 @@ namespace TelviTo.WinForms.ProductMgmt.EditViews
             this.comboBoxEditAuswahl4.Size = new System.Drawing.Size(629, 20);
             this.comboBoxEditAuswahl4.StyleController = this.layoutControlMain;
             this.comboBoxEditAuswahl4.TabIndex = 15;
-            this.comboBoxEditAuswahl4.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.SelectionValue4;
+            this.comboBoxEditAuswahl4.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.ArtikelAuswahl4;
             this.comboBoxEditAuswahl4.UseGlobalStyleController = false;
             this.comboBoxEditAuswahl4.Validation.Mandatory = false;
             this.comboBoxEditAuswahl4.Value = null;
@@ -771,7 +771,7 @@ namespace TelviTo.WinForms.ProductMgmt.EditViews
             this.comboBoxEditAuswahl3.Size = new System.Drawing.Size(629, 20);
             this.comboBoxEditAuswahl3.StyleController = this.layoutControlMain;
             this.comboBoxEditAuswahl3.TabIndex = 15;
-            this.comboBoxEditAuswahl3.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.SelectionValue3;
+            this.comboBoxEditAuswahl3.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.ArtikelAuswahl3;
             this.comboBoxEditAuswahl3.UseGlobalStyleController = false;
             this.comboBoxEditAuswahl3.Validation.Mandatory = false;
             this.comboBoxEditAuswahl3.Value = null;
@@ -796,7 +796,7 @@ namespace TelviTo.WinForms.ProductMgmt.EditViews
             this.comboBoxEditAuswahl1.Size = new System.Drawing.Size(629, 20);
             this.comboBoxEditAuswahl1.StyleController = this.layoutControlMain;
             this.comboBoxEditAuswahl1.TabIndex = 15;
-            this.comboBoxEditAuswahl1.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.SelectionValue1;
+            this.comboBoxEditAuswahl1.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.ArtikelAuswahl1;
             this.comboBoxEditAuswahl1.UseGlobalStyleController = false;
             this.comboBoxEditAuswahl1.Validation.Mandatory = false;
             this.comboBoxEditAuswahl1.Value = null;
@@ -820,7 +820,7 @@ namespace TelviTo.WinForms.ProductMgmt.EditViews
             this.comboBoxEditAuswahl2.Size = new System.Drawing.Size(629, 20);
             this.comboBoxEditAuswahl2.StyleController = this.layoutControlMain;
             this.comboBoxEditAuswahl2.TabIndex = 15;
-            this.comboBoxEditAuswahl2.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.SelectionValue2;
+            this.comboBoxEditAuswahl2.TableDefinition = Lorsanix.Business.Entities.MasterDataMgmt.TableDefinition.ArtikelAuswahl2;
             this.comboBoxEditAuswahl2.UseGlobalStyleController = false;
             this.comboBoxEditAuswahl2.Validation.Mandatory = false;
             this.comboBoxEditAuswahl2.Value = null;

@@ -234,8 +234,8 @@ namespace TelviTo.WinForms.ProductMgmt.EditViews
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItemGueltigAb;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItemPriceInclusiveTax;
         #region components
-        private Framework.UI.WinForms.Components.XpoDetailDataManager xpoDetailDataManager;
-        private Framework.UI.WinForms.Controls.LayoutControl layoutControl1;
+        private Lorsanix.Framework.UI.WinForms.Components.XpoDetailDataManager xpoDetailDataManager;
+        private Lorsanix.Framework.UI.WinForms.Controls.LayoutControl layoutControl1;
         #endregion
     }
 }

@@ -22,6 +22,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using TelviTo.WinForms.ProductMgmt.Properties;
+using Settings = TelviTo.WinForms.ProductMgmt.Properties.Settings;
 
 namespace TelviTo.WinForms.ProductMgmt.Views
 {  
