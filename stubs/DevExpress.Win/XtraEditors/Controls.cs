@@ -63,7 +63,8 @@ namespace DevExpress.XtraEditors
 
         /// <summary>Whether the text is markup; the label then shows it without the tags.</summary>
         public bool AllowHtmlString { get => allowHtmlString; set { allowHtmlString = value; Text = rawText ?? base.Text; } }
-        public override string Text { get => rawText ?? base.Text; set { rawText = value; base.Text = allowHtmlString ? HtmlTextHelper.Strip(value) : value; } }
+        /// <summary>The shown text: WinForms paints what this returns, so markup comes back without its tags.</summary>
+        public override string Text { get => base.Text; set { rawText = value; base.Text = allowHtmlString ? HtmlTextHelper.Strip(value) : value; } }
         public ImageAlignToText ImageAlignToText { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public Color LineColor { get; set; }
@@ -152,7 +153,8 @@ namespace DevExpress.XtraEditors
 
         /// <summary>Whether the caption is markup; the button then shows it without the tags.</summary>
         public DefaultBoolean AllowHtmlDraw { get => allowHtmlDraw; set { allowHtmlDraw = value; Text = rawText ?? base.Text; } }
-        public override string Text { get => rawText ?? base.Text; set { rawText = value; base.Text = allowHtmlDraw == DefaultBoolean.True ? HtmlTextHelper.Strip(value) : value; } }
+        /// <summary>The shown text: WinForms paints what this returns, so markup comes back without its tags.</summary>
+        public override string Text { get => base.Text; set { rawText = value; base.Text = allowHtmlDraw == DefaultBoolean.True ? HtmlTextHelper.Strip(value) : value; } }
         public bool AllowFocus { get => GetStyle(ControlStyles.Selectable); set => SetStyle(ControlStyles.Selectable, value); }
         public BorderStyles ButtonStyle { get; set; }
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
