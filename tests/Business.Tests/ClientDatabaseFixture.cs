@@ -1,49 +1,20 @@
 using System;
 using System.Data.SqlClient;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text.RegularExpressions;
-using System.Threading;
 using Lorsanix.Common;
 
 namespace Business.Tests
 {
    /// <summary>
-   /// Builds and starts the SQL Server stand-in on a free port; CreateDatabase makes a client database with the
+   /// Starts the SQL Server stand-in (SqlServer.Tests' fixture); CreateDatabase makes a client database with the
    /// program's create script (its tables, without the seed rows) and opens the program's client session store on it.
    /// </summary>
    public sealed class ClientDatabaseFixture : IDisposable
    {
-      const string Password = "Test!2019";
-      readonly Process process;
-      readonly int port;
-
-      public string DataFolder { get; } = Path.Combine(Path.GetTempPath(), "business-tests-" + Guid.NewGuid().ToString("N"));
-
-      public ClientDatabaseFixture()
-      {
-         var build = Run("dotnet", $"build \"{StandInPath.SqlServer}\" -nologo -v:q -t:Build -getProperty:TargetPath");
-         var dll = build.Split('\n').Select(l => l.Trim()).Last(l => l.EndsWith(".dll", StringComparison.OrdinalIgnoreCase));
-         var listener = new TcpListener(IPAddress.Loopback, 0);
-         listener.Start();
-         port = ((IPEndPoint)listener.LocalEndpoint).Port;
-         listener.Stop();
-         process = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --port {port} --data \"{DataFolder}\" --admin-password \"{Password}\"")
-         {
-            UseShellExecute = false,
-            RedirectStandardOutput = true,
-         });
-         var deadline = DateTime.Now.AddSeconds(60);
-         while (true)
-         {
-            try { using (new TcpClient("127.0.0.1", port)) break; }
-            catch (SocketException) when (DateTime.Now < deadline && !process.HasExited) { Thread.Sleep(200); }
-         }
-      }
+      readonly SqlServer.Tests.SqlServerFixture server = new SqlServer.Tests.SqlServerFixture();
 
       /// <summary>A new, empty client database, opened by the program's client session store.</summary>
       public ClientSessionStore CreateDatabase()
@@ -56,8 +27,7 @@ namespace Business.Tests
          return store;
       }
 
-      string ConnectionString(string database) =>
-         $"Data Source=127.0.0.1,{port};Initial Catalog={database};User ID=sa;Password={Password};MultipleActiveResultSets=true;Connect Timeout=10";
+      string ConnectionString(string database) => server.ConnectionString(database);
 
       static void Execute(string connectionString, string sql)
       {
@@ -88,23 +58,6 @@ namespace Business.Tests
          }
       }
 
-      static string Run(string file, string arguments)
-      {
-         using (var p = Process.Start(new ProcessStartInfo(file, arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
-         {
-            var output = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            if (p.ExitCode != 0) throw new InvalidOperationException($"{file} {arguments} failed:\n{output}");
-            return output;
-         }
-      }
-
-      public void Dispose()
-      {
-         if (!process.HasExited) process.Kill();
-         process.Dispose();
-         SqlConnection.ClearAllPools();
-         try { Directory.Delete(DataFolder, true); } catch (IOException) { }
-      }
+      public void Dispose() => server.Dispose();
    }
 }

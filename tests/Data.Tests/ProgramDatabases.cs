@@ -84,11 +84,12 @@ namespace Data.Tests
             }
         }
 
-        void Execute(string database, string sql)
+        public void Execute(string database, string sql, params SqlParameter[] parameters)
         {
             using (var connection = new SqlConnection(ConnectionString(database)))
             using (var command = new SqlCommand(sql, connection))
             {
+                command.Parameters.AddRange(parameters);
                 connection.Open();
                 command.ExecuteNonQuery();
             }

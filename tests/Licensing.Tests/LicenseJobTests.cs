@@ -7,6 +7,9 @@ using System.Threading.Tasks;
 using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
+using Data.Tests;
+using DevExpress.Xpo.Metadata;
+using Lorsanix.Database;
 using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Common;
 using Lorsanix.Framework;
@@ -22,11 +25,34 @@ namespace Licensing.Tests
     /// </summary>
     public class LicenseJobTests : IClassFixture<ProgramDatabases>
     {
+        private static readonly Guid ApplicationId = new Guid("73bfe820-4a89-4f14-935a-7ada7320cbdc");
         private readonly ProgramDatabases databases;
 
         public LicenseJobTests(ProgramDatabases databases)
         {
             this.databases = databases;
+            // As the start does: the application's id, its activation id and the master connection of the database factory.
+            typeof(ApplContext).GetProperty(nameof(ApplContext.ApplicationId)).SetValue(ApplContext.Instance, ApplicationId);
+            Execute("UPDATE [MasterMainData].[Applications] SET [ProductActivationId] = @activation WHERE [Id] = @id AND [ProductActivationId] IS NULL",
+                new SqlParameter("@activation", Guid.NewGuid()), new SqlParameter("@id", ApplicationId));
+            DatabaseFactory.CreateDatabaseFactory().InitializeConnection(databases.ConnectionString("DataMaster"));
+        }
+
+        private void Execute(string sql, params SqlParameter[] parameters) => databases.Execute("DataMaster", sql, parameters);
+
+        /// <summary>Adds rows (only their keys) to the table of an entity.</summary>
+        private void AddRows(Type entity, int count)
+        {
+            var dictionary = new ReflectionDictionary();
+            dictionary.CollectClassInfos(entity.Assembly);
+            var classInfo = dictionary.GetClassInfo(entity);
+            var typed = classInfo.RootClass.HasObjectTypeColumn;
+            for (int i = 0; i < count; i++)
+            {
+                databases.Execute("DataClient",
+                    $"INSERT INTO [{classInfo.TableName.Replace(".", "].[")}] ([{classInfo.KeyProperty.MappingField}]{(typed ? ", [ObjectType]" : "")}) VALUES (@id{(typed ? ", @type" : "")})",
+                    new SqlParameter("@id", Guid.NewGuid()), new SqlParameter("@type", classInfo.FullName));
+            }
         }
 
         /// <summary>A licence document as stored: encrypted, optionally signed with the given key.</summary>
@@ -45,8 +71,8 @@ namespace Licensing.Tests
         }
 
         private void StoreLicense(string license) =>
-            databases.Execute("UPDATE [MasterMainData].[Applications] SET [License] = @license WHERE [Id] = @id",
-                new SqlParameter("@license", (object)license ?? DBNull.Value), new SqlParameter("@id", ProgramDatabases.ApplicationId));
+            Execute("UPDATE [MasterMainData].[Applications] SET [License] = @license WHERE [Id] = @id",
+                new SqlParameter("@license", (object)license ?? DBNull.Value), new SqlParameter("@id", ApplicationId));
 
         [Fact]
         public void The_start_finds_no_valid_licence_without_one_or_with_a_bad_signature()
@@ -90,12 +116,12 @@ namespace Licensing.Tests
         public void Without_a_licence_the_demo_limit_is_reached_past_200_documents()
         {
             Assert.False(ApplContext.Instance.HasValidLicense);
-            databases.AddRows(typeof(Offerte), 120);
-            databases.AddRows(typeof(Auftrag), 50);
-            databases.AddRows(typeof(Rechnung), 30);
+            AddRows(typeof(Offerte), 120);
+            AddRows(typeof(Auftrag), 50);
+            AddRows(typeof(Rechnung), 30);
             Assert.False(ApplicationLicenseChecker.DemoLimitReached());
 
-            databases.AddRows(typeof(Rechnung), 1);
+            AddRows(typeof(Rechnung), 1);
             Assert.True(ApplicationLicenseChecker.DemoLimitReached());
             // Without a licence the editions' limits do not apply.
             Assert.True(ApplicationLicenseChecker.IsOrderEditAllowed());
@@ -104,7 +130,7 @@ namespace Licensing.Tests
         [Fact]
         public void The_licence_request_file_names_this_installation()
         {
-            var file = System.IO.Path.Combine(databases.Server.DataFolder, "Lizenzanfrage.xml");
+            var file = System.IO.Path.Combine(databases.DataFolder, "Lizenzanfrage.xml");
             using (var manager = new LicenseManager())
             {
                 manager.SaveLicenseRequest(file);
@@ -116,7 +142,7 @@ namespace Licensing.Tests
             document.Decrypt();
             var entries = document.ToXDocument().Descendants().Where(x => x.Name.LocalName == "key")
                 .ToDictionary(x => x.Value, x => ((XElement)x.NextNode).Value);
-            Assert.Equal(ProgramDatabases.ApplicationId.ToString(), entries["ProductId"]);
+            Assert.Equal(ApplicationId.ToString(), entries["ProductId"]);
             Assert.True(Guid.TryParse(entries["ProductActivationId"], out _));
             // The SQL Server that holds the databases: the stand-in on this machine.
             Assert.Equal(Environment.MachineName, entries["SqlServer"]);
@@ -134,8 +160,8 @@ namespace Licensing.Tests
             }
 
             // The automatic activation reports that the licence service cannot be reached.
-            databases.Execute("UPDATE [MasterMainData].[Applications] SET [LicenseUser] = @user, [LicenseUserPassword] = @password WHERE [Id] = @id",
-                new SqlParameter("@user", "kunde@example.com"), new SqlParameter("@password", "geheim".Encrypt()), new SqlParameter("@id", ProgramDatabases.ApplicationId));
+            Execute("UPDATE [MasterMainData].[Applications] SET [LicenseUser] = @user, [LicenseUserPassword] = @password WHERE [Id] = @id",
+                new SqlParameter("@user", "kunde@example.com"), new SqlParameter("@password", "geheim".Encrypt()), new SqlParameter("@id", ApplicationId));
             var activation = await LicenseHelper.ActivateLicenseAsync();
             Assert.False(activation.ActivationSuccessfull);
             Assert.StartsWith("Dear Customer, the Lorsanix online services are temporary unavailable.", activation.ActivationInfo);
