@@ -212,9 +212,12 @@ namespace DevExpress.XtraBars
 
         internal override ToolStripItem CreateView(BarItemLink link, bool inMenu)
         {
-            var strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.None, AutoSize = true, BackColor = Color.Transparent };
+            var strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.None, AutoSize = false, CanOverflow = false, BackColor = Color.Transparent };
             ItemLinks.Fill(strip.Items, false);
-            return new ToolStripControlHost(strip) { AutoSize = true };
+            // As wide as its buttons side by side.
+            var sizes = strip.Items.Cast<ToolStripItem>().Select(i => i.GetPreferredSize(Size.Empty) + i.Margin.Size).ToList();
+            strip.Size = new Size(sizes.Sum(z => z.Width) + strip.Padding.Horizontal + 4, sizes.Select(z => z.Height).DefaultIfEmpty(22).Max() + strip.Padding.Vertical + 2);
+            return new ToolStripControlHost(strip) { AutoSize = false, Size = strip.Size };
         }
 
         internal override void UpdateView(ToolStripItem view, BarItemLink link)

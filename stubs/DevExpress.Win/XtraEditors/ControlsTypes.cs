@@ -113,8 +113,12 @@ namespace DevExpress.XtraEditors.Controls
         public event CollectionChangeEventHandler CollectionChanged;
 
         public EditorButton this[int index] => (EditorButton)List[index];
-        public int Add(EditorButton button) => List.Add(button);
-        public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) Add(b); }
+        public int Add(EditorButton button) { Placeholder = null; return List.Add(button); }
+        /// <summary>Adds the buttons; a list given at once (as designed) takes the place of the editor's default button.</summary>
+        public void AddRange(EditorButton[] buttons) { if (Count == 1 && this[0] == Placeholder) RemoveAt(0); foreach (var b in buttons) Add(b); }
+
+        /// <summary>The default button the editor was made with, while nothing else was added.</summary>
+        internal EditorButton Placeholder { get; set; }
         public void Insert(int index, EditorButton button) => List.Insert(index, button);
         public void Remove(EditorButton button) => List.Remove(button);
         public int IndexOf(EditorButton button) => List.IndexOf(button);

@@ -245,6 +245,7 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemButtonEdit()
         {
             Buttons.Add(new EditorButton(DefaultButtonKind));
+            Buttons.Placeholder = Buttons[0];
             Buttons.CollectionChanged += (s, e) => OnPropertiesChanged();
         }
 

@@ -558,6 +558,8 @@ namespace DevExpress.XtraGrid
         private void OnGridSelectionChanged(object sender, EventArgs e)
         {
             if (syncing || !(mainView is GridView view) || !view.OptionsSelection.MultiSelect) return;
+            // The user selects through the grid; what the grid changes by itself (when it is shown) gives way to the view's selection.
+            if (!grid.ContainsFocus) { if (grid.IsHandleCreated) grid.BeginInvoke(new Action(() => OnViewSelectionChanged(view))); return; }
             syncing = true;
             try { view.SetSelectionFromGrid(grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index)); }
             finally { syncing = false; }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraLayout: a LayoutControl places each item's control (and its caption) at the item's designed bounds, scaled to the control's size.
+// Stand-in for DevExpress.XtraLayout: a LayoutControl places each shown item's control (and its caption) in the rows and columns of the designed bounds; one-line editors keep their height, grids and empty space take the rest, hidden items give up their space, and a layout taller than the control scrolls.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -225,10 +225,12 @@ namespace DevExpress.XtraLayout
         public virtual LayoutControlItem AddItem(string text, Control control)
         {
             var item = Owner != null ? (LayoutControlItem)Owner.CreateLayoutItem(this) : new LayoutControlItem();
+            // The control's own height, taken before the layout places it.
+            int height = control != null && control.Height > 0 ? control.Height : 24;
             item.Text = text;
             Items.Add(item);
             item.Control = control;
-            PlaceBelowOthers(item, control?.Height ?? 24);
+            PlaceBelowOthers(item, height);
             return item;
         }
         public virtual BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); if (item.Size.IsEmpty) PlaceBelowOthers(item, 24); return item; }
@@ -376,7 +378,7 @@ namespace DevExpress.XtraLayout
         public void FocusElement(BaseLayoutItem item, bool activate) { owner.ShowItem(item); if (item is LayoutControlItem lci) lci.Control?.Focus(); }
     }
 
-    /// <summary>Places the controls of its items at their designed positions (scaled to the current size), with the item captions as labels.</summary>
+    /// <summary>Places the controls of its items in the designed rows and columns, sized to the control, with the item captions as labels.</summary>
     public class LayoutControl : ContainerControl, IStyleController, ISupportInitialize, ISupportLookAndFeel
     {
         private LayoutControlGroup root;
@@ -386,6 +388,7 @@ namespace DevExpress.XtraLayout
         private readonly Dictionary<TabbedGroup, TabControl> tabControls = new Dictionary<TabbedGroup, TabControl>();
         private readonly List<(Rectangle bounds, LayoutGroup group)> groupFrames = new List<(Rectangle, LayoutGroup)>();
         private string defaultLayout;
+        private int alignedTextWidth;
 
         public LayoutControl() : this(false) { }
         public LayoutControl(bool createFast) : this(true, true) { }
@@ -475,37 +478,51 @@ namespace DevExpress.XtraLayout
             try
             {
                 groupFrames.Clear();
+                // Items keep at least their usable height: a layout taller than the control scrolls.
+                int minHeight = (int)Math.Ceiling(Measure(root, true).Min);
+                var scroll = minHeight > ClientSize.Height ? new Size(0, minHeight) : Size.Empty;
+                if (AutoScrollMinSize != scroll) AutoScrollMinSize = scroll;
+                int width = ClientSize.Width - (scroll.IsEmpty || VerticalScroll.Visible ? 0 : SystemInformation.VerticalScrollBarWidth);
+                var area = new Rectangle(AutoScrollPosition.X, AutoScrollPosition.Y, width, Math.Max(ClientSize.Height, minHeight));
                 var used = new HashSet<Control>();
                 var shownCaptions = new HashSet<BaseLayoutItem>();
                 var shownTabs = new HashSet<TabbedGroup>();
-                Arrange(root, ClientRectangle, true, used, shownCaptions, shownTabs);
+                // Captions left of their controls share one width across the layout (as the designer's TextSize does).
+                alignedTextWidth = OptionsItemText.TextAlignMode != TextAlignMode.AlignInLayoutControl ? 0 : Enumerate(root)
+                    .Where(i => i is LayoutControlItem c && c.Control != null && i.Visible && IsAligned(i))
+                    .Select(i => i.TextSize.Width > 0 ? i.TextSize.Width : TextRenderer.MeasureText(i.Text, i.AppearanceItemCaption.Font).Width).DefaultIfEmpty(0).Max();
+                Arrange(root, area, true, used, shownCaptions, shownTabs);
                 foreach (var pair in captions.Where(p => !shownCaptions.Contains(p.Key)).ToList()) pair.Value.Visible = false;
                 foreach (var pair in tabControls.Where(p => !shownTabs.Contains(p.Key)).ToList()) pair.Value.Visible = false;
                 foreach (var item in Enumerate(root).OfType<LayoutControlItem>())
                     if (item.Control != null && !used.Contains(item.Control) && item.Control.Parent == this) item.Control.Visible = false;
             }
             finally { arranging = false; }
+            Invalidate();
         }
 
-        /// <summary>Lays an item out in the given bounds; a group maps its children's designed bounds into its client area.</summary>
+        protected override void OnScroll(ScrollEventArgs se) { base.OnScroll(se); PerformLayout(); }
+
+        private static bool IsAligned(BaseLayoutItem item) =>
+            item.TextVisible && !string.IsNullOrEmpty(item.Text) && item.TextAlignMode == TextAlignModeItem.UseParentOptions && (item.TextLocation == Locations.Left || item.TextLocation == Locations.Default);
+
+        private bool IsShown(BaseLayoutItem item) => (item.Visibility == LayoutVisibility.Always || item.Visibility == LayoutVisibility.OnlyInRuntime) && !HiddenItems.Contains(item);
+
+        /// <summary>Lays an item out in the given bounds; a group places its children with <see cref="Place"/>.</summary>
         private void Arrange(BaseLayoutItem item, Rectangle bounds, bool shown, HashSet<Control> used, HashSet<BaseLayoutItem> shownCaptions, HashSet<TabbedGroup> shownTabs)
         {
-            shown = shown && (item.Visibility == LayoutVisibility.Always || item.Visibility == LayoutVisibility.OnlyInRuntime) && !HiddenItems.Contains(item);
+            shown = shown && IsShown(item);
             if (!shown) return;
             if (item is LayoutGroup group)
             {
-                Rectangle client = bounds;
-                if (group.GroupBordersVisible && group != root)
-                {
-                    int caption = group.TextVisible ? group.AppearanceGroup.Font.Height + 8 : 4;
-                    groupFrames.Add((bounds, group));
-                    client = new Rectangle(bounds.X + 3, bounds.Y + caption, bounds.Width - 6, bounds.Height - caption - 3);
-                }
-                client = Deflate(client, group.Padding);
+                if (group.GroupBordersVisible && group != root) groupFrames.Add((bounds, group));
                 if (!group.Expanded) return;
-                var design = Deflate(new Rectangle(Point.Empty, group.Size), group.Padding);
-                if (group.GroupBordersVisible && group != root) design = new Rectangle(0, 0, Math.Max(1, design.Width - 6), Math.Max(1, design.Height - (group.TextVisible ? group.AppearanceGroup.Font.Height + 8 : 4) - 3));
-                ArrangeChildren(group.Items, client, design.Size, used, shownCaptions, shownTabs);
+                var client = GroupClient(group, bounds);
+                var children = group.Items.Where(IsShown).ToList();
+                var xs = Place(children, client.Width, false);
+                var ys = Place(children, client.Height, true);
+                for (int i = 0; i < children.Count; i++)
+                    Arrange(children[i], new Rectangle(client.X + xs[i].start, client.Y + ys[i].start, xs[i].length, ys[i].length), true, used, shownCaptions, shownTabs);
             }
             else if (item is TabbedGroup tabs)
             {
@@ -527,7 +544,7 @@ namespace DevExpress.XtraLayout
                 if (caption)
                 {
                     var label = GetCaption(item);
-                    int textWidth = item.TextSize.Width > 0 ? item.TextSize.Width : TextRenderer.MeasureText(item.Text, label.Font).Width;
+                    int textWidth = IsAligned(item) && alignedTextWidth > 0 ? alignedTextWidth : item.TextSize.Width > 0 ? item.TextSize.Width : TextRenderer.MeasureText(item.Text, label.Font).Width;
                     int textHeight = item.TextSize.Height > 0 ? item.TextSize.Height : label.Font.Height + 2;
                     Rectangle textBounds;
                     if (item is SimpleLabelItem) { textBounds = inner; inner = Rectangle.Empty; }
@@ -553,20 +570,127 @@ namespace DevExpress.XtraLayout
             }
         }
 
-        /// <summary>Maps the children's designed bounds (in a design area of the given size) onto the client rectangle.</summary>
-        private void ArrangeChildren(IEnumerable<BaseLayoutItem> children, Rectangle client, Size design, HashSet<Control> used, HashSet<BaseLayoutItem> shownCaptions, HashSet<TabbedGroup> shownTabs)
+        /// <summary>The area inside a group's frame, caption and padding.</summary>
+        private Rectangle GroupClient(LayoutGroup group, Rectangle bounds)
         {
-            var list = children.ToList();
-            if (list.Count == 0) return;
-            int dw = Math.Max(design.Width, list.Max(i => i.Location.X + i.Size.Width));
-            int dh = Math.Max(design.Height, list.Max(i => i.Location.Y + i.Size.Height));
-            double sx = dw > 0 ? (double)client.Width / dw : 1, sy = dh > 0 ? (double)client.Height / dh : 1;
-            foreach (var child in list)
+            if (group.GroupBordersVisible && group != root)
             {
-                int x1 = (int)Math.Round(child.Location.X * sx), y1 = (int)Math.Round(child.Location.Y * sy);
-                int x2 = (int)Math.Round((child.Location.X + child.Size.Width) * sx), y2 = (int)Math.Round((child.Location.Y + child.Size.Height) * sy);
-                Arrange(child, new Rectangle(client.X + x1, client.Y + y1, Math.Max(0, x2 - x1), Math.Max(0, y2 - y1)), true, used, shownCaptions, shownTabs);
+                int caption = GroupCaptionHeight(group);
+                bounds = new Rectangle(bounds.X + 3, bounds.Y + caption, Math.Max(0, bounds.Width - 6), Math.Max(0, bounds.Height - caption - 3));
             }
+            return Deflate(bounds, group.Padding);
+        }
+
+        private static int GroupCaptionHeight(LayoutGroup group) => group.TextVisible ? group.AppearanceGroup.Font.Height + 8 : 4;
+
+        /// <summary>An item's length on one axis: as designed, the least it can take, and whether it may grow.</summary>
+        private struct Extent
+        {
+            public double Design, Min;
+            public bool Flexible;
+        }
+
+        /// <summary>
+        /// An item's extent: controls that show one line (editors, labels, buttons) keep their designed height;
+        /// grids, memos, panels and empty space take what is left. A group measures its shown children.
+        /// </summary>
+        private Extent Measure(BaseLayoutItem item, bool vertical)
+        {
+            bool custom = item.SizeConstraintsType == SizeConstraintsType.Custom;
+            int design = vertical ? item.Size.Height : item.Size.Width;
+            int min = vertical ? item.MinSize.Height : item.MinSize.Width, max = vertical ? item.MaxSize.Height : item.MaxSize.Width;
+            if (item is LayoutGroup group)
+            {
+                int overhead = group.GroupBordersVisible && group != root ? (vertical ? GroupCaptionHeight(group) + 3 : 6) : 0;
+                overhead += vertical ? group.Padding.Height : group.Padding.Width;
+                if (vertical && !group.Expanded) return new Extent { Design = overhead, Min = overhead };
+                var inner = Solve(group.Items.Where(IsShown).ToList(), vertical);
+                return new Extent { Design = overhead + inner.Sum(i => i.Design), Min = overhead + inner.Sum(i => i.Min), Flexible = inner.Any(i => i.Flexible) };
+            }
+            if (item is TabbedGroup tabs)
+            {
+                var pages = tabs.TabPages.Where(IsShown).Select(p => Measure(p, vertical)).ToList();
+                int header = vertical && tabs.ShowTabHeader != DefaultBoolean.False ? 30 : 6;
+                return pages.Count == 0 ? new Extent { Design = header, Min = header }
+                    : new Extent { Design = header + pages.Max(p => p.Design), Min = header + pages.Max(p => p.Min), Flexible = pages.Any(p => p.Flexible) };
+            }
+            bool limited = custom && max > 0;
+            if (!vertical) return new Extent { Design = design, Min = custom && min > 0 ? min : Math.Min(design, 20), Flexible = !(limited && max == min) };
+            var control = (item as LayoutControlItem)?.Control;
+            bool oneLine = item is SimpleLabelItem || item is SimpleSeparator || item is SplitterItem || (control != null && IsOneLine(control));
+            if (oneLine || (limited && max <= min)) return new Extent { Design = design, Min = custom && min > 0 ? Math.Min(min, design) : design };
+            return new Extent { Design = design, Min = custom && min > 0 ? Math.Min(min, design) : item is EmptySpaceItem ? 0 : Math.Min(design, 40), Flexible = true };
+        }
+
+        private static bool IsOneLine(Control control) =>
+            (control is TextEdit && !(control is MemoEdit)) || control is CheckEdit || control is BaseProgressBarControl || control is Label || control is ButtonBase
+            || control is ComboBox || control is DateTimePicker || control is UpDownBase || (control is TextBoxBase box && !box.Multiline);
+
+        /// <summary>
+        /// Cuts the axis at the shown children's edges into spans; each span is as long as the children over it need
+        /// (their share of their own extent). Space that only hidden items held disappears.
+        /// </summary>
+        private List<Extent> Solve(List<BaseLayoutItem> children, bool vertical, List<int> cuts = null)
+        {
+            cuts = cuts ?? new List<int>();
+            cuts.Clear();
+            cuts.AddRange(children.SelectMany(c => vertical ? new[] { c.Y, c.Y + c.Height } : new[] { c.X, c.X + c.Width }).Distinct().OrderBy(v => v));
+            var measured = children.Select(c => Measure(c, vertical)).ToList();
+            var spans = new List<Extent>();
+            for (int k = 0; k + 1 < cuts.Count; k++)
+            {
+                var span = new Extent { Flexible = true };
+                bool covered = false;
+                double length = cuts[k + 1] - cuts[k];
+                for (int i = 0; i < children.Count; i++)
+                {
+                    int start = vertical ? children[i].Y : children[i].X, end = start + (vertical ? children[i].Height : children[i].Width);
+                    if (start > cuts[k] || end < cuts[k + 1] || end <= start) continue;
+                    covered = true;
+                    double share = length / (end - start);
+                    span.Design = Math.Max(span.Design, measured[i].Design * share);
+                    span.Min = Math.Max(span.Min, measured[i].Min * share);
+                    span.Flexible &= measured[i].Flexible;
+                }
+                spans.Add(covered ? span : new Extent());
+            }
+            return spans;
+        }
+
+        /// <summary>Places the children along one axis in the given length: spans grow when they may, shrink down to their least length, and below that keep it (the control scrolls) or, across, share what there is.</summary>
+        private List<(int start, int length)> Place(List<BaseLayoutItem> children, int length, bool vertical)
+        {
+            var cuts = new List<int>();
+            var spans = Solve(children, vertical, cuts);
+            double design = spans.Sum(s => s.Design), min = spans.Sum(s => s.Min);
+            var sizes = new double[spans.Count];
+            if (length >= design)
+            {
+                var grow = spans.Select(g => g.Flexible && g.Design > 0).ToArray();
+                if (!grow.Contains(true) && !vertical) grow = spans.Select(g => g.Design > 0).ToArray();
+                double growDesign = spans.Where((g, k) => grow[k]).Sum(g => g.Design);
+                for (int k = 0; k < spans.Count; k++) sizes[k] = spans[k].Design + (grow[k] ? (length - design) * spans[k].Design / growDesign : 0);
+            }
+            else if (length >= min && design > min)
+            {
+                double cut = (design - length) / (design - min);
+                for (int k = 0; k < spans.Count; k++) sizes[k] = spans[k].Design - (spans[k].Design - spans[k].Min) * cut;
+            }
+            else
+            {
+                double scale = !vertical && min > 0 ? length / min : 1;
+                for (int k = 0; k < spans.Count; k++) sizes[k] = spans[k].Min * scale;
+            }
+            var offsets = new double[spans.Count + 1];
+            for (int k = 0; k < spans.Count; k++) offsets[k + 1] = offsets[k] + sizes[k];
+            return children.Select(c =>
+            {
+                int start = vertical ? c.Y : c.X, end = start + (vertical ? c.Height : c.Width);
+                int a = cuts.IndexOf(start), b = cuts.IndexOf(end);
+                if (a < 0 || b <= a) return (0, 0);
+                int s = (int)Math.Round(offsets[a]);
+                return (s, (int)Math.Round(offsets[b]) - s);
+            }).ToList();
         }
 
         private static Rectangle Deflate(Rectangle r, Padding p) => new Rectangle(r.X + p.Left, r.Y + p.Top, Math.Max(0, r.Width - p.Width), Math.Max(0, r.Height - p.Height));

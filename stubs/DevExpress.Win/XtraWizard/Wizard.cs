@@ -56,7 +56,7 @@ namespace DevExpress.XtraWizard
     {
         private bool allowBack = true, allowNext = true, allowCancel = true, allowFinish = true;
 
-        public BaseWizardPage() { Visible = false; }
+        public BaseWizardPage() { Visible = false; SetStyle(ControlStyles.ResizeRedraw, true); }
 
         public event WizardPageValidatingEventHandler PageValidating;
         public event EventHandler PageCommit;
@@ -78,6 +78,14 @@ namespace DevExpress.XtraWizard
         /// <summary>The text shown under the title in the header.</summary>
         internal virtual string HeaderDescription => string.Empty;
 
+        /// <summary>Writes a page's text at its top and the proceed text at its bottom (welcome and completion pages).</summary>
+        protected void PaintTexts(Graphics g, string text, string proceed)
+        {
+            var area = Rectangle.Inflate(ClientRectangle, -16, -12);
+            TextRenderer.DrawText(g, text, Font, area, ForeColor, TextFormatFlags.WordBreak | TextFormatFlags.Left | TextFormatFlags.Top);
+            TextRenderer.DrawText(g, proceed, Font, area, ForeColor, TextFormatFlags.WordBreak | TextFormatFlags.Left | TextFormatFlags.Bottom);
+        }
+
         protected internal virtual void OnPageValidating(WizardPageValidatingEventArgs e) => PageValidating?.Invoke(this, e);
         protected internal virtual void OnPageCommit() => PageCommit?.Invoke(this, EventArgs.Empty);
         protected internal virtual void OnPageInit() => PageInit?.Invoke(this, EventArgs.Empty);
@@ -94,17 +102,17 @@ namespace DevExpress.XtraWizard
     public class WelcomeWizardPage : BaseWizardPage
     {
         private string introductionText = string.Empty;
-        public string IntroductionText { get => introductionText; set { introductionText = value ?? string.Empty; Owner?.UpdateHeader(); } }
+        public string IntroductionText { get => introductionText; set { introductionText = value ?? string.Empty; Invalidate(); } }
         public string ProceedText { get; set; } = "To continue, click Next";
-        internal override string HeaderDescription => introductionText;
+        protected override void OnPaint(PaintEventArgs e) { base.OnPaint(e); PaintTexts(e.Graphics, introductionText, ProceedText); }
     }
 
     public class CompletionWizardPage : BaseWizardPage
     {
         private string finishText = string.Empty;
-        public string FinishText { get => finishText; set { finishText = value ?? string.Empty; Owner?.UpdateHeader(); } }
+        public string FinishText { get => finishText; set { finishText = value ?? string.Empty; Invalidate(); } }
         public string ProceedText { get; set; } = "To close this wizard, click Finish";
-        internal override string HeaderDescription => finishText;
+        protected override void OnPaint(PaintEventArgs e) { base.OnPaint(e); PaintTexts(e.Graphics, finishText, ProceedText); }
     }
 
     public class WizardPageCollection : IEnumerable<BaseWizardPage>, IList

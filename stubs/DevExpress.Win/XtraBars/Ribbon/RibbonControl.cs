@@ -235,7 +235,8 @@ namespace DevExpress.XtraBars.Ribbon
             ExpandCollapseItem.ItemClick += (s, e) => Minimized = !Minimized;
 
             header = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, Stretch = true };
-            body = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, Stretch = true, ImageScalingSize = new Size(24, 24) };
+            // The groups wrap onto further rows where the form is narrow: no item hides in an overflow menu.
+            body = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, Stretch = true, ImageScalingSize = new Size(24, 24), LayoutStyle = ToolStripLayoutStyle.Flow };
             Controls.Add(body);
             Controls.Add(header);
             body.SizeChanged += (s, e) => UpdateHeight();
@@ -457,7 +458,9 @@ namespace DevExpress.XtraBars.Ribbon
         private void UpdateHeight()
         {
             // Visible of a child reads false until the form shows, so the own flags count here.
-            int h = (headerShown ? header.PreferredSize.Height : 0) + (!minimized ? body.PreferredSize.Height : 0);
+            // The body's rows end under its lowest item (the preferred size of a flowing strip counts one row).
+            int rows = body.Items.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Bounds.Bottom + i.Margin.Bottom).DefaultIfEmpty(0).Max() + body.Padding.Vertical;
+            int h = (headerShown ? header.PreferredSize.Height : 0) + (!minimized ? Math.Max(body.PreferredSize.Height, rows) : 0);
             if (Height != h && Dock != DockStyle.Fill) Height = h;
         }
 
