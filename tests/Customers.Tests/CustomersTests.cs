@@ -6,30 +6,31 @@ using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Data.Tests;
-using DevExpress.Xpo;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList.Nodes;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
 using Lorsanix.Business.Contracts.CustomerMgmt;
-using Lorsanix.Business.CustomerMgmt;
 using Lorsanix.Business.Entities.CustomerMgmt;
+using Lorsanix.Business.Entities.DebtorsMgmt;
 using Lorsanix.Business.Entities.MasterDataMgmt;
+using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Business.Entities.ProductMgmt;
 using Lorsanix.Data.Contracts.CustomerMgmt;
 using Lorsanix.Data.Contracts.MasterDataMgmt;
+using Lorsanix.Data.Contracts.OrderMgmt;
 using Lorsanix.Data.Contracts.ProductMgmt;
 using Lorsanix.DataInterface.Contracts.CustomerMgmt;
-using Lorsanix.DataInterface.CustomerMgmt;
+using Lorsanix.DataInterface.Contracts.ProductMgmt;
 using Lorsanix.DataInterface.Excel;
 using Lorsanix.Framework;
-using Lorsanix.Framework.Services;
 using Lorsanix.Framework.Xpo;
-using Lorsanix.Framework.UI.WinForms.Components;
-using TelviTo.WinForms.ProductMgmt.EditViews;
 using TelviTo.WinForms.CustomerMgmt.EditViews;
 using TelviTo.WinForms.CustomerMgmt.Views;
+using TelviTo.WinForms.ProductMgmt.EditViews;
+using TelviTo.WinForms.ProductMgmt.Views;
 using Xunit;
 using Control = System.Windows.Forms.Control;
 
@@ -40,32 +41,236 @@ namespace Customers.Tests
     /// views as a user works them where they run on their own, else the business and data code
     /// the views call; then what the repositories store is read back.
     /// </summary>
-    public class CustomersTests : IClassFixture<ProgramDatabases>
+    public class CustomersTests : IClassFixture<ProgramDatabases>, IDisposable
     {
+        /// <summary>The texts of the error dialogs and message boxes the views showed; each is closed after reading, as a user does.</summary>
+        readonly List<string> dialogs = new List<string>();
+        readonly Timer dialogWatch = new Timer { Interval = 100 };
+        readonly ProgramDatabases databases;
+
         public CustomersTests(ProgramDatabases databases)
         {
-            // What the program's start registers besides the repositories (022 UnityLoader).
-            IoC.RegisterType<IAddressFormatter, Lorsanix.Data.MasterDataMgmt.AddressFormatter>();
-            IoC.RegisterType<ICustomerClassificationBusiness, CustomerClassificationBusiness>();
-            IoC.RegisterType<ICustomerDataInterface, CustomerDataInterface>();
-            IoC.RegisterType<IProgressViewService, WinFormsProgressViewService>();
+            this.databases = databases;
+            dialogWatch.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                {
+                    dialogs.Add(string.Join("\n", Texts(box)));
+                    box.Close();
+                }
+            };
+            dialogWatch.Start();
+            // What the program's start registers (022).
+            Lorsanix.Initialize.UnityLoader.InitializeDependencies();
         }
 
-        [Fact(Skip = "The import view composes its plug-ins from the program folder, where MEF loads Lorsanix.Framework, whose printer service needs WPF's System.Printing, which Mono lacks; the import itself is tested in Business.Tests")]
+        [Fact]
+        public void ACustomerIsEnteredWithAddressPaymentConditionLanguageAndShowsItsClassification()
+        {
+            // A legal form in the code table the view reads (Rechtsformen, 4), as the lookup value view enters it.
+            NewLookupValue(TableDefinition.Rechtsformen, "AG", "Aktiengesellschaft");
+
+            Guid id;
+            using (var view = Open<CustomerEditView>())
+            {
+                Type(view, "textEditMainLastname", "Berger AG");
+                Type(view, "textEditMainAddressLine1", "Hauptgasse 3");
+                Type(view, "spinEditDataSupportMainPostalCode", "3011");
+                Type(view, "spinEditDataSupportMainCity", "Bern");
+                Select(view, "comboBoxEditInvoicePaymentAgreement", "30 Tage netto");
+                Select(view, "comboBoxEditMainLanguage", "Deutsch");
+                Select(view, "comboBoxMiscellaneousFormOfOrganization", "1 - Aktiengesellschaft");
+                Click(view, "barButtonItemSave");
+                id = ((Kunde)view.DataManager.CurrentObject).Id;
+            }
+
+            var customer = IoC.Resolve<ICustomerRepository>().Get(id);
+            Assert.Equal("Hauptgasse 3", customer.Anschrift1);
+            Assert.Equal("3011", customer.Plz);
+            Assert.Equal("Bern", customer.Ort);
+            Assert.Equal("30 Tage netto", customer.Zahlungskondition.Bezeichnung);
+            Assert.Equal("Deutsch", customer.Sprache.Bezeichnung);
+            Assert.Equal("Aktiengesellschaft", customer.Rechtsform.Bezeichnung1);
+
+            // Linked to an element, the customer shows it checked in the view's classification tree.
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            var classification = IoC.Resolve<ICustomerClassificationRepository>(session).Create();
+            classification.Nr = 8;
+            classification.Bezeichnung = "Branche";
+            IoC.Resolve<ICustomerClassificationRepository>(session).Save(classification);
+            var trade = NewElement(IoC.Resolve<ICustomerClassificationElementRepository>(session), classification, 1, "Handel");
+            IoC.Resolve<ICustomerClassificationBusiness>(session).AddCustomersToClassificationElement(new[] { id }, trade);
+            using (var view = Open<CustomerEditView>())
+            {
+                view.LoadBusinessEntity(id);
+                CustomerClassificationControl tree = null;
+                WaitUntil(() => (tree = Controls<CustomerClassificationControl>(view).FirstOrDefault(x => x.CustomerClassification.Id == classification.Id)) != null
+                    && tree.GetCheckedElements().Any());
+                Assert.Equal(new[] { "Handel" }, tree.GetCheckedElements().Select(x => x.Bezeichnung));
+            }
+            Assert.Empty(dialogs);
+        }
+
+        [Fact]
+        public void TheCustomerListShowsTheCustomersOfTheChosenClassificationElement()
+        {
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            var classifications = IoC.Resolve<ICustomerClassificationRepository>(session);
+            var classification = classifications.Create();
+            classification.Nr = 9;
+            classification.Bezeichnung = "Gebiet";
+            classifications.Save(classification);
+            var elements = IoC.Resolve<ICustomerClassificationElementRepository>(session);
+            var east = NewElement(elements, classification, 1, "Ost");
+            var west = NewElement(elements, classification, 2, "West");
+            var business = IoC.Resolve<ICustomerClassificationBusiness>(session);
+            business.AddCustomersToClassificationElement(new[] { NewCustomer(IoC.Resolve<ICustomerRepository>(session), "Osten AG").Id }, east);
+            business.AddCustomersToClassificationElement(new[] { NewCustomer(IoC.Resolve<ICustomerRepository>(session), "Westen AG").Id }, west);
+
+            // The customer list, as its command builds it, with its classification filter.
+            var command = IoC.Resolve<TelviTo.Contracts.CustomerMgmt.IShowCustomerTableView>();
+            command.ForceCreateView();
+            using (var list = (Form)command.View)
+            {
+                list.Show();
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridViewSelection");
+                string[] Names() => Enumerable.Range(0, grid.RowCount).Select(i => (string)grid.GetRowCellValue(i, "Name")).ToArray();
+                WaitUntil(() => Names().Contains("Westen AG") && Names().Contains("Osten AG"));
+
+                var tree = Controls<DevExpress.XtraTreeList.TreeList>(list).Single(x => x.Name == "treeListClassificationElements");
+                WaitUntil(() => tree.Nodes.Count > 0);
+                TreeListNode eastNode = null;
+                tree.NodesIterator.DoOperation(node => { if (node.Tag is KundenKlassierungsElement e && e.Id == east.Id) eastNode = node; });
+                tree.Selection.Set(eastNode);
+                WaitUntil(() => !Names().Contains("Westen AG"));
+                Assert.Equal(new[] { "Osten AG" }, Names());
+                list.Close();
+            }
+            Assert.Empty(dialogs);
+        }
+
+        [Fact]
+        public void AUserFieldOfTheUserfieldsFileIsEnteredWithTheCustomer()
+        {
+            // The tenant's user field where the program looks for Userfields.xml (%ProgramData%), and its column.
+            var programData = Path.Combine(Path.GetTempPath(), "programdata-" + Guid.NewGuid().ToString("N"));
+            var folder = Directory.CreateDirectory(Path.Combine(programData, "myLORSANIX.Auftragsverwaltung", "Customization")).FullName;
+            File.WriteAllText(Path.Combine(folder, "Userfields.xml"), $@"<Customization><ClientDatabase id=""{ApplContext.Instance.TenantId}"">
+  <BusinessEntity name=""Kunde""><Userfield dbfield=""Branche"" displayname=""Branche"" datatype=""string"" length=""50"" /></BusinessEntity>
+</ClientDatabase></Customization>");
+            Environment.SetEnvironmentVariable("ProgramData", programData);
+            databases.Scalar("DataClient", "ALTER TABLE [Stammdaten].[KundenUserfields] ADD [Branche] nvarchar(50) NULL");
+            // The data model takes the user fields when the program connects to the tenant.
+            IoC.Resolve<SessionManager>().InitializeClientSessionStore(databases.ConnectionString("DataClient"));
+
+            var id = NewCustomer(IoC.Resolve<ICustomerRepository>(), "Feld AG").Id;
+            using (var view = Open<CustomerEditView>())
+            {
+                view.LoadBusinessEntity(id);
+                Type(view, "EditBranche", "Maschinenbau");
+                Click(view, "barButtonItemSave");
+            }
+
+            Assert.Equal("Maschinenbau", databases.Scalar("DataClient", "SELECT [Branche] FROM [Stammdaten].[KundenUserfields] WHERE [Id] = @id", new System.Data.SqlClient.SqlParameter("@id", id)));
+            Assert.Empty(dialogs);
+            Environment.SetEnvironmentVariable("ProgramData", null);
+            Directory.Delete(programData, true);
+        }
+
+        [Fact]
+        public void TheInfoCenterShowsTheDocumentsOfOneCustomer()
+        {
+            // One offer, order, invoice with its payment and reminder of the customer, and an invoice of another.
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            var customer = NewCustomer(IoC.Resolve<ICustomerRepository>(session), "Info AG");
+            var condition = IoC.Resolve<IPaymentConditionRepository>(session).GetEntities().OfType<Zahlungskondition>().First();
+            var offers = IoC.Resolve<IOfferRepository>(session);
+            var offer = offers.Create();
+            offer.Kunde = customer;
+            offer.Zahlungskondition = condition;
+            offers.Save(offer);
+            var orders = IoC.Resolve<IOrderRepository>(session);
+            var order = orders.Create();
+            order.Kunde = customer;
+            order.Zahlungskondition = condition;
+            orders.Save(order);
+            var invoices = IoC.Resolve<IInvoiceRepository>(session);
+            Rechnung NewInvoice(Kunde of)
+            {
+                var invoice = invoices.Create();
+                invoice.Kunde = of;
+                invoice.Zahlungskondition = condition;
+                invoices.Save(invoice);
+                return invoice;
+            }
+            var paid = NewInvoice(customer);
+            NewInvoice(NewCustomer(IoC.Resolve<ICustomerRepository>(session), "Andere AG"));
+            new ZahlungsPosition(session) { Rechnung = paid, Datum = DateTime.Today, Betrag = 10m, Zahlungsart = session.Query<Zahlungsart>().First() }.Save();
+            new Mahnung(session) { Kunde = customer }.Save();
+
+            using (var view = Open<CustomerInfoCenterView>())
+            {
+                // As the info center command opens it for a customer.
+                view.LoadBusinessEntity(customer.Id);
+                var tabs = Field<DevExpress.XtraLayout.TabbedControlGroup>(view, "tabGroupMain");
+                var pages = new[] { ("tabPageOffers", "gridViewOffers", "Offerten (1)"), ("tabPageOrders", "gridViewOrders", "Aufträge (1)"),
+                    ("tabPageInvoices", "gridViewInvoices", "Rechnungen (1)"), ("tabPagePayments", "gridViewPayments", "Zahlungen (1)"),
+                    ("tabPageReminders", "gridViewReminders", "Mahnungen (1)") };
+                WaitUntil(() => Field<DevExpress.XtraLayout.LayoutControlGroup>(view, "tabPageOffers").Text == "Offerten (1)");
+                foreach (var (page, grid, caption) in pages)
+                {
+                    var tabPage = Field<DevExpress.XtraLayout.LayoutControlGroup>(view, page);
+                    Assert.Equal(caption, tabPage.Text);
+                    tabs.SelectedTabPage = tabPage;
+                    var rows = Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, grid);
+                    WaitUntil(() => rows.RowCount > 0);
+                    Assert.Equal(1, rows.RowCount);
+                }
+            }
+            Assert.Empty(dialogs);
+        }
+
+        [Fact]
+        public void ACategoryIsEnteredUnderItsParentAndListed()
+        {
+            string shown = null;
+            using (var view = Open<CategoryEditView>())
+            {
+                view.DataManager.RequestShowValidationError += (s, e) => shown = e.Data;
+                Select(view, "comboBoxEditParent", "1 - Allgemein");
+                Select(view, "comboBoxEditMwstGruppe", "Normalsatz");
+                // The view's mandatory name is checked before saving.
+                Click(view, "barButtonItemSave");
+                Assert.Equal("Das Feld 'Name' muss ausgefüllt werden.", shown);
+                Assert.StartsWith("Validierungsfehler", Assert.Single(dialogs));
+                Assert.Equal(Lorsanix.Framework.DataState.New, view.DataManager.DataState);
+
+                Type(view, "textEditName", "Werkzeug");
+                Click(view, "barButtonItemSave");
+                Assert.Equal(Lorsanix.Framework.DataState.Exists, view.DataManager.DataState);
+            }
+            var category = IoC.Resolve<IProductCategoryRepository>().Find(Kategorie.Fields.Name == "Werkzeug");
+            Assert.Equal("Allgemein", category.Parent.Name);
+            Assert.Equal("Normalsatz", category.MwstGruppe.Bezeichnung1);
+
+            // The category list, as its command builds it.
+            var command = IoC.Resolve<TelviTo.Contracts.ProductMgmt.IShowCategoryTableView>();
+            command.ForceCreateView();
+            using (var list = (Form)command.View)
+            {
+                list.Show();
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridViewSelection");
+                WaitUntil(() => Enumerable.Range(0, grid.RowCount).Any(i => (string)grid.GetRowCellValue(i, "Name") == "Werkzeug"));
+                list.Close();
+            }
+            Assert.Single(dialogs);
+        }
+
+        [Fact]
         public void CustomersAreImportedFromAnExcelSheetInTheImportView()
         {
             var file = Path.Combine(Path.GetTempPath(), "kunden-" + Guid.NewGuid().ToString("N") + ".xlsx");
-            WriteCustomerSheet(file, ("B", 4, "Import AG"), ("F", 4, "Seestrasse 5"), ("H", 4, "6003"), ("I", 4, "Luzern"), ("J", 4, "CH"));
-            // The contact functions list (lookup table 5) that the view fills its editors from.
-            var lookupTables = IoC.Resolve<ILookupTableRepository>();
-            if (lookupTables.Find(LookupTable.Fields.Nr == 5) == null)
-            {
-                var functions = lookupTables.Create();
-                functions.Nr = 5;
-                functions.Bezeichnung = functions.DisplayName = "Funktionen";
-                functions.DisplayPattern = "[Nr] - [Bezeichnung1]";
-                lookupTables.Save(functions);
-            }
+            WriteWorkbook(file, ("Kunden", "B", 4, "Import AG"), ("Kunden", "F", 4, "Seestrasse 5"), ("Kunden", "H", 4, "6003"), ("Kunden", "I", 4, "Luzern"), ("Kunden", "J", 4, "CH"));
             // The view finds its import plug-ins in the program's folder (the test's), as the program does.
             try
             {
@@ -91,6 +296,42 @@ namespace Customers.Tests
             var customer = IoC.Resolve<ICustomerRepository>().Find(Kunde.Fields.Name == "Import AG");
             Assert.Equal("Luzern", customer.Ort);
             Assert.Equal("CH", customer.Land.IsoCode);
+        }
+
+        [Fact]
+        public void ArticlesAreImportedFromAnExcelSheetInTheImportView()
+        {
+            var file = Path.Combine(Path.GetTempPath(), "artikel-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            WriteWorkbook(file, ("Artikel", "A", 4, "501"), ("Artikel", "B", 4, "Dübel 8 mm"), ("Artikel", "D", 4, "31"), ("Artikel", "F", 4, "R"), ("Artikel", "J", 4, "0.25"),
+                ("Kategorien", "A", 4, "31"), ("Kategorien", "B", 4, "Befestigung"));
+            try
+            {
+                // The view finds its import plug-ins in the program's folder (the test's), as the program does.
+                using (var view = new ArticleImportView())
+                {
+                    view.Show();
+                    var excelImport = Field<List<IArticleInterfaceImport>>(view, "articleImportInterfaceList")
+                        .Single(x => x.Name == "Artikel Import (Lorsanix Excel Vorlage)");
+                    view.ArticleInterfaceImport = excelImport;
+                    ((DefaultExcelImportControl)excelImport.View).ExcelFile = file;
+
+                    Click(view, "barButtonItemStartImport");
+                    WaitUntil(() => view.IsDirty);
+                    Click(view, "barButtonItemSave");
+                    WaitUntil(() => !view.IsDirty);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+
+            var article = IoC.Resolve<IArticleRepository>().Find(Artikel.Fields.Nr == 501);
+            Assert.Equal("Dübel 8 mm", article.Kurzbezeichnung1);
+            Assert.Equal("Befestigung", article.Kategorie.Name);
+            Assert.Equal(MwstGruppe.ReduziertMwstGruppeId, article.MwstGruppe.Id);
+            Assert.Equal(0.25M, article.Ansaetze.Single(x => x.AnsatzArt.Id == Produktansatzart.VerkaufId).AnsatzExklusiv);
+            Assert.Empty(dialogs);
         }
 
         [Fact]
@@ -125,12 +366,15 @@ namespace Customers.Tests
         public void AContactIsStoredFromTheContactDialog()
         {
             var customer = NewCustomer(IoC.Resolve<ICustomerRepository>(), "Kontakt AG");
+            // A function in the code table the dialog reads (Funktionen, 5), as the lookup value view enters it.
+            NewLookupValue(TableDefinition.Funktionen, "GF", "Geschäftsführer");
             using (var dialog = new ContactEditView(customer, null))
             {
                 dialog.Show();
                 Type(dialog, "editName", "Keller");
                 Type(dialog, "editVorname", "Urs");
                 Type(dialog, "editEmail", "urs.keller@example.ch");
+                Select(dialog, "editFunktion", "1 - Geschäftsführer");
                 Field<SimpleButton>(dialog, "buttonOk").PerformClick();
                 Application.DoEvents();
             }
@@ -138,73 +382,58 @@ namespace Customers.Tests
             var contact = IoC.Resolve<IContactRepository>().Find(Kontaktperson.Fields.LinkedAddress.Id == customer.Id);
             Assert.Equal("Urs", contact.Vorname);
             Assert.Equal("urs.keller@example.ch", contact.Email);
+            Assert.Equal("Geschäftsführer", contact.Funktion.Bezeichnung1);
         }
 
         [Fact]
         public void AContactWithoutNameIsRefusedWithTheValidationMessage()
         {
             var customer = NewCustomer(IoC.Resolve<ICustomerRepository>(), "Ohne Name AG");
-            string shown = null;
             using (var dialog = new ContactEditView(customer, null))
             {
                 dialog.Show();
                 Type(dialog, "editVorname", "Urs");
-                // The error dialog is answered as a user does, after reading it.
-                using (var timer = new Timer { Interval = 100 })
-                {
-                    timer.Tick += (s, e) =>
-                    {
-                        var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != dialog && f.Visible && f.Modal);
-                        if (box == null) return;
-                        shown = string.Join("\n", Texts(box));
-                        box.Close();
-                    };
-                    timer.Start();
-                    Field<SimpleButton>(dialog, "buttonOk").PerformClick();
-                }
+                Field<SimpleButton>(dialog, "buttonOk").PerformClick();
                 Assert.Equal(DialogResult.None, dialog.DialogResult);
             }
 
             // The entity's validation message for its mandatory name.
-            Assert.Contains("Kontaktperson - Name: Der Text muss zwischen 1 und 50 Zeichen lang sein.", shown);
+            Assert.Contains("Kontaktperson - Name: Der Text muss zwischen 1 und 50 Zeichen lang sein.", string.Join("\n", dialogs));
             Assert.Null(IoC.Resolve<IContactRepository>().Find(Kontaktperson.Fields.LinkedAddress.Id == customer.Id));
         }
 
         [Fact]
         public void AnArticleIsStoredWithPurchaseAndSalesPrices()
         {
-            // A new article with a price in each of the article view's two price lists.
-            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
-            var articles = IoC.Resolve<IArticleRepository>(session);
-            var article = articles.Create();
-            article.Kurzbezeichnung1 = "Schraube M8";
-            article.Drucktext1 = "Schraube M8";
-            article.Einheit = IoC.Resolve<IUnitRepository>(session).GetEntities().First();
-            article.MwstGruppe = IoC.Resolve<ITaxGroupRepository>(session).GetEntities().First();
-            var manager = new XpoMasterDetailDataManager { Repository = articles };
-            manager.CurrentObject = article;
-            using (var form = new Form())
+            Guid id;
+            using (var view = Open<ArticleEditView>())
             {
-                foreach (var (typeId, price) in new[] { (Produktansatzart.EinkaufId, 0.40M), (Produktansatzart.VerkaufId, 0.95M) })
+                Type(view, "textEditMainKurzBezeichnung", "Schraube M8");
+                Select(view, "comboBoxEditEinheit", "Stück - Stk.");
+                // A new price in each of the two price lists on the prices page.
+                Field<DevExpress.XtraLayout.TabbedControlGroup>(view, "tabbedControlGroupMain").SelectedTabPage = Field<DevExpress.XtraLayout.LayoutControlGroup>(view, "layoutControlGroupArtikelPreise");
+                Application.DoEvents();
+                foreach (var (prices, price) in new[] { ("masterViewPurchasePrices", 0.40M), ("masterViewSalesPrices", 0.95M) })
                 {
-                    var prices = new ArticlePriceMasterView { MasterDataManager = manager, Produktansatzart = IoC.Resolve<IProductRateTypeRepository>(session).Get(typeId) };
-                    form.Controls.Add(prices);
-                    form.Show();
-                    Application.DoEvents();
-                    prices.SetDataSource(article.Ansaetze);
-                    ((SimpleButton)prices.Controls.Find("buttonNewPrice", true).Single()).PerformClick();
-                    var edit = (BaseEdit)prices.Controls.Find("textEditPriceExclusiveTax", true).Single();
+                    var list = Field<ArticlePriceMasterView>(view, prices);
+                    ((SimpleButton)list.Controls.Find("buttonNewPrice", true).Single()).PerformClick();
+                    var edit = (BaseEdit)list.Controls.Find("textEditPriceExclusiveTax", true).Single();
                     edit.Focus();
                     edit.EditValue = price;
                     Application.DoEvents();
                 }
-                articles.Save(article);
+                Click(view, "barButtonItemSave");
+                id = ((Artikel)view.DataManager.CurrentObject).Id;
             }
 
-            var stored = IoC.Resolve<IArticleRepository>().Find(Artikel.Fields.Kurzbezeichnung1 == "Schraube M8");
+            var stored = IoC.Resolve<IArticleRepository>().Get(id);
+            Assert.Equal("Stk.", stored.Einheit.Kurzbezeichnung1);
             Assert.Equal(0.40M, stored.Ansaetze.Single(x => x.AnsatzArt.Id == Produktansatzart.EinkaufId).AnsatzExklusiv);
             Assert.Equal(0.95M, stored.Ansaetze.Single(x => x.AnsatzArt.Id == Produktansatzart.VerkaufId).AnsatzExklusiv);
+            Assert.Empty(dialogs);
         }
+
+        public void Dispose() => dialogWatch.Dispose();
 
         static Kunde NewCustomer(ICustomerRepository repository, string name)
         {
@@ -212,6 +441,18 @@ namespace Customers.Tests
             customer.Name = name;
             repository.Save(customer);
             return customer;
+        }
+
+        /// <summary>Entry 1 of the code table with the given number.</summary>
+        static void NewLookupValue(TableDefinition table, string shortName, string name)
+        {
+            var values = IoC.Resolve<ILookupTableValueRepository>();
+            var value = values.Create();
+            value.Codetabelle = values.Session.FindObject<LookupTable>(LookupTable.Fields.Nr == (int)table);
+            value.Nr = 1;
+            value.Kurzbezeichnung1 = shortName;
+            value.Bezeichnung1 = name;
+            values.Save(value);
         }
 
         static KundenKlassierungsElement NewElement(ICustomerClassificationElementRepository repository, KundenKlassierung classification, decimal nr, string name)
@@ -232,38 +473,54 @@ namespace Customers.Tests
                 .OrderBy(x => x).ToArray();
         }
 
-        /// <summary>The template's layout: three title rows, data from row 4 (see 009's Excel import).</summary>
-        static void WriteCustomerSheet(string file, params (string Column, int Row, string Value)[] cells)
+        /// <summary>The templates' layout: three title rows, data from row 4 (see 009's Excel imports); numbers as numbers, text as shared strings.</summary>
+        static void WriteWorkbook(string file, params (string Sheet, string Column, int Row, string Value)[] cells)
         {
             using (var document = SpreadsheetDocument.Create(file, SpreadsheetDocumentType.Workbook))
             {
                 var workbook = document.AddWorkbookPart();
-                workbook.Workbook = new Workbook();
-                var sheetPart = workbook.AddNewPart<WorksheetPart>();
-                var data = new SheetData();
-                sheetPart.Worksheet = new Worksheet(data);
-                workbook.Workbook.AppendChild(new Sheets(new Sheet { Id = workbook.GetIdOfPart(sheetPart), SheetId = 1, Name = "Kunden" }));
-                foreach (var rowCells in cells.GroupBy(c => c.Row).OrderBy(g => g.Key))
+                workbook.Workbook = new Workbook(new Sheets());
+                var strings = workbook.AddNewPart<SharedStringTablePart>();
+                strings.SharedStringTable = new SharedStringTable();
+                foreach (var sheetCells in cells.GroupBy(c => c.Sheet))
                 {
-                    var row = new Row { RowIndex = (uint)rowCells.Key };
-                    foreach (var c in rowCells)
+                    var sheetPart = workbook.AddNewPart<WorksheetPart>();
+                    var data = new SheetData();
+                    sheetPart.Worksheet = new Worksheet(data);
+                    var sheets = workbook.Workbook.Sheets;
+                    sheets.AppendChild(new Sheet { Id = workbook.GetIdOfPart(sheetPart), SheetId = (uint)sheets.ChildElements.Count + 1, Name = sheetCells.Key });
+                    foreach (var rowCells in sheetCells.GroupBy(c => c.Row).OrderBy(g => g.Key))
                     {
-                        row.AppendChild(new Cell { CellReference = c.Column + c.Row, DataType = CellValues.InlineString, InlineString = new InlineString(new Text(c.Value)) });
+                        var row = new Row { RowIndex = (uint)rowCells.Key };
+                        foreach (var c in rowCells)
+                        {
+                            var cell = new Cell { CellReference = c.Column + c.Row, CellValue = new CellValue(c.Value) };
+                            if (!decimal.TryParse(c.Value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out _))
+                            {
+                                strings.SharedStringTable.AppendChild(new SharedStringItem(new Text(c.Value)));
+                                cell.CellValue = new CellValue((strings.SharedStringTable.ChildElements.Count - 1).ToString());
+                                cell.DataType = CellValues.SharedString;
+                            }
+                            row.AppendChild(cell);
+                        }
+                        data.AppendChild(row);
                     }
-                    data.AppendChild(row);
                 }
             }
         }
 
+        static IEnumerable<T> Controls<T>(Control control) =>
+            control.Controls.Cast<Control>().SelectMany(c => c is T t ? new[] { t }.Concat(Controls<T>(c)) : Controls<T>(c));
+
         static IEnumerable<string> Texts(Control control) =>
             new[] { control.Text }.Concat(control.Controls.Cast<Control>().SelectMany(Texts)).Where(t => !string.IsNullOrEmpty(t));
 
-        static void WaitUntil(Func<bool> condition)
+        void WaitUntil(Func<bool> condition)
         {
             var deadline = DateTime.Now.AddSeconds(60);
             while (!condition())
             {
-                Assert.True(DateTime.Now < deadline, "timed out");
+                Assert.True(DateTime.Now < deadline, "timed out; dialogs: " + string.Join(" / ", dialogs));
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }
@@ -274,6 +531,24 @@ namespace Customers.Tests
             var edit = (BaseEdit)view.Controls.Find(editName, true).Single();
             edit.Focus();
             edit.EditValue = value;
+            Application.DoEvents();
+        }
+
+        static T Open<T>() where T : Form, new()
+        {
+            var view = new T();
+            view.Show();
+            Application.DoEvents();
+            return view;
+        }
+
+        /// <summary>Picks the entry with the given text in a combo box, as a user does.</summary>
+        static void Select(Form view, string editName, string text)
+        {
+            var edit = (ComboBoxEdit)view.Controls.Find(editName, true).Single();
+            edit.Focus();
+            var items = edit.Properties.Items.Cast<object>().ToList();
+            edit.SelectedItem = items.FirstOrDefault(x => x.ToString() == text) ?? throw new InvalidOperationException(editName + ": " + string.Join("|", items));
             Application.DoEvents();
         }
 

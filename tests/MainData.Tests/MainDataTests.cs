@@ -192,6 +192,20 @@ namespace MainData.Tests
             Assert.Empty(dialogs);
         }
 
+        [Fact]
+        public void AnEntryMadeFromACodeTableComboBelongsToItsTable()
+        {
+            using (var view = new LookupTableValueEditView())
+            {
+                // As ComboBoxEditTablesEditViewController hands the combo's table to the dialog before it opens.
+                ((dynamic)view).SetCodeTable(TableDefinition.Rechtsformen);
+                view.Show();
+                Application.DoEvents();
+                Click(view, "barButtonItemNew");
+                Assert.Equal((int)TableDefinition.Rechtsformen, ((LookupTableValue)view.DataManager.CurrentObject).Codetabelle.Nr);
+            }
+        }
+
         public void Dispose() => dialogWatch.Dispose();
 
         static T Open<T>() where T : Form, new()

@@ -5,6 +5,7 @@ using DevExpress.Xpo;
 using DevExpress.XtraEditors.Controls;
 using Lorsanix.Business.Entities.CustomerMgmt;
 using Lorsanix.Business.Entities.MasterDataMgmt;
+using Lorsanix.Common.Controls;
 using Lorsanix.Data.Contracts.CustomerMgmt;
 using Lorsanix.Data.Contracts.MasterDataMgmt;
 using Lorsanix.Framework;
@@ -53,6 +54,9 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
             textEditName.Validation.Mandatory = true;
             AddEditor("Vorname", new TextEdit(), "EditValue", Kontaktperson.Fields.Vorname);
             AddEditor("Titel", new TextEdit(), "EditValue", Kontaktperson.Fields.Titel);
+            var function = AddEditor("Funktion", new ComboBoxEditTables { TableDefinition = TableDefinition.Funktionen, Repository = IoC.Resolve<ILookupTableValueRepository>(session) }, "Value", Kontaktperson.Fields.Funktion);
+            function.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+            function.Fill();
             AddEditor("Anrede", NewLookup<ISalutationRepository>("[Bezeichnung]"), "Value", Kontaktperson.Fields.Anrede);
             AddEditor("Anredename", new TextEdit(), "EditValue", Kontaktperson.Fields.Anredename);
             AddEditor("Sprache", NewLookup<ILanguageRepository>("[Bezeichnung]"), "Value", Kontaktperson.Fields.Sprache);

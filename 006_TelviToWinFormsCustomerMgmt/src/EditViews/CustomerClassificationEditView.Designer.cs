@@ -55,7 +55,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
             this.treeListDataNavigatorMain.Dock = DockStyle.Fill;
             this.treeListDataNavigatorMain.Name = "treeListDataNavigatorMain";
             this.treeListDataNavigatorMain.RootName = "Kundenklassierungen";
-            this.treeListDataNavigatorMain.DisplayExpression = "[Nr] - [Bezeichnung]";
+            this.treeListDataNavigatorMain.DisplayExpression = "ToStr([Nr]) + ' - ' + [Bezeichnung]";
             this.treeListDataNavigatorMain.InactiveProperty = "[Inaktiv]";
             this.treeListDataNavigatorMain.OptionsBehavior.Editable = false;
             this.treeListDataNavigatorMain.OptionsView.ShowColumns = false;

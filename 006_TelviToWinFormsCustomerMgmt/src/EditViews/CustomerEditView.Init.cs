@@ -47,7 +47,14 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
             foreach (var comboBox in lookupTables)
             {
                 comboBox.Repository = lookupTableValueRepository;
+                comboBox.Fill();
             }
+            // the lists are filled once, as the company view fills its own
+            comboBoxEditMainLanguage.Fill();
+            comboBoxEditMainSalutation.Fill();
+            comboBoxEditInvoiceVATCode.Fill();
+            comboBoxEditInvoicePaymentAgreement.Fill();
+            comboBoxEditDunningProcedure.Fill();
 
             AttachControlsToDataManager();
             InitDataBindings();

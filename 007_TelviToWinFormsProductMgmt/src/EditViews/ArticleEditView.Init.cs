@@ -33,7 +33,12 @@ namespace TelviTo.WinForms.ProductMgmt.EditViews
             foreach (var comboBox in new[] { comboBoxEditAuswahl1, comboBoxEditAuswahl2, comboBoxEditAuswahl3, comboBoxEditAuswahl4, comboBoxEditAuswahl5 })
             {
                 comboBox.Repository = lookupTableValueRepository;
+                comboBox.Fill();
             }
+            // the lists are filled once, as the company view fills its own
+            lookUpEditCategory.Fill();
+            comboBoxEditMwstGruppe.Fill();
+            comboBoxEditEinheit.Fill();
             lookUpEditShippingCostCalculationType.Properties.DataSource = Enum.GetValues(typeof(TransportkostenBerechnungsmethode))
                 .Cast<TransportkostenBerechnungsmethode>()
                 .Select(x => Tuple.Create(x.ToString(), x))

@@ -62,7 +62,7 @@ namespace TelviTo.WinForms.ProductMgmt.EditViews
             this.layoutControlMain = new LayoutControl();
             this.textEditNr = new TextEdit { Name = "textEditNr" };
             this.textEditName = new TextEdit { Name = "textEditName" };
-            this.comboBoxEditParent = new ComboBoxEditDataSelector { Name = "comboBoxEditParent", DisplayFormat = "[Nr] - [Name]" };
+            this.comboBoxEditParent = new ComboBoxEditDataSelector { Name = "comboBoxEditParent", DisplayFormat = "[Nr!f0] - [Name]" };
             this.comboBoxEditMwstGruppe = new ComboBoxEditDataSelector { Name = "comboBoxEditMwstGruppe", DisplayFormat = "[Bezeichnung1]" };
             this.textEditAufwandKonto = new TextEdit { Name = "textEditAufwandKonto" };
             this.textEditErtragsKonto = new TextEdit { Name = "textEditErtragsKonto" };
@@ -76,7 +76,7 @@ namespace TelviTo.WinForms.ProductMgmt.EditViews
             this.treeListDataNavigatorMain.Dock = DockStyle.Fill;
             this.treeListDataNavigatorMain.Name = "treeListDataNavigatorMain";
             this.treeListDataNavigatorMain.RootName = "Kategorien";
-            this.treeListDataNavigatorMain.DisplayExpression = "[Nr] - [Name]";
+            this.treeListDataNavigatorMain.DisplayExpression = "ToStr(ToInt([Nr])) + ' - ' + [Name]";
             this.treeListDataNavigatorMain.OptionsBehavior.Editable = false;
             this.treeListDataNavigatorMain.OptionsView.ShowColumns = false;
             this.treeListDataNavigatorMain.OptionsView.ShowIndicator = false;
@@ -137,6 +137,7 @@ namespace TelviTo.WinForms.ProductMgmt.EditViews
             DataManager.Repository = IoC.Resolve<IProductCategoryRepository>(Session);
             comboBoxEditParent.Repository = IoC.Resolve<IProductCategoryRepository>(Session);
             comboBoxEditMwstGruppe.Repository = IoC.Resolve<ITaxGroupRepository>(Session);
+            comboBoxEditMwstGruppe.Fill();
 
             foreach (var edit in new BaseEdit[] { textEditNr, textEditName, comboBoxEditParent, comboBoxEditMwstGruppe, checkEditAnsaetzeInklusiv, textEditAufwandKonto, textEditErtragsKonto, textEditErtragminderungsKonto, textEditInventurKonto, textEditKostenstelle })
             {
@@ -173,6 +174,7 @@ namespace TelviTo.WinForms.ProductMgmt.EditViews
             {
                 // A category cannot be its own parent.
                 comboBoxEditParent.Filter = Kategorie.Fields.Id != category.Id;
+                comboBoxEditParent.Fill();
                 bindingContext.BusinessObject = category;
             }
         }

@@ -22,5 +22,20 @@ namespace TelviTo.WinForms.MainDataMgmt.EditViews
             var blList = IoC.Resolve<ITableRepository>();
             Init<ILookupTableValueRepository>("Codetabellen-Einträge - Stammdaten", "Eintrag:", "[Nr], [Bezeichnung1]", "[Bezeichnung1]", () => blList.GetLookupValueTable());
         }
+
+        /// <summary>
+        /// Called by the code-table combo box (ComboBoxEditTablesEditViewController) before the
+        /// dialog opens: new entries belong to its code table.
+        /// </summary>
+        public void SetCodeTable(TableDefinition tableDefinition)
+        {
+            this.xpoDataManager.CurrentObjectChanged += (sender, e) =>
+            {
+                if (e.BusinessObject is LookupTableValue value && value.Session.IsNewObject(value) && value.Codetabelle == null)
+                {
+                    value.Codetabelle = value.Session.FindObject<LookupTable>(LookupTable.Fields.Nr == (int)tableDefinition);
+                }
+            };
+        }
     }
 }
