@@ -78,6 +78,24 @@ namespace Database.Tests
             }
         }
 
+        /// <summary>The update wizard's check (018 DatabaseUpdateWizard): current databases leave nothing to update.</summary>
+        [Fact]
+        public void UpgradeFindsTheInstalledDatabasesCurrent()
+        {
+            var factory = DatabaseFactory.CreateDatabaseFactory();
+            var store = factory.CreateDatabaseStore();
+            store.Reload();
+            Assert.True(store.GetDatabaseVersionValidator().AreAllDatabasesOk);
+
+            // Only the backup of the outdated databases is planned, and it covers none.
+            var tasks = factory.CreateDatabaseUpdater().CreateUpdateTasks();
+            Assert.IsType<DatabaseBackupTask>(Assert.Single(tasks));
+            var backups = Directory.GetFiles(store.Server.DefaultBackupDirectory).Length;
+            var runner = new TaskListRunner(tasks);
+            Assert.True(runner.Run(), runner.Error?.ToString());
+            Assert.Equal(backups, Directory.GetFiles(store.Server.DefaultBackupDirectory).Length);
+        }
+
         [Fact]
         public void TenantBackupRestoredUnderAnotherNameIsListedWithItsVersion()
         {

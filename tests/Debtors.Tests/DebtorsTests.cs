@@ -6,12 +6,6 @@ using System.Xml.Linq;
 using DevExpress.Xpo;
 using DevExpress.XtraWizard;
 using Data.Tests;
-using Lorsanix.Business.Contracts.DebtorsMgmt;
-using Lorsanix.Business.Contracts.DebtorsMgmt.Journal;
-using Lorsanix.Business.DebtorsMgmt;
-using Lorsanix.Business.DebtorsMgmt.Journal;
-using Lorsanix.Business.ISO20022.camt054;
-using Lorsanix.Business.Contracts.ISO20022.camt054;
 using Lorsanix.Business.Entities.CustomerMgmt;
 using Lorsanix.Business.Entities.DebtorsMgmt;
 using Lorsanix.Business.Entities.MasterDataMgmt;
@@ -33,22 +27,18 @@ namespace Debtors.Tests
     /// through them (Next on every page, Finish at the end), on the program's business and
     /// repositories; then what they stored is read back.
     /// </summary>
-    public class DebtorsTests : IClassFixture<ProgramDatabases>
+    public partial class DebtorsTests : IClassFixture<ProgramDatabases>
     {
         static readonly Guid MwstCodeExklusiv = new Guid("96a94968-05ab-4cc7-9a58-b518d2551b36");
         static readonly Guid StandardMahnverfahren = new Guid("cd77a2b3-4475-45d8-bd7c-beecc6dfd60f");
 
         public DebtorsTests(ProgramDatabases databases)
         {
-            // What the program's start registers for these jobs besides the repositories (022 UnityLoader).
-            IoC.RegisterType<IReminderManager, ReminderManager>();
-            IoC.RegisterType<IFindJournableItems, FindJournableItems>();
-            IoC.RegisterType<ICreateJournal, CreateJournal>();
-            IoC.RegisterType<IPaymentFileManagerFactory, PaymentFileManagerFactory>();
-            IoC.RegisterType<IPaymentPositionsCreator, PaymentPositionsCreator>();
-            IoC.RegisterType<ICamt054Reader, Camt054Reader>();
+            // What the program's start registers; the repositories stay on the test databases.
+            Lorsanix.Initialize.UnityLoader.InitializeDependencies();
             // The orders part (026) hands in the service that refreshes open invoice windows; none is open here.
             IoC.RegisterInstance<IOrderMgmtDataSyncService>(new NoOpenInvoiceForms());
+            RegisterViewsAndPrinting();
         }
 
         [Fact]
@@ -212,14 +202,14 @@ namespace Debtors.Tests
         }
 
         /// <summary>
-        /// A saved invoice of a new company and customer, finished (printed), under the program's
+        /// A saved invoice of a new company and customer (or of another invoice's), finished (printed), under the program's
         /// standard dunning procedure, 30 days net, with a payment of the amount given.
         /// </summary>
-        static Rechnung NewInvoice(long nr, decimal total, DateTime valuta, decimal paid)
+        static Rechnung NewInvoice(long nr, decimal total, DateTime valuta, decimal paid, Rechnung sameCustomerAs = null)
         {
             var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
-            var firma = new Firma(session) { Nr = (int)nr, Name = "Firma " + nr, DebitorenKonto = "1100" };
-            var kunde = new Kunde(session) { Nr = (int)nr, Name = "Kunde " + nr };
+            var firma = sameCustomerAs == null ? new Firma(session) { Nr = (int)nr, Name = "Firma " + nr, DebitorenKonto = "1100" } : session.GetObjectByKey<Firma>(sameCustomerAs.Firma.Id);
+            var kunde = sameCustomerAs == null ? new Kunde(session) { Nr = (int)nr, Name = "Kunde " + nr } : session.GetObjectByKey<Kunde>(sameCustomerAs.Kunde.Id);
             var bank = new Zahlungsart(session) { Bezeichnung = "Bank " + nr, Konto = "1020" };
             var netto30 = new Zahlungskondition(session) { Bezeichnung = "30 Tage netto", Frist = 30 };
             var chf = new Waehrung(session) { ISO = "CHF" };

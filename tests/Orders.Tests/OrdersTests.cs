@@ -16,8 +16,9 @@ using Lorsanix.Framework;
 using Lorsanix.Framework.Xpo;
 using Lorsanix.Framework.UI.WinForms.Forms;
 using Lorsanix.Business.Contracts.OrderMgmt;
-using Lorsanix.Business.OrderMgmt;
 using TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries;
+using TelviTo.WinForms.OrderMgmt.EditViews.Offer;
+using TelviTo.Contracts.OrderMgmt;
 using TelviTo.WinForms.OrderMgmt.Commands;
 using TelviTo.WinForms.OrderMgmt.Views;
 using TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard;
@@ -30,13 +31,34 @@ namespace Orders.Tests
     /// The jobs of the orders part through the program's code: its commands and dialogs as a user
     /// works them, on the program's repositories; then what they stored is read back.
     /// </summary>
-    public class OrdersTests : IClassFixture<ProgramDatabases>
+    public class OrdersTests : IClassFixture<ProgramDatabases>, IDisposable
     {
+        /// <summary>The captions and texts of the error dialogs and message boxes the views showed; each is closed at once.</summary>
+        readonly System.Collections.Generic.List<string> dialogs = new System.Collections.Generic.List<string>();
+        readonly Timer dialogWatch = new Timer { Interval = 100 };
+
+        readonly ProgramDatabases databases;
+
         public OrdersTests(ProgramDatabases databases)
         {
-            // What the program's start registers besides the repositories (022 UnityLoader).
-            IoC.RegisterType<IAddressFormatter, Lorsanix.Data.MasterDataMgmt.AddressFormatter>();
-            IoC.RegisterType<IInvoiceseriesBusiness, InvoiceseriesBusiness>();
+            this.databases = databases;
+            dialogWatch.Tick += (s, e) =>
+            {
+                // Message boxes and the error dialog; a question is answered with Yes.
+                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && (f.GetType().Name == "ExceptionForm" || f.GetType().FullName.StartsWith("System.Windows.Forms.MessageBox"))).ToList())
+                {
+                    var text = dialog.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(dialog));
+                    dialogs.Add(dialog.Text + ": " + string.Join(" | ", text.Concat(dialog.Controls.Cast<Control>().Select(c => c.Text)).Where(t => !string.IsNullOrEmpty(t))));
+                    dialog.DialogResult = DialogResult.Yes;
+                }
+            };
+            dialogWatch.Start();
+            // An exception in a window's event is reported as the program's start reports it, not by quitting.
+            Application.ThreadException += ReportException;
+            // What the program's start registers: services, repositories, commands, business (022).
+            Lorsanix.Initialize.UnityLoader.InitializeDependencies();
+            // The main window shows the views through the program's view manager.
+            IoC.RegisterInstance<Lorsanix.Framework.UI.IShellView>(new Shell());
         }
 
         [Fact]
@@ -44,14 +66,7 @@ namespace Orders.Tests
         {
             var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
             var seriesRepository = IoC.Resolve<IInvoiceseriesRepository>(session);
-            // Set up as the series repository's Create does; that method cannot run yet (it passes
-            // DataLoadDirection.First where Get takes a key, so it finds no company).
-            var companies = IoC.Resolve<ICompanyRepository>(session);
-            var series = new Serienrechnung(session) { Firma = companies.Get(DataLoadDirection.First, null, companies.DefaultOrderProperty, null) };
-            series.MwstCode = series.Firma.RechnungMwstCode;
-            series.Waehrung = IoC.Resolve<ICurrencyRepository>(session).GetDefaultCurrency();
-            var offices = IoC.Resolve<IPaymentOfficeRepository>(session);
-            series.Zahlstelle = offices.Get(DataLoadDirection.First, null, offices.DefaultOrderProperty, null);
+            var series = seriesRepository.Create();
             series.Bezeichnung = series.RechnungsBezeichnung = "Wartungsvertrag";
             series.Zahlungskondition = IoC.Resolve<IPaymentConditionRepository>(session).GetEntities().OfType<Zahlungskondition>().First();
             var article = NewArticle(session, "Wartung");
@@ -93,6 +108,423 @@ namespace Orders.Tests
             var run = Runs(series.Id).Single();
             Assert.Equal(customers.Select(c => c.Id).OrderBy(x => x), run.Positionen.Select(p => p.Rechnung.Kunde.Id).OrderBy(x => x));
             Assert.All(run.Positionen, p => Assert.Equal(120m, p.Rechnung.TotalNetto));
+
+            // From one of its invoices the user opens the invoice run, which lists both invoices, and names it.
+            using (var invoiceView = new TelviTo.WinForms.OrderMgmt.EditViews.Invoice.InvoiceEditView())
+            {
+                invoiceView.Show();
+                invoiceView.LoadBusinessEntity(run.Positionen.First().Rechnung.Id);
+                Application.DoEvents();
+                Field<Command>(invoiceView, "commandShowInvoiceRun").Execute();
+                var runView = Application.OpenForms.OfType<TelviTo.WinForms.OrderMgmt.EditViews.InvoiceRun.InvoiceRunEditView>().Single();
+                Assert.Equal(2, Field<DevExpress.XtraGrid.Views.Grid.GridView>(runView, "gridViewInvoices").RowCount);
+                Type(runView, "textEditBezeichnung", "Wartung Januar");
+                Field<DevExpress.XtraBars.BarItem>(runView, "barButtonItemSave").PerformClick();
+                runView.Close();
+            }
+            Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
+            Assert.Equal("Wartung Januar", Runs(series.Id).Single().Bezeichnung);
+        }
+
+        [Fact]
+        public void AnOfferBecomesAnOrderADeliveryReceiptAndAnInvoice()
+        {
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            var customer = NewCustomer(session, "Kette AG");
+            using (var view = NewOffer(customer, NewArticle(session, "Montage", onDeliveryReceipt: true), 3m, 40m))
+            {
+                var offer = IoC.Resolve<IOfferRepository>().Get(((Offerte)view.DataManager.CurrentObject).Id);
+                Assert.Equal(customer.Id, offer.Kunde.Id);
+                Assert.Equal(120m, offer.TotalNetto);
+                // "Create order" in the offer view runs the order wizard on the offer.
+                ClickThrough<TelviTo.WinForms.OrderMgmt.WizardViews.OrderWizard.OrderWizardView>(Field<Command>(view, "commandShowOrderWizard").Execute);
+            }
+            Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
+            var order = IoC.Resolve<IOrderRepository>().Query.Single(o => o.Kunde.Id == customer.Id);
+            Assert.Equal(120m, order.TotalNetto);
+
+            // In the order view: create the delivery receipt (order processing wizard), then invoice the order (invoice wizard).
+            using (var view = new TelviTo.WinForms.OrderMgmt.EditViews.Order.OrderEditView())
+            {
+                view.Show();
+                view.LoadBusinessEntity(order.Id);
+                Application.DoEvents();
+                ClickThrough<TelviTo.WinForms.OrderMgmt.WizardViews.OrderProcessingWizard.OrderProcessingWizardView>(Field<Command>(view, "cmdCreateDeliveryReceipts").Execute);
+                ClickThrough<FormAbrechnungsWizard>(Field<Command>(view, "cmdInvoiceOrder").Execute);
+            }
+            Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
+            var stored = IoC.Resolve<IOrderRepository>().Get(order.Id);
+            Assert.Equal(3m, stored.Lieferscheine.Single().LieferscheinPositionen.Single().MengeGeliefert);
+            var invoice = IoC.Resolve<IInvoiceRepository>().Query.Single(r => r.Kunde.Id == customer.Id);
+            var rate = invoice.Positionen.Single().MwstSatz.Satz;
+            Assert.Equal(120m, invoice.TotalNetto);
+            Assert.Equal(120m + Math.Round(120m * rate / 100m, 2), invoice.TotalBrutto);
+            Assert.Equal(AuftragFakturaStatus.VollstaendigFakturiert, stored.AuftragFakturaStatus);
+        }
+
+        [Fact]
+        public void TheOrderOfAProspectsOfferMakesTheProspectACustomer()
+        {
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            var customers = IoC.Resolve<ICustomerRepository>(session);
+            var nextNr = customers.GetNextNumber();
+            using (var view = NewOffer(null, NewArticle(session, "Beratung Interessent"), 1m, 500m, prospect: "Neukunde GmbH"))
+            {
+                // The order wizard asks for the new customer's data, filled in from the prospect.
+                ClickThrough<TelviTo.WinForms.OrderMgmt.WizardViews.OrderWizard.OrderWizardView>(Field<Command>(view, "commandShowOrderWizard").Execute);
+            }
+            Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
+            var customer = IoC.Resolve<ICustomerRepository>().Find(Kunde.Fields.Name == "Neukunde GmbH");
+            Assert.Equal(nextNr, customer.Nr);
+            Assert.Equal(500m, IoC.Resolve<IOrderRepository>().Query.Single(o => o.Kunde.Id == customer.Id).TotalNetto);
+        }
+
+        [Fact]
+        public void AnOfferIsInvoicedDirectly()
+        {
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            var customer = NewCustomer(session, "Direkt AG");
+            using (var view = NewOffer(customer, NewArticle(session, "Schulung"), 2m, 300m))
+            {
+                // "Create invoice" in the offer view runs the offer-to-invoice wizard.
+                ClickThrough<TelviTo.WinForms.OrderMgmt.WizardViews.ProposalToInvoiceWizard.ProposalToInvoiceWizardView>(Field<Command>(view, "commandShowInvoiceWizard").Execute);
+            }
+            Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
+            var invoice = IoC.Resolve<IInvoiceRepository>().Query.Single(r => r.Kunde.Id == customer.Id);
+            var rate = invoice.Positionen.Single().MwstSatz.Satz;
+            Assert.Equal(600m, invoice.TotalNetto);
+            Assert.Equal(600m + Math.Round(600m * rate / 100m, 2), invoice.TotalBrutto);
+        }
+
+        [Fact]
+        public void ThePositionCalculationSetsCostPricesAndMargins()
+        {
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            using (var view = NewOffer(NewCustomer(session, "Marge AG"), NewArticle(session, "Pumpe"), 4m, 50m))
+            {
+                var offerId = ((Offerte)view.DataManager.CurrentObject).Id;
+                // In the calculation dialog the user enters a cost price of 30: a margin of 20 a piece, 80 in all.
+                WhileDialog<PositionCalculationView>(Field<Command>(view, "commandCalculatePositions").Execute, dialog =>
+                {
+                    var tree = Field<DevExpress.XtraTreeList.TreeList>(dialog, "treeListCalculation");
+                    tree.Nodes[0].SetValue(Field<DevExpress.XtraTreeList.Columns.TreeListColumn>(dialog, "colEinkaufspreis"), 30m);
+                    Assert.Equal(80m, dialog.ViewModel.Totals.Single().TotalDeckungsbeitrag);
+                });
+                Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
+                var position = IoC.Resolve<IOfferRepository>().Get(offerId).Positionen.Single();
+                Assert.Equal(30m, position.Einstandspreis);
+                Assert.Equal(20m, position.Deckungsbeitrag);
+                Assert.Equal(80m, position.TotalDeckungsbeitrag);
+            }
+        }
+
+        [Fact(Skip = "025 ShippingCostsBusiness leaves a new shipping position without text and VAT rate, so saving it is refused")]
+        public void ShippingCostsAreAddedToAnOffer()
+        {
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            var shipping = NewArticle(session, "Versand");
+            using (var view = NewOffer(NewCustomer(session, "Versand AG"), NewArticle(session, "Kessel"), 4m, 50m))
+            {
+                var offerId = ((Offerte)view.DataManager.CurrentObject).Id;
+                // The shipping-cost dialog: the shipping article, a fixed amount of 15, OK.
+                WhileDialog<TelviTo.WinForms.OrderMgmt.Views.ShippingCostCalculationView>(Field<Command>(view, "commandCalculateShippingCosts").Execute, dialog =>
+                {
+                    SelectValue(dialog, "spinEditDataSelectorProduct", shipping);
+                    Field<CheckEdit>(dialog, "checkEditAmount").Checked = true;
+                    Type(dialog, "textEditAmount", 15m);
+                });
+                Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
+                var offer = IoC.Resolve<IOfferRepository>().Get(offerId);
+                Assert.Equal(15m, offer.Positionen.Single(p => p.Produkt.Id == shipping.Id).Total);
+                Assert.Equal(215m, offer.TotalNetto);
+            }
+        }
+
+        [Fact]
+        public void WithoutALicenceTheOrderAndInvoiceViewsCloseBeyond200Documents()
+        {
+            // Without a licence the program is in demo mode: 201 documents are one too many.
+            var classInfo = new DevExpress.Xpo.Metadata.ReflectionDictionary().GetClassInfo(typeof(Rechnung));
+            var table = "[" + classInfo.TableName.Replace(".", "].[") + "]";
+            var typed = classInfo.RootClass.HasObjectTypeColumn;
+            var count = 201 - IoC.Resolve<IOfferRepository>().Query.Count() - IoC.Resolve<IOrderRepository>().Query.Count() - IoC.Resolve<IInvoiceRepository>().Query.Count();
+            var added = Enumerable.Range(0, Math.Max(count, 0)).Select(i => Guid.NewGuid()).ToList();
+            try
+            {
+                foreach (var id in added)
+                {
+                    databases.Scalar("DataClient", $"INSERT INTO {table} ([{classInfo.KeyProperty.MappingField}]{(typed ? ", [ObjectType]" : "")}) VALUES (@id{(typed ? ", @type" : "")})",
+                        new System.Data.SqlClient.SqlParameter("@id", id), new System.Data.SqlClient.SqlParameter("@type", classInfo.FullName));
+                }
+                Assert.True(Lorsanix.Common.ApplicationLicenseChecker.DemoLimitReached());
+                foreach (var view in new Form[] { new TelviTo.WinForms.OrderMgmt.EditViews.Order.OrderEditView(), new TelviTo.WinForms.OrderMgmt.EditViews.Invoice.InvoiceEditView() })
+                {
+                    view.Show();
+                    WaitUntil(() => view.IsDisposed || !view.Visible);
+                    WaitUntil(() => dialogs.Count > 0);
+                    Assert.StartsWith("\"Demo Limit\" reached: You reached the demo limit.", dialogs.Single());
+                    dialogs.Clear();
+                }
+            }
+            finally
+            {
+                foreach (var id in added)
+                {
+                    databases.Scalar("DataClient", $"DELETE FROM {table} WHERE [{classInfo.KeyProperty.MappingField}] = @id", new System.Data.SqlClient.SqlParameter("@id", id));
+                }
+            }
+        }
+
+        /// <summary>Runs the command while a timer plays the user in the dialog it opens: the given input, then OK.</summary>
+        static void WhileDialog<TDialog>(Action execute, Action<TDialog> input) where TDialog : FormXpoOkCancel
+        {
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null) return;
+                    timer.Stop();
+                    input(dialog);
+                    Field<SimpleButton>(dialog, "buttonOk").PerformClick();
+                };
+                timer.Start();
+                execute();
+            }
+        }
+
+        [Fact]
+        public void TheInvoiceWizardInvoicesACustomersOrdersIntoANewAndIntoAnOpenInvoice()
+        {
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            var customer = NewCustomer(session, "Abrechnung AG");
+            var article = NewArticle(session, "Wartungsstunde");
+            NewOrder(customer, article, 1m, 100m);
+
+            // From the customer: a new invoice (the customer picked on the wizard's first page).
+            var invoices = IoC.Resolve<IInvoiceRepository>();
+            ClickThrough<FormAbrechnungsWizard>(new ShowInvoiceWizard { Customer = customer, InvoiceRepository = invoices, WizardMode = InvoiceWizardMode.InvoicingNew }.Execute, (wizard, page) =>
+            {
+                if (page.Name != "wpCustomerSelection") return true;
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(wizard, "gridViewCustomerSelection");
+                var row = Enumerable.Range(0, grid.RowCount).Where(i => Equals(grid.GetRowCellValue(i, "Name"), customer.Name)).DefaultIfEmpty(-1).First();
+                if (row < 0) return false;
+                grid.FocusedRowHandle = row;
+                return true;
+            });
+            Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
+            var invoice = IoC.Resolve<IInvoiceRepository>().Query.Single(r => r.Kunde.Id == customer.Id);
+            Assert.Equal(100m, invoice.TotalNetto);
+
+            // A second order goes onto that invoice: "invoice customer" in the invoice view.
+            NewOrder(customer, article, 1m, 50m);
+            using (var view = new TelviTo.WinForms.OrderMgmt.EditViews.Invoice.InvoiceEditView())
+            {
+                view.Show();
+                view.LoadBusinessEntity(invoice.Id);
+                Application.DoEvents();
+                ClickThrough<FormAbrechnungsWizard>(() => view.GetType().GetMethod("DoKundeFakturieren", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null));
+            }
+            Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
+            var stored = IoC.Resolve<IInvoiceRepository>().Get(invoice.Id);
+            var rate = stored.Positionen.First().MwstSatz.Satz;
+            Assert.Equal(150m, stored.TotalNetto);
+            Assert.Equal(150m + Math.Round(150m * rate / 100m, 2), stored.TotalBrutto);
+            Assert.All(IoC.Resolve<IOrderRepository>().Query.Where(o => o.Kunde.Id == customer.Id).ToList(), o => Assert.Equal(AuftragFakturaStatus.VollstaendigFakturiert, o.AuftragFakturaStatus));
+        }
+
+        [Fact]
+        public void AnOrderAndAnInvoiceTypedIntoTheirViewsAreStored()
+        {
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            var customer = NewCustomer(session, "Eingabe AG");
+            var article = NewArticle(session, "Reparatur");
+            Guid orderId, invoiceId;
+            using (var view = new TelviTo.WinForms.OrderMgmt.EditViews.Order.OrderEditView())
+            {
+                view.Show();
+                Application.DoEvents();
+                view.SetCustomer(customer);
+                Field<Command>(view, "commandNewPosition").Execute();
+                SelectValue(view, "spinEditAuftragPosArtikelNr", article);
+                Type(view, "textEditAuftragPosMenge", 5m);
+                Type(view, "textEditAuftragPosPreis", 20m);
+                Field<DevExpress.XtraBars.BarItem>(view, "barButtonItemSave").PerformClick();
+                Application.DoEvents();
+                orderId = ((Auftrag)view.DataManager.CurrentObject).Id;
+            }
+            using (var view = new TelviTo.WinForms.OrderMgmt.EditViews.Invoice.InvoiceEditView())
+            {
+                view.Show();
+                Application.DoEvents();
+                SelectValue(view, "spinEditCustomerNr", customer);
+                Field<Command>(view, "commandNewRechnungsposition").Execute();
+                var positions = Field<Control>(view, "rechnungspositionsControl");
+                SelectValue(positions, "spinEditArtikelNr", article);
+                Type(positions, "textEditMenge", 2m);
+                Type(positions, "textEditPreis", 80m);
+                // Without a payment method the invoice is refused with the view's message.
+                Field<DevExpress.XtraBars.BarItem>(view, "barButtonItemSave").PerformClick();
+                WaitUntil(() => dialogs.Count > 0);
+                Assert.Equal("Validierungsfehler: Das Feld 'Zahlungsart' muss ausgefüllt werden. | OK", dialogs.Single());
+                dialogs.Clear();
+                SelectValue(view, "comboBoxEditZahlungsart", IoC.Resolve<IPaymentMethodRepository>().GetEntities().First());
+                Field<DevExpress.XtraBars.BarItem>(view, "barButtonItemSave").PerformClick();
+                Application.DoEvents();
+                invoiceId = ((Rechnung)view.DataManager.CurrentObject).Id;
+            }
+            Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
+            var order = IoC.Resolve<IOrderRepository>().Get(orderId);
+            Assert.Equal(customer.Id, order.Kunde.Id);
+            Assert.Equal(100m, order.TotalNetto);
+            var invoice = IoC.Resolve<IInvoiceRepository>().Get(invoiceId);
+            Assert.Equal(customer.Id, invoice.Kunde.Id);
+            var rate = invoice.Positionen.Single().MwstSatz.Satz;
+            Assert.Equal(160m, invoice.TotalNetto);
+            Assert.Equal(160m + Math.Round(160m * rate / 100m, 2), invoice.TotalBrutto);
+        }
+
+        [Fact(Skip = "The XPO stand-in's Session.Save also saves new members of non-aggregated association collections: the wizard's listed (unchosen) offset lines, which have no invoice, are refused")]
+        public void AFinalInvoiceOffsetsTheOnAccountInvoiceWithTheInvoiceWizard()
+        {
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            var customer = NewCustomer(session, "Akonto AG");
+            var method = IoC.Resolve<IPaymentMethodRepository>().GetEntities().First();
+            // An on-account invoice of 500.
+            using (var view = new TelviTo.WinForms.OrderMgmt.EditViews.Invoice.InvoiceEditView())
+            {
+                view.Show();
+                Application.DoEvents();
+                SelectValue(view, "spinEditCustomerNr", customer);
+                SelectValue(view, "comboBoxEditZahlungsart", method);
+                Field<Command>(view, "commandNewRechnungAkontoposition").Execute();
+                var onAccount = Field<Control>(view, "rechnungAkontoposition1");
+                Type(onAccount, "memoEditDruckText", "Anzahlung");
+                Type(onAccount, "textEditAkontobetrag", 500m);
+                var rates = Field<DevExpress.XtraEditors.GridLookUpEdit>(onAccount, "gridLookUpEditMwst");
+                rates.EditValue = ((System.Collections.IEnumerable)rates.Properties.DataSource).Cast<MwstSatz>().First(r => r.Satz > 0);
+                Field<DevExpress.XtraBars.BarItem>(view, "barButtonItemSave").PerformClick();
+                Application.DoEvents();
+            }
+            Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
+            // The final invoice of 1200 takes the open on-account amount off ("new on-account credit").
+            Guid finalId;
+            using (var view = new TelviTo.WinForms.OrderMgmt.EditViews.Invoice.InvoiceEditView())
+            {
+                view.Show();
+                Application.DoEvents();
+                SelectValue(view, "spinEditCustomerNr", customer);
+                SelectValue(view, "comboBoxEditZahlungsart", method);
+                Field<Command>(view, "commandNewRechnungsposition").Execute();
+                var positions = Field<Control>(view, "rechnungspositionsControl");
+                SelectValue(positions, "spinEditArtikelNr", NewArticle(session, "Anlage"));
+                Type(positions, "textEditMenge", 1m);
+                Type(positions, "textEditPreis", 1200m);
+                Field<DevExpress.XtraBars.BarItem>(view, "barButtonItemSave").PerformClick();
+                Application.DoEvents();
+                finalId = ((Rechnung)view.DataManager.CurrentObject).Id;
+                ClickThrough<FormAbrechnungsWizard>(Field<Command>(view, "commandNewRechnungAkontoverrechnungsposition").Execute);
+            }
+            Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
+            var final = IoC.Resolve<IInvoiceRepository>().Get(finalId);
+            Assert.Equal(700m, final.TotalNetto);
+            Assert.Equal(0m, IoC.Resolve<IInvoicePrepaymentItemRepository>().Query.Single(a => a.Kunde.Id == customer.Id).BetragOffen);
+        }
+
+        [Fact]
+        public void AnOrderPositionIsDeliveredInTwoSteps()
+        {
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            var customer = NewCustomer(session, "Teillieferung AG");
+            NewOrder(customer, NewArticle(session, "Rohr", onDeliveryReceipt: true), 5m, 10m);
+            var orderId = IoC.Resolve<IOrderRepository>().Query.Single(o => o.Kunde.Id == customer.Id).Id;
+            using (var view = new TelviTo.WinForms.OrderMgmt.EditViews.Order.OrderEditView())
+            {
+                view.Show();
+                view.LoadBusinessEntity(orderId);
+                Application.DoEvents();
+                // First only 2 of the 5 pieces are delivered, then the open rest.
+                var changed = false;
+                ClickThrough<TelviTo.WinForms.OrderMgmt.WizardViews.OrderProcessingWizard.OrderProcessingWizardView>(Field<Command>(view, "cmdCreateDeliveryReceipts").Execute, (wizard, page) =>
+                {
+                    if (page.Name != "wpPositionManipulationPage" || changed) return true;
+                    var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(wizard, "gridViewMain");
+                    Assert.Equal(5m, grid.GetRowCellValue(0, "Menge"));
+                    grid.SetRowCellValue(0, "Menge", 2m);
+                    changed = true;
+                    return true;
+                });
+                var first = IoC.Resolve<IOrderRepository>().Get(orderId);
+                Assert.Equal(2m, first.Lieferscheine.Single().LieferscheinPositionen.Single().MengeGeliefert);
+                Assert.Equal(3m, first.Positionen.Single().MengeOffen);
+                ClickThrough<TelviTo.WinForms.OrderMgmt.WizardViews.OrderProcessingWizard.OrderProcessingWizardView>(Field<Command>(view, "cmdCreateDeliveryReceipts").Execute);
+            }
+            Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
+            var order = IoC.Resolve<IOrderRepository>().Get(orderId);
+            // The rest of the same day goes onto the delivery receipt that is not invoiced yet.
+            Assert.Equal(5m, order.Lieferscheine.Single().LieferscheinPositionen.Single().MengeGeliefert);
+            Assert.Equal(0m, order.Positionen.Single().MengeOffen);
+        }
+
+        /// <summary>An order of the customer, made from a new offer with the order wizard.</summary>
+        void NewOrder(Kunde customer, Artikel article, decimal quantity, decimal price)
+        {
+            using (var view = NewOffer(customer, article, quantity, price))
+            {
+                ClickThrough<TelviTo.WinForms.OrderMgmt.WizardViews.OrderWizard.OrderWizardView>(Field<Command>(view, "commandShowOrderWizard").Execute);
+            }
+        }
+
+        /// <summary>
+        /// A new offer typed into the offer view for the customer (or else a prospect's name): one
+        /// position of the article with quantity and price, saved. The view stays open.
+        /// </summary>
+        OfferEditView NewOffer(Kunde customer, Artikel article, decimal quantity, decimal price, string prospect = null)
+        {
+            var view = new OfferEditView();
+            view.Show();
+            Application.DoEvents();
+            if (customer != null) view.SetCustomer(customer);
+            else
+            {
+                Type(view, "textEditMainInteressentName", prospect);
+                SelectValue(view, "comboBoxEditMainZahlungskondition", IoC.Resolve<IPaymentConditionRepository>().GetEntities().OfType<Zahlungskondition>().First());
+            }
+            Application.DoEvents();
+            Field<Command>(view, "commandNewOfferPosition").Execute();
+            Application.DoEvents();
+            Type(view, "spinEditOfferPosArtikelNr", article);
+            Type(view, "textEditOfferPosMenge", quantity);
+            Type(view, "textEditOfferPosVerkaufspreis", price);
+            Field<DevExpress.XtraBars.BarItem>(view, "barButtonItemSave").PerformClick();
+            Application.DoEvents();
+            Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
+            return view;
+        }
+
+        /// <summary>
+        /// Runs the command while a timer plays the user: the input on a page (until it says the page
+        /// is done), Next on each page that allows it, Finish at the end.
+        /// </summary>
+        static void ClickThrough<TWizard>(Action execute, Func<TWizard, DevExpress.XtraWizard.BaseWizardPage, bool> onPage = null) where TWizard : Form
+        {
+            using (var timer = new Timer { Interval = 200 })
+            {
+                var deadline = DateTime.Now.AddSeconds(60);
+                timer.Tick += (s, e) =>
+                {
+                    var wizard = Application.OpenForms.OfType<TWizard>().FirstOrDefault(f => f.Visible);
+                    if (wizard == null || Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.Modal && f != wizard)) return;
+                    if (DateTime.Now > deadline) { wizard.DialogResult = DialogResult.Cancel; return; }
+                    var control = wizard.Controls.OfType<DevExpress.XtraWizard.WizardControl>().Single();
+                    var page = control.SelectedPage;
+                    if (page == null) return;
+                    if (onPage != null && !onPage(wizard, page)) return;
+                    if (page.AllowNext || page is DevExpress.XtraWizard.CompletionWizardPage) wizard.BeginInvoke(new Action(control.GoNext));
+                };
+                timer.Start();
+                execute();
+            }
         }
 
         static Rechnungslauf[] Runs(Guid seriesId) =>
@@ -107,13 +539,14 @@ namespace Orders.Tests
             return customer;
         }
 
-        static Artikel NewArticle(DevExpress.Xpo.Session session, string name)
+        static Artikel NewArticle(DevExpress.Xpo.Session session, string name, bool onDeliveryReceipt = false)
         {
             var articles = IoC.Resolve<IArticleRepository>(session);
             var article = articles.Create();
             article.Kurzbezeichnung1 = article.Drucktext1 = name;
             article.Einheit = IoC.Resolve<IUnitRepository>(session).GetEntities().First();
             article.MwstGruppe = IoC.Resolve<ITaxGroupRepository>(session).GetEntities().First();
+            article.AufLieferschein = onDeliveryReceipt;
             articles.Save(article);
             return article;
         }
@@ -204,6 +637,44 @@ namespace Orders.Tests
             invoice.Containerpositionen.Add(position);
             invoices.Save(invoice);
             return invoice;
+        }
+
+        /// <summary>The main window's part for the views: it hands them to the program's view manager, as the main window does.</summary>
+        sealed class Shell : Lorsanix.Framework.UI.IShellView
+        {
+            // The framework's view manager, as its bootstrapper makes it (the class is internal).
+            readonly Lorsanix.Framework.UI.IViewManager views = (Lorsanix.Framework.UI.IViewManager)Activator.CreateInstance(typeof(Lorsanix.Framework.UI.IViewManager).Assembly.GetType("Lorsanix.Framework.UI.ViewManager"), true);
+            public Lorsanix.Framework.UI.IView ShowView(Lorsanix.Framework.UI.IView view, bool showExistingView = true, Lorsanix.Framework.UI.IView owner = null) => views.ShowView(view, showExistingView, owner);
+            public void ShowViewAsDialog(Lorsanix.Framework.UI.IView view, Lorsanix.Framework.UI.IView owner = null, params Action<Lorsanix.Framework.UI.DialogViewResult>[] callbacks) => views.ShowViewAsDialog(view, owner, callbacks);
+            public void CloseView(Lorsanix.Framework.UI.IView view) => views.CloseView(view);
+            public Lorsanix.Framework.UI.ApplicationMode ApplicationMode => Lorsanix.Framework.UI.ApplicationMode.Default;
+            public void LoadMenu(Lorsanix.Framework.UI.ApplicationMode applicationMode = Lorsanix.Framework.UI.ApplicationMode.Default) { }
+            public void RegisterAppConfiguratorControl(object appConfiguratorNavigationControl) { }
+        }
+
+        void ReportException(object sender, System.Threading.ThreadExceptionEventArgs e) => dialogs.Add(e.Exception.ToString());
+
+        public void Dispose()
+        {
+            Application.ThreadException -= ReportException;
+            dialogWatch.Dispose();
+            foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+        }
+
+        static void Type(Control view, string editName, object value)
+        {
+            var edit = Field<BaseEdit>(view, editName);
+            edit.Focus();
+            edit.EditValue = value;
+            Application.DoEvents();
+        }
+
+        /// <summary>Picks an entity in a selector, as its selection list does.</summary>
+        static void SelectValue(Control view, string selectorName, object value)
+        {
+            var selector = Field<BaseEdit>(view, selectorName);
+            selector.GetType().GetProperty("Value").SetValue(selector, value);
+            Application.DoEvents();
         }
 
         static T Field<T>(object owner, string name)

@@ -13,6 +13,9 @@ namespace Reports.Tests
     {
         /// <summary>The invoice report row of the client database's seed (class TelviTo.Reports.OrderMgmt.Invoice).</summary>
         static readonly Guid InvoiceReportId = Lorsanix.Business.Entities.ReportMgmt.Report.ReportInvoiceId;
+        /// <summary>The offer and payment receipt report rows of the seed.</summary>
+        static readonly Guid OfferReportId = new Guid("eb883ca9-3907-5780-bd04-f84066ee4fa4");
+        static readonly Guid ReceiptReportId = new Guid("17f312d6-f8e7-535a-ad0a-c04d317ef376");
 
         public InvoicePrintTests(ProgramDatabases databases)
         {
@@ -43,6 +46,48 @@ namespace Reports.Tests
             Assert.Contains("Beratung", text);
             Assert.Contains("Rechnung Nr. " + invoice.Nr, text);
             Assert.Contains(invoice.TotalBrutto.ToString("n2"), text);
+        }
+
+        [Fact]
+        public void AnOfferAnOrderConfirmationAndAPaymentReceiptPrintWithTheirCustomerPositionAndTotal()
+        {
+            var offer = ProgramReports.SaveOffer("Offert AG", "Planung", 3m, 40m);
+            var order = ProgramReports.SaveOrder("Auftrag GmbH", "Lieferung", 2m, 75m);
+            var paid = ProgramReports.SaveInvoice("Quittung AG", "Reparatur", 1m, 90m);
+            paid.Zahlungen.Add(new Lorsanix.Business.Entities.OrderMgmt.ZahlungsPosition(paid.Session) { Datum = DateTime.Today, Betrag = paid.TotalBrutto, Zahlungsart = new XPQuery<Lorsanix.Business.Entities.MasterDataMgmt.Zahlungsart>(paid.Session).First() });
+            paid.Session.Save(paid.Zahlungen);
+
+            var offerText = Print(OfferReportId, offer);
+            Assert.Contains("Offert AG", offerText);
+            Assert.Contains("Planung", offerText);
+            // The offer's totals band names its fields by their full path ([TotalSummaries.TotalBrutto]), which the
+            // report stand-in does not resolve yet; its VAT line is read instead.
+            Assert.Contains(offer.MwstSummaries.Single().MwstBetrag.ToString("n2"), offerText);
+
+            var orderText = Print(Lorsanix.Business.Entities.ReportMgmt.Report.ReportOrderId, order);
+            Assert.Contains("Auftrag GmbH", orderText);
+            Assert.Contains("Lieferung", orderText);
+            Assert.Contains(order.TotalBrutto.ToString("n2"), orderText);
+
+            var receiptText = Print(ReceiptReportId, paid);
+            Assert.Contains("Quittung AG", receiptText);
+            Assert.Contains("Reparatur", receiptText);
+            Assert.Contains(paid.TotalBrutto.ToString("n2"), receiptText);
+        }
+
+        /// <summary>The report's text as printed for one stored document, as the live preview prints the edited record.</summary>
+        static string Print(Guid reportId, Lorsanix.Framework.Xpo.BusinessEntity document)
+        {
+            var reports = IoC.Resolve<IReportRepository>();
+            var data = new XPCollection(document.Session, document.ClassInfo, new[] { document }) { LoadingEnabled = false };
+            using (var printed = reports.CreateReportForDatasource(reports.Get(reportId), data))
+            using (var pdf = new MemoryStream())
+            {
+                printed.AssignDatasource(data);
+                printed.CreateDocument();
+                printed.ExportToPdf(pdf);
+                return ProgramReports.PdfText(pdf.ToArray());
+            }
         }
 
         [Fact]

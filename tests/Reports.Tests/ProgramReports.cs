@@ -56,6 +56,59 @@ namespace Reports.Tests
             return invoice;
         }
 
+        /// <summary>A new stored offer for a new customer with one position, saved by its repository (which totals it).</summary>
+        public static Offerte SaveOffer(string customerName, string text, decimal quantity, decimal price)
+        {
+            var offers = IoC.Resolve<IOfferRepository>();
+            var offer = offers.Create();
+            offer.Kunde = NewCustomer(offer.Session, customerName);
+            offer.Zahlungskondition = new XPQuery<Zahlungskondition>(offer.Session).First();
+            var rate = new XPQuery<MwstSatz>(offer.Session).First(s => s.Satz > 0);
+            var position = new Offertposition(offer.Session) { Produkt = NewProduct(offer.Session, text), Text = text, Menge = quantity, Preis = price, MwstSatz = rate, MwstCode = offer.MwstCode, Reihenfolge = 1 };
+            offer.Containerpositionen.Add(position);
+            position.UpdateTotal();
+            offers.Save(offer);
+            return offer;
+        }
+
+        /// <summary>A new stored order for a new customer with one position, saved by its repository (which totals it).</summary>
+        public static Auftrag SaveOrder(string customerName, string text, decimal quantity, decimal price)
+        {
+            var orders = IoC.Resolve<IOrderRepository>();
+            var order = orders.Create();
+            order.Kunde = NewCustomer(order.Session, customerName);
+            order.Zahlungskondition = new XPQuery<Zahlungskondition>(order.Session).First();
+            var rate = new XPQuery<MwstSatz>(order.Session).First(s => s.Satz > 0);
+            var position = new Auftragposition(order.Session) { Produkt = NewProduct(order.Session, text), Text = text, Menge = quantity, Preis = price, MwstSatz = rate, MwstCode = order.MwstCode, Reihenfolge = 1 };
+            order.Containerpositionen.Add(position);
+            position.UpdateTotal();
+            orders.Save(order);
+            return order;
+        }
+
+        static Lorsanix.Business.Entities.CustomerMgmt.Kunde NewCustomer(Session session, string name)
+        {
+            var customers = IoC.Resolve<ICustomerRepository>(session);
+            var customer = customers.Create();
+            customer.Name = name;
+            customers.Save(customer);
+            return customer;
+        }
+
+        static Produkt NewProduct(Session session, string text)
+        {
+            var products = IoC.Resolve<IProductRepository>(session);
+            var product = products.Create();
+            product.Nr = ++productCount;
+            product.Kurzbezeichnung1 = product.Drucktext1 = text;
+            product.Kategorie = new XPQuery<Kategorie>(product.Session).First();
+            product.MwstGruppe = product.Kategorie.MwstGruppe;
+            product.Typ = new XPQuery<Produkttyp>(product.Session).First();
+            product.Einheit = new XPQuery<Einheit>(product.Session).First();
+            products.Save(product);
+            return product;
+        }
+
         /// <summary>The strings the PDF shows (its text operators), in page order.</summary>
         public static string PdfText(byte[] pdf)
         {

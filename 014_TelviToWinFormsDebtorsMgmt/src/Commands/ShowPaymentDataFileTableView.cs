@@ -7,8 +7,12 @@ using DevExpress.Xpo;
 
 namespace TelviTo.WinForms.DebtorsMgmt.Commands {
     /// <summary>
-    /// Table view for payment data files, wired through the base class only.
+    /// Table view for payment data files; a row opens in the payment data file editor.
     /// </summary>
     public class ShowPaymentDataFileTableView : ShowTableView, IShowPaymentDataFileTableView {
+        public ShowPaymentDataFileTableView() {
+            TableId = Lorsanix.Business.Entities.TableMgmt.Table.TableESRDataFileId;
+            ShowEditViewCommand = IoC.Resolve<IShowPaymentDataFileEditView>();
+        }
     }
 }

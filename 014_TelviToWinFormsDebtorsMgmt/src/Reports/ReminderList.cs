@@ -38,22 +38,22 @@ namespace TelviTo.Reports.DebtorsMgmt
         private static readonly string[] Captions = { "Rechnung", "Kunde", "Rechnungsdatum", "Verfalldatum", "Total", "Offen" };
         private static readonly string[] Expressions = { "[Nr]", "[Kunde.Name_Vorname]", "[RechnungsDatum]", "[VerfallDatum]", "[TotalBrutto]", "[BetragOffen]" };
         private static readonly string[] Formats = { "{0}", "{0}", "{0:dd.MM.yyyy}", "{0:dd.MM.yyyy}", "{0:n2}", "{0:n2}" };
-        private static readonly float[] Widths = { 80F, 250F, 100F, 100F, 100F, 100F };
+        private static readonly float[] Widths = { 200F, 550F, 250F, 250F, 250F, 250F };
 
         private void InitializeReport()
         {
-            this.reportHeader = new ReportHeaderBand() { HeightF = 40F };
-            this.pageHeader = new PageHeaderBand() { HeightF = 25F };
-            this.detail = new DetailBand() { HeightF = 20F };
+            this.reportHeader = new ReportHeaderBand() { HeightF = 100F };
+            this.pageHeader = new PageHeaderBand() { HeightF = 60F };
+            this.detail = new DetailBand() { HeightF = 50F };
 
-            this.labelTitel = new XRLabel() { Name = "labelTitel", Text = "Mahnliste", Font = new Font("Tahoma", 14F, FontStyle.Bold), BoundsF = new RectangleF(0F, 0F, 730F, 30F) };
+            this.labelTitel = new XRLabel() { Name = "labelTitel", Text = "Mahnliste", Font = new Font("Tahoma", 14F, FontStyle.Bold), BoundsF = new RectangleF(0F, 0F, 1750F, 75F) };
             this.reportHeader.Controls.Add(this.labelTitel);
 
             float x = 0F;
             for (int i = 0; i < Captions.Length; i++)
             {
-                this.pageHeader.Controls.Add(new XRLabel() { Name = "labelCaption" + i, Text = Captions[i], Font = new Font("Tahoma", 9F, FontStyle.Bold), BoundsF = new RectangleF(x, 0F, Widths[i], 20F) });
-                var cell = new XRLabel() { Name = "labelValue" + i, TextFormatString = Formats[i], Font = new Font("Tahoma", 9F), BoundsF = new RectangleF(x, 0F, Widths[i], 20F) };
+                this.pageHeader.Controls.Add(new XRLabel() { Name = "labelCaption" + i, Text = Captions[i], Font = new Font("Tahoma", 9F, FontStyle.Bold), BoundsF = new RectangleF(x, 0F, Widths[i], 50F) });
+                var cell = new XRLabel() { Name = "labelValue" + i, TextFormatString = Formats[i], Font = new Font("Tahoma", 9F), BoundsF = new RectangleF(x, 0F, Widths[i], 50F) };
                 cell.ExpressionBindings.Add(new ExpressionBinding("BeforePrint", "Text", Expressions[i]));
                 this.detail.Controls.Add(cell);
                 x += Widths[i];

@@ -188,18 +188,18 @@ namespace TelviTo.WinForms.DebtorsMgmt.EditViews.Dunning
 
         private void SetEditMode(Mahnlauf dunningRun)
         {
-            // Finishing and editing the name are offered only for a provisional run whose state is
-            // not Unchanged. A null run allows neither.
+            // Finishing and editing the name are offered only for a stored provisional run (state
+            // Unchanged, as loaded or saved). A null run allows neither.
             var isActiveDunning = dunningRun != null && 
-                                  dunningRun.State != BusinessEntityState.Unchanged &&
+                                  dunningRun.State == BusinessEntityState.Unchanged &&
                                   dunningRun.Status == MahnlaufStatus.Provisorisch;
 
             var isActiveReminder = dunningRun != null &&
-                                   dunningRun.State != BusinessEntityState.Unchanged &&
+                                   dunningRun.State == BusinessEntityState.Unchanged &&
                                    dunningRun.Status == MahnlaufStatus.Provisorisch;
 
             // The preview does not depend on status, so finished runs can still be previewed.
-            cmdShowPreviewForAllDunnings.Enabled = dunningRun != null && dunningRun.State != BusinessEntityState.Unchanged;
+            cmdShowPreviewForAllDunnings.Enabled = dunningRun != null && dunningRun.State == BusinessEntityState.Unchanged;
             cmdFinishDunningRun.Visible      = isActiveDunning;
             cmdCancelDunningRun.Visible      = false;
 

@@ -311,6 +311,10 @@ namespace TelviTo.WinForms.TableMgmt.Views
             // Without a List, nothing is loaded and no geometry is restored.
             if (List == null) return;
 
+            // A picker's choice is only read back from a dialog; a list opened as a window (menu,
+            // start page) is the full list with its ribbon, export and print.
+            if (!this.Modal && this.TableDisplayMode == TableMode.Selection) this.TableDisplayMode = TableMode.View;
+
             // Geometry is restored before loading, so the window appears at its remembered place
             // while data is still being fetched.
             this.RestoreWindowPositionAndSize();

@@ -375,6 +375,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             invoiceTextpositionControl1.Init();
             rechnungLieferscheinposition.Init();
             rechnungZahlungskontrolle1.Init();
+            // Sorts new lines after the focused one and moves lines in the tree by drag and drop.
+            detailPositionsController = new OrderMgmtPositionController(DatamanagerRechnung, detailTreeListPositions);
         }
 
         #region Properties

@@ -102,9 +102,9 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
 
 					if (shippingBusiness.AddShippingCosts(shippingRequest))
 					{
-						// Reload before save so the new shipping position written by the business
-						// layer is in the form's data.
-						DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
+						// Edit mode before save, so the new shipping position written by the
+						// business layer is stored.
+						DataManager.DataProcessing(XpoDatamanagerCommands.AnyChange);
 						DoCommandSave();
 
 						// The new line is found by the shipping product number; if several

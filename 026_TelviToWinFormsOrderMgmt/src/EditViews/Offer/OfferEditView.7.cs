@@ -362,7 +362,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             this.comboBoxEditMainZahlungskondition.Filter = null;
             this.comboBoxEditMainZahlungskondition.InactiveProperty = "Inactive";
             this.comboBoxEditMainZahlungskondition.LinkedLabel = this.labelMainZahlungskondition;
-            this.comboBoxEditMainZahlungskondition.Location = new System.Drawing.Point(463, 165);
+            this.comboBoxEditMainZahlungskondition.Location = new System.Drawing.Point(507, 112);
             this.comboBoxEditMainZahlungskondition.Name = "comboBoxEditMainZahlungskondition";
             this.comboBoxEditMainZahlungskondition.Properties.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(252)))), ((int)(((byte)(224)))));
             this.comboBoxEditMainZahlungskondition.Properties.Appearance.Options.UseBackColor = true;
@@ -372,7 +372,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             // 
             this.labelMainFirma.AutoSize = true;
             this.labelMainFirma.LinkedEditControl = null;
-            this.labelMainFirma.Location = new System.Drawing.Point(7, 64);
+            this.labelMainFirma.Location = new System.Drawing.Point(5, 37);
             this.labelMainFirma.Name = "labelMainFirma";
             this.labelMainFirma.Size = new System.Drawing.Size(33, 13);
             this.labelMainFirma.TabIndex = 0;
@@ -652,7 +652,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             // 
             this.labelMainBezeichnung.AutoEllipsis = true;
             this.labelMainBezeichnung.LinkedEditControl = null;
-            this.labelMainBezeichnung.Location = new System.Drawing.Point(7, 38);
+            this.labelMainBezeichnung.Location = new System.Drawing.Point(390, 37);
             this.labelMainBezeichnung.Name = "labelMainBezeichnung";
             this.labelMainBezeichnung.Size = new System.Drawing.Size(105, 13);
             this.labelMainBezeichnung.TabIndex = 0;
@@ -660,18 +660,18 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             // 
             // textEditMainBezeichnung
             // 
-            this.textEditMainBezeichnung.Location = new System.Drawing.Point(118, 35);
+            this.textEditMainBezeichnung.Location = new System.Drawing.Point(507, 34);
             this.textEditMainBezeichnung.MenuManager = this.ribbon;
             this.textEditMainBezeichnung.Name = "textEditMainBezeichnung";
             this.textEditMainBezeichnung.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
-            this.textEditMainBezeichnung.Size = new System.Drawing.Size(576, 20);
+            this.textEditMainBezeichnung.Size = new System.Drawing.Size(263, 20);
             this.textEditMainBezeichnung.TabIndex = 13;
             this.textEditMainBezeichnung.Validation.Mandatory = false;
             this.textEditMainBezeichnung.Value = null;
             // 
             // textEditCurrencyRate
             // 
-            this.textEditCurrencyRate.Location = new System.Drawing.Point(580, 139);
+            this.textEditCurrencyRate.Location = new System.Drawing.Point(622, 138);
             this.textEditCurrencyRate.MenuManager = this.ribbon;
             this.textEditCurrencyRate.Name = "textEditCurrencyRate";
             this.textEditCurrencyRate.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
@@ -691,7 +691,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             this.comboBoxCurrency.Filter = null;
             this.comboBoxCurrency.InactiveProperty = null;
             this.comboBoxCurrency.LinkedLabel = null;
-            this.comboBoxCurrency.Location = new System.Drawing.Point(463, 139);
+            this.comboBoxCurrency.Location = new System.Drawing.Point(507, 138);
             this.comboBoxCurrency.MenuManager = this.ribbon;
             this.comboBoxCurrency.Name = "comboBoxCurrency";
             this.comboBoxCurrency.Properties.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(252)))), ((int)(((byte)(224)))));
@@ -880,9 +880,9 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
                         this.labelMainLieferart, this.comboBoxEditMainLieferart,
                         this.labelMainLieferbemerkungen, this.memoEditMainLieferbemerkungen,
                         this.checkEditMainInactive});
-            this.labelMainOfferteDatum.Location = new System.Drawing.Point(7, 90);
+            this.labelMainOfferteDatum.Location = new System.Drawing.Point(5, 63);
             this.labelMainOfferteDatum.Text = "Datum";
-            this.dateEditMainOffertDatum.Location = new System.Drawing.Point(118, 87);
+            this.dateEditMainOffertDatum.Location = new System.Drawing.Point(116, 60);
             this.dateEditMainOffertDatum.Name = "dateEditMainOffertDatum";
             this.dateEditMainOffertDatum.Size = new System.Drawing.Size(100, 20);
             this.dateEditMainOffertDatum.Validation.Mandatory = true;
@@ -944,6 +944,17 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             this.DataManager = this.ProposalDatamanager;
             this.Name = "OfferEditView";
             this.Text = "Offerte";
+            // As in the order and invoice views: the content ends frontmost, so it docks last and
+            // fills the space the ribbon, header and navigation leave.
+            this.Controls.SetChildIndex(this.barDockControl1, 0);
+            this.Controls.SetChildIndex(this.barDockControl2, 0);
+            this.Controls.SetChildIndex(this.barDockControl4, 0);
+            this.Controls.SetChildIndex(this.barDockControl3, 0);
+            this.Controls.SetChildIndex(this.ribbon, 0);
+            this.Controls.SetChildIndex(this.ribbonStatusBar, 0);
+            this.Controls.SetChildIndex(this.panelHeader, 0);
+            this.Controls.SetChildIndex(this.panelNavigation, 0);
+            this.Controls.SetChildIndex(this.splitContainerContent, 0);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

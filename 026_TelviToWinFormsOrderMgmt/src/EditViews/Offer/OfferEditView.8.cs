@@ -222,6 +222,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             ProposalDatamanager.AttachDetailDataManager(PositionDatamanager);
             ProposalDatamanager.AttachDetailDataManager(StructureDatamanager);
             ProposalDatamanager.AttachDetailDataManager(TextpositionDatamanager);
+            // Sorts new lines after the focused one and moves lines in the tree by drag and drop.
+            detailPositionController = new Controllers.OrderMgmtPositionController(ProposalDatamanager, detailTreeListPositions);
         }
     }
 }

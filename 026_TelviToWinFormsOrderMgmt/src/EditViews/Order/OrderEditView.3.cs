@@ -75,6 +75,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
             AuftragsDatamanager.AttachDetailDataManager(PositionDatamanager);
             AuftragsDatamanager.AttachDetailDataManager(StructureDatamanager);
             AuftragsDatamanager.AttachDetailDataManager(TextpositionDatamanager);
+            // Sorts new lines after the focused one and moves lines in the tree by drag and drop.
+            detailPositionsController = new Controllers.OrderMgmtPositionController(AuftragsDatamanager, detailTreeListPositions);
         }
         #endregion
 

@@ -312,9 +312,9 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
 
             Init();
 
-            // Final invoice mode expects an existing Invoice and total-order mode an OrderFilter;
-            // both are dereferenced without a check.
-            if (WizardMode == InvoiceWizardMode.OnInvoice)
+            // The modes on an existing invoice (adding orders, offsetting on-account lines) expect
+            // an Invoice and total-order mode an OrderFilter; both are dereferenced without a check.
+            if (WizardMode == InvoiceWizardMode.OnInvoice || WizardMode == InvoiceWizardMode.InvoicingOnAccountOnly)
             {
                 Customer = Invoice.Kunde;
                 SelectedVATCode = Invoice.MwstCode;

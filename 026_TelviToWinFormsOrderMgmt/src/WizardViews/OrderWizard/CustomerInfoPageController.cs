@@ -62,6 +62,19 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.OrderWizard
             base.WizardPage.AllowNext = ValidateControls();
         }
 
+        /// <summary>
+        /// The repositories the page's editors look up in, and the recheck of Next on every edit.
+        /// </summary>
+        protected override void InitializeCore() {
+            blLanguage = IoC.Resolve<ILanguageRepository>();
+            blPostalCodeCountry = IoC.Resolve<ICityRepository>();
+            blCountry = IoC.Resolve<ICountryRepository>();
+            blKunde = IoC.Resolve<ICustomerRepository>();
+            foreach (var edit in new DevExpress.XtraEditors.BaseEdit[] { WizardForm.textEditMainNr, WizardForm.textEditMainKundenZusatz, WizardForm.textEditMainKundenName, WizardForm.textEditMainKundenVorname, WizardForm.textEditMainKundenAnschrift1, WizardForm.textEditMainKundenAnschrift2, WizardForm.spinEditMainKundenLand, WizardForm.spinEditMainKundenOrt, WizardForm.spinEditMainKundenPlz, WizardForm.comboBoxEditMainKundenSprache, WizardForm.textEditKundeStaat }) {
+                edit.EditValueChanged += ValueChanged;
+            }
+        }
+
         protected override void UpdateUICore() {
             // Nothing can be shown until a proposal has been chosen.
             if(Controller.Offer == null) {

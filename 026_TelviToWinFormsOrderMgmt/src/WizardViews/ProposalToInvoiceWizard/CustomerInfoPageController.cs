@@ -68,6 +68,21 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.ProposalToInvoiceWizard
     }
 
     /// <summary>
+    /// The repositories the page's editors look up in, and the recheck of Next on every edit.
+    /// </summary>
+    protected override void InitializeCore()
+    {
+      blLanguage = Lorsanix.Framework.IoC.Resolve<Lorsanix.Data.Contracts.MasterDataMgmt.ILanguageRepository>();
+      blPostalCodeCountry = Lorsanix.Framework.IoC.Resolve<Lorsanix.Data.Contracts.MasterDataMgmt.ICityRepository>();
+      blCountry = Lorsanix.Framework.IoC.Resolve<Lorsanix.Data.Contracts.MasterDataMgmt.ICountryRepository>();
+      blKunde = Lorsanix.Framework.IoC.Resolve<Lorsanix.Data.Contracts.CustomerMgmt.ICustomerRepository>();
+      foreach (var edit in new BaseEdit[] { WizardForm.textEditMainNr, WizardForm.textEditMainKundenZusatz, WizardForm.textEditMainKundenName, WizardForm.textEditMainKundenVorname, WizardForm.textEditMainKundenAnschrift1, WizardForm.textEditMainKundenAnschrift2, WizardForm.spinEditMainKundenLand, WizardForm.spinEditMainKundenOrt, WizardForm.spinEditMainKundenPlz, WizardForm.textEditKundeStaat, WizardForm.comboBoxEditMainKundenSprache })
+      {
+        edit.EditValueChanged += ValueChanged;
+      }
+    }
+
+    /// <summary>
     /// Does nothing until a proposal is set on the wizard controller.
     /// </summary>
     protected override void UpdateUICore()

@@ -265,8 +265,9 @@ namespace DevExpress.XtraBars.Ribbon
         public int MaxItemId { get => Manager.MaxItemId; set => Manager.MaxItemId = value; }
 
         public string ApplicationButtonText { get; set; }
-        public string ApplicationCaption { get; set; }
-        public string ApplicationDocumentCaption { get; set; }
+        public string ApplicationCaption { get => applicationCaption; set { applicationCaption = value; (FindForm() as RibbonForm)?.UpdateCaption(); } }
+        public string ApplicationDocumentCaption { get => applicationDocumentCaption; set { applicationDocumentCaption = value; (FindForm() as RibbonForm)?.UpdateCaption(); } }
+        private string applicationCaption, applicationDocumentCaption;
         public string ApplicationButtonKeyTip { get; set; }
         public Bitmap ApplicationIcon { get; set; }
         public object Images { get => Manager.Images; set => Manager.Images = value; }
@@ -469,6 +470,7 @@ namespace DevExpress.XtraBars.Ribbon
             base.OnParentChanged(e);
             var form = FindForm();
             if (form != null && Manager.Form != form) Manager.Form = form;
+            (form as RibbonForm)?.UpdateCaption();
         }
 
         protected override void Dispose(bool disposing)

@@ -20,6 +20,19 @@ namespace DevExpress.XtraBars.Ribbon
 
         public RibbonForm() { }
 
+        private string text;
+
+        /// <summary>The form's own caption; the title shows "document caption - application caption" of its ribbon, this text standing in for an empty application caption.</summary>
+        public override string Text { get => text ?? base.Text; set { text = value; UpdateCaption(); } }
+
+        internal void UpdateCaption()
+        {
+            var r = ribbon ?? Controls.OfType<RibbonControl>().FirstOrDefault();
+            var application = string.IsNullOrEmpty(r?.ApplicationCaption) ? text : r.ApplicationCaption;
+            base.Text = string.IsNullOrEmpty(r?.ApplicationDocumentCaption) ? application
+                : string.IsNullOrEmpty(application) ? r.ApplicationDocumentCaption : r.ApplicationDocumentCaption + " - " + application;
+        }
+
         public RibbonControl Ribbon
         {
             get => ribbon;
@@ -27,6 +40,7 @@ namespace DevExpress.XtraBars.Ribbon
             {
                 ribbon = value;
                 if (ribbon != null && ribbon.Parent == null) Controls.Add(ribbon);
+                UpdateCaption();
             }
         }
 

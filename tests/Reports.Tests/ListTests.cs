@@ -1,0 +1,226 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Data.Tests;
+using DevExpress.Data;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using Lorsanix.Business.Entities.TableMgmt;
+using Lorsanix.Framework;
+using TelviTo.Contracts.TableMgmt;
+using TelviTo.WinForms.Commands.Views;
+using Xunit;
+
+namespace Reports.Tests
+{
+    /// <summary>The generic list view (018 TableView) as the program's list command (016) opens it.</summary>
+    public class ListTests : IClassFixture<ProgramDatabases>, IDisposable
+    {
+        readonly ProgramDialogs dialogs = new ProgramDialogs();
+        readonly string folder = Path.Combine(Path.GetTempPath(), "reports-tests-" + Guid.NewGuid().ToString("N"));
+
+        public ListTests(ProgramDatabases databases)
+        {
+            // As the program's start registers it (022 UnityLoader).
+            IoC.RegisterType<ITableBuilder, TelviTo.WinForms.TableMgmt.TableBuilder>();
+            Directory.CreateDirectory(folder);
+            // As the program's start does (019 Bootstrapper): the lists refresh on saved-entity messages through it.
+            GalaSoft.MvvmLight.Threading.DispatcherHelper.Initialize();
+        }
+
+        [Fact]
+        public void TheInvoiceListExportsItsFilteredAndSortedRowsToExcelAndCsv()
+        {
+            var small = ProgramReports.SaveInvoice("Export Klein AG", "Beratung", 1m, 10m);
+            var middle = ProgramReports.SaveInvoice("Export Mittel AG", "Beratung", 2m, 100m);
+            var large = ProgramReports.SaveInvoice("Export Gross AG", "Beratung", 3m, 300m);
+
+            // As the main menu opens a list: the command with its defaults, shown as a window.
+            var command = new ShowTableView { TableId = Table.TableInvoiceId };
+            command.ForceCreateView();
+            using (var view = command.ConcreteView)
+            {
+                view.Show();
+                Assert.True(view.ShowExportPageGroup, "a list window offers its export");
+                var grid = ProgramDialogs.Field<GridView>(view, "gridViewSelection");
+                ProgramDialogs.WaitFor(() => grid.RowCount >= 3);
+
+                // A click on the total's header sorts, the columns' filters keep the export
+                // customers' invoices without the small one; both stay over a refresh of the list.
+                GridColumn total = grid.Columns["TotalBrutto"];
+                total.SortOrder = ColumnSortOrder.Descending;
+                total.FilterInfo = new ColumnFilterInfo("[TotalBrutto] > 50");
+                grid.Columns["Kunde_Name"].FilterInfo = new ColumnFilterInfo("StartsWith([Kunde_Name], 'Export')");
+                ProgramDialogs.Click(view, "barButtonItemRefresh");
+                ProgramDialogs.WaitFor(() => grid.RowCount == 2);
+
+                var csv = Path.Combine(folder, "Rechnungen.csv");
+                var xlsx = Path.Combine(folder, "Rechnungen.xlsx");
+                dialogs.Files.Enqueue(csv);
+                ProgramDialogs.Click(view, "barButtonItemExportCSV");
+                dialogs.Files.Enqueue(xlsx);
+                ProgramDialogs.Click(view, "barButtonItemExportToExcel");
+                ProgramDialogs.WaitFor(() => File.Exists(xlsx) && dialogs.Closed.Count == 2);
+
+                var lines = File.ReadAllLines(csv, Encoding.UTF8);
+                Assert.Equal(3, lines.Length);
+                Assert.Contains("Kunde", lines[0]);
+                Assert.Contains("Export Gross AG", lines[1]);
+                Assert.Contains(large.TotalBrutto.ToString("n2"), lines[1]);
+                Assert.Contains("Export Mittel AG", lines[2]);
+                Assert.Contains(middle.Nr.ToString(), lines[2]);
+
+                string sheet;
+                using (var zip = ZipFile.OpenRead(xlsx))
+                using (var reader = new StreamReader(zip.GetEntry("xl/worksheets/sheet1.xml").Open()))
+                {
+                    sheet = reader.ReadToEnd();
+                }
+                Assert.True(sheet.IndexOf("Export Gross AG") < sheet.IndexOf("Export Mittel AG"), "sorted by the total, largest first");
+                Assert.DoesNotContain("Export Klein AG", sheet);
+                Assert.Equal(new[] { "Oeffnen?", "Oeffnen?" }, dialogs.Closed);
+                view.Close();
+            }
+        }
+
+        [Fact]
+        public void TheInvoiceListPreviewsAndLivePreviewsTheSelectedInvoice()
+        {
+            // As the program's start registers them (022 UnityLoader); the 018 classes are internal.
+            Register<TelviTo.Contracts.ReportMgmt.IPrintReportPageGroupExtender>("TelviTo.WinForms.ReportMgmt.PrintReportPageGroupExtender");
+            Register<TelviTo.Contracts.ReportMgmt.IReportPrintPreviewService>("TelviTo.WinForms.ServiceImpl.ReportPrintPreviewService");
+            Register<TelviTo.Contracts.ReportMgmt.IReportPrintService>("TelviTo.WinForms.ServiceImpl.ReportPrintService");
+            IoC.RegisterType<Lorsanix.Framework.Printing.IPrinterService, Lorsanix.Framework.Printing.PrinterService2>();
+            var invoice = ProgramReports.SaveInvoice("Vorschau AG", "Schulung", 4m, 25m);
+
+            // The invoice list with the invoice reports, as the invoice list command opens it.
+            var command = new ShowTableView { TableId = Table.TableInvoiceId, ReportGroupId = Lorsanix.Business.Entities.ReportMgmt.ReportGroup.ReportGroupInvoiceId };
+            command.ForceCreateView();
+            using (var view = command.ConcreteView)
+            {
+                view.Show();
+                var grid = ProgramDialogs.Field<GridView>(view, "gridViewSelection");
+                ProgramDialogs.WaitFor(() => Enumerable.Range(0, grid.RowCount).Any(i => (string)grid.GetRowCellValue(i, "Kunde_Name") == "Vorschau AG"));
+                var row = Enumerable.Range(0, grid.RowCount).Single(i => (string)grid.GetRowCellValue(i, "Kunde_Name") == "Vorschau AG");
+                grid.ClearSelection();
+                grid.FocusedRowHandle = row;
+                grid.SelectRow(row);
+
+                // The live preview beside the list shows the selected invoice in the group's first report.
+                var ribbon = ProgramDialogs.Field<DevExpress.XtraBars.Ribbon.RibbonControl>(view, "ribbon");
+                var live = ribbon.Manager.Items.OfType<DevExpress.XtraBars.BarButtonItem>().Single(i => i.Caption == "Live-Vorschau anzeigen");
+                live.Down = true;
+                var pane = ProgramDialogs.Controls(view).OfType<TelviTo.WinForms.ReportMgmt.Views.ReportLivePreviewAsPDF>().Single();
+                ProgramDialogs.WaitFor(() => pane.Document != null);
+                var shown = ProgramReports.PdfText(pane.Document);
+                Assert.Contains("Vorschau AG", shown);
+                Assert.Contains(invoice.TotalBrutto.ToString("n2"), shown);
+
+                // Preview of the invoice report: a preview window with the invoice's pages; its
+                // print dialog (one record prints at once) is cancelled.
+                var previews = ProgramDialogs.Field<DevExpress.XtraBars.PopupMenu>(ProgramDialogs.Field<object>(view, "reportGroupExtender"), "popupPreview");
+                previews.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Single(l => l.Item.Caption == "Rechnung").Item.PerformClick();
+                ProgramDialogs.WaitFor(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "ReportPrintPreview2"));
+                using (var preview = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "ReportPrintPreview2"))
+                using (var pdf = new MemoryStream())
+                {
+                    ((DevExpress.XtraReports.UI.XtraReport)preview.GetType().GetProperty("Report").GetValue(preview)).ExportToPdf(pdf);
+                    Assert.Contains("Rechnung Nr. " + invoice.Nr, ProgramReports.PdfText(pdf.ToArray()));
+                    preview.Close();
+                }
+                view.Close();
+            }
+        }
+
+        static void Register<TContract>(string implementation)
+        {
+            var type = System.Type.GetType(implementation + ", TelviTo.WinForms", true);
+            typeof(IoC).GetMethod(nameof(IoC.RegisterType)).MakeGenericMethod(typeof(TContract), type).Invoke(null, null);
+        }
+
+        public void Dispose()
+        {
+            dialogs.Dispose();
+            Directory.Delete(folder, true);
+        }
+    }
+
+    /// <summary>The list designer (018 TableEditView2) as the program's command (016) opens it (own databases: it changes the invoice list's default layout).</summary>
+    public class ListDesignerTests : IClassFixture<ProgramDatabases>, IDisposable
+    {
+        readonly ProgramDialogs dialogs = new ProgramDialogs();
+
+        public ListDesignerTests(ProgramDatabases databases)
+        {
+            IoC.RegisterType<ITableBuilder, TelviTo.WinForms.TableMgmt.TableBuilder>();
+            GalaSoft.MvvmLight.Threading.DispatcherHelper.Initialize();
+        }
+
+        [Fact]
+        public void ALayoutMadeInTheListDesignerIsStoredAndFiltersTheList()
+        {
+            ProgramReports.SaveInvoice("Designer Eins AG", "Beratung", 1m, 10m);
+            ProgramReports.SaveInvoice("Designer Zwei AG", "Beratung", 1m, 200m);
+            var table = IoC.Resolve<Lorsanix.Data.Contracts.TableMgmt.ITableRepository>().Get(Table.TableInvoiceId);
+
+            var designer = new TelviTo.WinForms.Commands.EditViews.ShowTableEditView { Table = table };
+            designer.ForceCreateView();
+            using (var view = designer.ConcreteView)
+            {
+                view.Show();
+                Application.DoEvents();
+
+                // A new layout copied from the default one, named and filtered, made the list's default.
+                dialogs.Answers.Enqueue(dialog =>
+                {
+                    var layouts = ProgramDialogs.Field<DevExpress.XtraEditors.ListBoxControl>(dialog, "listBoxControlMain");
+                    layouts.SelectedIndex = 0;
+                    dialog.AcceptButton.PerformClick();
+                });
+                ProgramDialogs.Click(view, "barButtonItemAddLayout");
+                Type(view, "textEditLayoutBezeichnung", "Grosse Rechnungen");
+                ProgramDialogs.Field<DevExpress.XtraTab.XtraTabControl>(view, "xtraTabControlMain").SelectedTabPage = ProgramDialogs.Field<DevExpress.XtraTab.XtraTabPage>(view, "xtraTabPage3");
+                dialogs.Answers.Enqueue(dialog =>
+                {
+                    ((Lorsanix.Framework.Windows.Forms.FormExpressionEditor)dialog).Expression = "StartsWith([Kunde.Name], 'Designer') And [TotalBrutto] > 100";
+                    ProgramDialogs.Field<Button>(dialog, "simpleButtonOk").PerformClick();
+                });
+                ProgramDialogs.Click(view, "buttonEditComplexFilter");
+                var added = (TableLayout)view.ListLayout;
+                Type(view, "lookUpEditDefaultLayout", added);
+                ProgramDialogs.Click(view, "barButtonItemSave");
+                view.Close();
+            }
+
+            var stored = IoC.Resolve<Lorsanix.Data.Contracts.TableMgmt.ITableRepository>().Get(Table.TableInvoiceId);
+            Assert.Equal("Grosse Rechnungen", stored.DefaultLayout.Name);
+            Assert.Equal("StartsWith([Kunde.Name], 'Designer') And [TotalBrutto] > 100", stored.DefaultLayout.ComplexFilter);
+            Assert.Equal(stored.Layouts.Single(l => l.Name == "Default").Columns.Count, stored.DefaultLayout.Columns.Count);
+
+            var command = new ShowTableView { TableId = Table.TableInvoiceId };
+            command.ForceCreateView();
+            using (var list = command.ConcreteView)
+            {
+                list.Show();
+                var grid = ProgramDialogs.Field<GridView>(list, "gridViewSelection");
+                ProgramDialogs.WaitFor(() => grid.RowCount > 0);
+                Assert.Equal(new[] { "Designer Zwei AG" }, Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRowCellValue(i, "Kunde_Name")));
+                list.Close();
+            }
+            Assert.Empty(dialogs.Closed);
+        }
+
+        static void Type(Form view, string editName, object value)
+        {
+            var edit = ProgramDialogs.Field<DevExpress.XtraEditors.BaseEdit>(view, editName);
+            edit.Focus();
+            edit.EditValue = value;
+            Application.DoEvents();
+        }
+
+        public void Dispose() => dialogs.Dispose();
+    }
+}
