@@ -17,6 +17,7 @@ GO
 -- The debtors' reports under the ids the code names (Report.Report*Id), and the open item list.
 INSERT INTO [ReportManagement].[Reports] ([Id],[ReportGroupId],[Name],[IsSystem],[IsInactive],[ReportClassTypeName]) VALUES
 ('e6d68c64-6d95-4def-87bb-170961cb0d9d','a4c3f5f0-fab5-4f1d-86c5-7f763c4c1da7','Rechnungsjournal',1,0,'TelviTo.Reports.DebtorsMgmt.InvoiceJournal, TelviTo.WinForms.DebtorsMgmt'),
+('cb131d16-0eb3-4e6e-a40a-1ac0dce9d470','a4c3f5f0-fab5-4f1d-86c5-7f763c4c1da7','Fibu-Journal',1,0,'TelviTo.Reports.DebtorsMgmt.FinanceAccountingJournal, TelviTo.WinForms.DebtorsMgmt'),
 ('0fdb93ff-6e38-4c80-aee9-6202ced2a8c1','f75e42bc-6050-4e37-ab5d-12fec2949477','Mahnung',1,0,'TelviTo.Reports.DebtorsMgmt.ReminderLetter, TelviTo.WinForms.DebtorsMgmt'),
 ('34eb66e9-f7bd-4845-ad5f-424c0667c9cb','ffa6b609-327a-444e-868f-df6e52d38cea','Mahnlaufjournal',1,0,'TelviTo.Reports.DebtorsMgmt.ReminderRunJournal, TelviTo.WinForms.DebtorsMgmt'),
 ('b6ca7c64-9a59-41d1-b8be-4cf26094249c','39e62dd6-8570-4e55-aba3-d9849f74ca1f','Offene Posten',1,0,'TelviTo.Reports.DebtorsMgmt.OpenItemList, TelviTo.WinForms.DebtorsMgmt')

@@ -1,13 +1,9 @@
 using System;
 using System.Data.SqlClient;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text.RegularExpressions;
-using System.Threading;
 using Lorsanix.Common;
 using Lorsanix.Data.CustomerMgmt;
 using Lorsanix.Framework;
@@ -16,38 +12,18 @@ using Lorsanix.Framework.Xpo;
 namespace Data.Tests
 {
     /// <summary>
-    /// Starts the SQL Server stand-in on a free port, makes a master and a tenant database with the
+    /// Starts the SQL Server stand-in (SqlServer.Tests' fixture), makes a master and a tenant database with the
     /// program's create scripts (the 015 resources) and connects the program's session stores and
     /// repositories to them as its start does (022 UnityLoader, 018 boot states).
     /// </summary>
     public sealed class ProgramDatabases : IDisposable
     {
-        const string Password = "Test!2019";
-        readonly Process process;
-        readonly int port;
+        readonly SqlServer.Tests.SqlServerFixture server = new SqlServer.Tests.SqlServerFixture();
 
-        public string DataFolder { get; } = Path.Combine(Path.GetTempPath(), "data-tests-" + Guid.NewGuid().ToString("N"));
+        public string DataFolder => server.DataFolder;
 
         public ProgramDatabases()
         {
-            var build = Run("dotnet", $"build \"{StandInPath.Project}\" -nologo -v:q -t:Build -getProperty:TargetPath");
-            var dll = build.Split('\n').Select(l => l.Trim()).Last(l => l.EndsWith(".dll", StringComparison.OrdinalIgnoreCase));
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            process = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --port {port} --data \"{DataFolder}\" --admin-password \"{Password}\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-            });
-            var deadline = DateTime.Now.AddSeconds(60);
-            while (true)
-            {
-                try { using (new TcpClient("127.0.0.1", port)) break; }
-                catch (SocketException) when (DateTime.Now < deadline && !process.HasExited) { Thread.Sleep(200); }
-            }
-
             Execute("master", "CREATE DATABASE [DataMaster]");
             Execute("master", "CREATE DATABASE [DataClient]");
             RunScripts("DataMaster", "CreateMaster._15.Schema.", "CreateMaster._15.Data.");
@@ -70,8 +46,7 @@ namespace Data.Tests
             sessionManager.InitializeClientSessionStore(ConnectionString("DataClient"));
         }
 
-        public string ConnectionString(string database) =>
-            $"Data Source=127.0.0.1,{port};Initial Catalog={database};User ID=sa;Password={Password};MultipleActiveResultSets=true;Connect Timeout=10";
+        public string ConnectionString(string database) => server.ConnectionString(database);
 
         public object Scalar(string database, string sql, params SqlParameter[] parameters)
         {
@@ -117,23 +92,6 @@ namespace Data.Tests
             }
         }
 
-        static string Run(string file, string arguments)
-        {
-            using (var p = Process.Start(new ProcessStartInfo(file, arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
-            {
-                var output = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                if (p.ExitCode != 0) throw new InvalidOperationException($"{file} {arguments} failed:\n{output}");
-                return output;
-            }
-        }
-
-        public void Dispose()
-        {
-            if (!process.HasExited) process.Kill();
-            process.Dispose();
-            SqlConnection.ClearAllPools();
-            try { Directory.Delete(DataFolder, true); } catch (IOException) { }
-        }
+        public void Dispose() => server.Dispose();
     }
 }

@@ -91,7 +91,7 @@ namespace Data.Tests
                 "SELECT COUNT(*) FROM [MasterMainData].[MenuItemRoleLinks] WHERE [RoleId] = @role", new SqlParameter("@role", role.Id))));
         }
 
-        /// <summary>A new invoice of the first customer with one position, saved through its repository.</summary>
+        /// <summary>A new invoice of the first customer (made when there is none) with one position, saved through its repository.</summary>
         static Rechnung SaveInvoice(decimal quantity, decimal price, out MwstSatz rate)
         {
             var products = IoC.Resolve<IProductRepository>();
@@ -104,9 +104,18 @@ namespace Data.Tests
             product.Einheit = new XPQuery<Einheit>(product.Session).First();
             products.Save(product);
 
+            var customers = IoC.Resolve<ICustomerRepository>();
+            var customer = customers.GetEntities().FirstOrDefault();
+            if (customer == null)
+            {
+                customer = customers.Create();
+                customer.Name = "Rechnung AG";
+                customers.Save(customer);
+            }
+
             var invoices = IoC.Resolve<IInvoiceRepository>();
             var invoice = invoices.Create();
-            invoice.Kunde = invoice.Session.GetObjectByKey<Lorsanix.Business.Entities.CustomerMgmt.Kunde>(IoC.Resolve<ICustomerRepository>().GetEntities().First().Id);
+            invoice.Kunde = invoice.Session.GetObjectByKey<Lorsanix.Business.Entities.CustomerMgmt.Kunde>(customer.Id);
             invoice.Zahlungskondition = new XPQuery<Zahlungskondition>(invoice.Session).First();
             rate = new XPQuery<MwstSatz>(invoice.Session).First(s => s.Satz > 0);
             var position = new Rechnungposition(invoice.Session) { Produkt = invoice.Session.GetObjectByKey<Produkt>(product.Id), Text = "Beratung", Menge = quantity, Preis = price, MwstSatz = rate, MwstCode = invoice.MwstCode, Reihenfolge = 1 };
@@ -124,6 +133,21 @@ namespace Data.Tests
             decimal gross = Math.Round(3 * 120.50m * (1 + rate.Satz / 100), 2);
             Assert.Equal(gross, stored.TotalBrutto);
             Assert.Equal(gross, stored.BetragOffen);
+        }
+
+        [Fact]
+        public void AnOnAccountLineCountsOnlyStoredOffsetsAndSavesWithoutTheListedOnes()
+        {
+            var invoice = SaveInvoice(1, 100m, out var rate);
+            var onAccount = new RechnungAkontoposition(invoice.Session) { Text = "Anzahlung", Total = 500m, MwstSatz = rate, MwstCode = invoice.MwstCode, Reihenfolge = 2 };
+            invoice.Containerpositionen.Add(onAccount);
+            IoC.Resolve<IInvoiceRepository>(invoice.Session).Save(invoice);
+
+            // The invoice wizard lists the open amount as a new offset line, not yet chosen for an invoice.
+            var listed = new RechnungAkontoverrechnungsposition(invoice.Session) { Text = onAccount.Text, RechnungAkontoposition = onAccount, Total = 500m };
+            Assert.Equal(500m, onAccount.BetragOffen);
+            invoice.Session.Save(onAccount);
+            Assert.True(invoice.Session.IsNewObject(listed));
         }
 
         [Fact]

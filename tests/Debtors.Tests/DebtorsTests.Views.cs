@@ -115,14 +115,15 @@ namespace Debtors.Tests
                     var tree = Field<Control>(Field<Control>(view, "DunningRunMasterControl"), "detailTreeListPositions").Controls.OfType<TreeView>().Single();
                     Func<TreeNode> second = () => Flatten(tree.Nodes).SingleOrDefault(n => n.Text.Contains("Rechnung 7402"));
                     WaitFor(() => second() != null);
-                    // (Ticked first: the tree stand-in does not show a position's tick yet.)
-                    second().Checked = true;
+                    Assert.True(second().Checked, "an active position shows ticked");
                     second().Checked = false;
                     Field<DevExpress.XtraBars.BarButtonItem>(view, "barButtonItemSave").PerformClick();
                     // Finishes it (and confirms), then prints its journal.
                     ClickLink(Field<Control>(view, "navBarControl1"), "Mahnlauf abschliessen");
                     WaitFor(() => dialogs.Count > 0);
                     Field<DevExpress.XtraBars.Ribbon.RibbonControl>(view, "ribbon").Manager.Items.OfType<DevExpress.XtraBars.BarButtonItem>().First(i => i.Caption == "Mahnlaufjournal").PerformClick();
+                    // And the run's reminder letters.
+                    Field<Lorsanix.Framework.UI.WinForms.Forms.Command>(view, "cmdShowPreviewForAllDunnings").Execute();
                     view.Close();
                 }
             }
@@ -133,13 +134,21 @@ namespace Debtors.Tests
                 Assert.Equal(MahnlaufStatus.Definitiv, finished.Status);
                 var reminder = Assert.Single(finished.Mahnungen);
                 Assert.Equal(7401, Assert.Single(reminder.Mahnpositionen).Rechnung.Nr);
+                // The reminder's stored total without the removed position.
+                Assert.Equal(400m, reminder.TotalMahnbetrag);
             }
             Assert.Equal("Mahnlauf abschliessen?", Assert.Single(dialogs).Split('|')[0].Trim());
-            var journal = Assert.Single(previews.Printed);
+            Assert.Equal(2, previews.Printed.Count);
+            var journal = previews.Printed[0];
             Assert.Contains("per " + DateTime.Today.ToString("dd.MM.yyyy"), journal);
             Assert.Contains("Kunde 7401", journal);
             // The reminder's total without the removed position.
             Assert.Contains(400m.ToString("n2"), journal);
+            // The letter to the customer with the remaining invoice.
+            var letter = previews.Printed[1];
+            Assert.Contains("Kunde 7401", letter);
+            Assert.Contains("Mahnung vom " + DateTime.Today.ToString("dd.MM.yyyy"), letter);
+            Assert.Contains(400m.ToString("n2"), letter);
         }
 
         /// <summary>A stored journal of the invoices (of one session) and their payments, as the journal wizard has the program make it.</summary>

@@ -75,6 +75,8 @@ namespace Debtors.Tests
             {
                 // All companies.
                 if (page.Name == "wpJournalOptions") Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, "gridViewFirma").SelectAll();
+                // The finance journal's preview after finishing.
+                if (page.Name == "wpFinish") Field<DevExpress.XtraEditors.CheckEdit>(view, "checkEditOpenFinanceReport").Checked = true;
             });
 
             Assert.NotNull(command.InvoiceJournal);
@@ -83,6 +85,9 @@ namespace Debtors.Tests
                 var journal = check.GetObjectByKey<RechnungsJournal>(command.InvoiceJournal.Id);
                 Assert.Contains(journal.Rechnungen, r => r.Id == paid.Id);
                 Assert.Contains(journal.Zahlungen, z => z.Rechnung.Id == paid.Id && z.Betrag == 300m);
+                var printed = Assert.Single(previews.Printed);
+                Assert.Contains("Fibu-Journal Nr. " + journal.Nr, printed);
+                Assert.Contains(300m.ToString("n2"), printed);
             }
         }
 

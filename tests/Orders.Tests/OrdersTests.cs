@@ -218,7 +218,7 @@ namespace Orders.Tests
             }
         }
 
-        [Fact(Skip = "025 ShippingCostsBusiness leaves a new shipping position without text and VAT rate, so saving it is refused")]
+        [Fact]
         public void ShippingCostsAreAddedToAnOffer()
         {
             var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
@@ -301,9 +301,9 @@ namespace Orders.Tests
             var article = NewArticle(session, "Wartungsstunde");
             NewOrder(customer, article, 1m, 100m);
 
-            // From the customer: a new invoice (the customer picked on the wizard's first page).
-            var invoices = IoC.Resolve<IInvoiceRepository>();
-            ClickThrough<FormAbrechnungsWizard>(new ShowInvoiceWizard { Customer = customer, InvoiceRepository = invoices, WizardMode = InvoiceWizardMode.InvoicingNew }.Execute, (wizard, page) =>
+            // From the start page ("Kunde abrechnen"): a new invoice, the customer picked on the wizard's first page.
+            using (var tasks = new TelviTo.WinForms.Shell.Views.CommonTasksView())
+            ClickThrough<FormAbrechnungsWizard>(() => tasks.GetType().GetMethod("DoShowInvoiceWizardView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tasks, null), (wizard, page) =>
             {
                 if (page.Name != "wpCustomerSelection") return true;
                 var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(wizard, "gridViewCustomerSelection");
@@ -331,6 +331,19 @@ namespace Orders.Tests
             Assert.Equal(150m, stored.TotalNetto);
             Assert.Equal(150m + Math.Round(150m * rate / 100m, 2), stored.TotalBrutto);
             Assert.All(IoC.Resolve<IOrderRepository>().Query.Where(o => o.Kunde.Id == customer.Id).ToList(), o => Assert.Equal(AuftragFakturaStatus.VollstaendigFakturiert, o.AuftragFakturaStatus));
+
+            // From the customer view ("Kunde fakturieren"): a third order becomes a new invoice of that customer, without picking him again.
+            NewOrder(customer, article, 1m, 25m);
+            using (var view = new TelviTo.WinForms.CustomerMgmt.EditViews.CustomerEditView())
+            {
+                view.Show();
+                view.LoadBusinessEntity(customer.Id);
+                Application.DoEvents();
+                ClickThrough<FormAbrechnungsWizard>(() => view.GetType().GetMethod("DoInvoiceCustomer", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null),
+                    (wizard, page) => page.Name != "wpCustomerSelection" ? true : throw new InvalidOperationException("The customer is asked for again."));
+            }
+            Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
+            Assert.Equal(25m, IoC.Resolve<IInvoiceRepository>().Query.Single(r => r.Kunde.Id == customer.Id && r.Id != invoice.Id).TotalNetto);
         }
 
         [Fact]
@@ -384,7 +397,7 @@ namespace Orders.Tests
             Assert.Equal(160m + Math.Round(160m * rate / 100m, 2), invoice.TotalBrutto);
         }
 
-        [Fact(Skip = "The XPO stand-in's Session.Save also saves new members of non-aggregated association collections: the wizard's listed (unchosen) offset lines, which have no invoice, are refused")]
+        [Fact(Skip = "The offset is stored (700 net, nothing open), but reloading the invoice after the wizard (026 InvoiceEditView.DoCommandNewRechnungAkontoverrechnungsposition) asks to save the changed invoice and refuses the empty offset line its command opened before the wizard: 'Das Feld Text muss ausgefüllt werden'")]
         public void AFinalInvoiceOffsetsTheOnAccountInvoiceWithTheInvoiceWizard()
         {
             var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();

@@ -60,9 +60,10 @@ namespace Reports.Tests
             var offerText = Print(OfferReportId, offer);
             Assert.Contains("Offert AG", offerText);
             Assert.Contains("Planung", offerText);
-            // The offer's totals band names its fields by their full path ([TotalSummaries.TotalBrutto]), which the
-            // report stand-in does not resolve yet; its VAT line is read instead.
+            // Net total, VAT line and gross total (the totals band names its fields by their full path, [TotalSummaries.TotalBrutto]).
+            Assert.Contains("Total exkl. MwSt.\n" + offer.TotalNetto.ToString("n2"), offerText);
             Assert.Contains(offer.MwstSummaries.Single().MwstBetrag.ToString("n2"), offerText);
+            Assert.Contains("Total inkl. MwSt.\nCHF\n" + offer.TotalBrutto.ToString("n2"), offerText);
 
             var orderText = Print(Lorsanix.Business.Entities.ReportMgmt.Report.ReportOrderId, order);
             Assert.Contains("Auftrag GmbH", orderText);

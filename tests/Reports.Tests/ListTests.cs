@@ -32,7 +32,7 @@ namespace Reports.Tests
         }
 
         [Fact]
-        public void TheInvoiceListExportsItsFilteredAndSortedRowsToExcelAndCsv()
+        public void TheInvoiceListExportsAndPrintsItsFilteredAndSortedRows()
         {
             var small = ProgramReports.SaveInvoice("Export Klein AG", "Beratung", 1m, 10m);
             var middle = ProgramReports.SaveInvoice("Export Mittel AG", "Beratung", 2m, 100m);
@@ -82,6 +82,23 @@ namespace Reports.Tests
                 Assert.True(sheet.IndexOf("Export Gross AG") < sheet.IndexOf("Export Mittel AG"), "sorted by the total, largest first");
                 Assert.DoesNotContain("Export Klein AG", sheet);
                 Assert.Equal(new[] { "Oeffnen?", "Oeffnen?" }, dialogs.Closed);
+
+                // The list's print preview shows the same rows.
+                string printed = null;
+                dialogs.Answers.Enqueue(dialog =>
+                {
+                    using (var pdf = new MemoryStream())
+                    {
+                        ((TelviTo.WinForms.TableMgmt.Views.TablePrintView)dialog).PrintingControl.PrintingSystem.ExportToPdf(pdf);
+                        printed = ProgramReports.PdfText(pdf.ToArray());
+                    }
+                    dialog.Close();
+                });
+                ProgramDialogs.Click(view, "barButtonItemPrintPreview");
+                ProgramDialogs.WaitFor(() => printed != null);
+                Assert.True(printed.IndexOf("Export Gross AG") < printed.IndexOf("Export Mittel AG"), "printed in the list's order");
+                Assert.Contains(large.TotalBrutto.ToString("n2"), printed);
+                Assert.DoesNotContain("Export Klein AG", printed);
                 view.Close();
             }
         }
@@ -183,12 +200,7 @@ namespace Reports.Tests
                 ProgramDialogs.Click(view, "barButtonItemAddLayout");
                 Type(view, "textEditLayoutBezeichnung", "Grosse Rechnungen");
                 ProgramDialogs.Field<DevExpress.XtraTab.XtraTabControl>(view, "xtraTabControlMain").SelectedTabPage = ProgramDialogs.Field<DevExpress.XtraTab.XtraTabPage>(view, "xtraTabPage3");
-                dialogs.Answers.Enqueue(dialog =>
-                {
-                    ((Lorsanix.Framework.Windows.Forms.FormExpressionEditor)dialog).Expression = "StartsWith([Kunde.Name], 'Designer') And [TotalBrutto] > 100";
-                    ProgramDialogs.Field<Button>(dialog, "simpleButtonOk").PerformClick();
-                });
-                ProgramDialogs.Click(view, "buttonEditComplexFilter");
+                ProgramDialogs.Field<DevExpress.XtraEditors.FilterControl>(view, "filterEditorControl").FilterString = "StartsWith([Kunde.Name], 'Designer') And [TotalBrutto] > 100";
                 var added = (TableLayout)view.ListLayout;
                 Type(view, "lookUpEditDefaultLayout", added);
                 ProgramDialogs.Click(view, "barButtonItemSave");
@@ -197,7 +209,7 @@ namespace Reports.Tests
 
             var stored = IoC.Resolve<Lorsanix.Data.Contracts.TableMgmt.ITableRepository>().Get(Table.TableInvoiceId);
             Assert.Equal("Grosse Rechnungen", stored.DefaultLayout.Name);
-            Assert.Equal("StartsWith([Kunde.Name], 'Designer') And [TotalBrutto] > 100", stored.DefaultLayout.ComplexFilter);
+            Assert.Equal(DevExpress.Data.Filtering.CriteriaOperator.Parse("StartsWith([Kunde.Name], 'Designer') And [TotalBrutto] > 100").ToString(), stored.DefaultLayout.SimpleFilter);
             Assert.Equal(stored.Layouts.Single(l => l.Name == "Default").Columns.Count, stored.DefaultLayout.Columns.Count);
 
             var command = new ShowTableView { TableId = Table.TableInvoiceId };

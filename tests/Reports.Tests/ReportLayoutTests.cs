@@ -93,12 +93,11 @@ namespace Reports.Tests
             }
         }
 
-        /// <summary>Clicks the hyperlink of the layout grid's first row in the column (a click on the cell, then on its link).</summary>
+        /// <summary>Clicks the hyperlink of the layout grid's first row in the column (the cell focused, then its link clicked).</summary>
         static void ClickLink(GridView layouts, string columnField, Form view)
         {
-            var column = ProgramDialogs.Field<DevExpress.XtraGrid.Columns.GridColumn>(view, columnField);
-            var cells = ProgramDialogs.Controls(layouts.GridControl).OfType<DataGridView>().Single();
-            cells.CurrentCell = cells.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.HeaderText == column.Caption);
+            layouts.FocusedRowHandle = 0;
+            layouts.FocusedColumn = ProgramDialogs.Field<DevExpress.XtraGrid.Columns.GridColumn>(view, columnField);
             layouts.ShowEditor();
             ((HyperLinkEdit)layouts.ActiveEditor).ShowBrowser();
             Application.DoEvents();

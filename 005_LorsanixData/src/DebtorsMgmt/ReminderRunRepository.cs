@@ -186,8 +186,9 @@ namespace Lorsanix.Data.DebtorsMgmt
 
                 // Setting status to finish
                 reminderRun.Status = MahnlaufStatus.Definitiv;
-                // The status is saved in the same transaction as the deletions, so a run is only
-                // finished with its inactive items removed.
+                // The status and the recalculated totals are saved in the same transaction as the
+                // deletions, so a run is only finished with its inactive items removed.
+                SaveChangedObjectsInCollection(reminderRun.Mahnungen);
                 Session.Save(reminderRun);
                 Session.CommitTransaction();
             }

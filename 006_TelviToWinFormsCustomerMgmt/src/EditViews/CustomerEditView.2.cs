@@ -140,8 +140,8 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
             invoiceWizard.InvoiceRepository = invoiceRepository;
             invoiceWizard.Customer = customer;
 
-            // The wizard always starts in new-invoice mode for this single customer.
-            invoiceWizard.WizardMode = InvoiceWizardMode.InvoicingNew;
+            // The wizard invoices this single customer: it starts from the customer's billable positions.
+            invoiceWizard.WizardMode = InvoiceWizardMode.InvoicingCustomer;
             invoiceWizard.Execute();
         }
 

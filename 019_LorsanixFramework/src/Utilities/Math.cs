@@ -2,14 +2,14 @@ using System;
 
 namespace Lorsanix.Framework.Utilities
 {
-    public class Math
+    public static class Math
     {
         /// <summary>
         /// rundung is the rounding step. Example: step 0.05 gives temp1 = 20, and 1.234 * 20 =
         /// 24.68 rounds to 25, so the result is 1.25. Midpoints round away from zero. A step of 0
         /// returns the value unchanged. Values beyond the Int64 range overflow the cast.
         /// </summary>
-        public static decimal Round(decimal value, decimal rundung)
+        public static decimal Round(this decimal value, decimal rundung)
         {
             decimal result = value;
 

@@ -34,6 +34,17 @@ namespace Lorsanix.Business.OrderMgmt
                     return result;
                 }
 
+                // A new line takes what the edit views give an article line: the article's print text,
+                // the document's VAT code and the article's rate on the document date.
+                IOrderMgmtPosition CreatePosition()
+                {
+                    var position = request.OrderMgmtHeader.CreatePosition(artikel);
+                    position.Text = artikel.Drucktext1;
+                    position.MwstCode = request.OrderMgmtHeader.MwstCode;
+                    position.MwstSatz = artikel.MwstGruppe.GetMwstSatz(request.OrderMgmtHeader.Datum);
+                    return position;
+                }
+
                 if (request.ShippingCostBasedOnVariations.Any())
                 {
                     foreach (var variation in request.ShippingCostBasedOnVariations)
@@ -47,7 +58,7 @@ namespace Lorsanix.Business.OrderMgmt
                         //Checking whether or not position exists
                         if (shippingCostPosition == null)
                         {
-                            shippingCostPosition = request.OrderMgmtHeader.CreatePosition(artikel);
+                            shippingCostPosition = CreatePosition();
                             request.OrderMgmtHeader.AddDetail(shippingCostPosition);
                             // The parent must be set before ordering so the new line sits under
                             // this variation.
@@ -76,7 +87,7 @@ namespace Lorsanix.Business.OrderMgmt
                     //Checking whether or not position exists
                     if (shippingCostPosition == null)
                     {
-                        shippingCostPosition = request.OrderMgmtHeader.CreatePosition(artikel);
+                        shippingCostPosition = CreatePosition();
                         request.OrderMgmtHeader.AddDetail(shippingCostPosition);
                         shippingCostPosition.Produkt = artikel;
                         // Only top-level positions count for the order, so the new line is

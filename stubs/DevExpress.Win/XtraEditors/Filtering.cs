@@ -199,6 +199,8 @@ namespace DevExpress.XtraEditors
         }
 
         public event FilterChangedEventHandler FilterChanged;
+        /// <summary>Raised after FilterString has changed (typed text that parses, or a set criterion).</summary>
+        public event EventHandler FilterStringChanged;
         public event CreateCustomRepositoryItemEventHandler CreateCustomRepositoryItem;
 
         /// <summary>The model (created on first use by CreateModel).</summary>
@@ -233,6 +235,7 @@ namespace DevExpress.XtraEditors
                 try { text.Text = ReferenceEquals(value, null) ? string.Empty : CriteriaOperator.ToString(value); error.Text = string.Empty; }
                 finally { updating = false; }
                 FilterChanged?.Invoke(this, new FilterChangedEventArgs());
+                FilterStringChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -246,6 +249,7 @@ namespace DevExpress.XtraEditors
                 Model.FilterCriteria = criteria;
                 error.Text = string.Empty;
                 FilterChanged?.Invoke(this, new FilterChangedEventArgs());
+                FilterStringChanged?.Invoke(this, EventArgs.Empty);
             }
             catch (Exception ex) { error.Text = ex.Message; }
         }

@@ -263,9 +263,9 @@ namespace DevExpress.XtraGrid
                 int h = view.FocusedRowHandle;
                 if (h >= 0 && h < grid.RowCount && grid.Columns.Count > 0)
                 {
-                    var col = grid.CurrentCell?.ColumnIndex ?? FirstVisibleColumnIndex();
+                    var col = view.FocusedColumn != null && shownColumns.Contains(view.FocusedColumn) ? shownColumns.IndexOf(view.FocusedColumn) : grid.CurrentCell?.ColumnIndex ?? FirstVisibleColumnIndex();
                     if (col < 0) col = FirstVisibleColumnIndex();
-                    if (col >= 0 && (grid.CurrentCell == null || grid.CurrentCell.RowIndex != h)) grid.CurrentCell = grid.Rows[h].Cells[col];
+                    if (col >= 0 && (grid.CurrentCell == null || grid.CurrentCell.RowIndex != h || grid.CurrentCell.ColumnIndex != col)) grid.CurrentCell = grid.Rows[h].Cells[col];
                     if (!(view is GridView gv && gv.OptionsSelection.MultiSelect)) { grid.ClearSelection(); grid.Rows[h].Selected = true; }
                 }
                 else if (grid.RowCount == 0) grid.CurrentCell = null;
@@ -558,8 +558,9 @@ namespace DevExpress.XtraGrid
         private void OnGridSelectionChanged(object sender, EventArgs e)
         {
             if (syncing || !(mainView is GridView view) || !view.OptionsSelection.MultiSelect) return;
-            // The user selects through the grid; what the grid changes by itself (when it is shown) gives way to the view's selection.
-            if (!grid.ContainsFocus) { if (grid.IsHandleCreated) grid.BeginInvoke(new Action(() => OnViewSelectionChanged(view))); return; }
+            // The user selects through the grid (focused, or clicked while its window is not the active one); what the
+            // grid changes by itself (when it is shown) gives way to the view's selection.
+            if (!grid.ContainsFocus && MouseButtons == MouseButtons.None) { if (grid.IsHandleCreated) grid.BeginInvoke(new Action(() => OnViewSelectionChanged(view))); return; }
             syncing = true;
             try { view.SetSelectionFromGrid(grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index)); }
             finally { syncing = false; }

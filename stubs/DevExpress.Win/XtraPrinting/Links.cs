@@ -11,7 +11,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Drawing;
 
 namespace DevExpress.XtraPrinting {
-    /// <summary>Prints a component: a DataGridView-based control as a table of its visible columns and rows, other controls as their text.</summary>
+    /// <summary>Prints a component: a grid (GridControl's shown rows and columns, or a DataGridView) as a table, other controls as their text.</summary>
     public class PrintableComponentLink : System.ComponentModel.Component {
         public PrintableComponentLink() : this(new PrintingSystem()) { }
         public PrintableComponentLink(PrintingSystemBase printingSystem) { PrintingSystem = printingSystem ?? new PrintingSystem(); }
@@ -89,6 +89,10 @@ namespace DevExpress.XtraPrinting {
                 columns.AddRange(visible.Select(c => c.HeaderText));
                 foreach(DataGridViewRow row in grid.Rows)
                     if(!row.IsNewRow && row.Visible) rows.Add(visible.Select(c => Convert.ToString(row.Cells[c.Index].FormattedValue)).ToList());
+            } else if(component is DevExpress.XtraGrid.GridControl gridControl && gridControl.MainView != null) {
+                var table = gridControl.MainView.GetExportTable();
+                columns.AddRange(table.Headers);
+                rows.AddRange(table.Rows.Select(row => row.Select(cell => cell.Text).ToList()));
             } else if(component is System.Windows.Forms.Control control) {
                 columns.Add(control.Text);
             }

@@ -347,7 +347,12 @@ namespace DevExpress.XtraTreeList
         }
 
         /// <summary>Adds a node under the parent (null: a root node); nodeData is an array of cell values in column order, or a data record.</summary>
-        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag)
+        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag) => AppendNode(nodeData, parentNode, tag, null);
+
+        /// <summary>Adds a node with the check state (as the overload with a tag, without one).</summary>
+        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, CheckState checkState) => AppendNode(nodeData, parentNode, null, checkState);
+
+        private TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag, CheckState? checkState)
         {
             var owner = parentNode?.Nodes ?? Nodes;
             var node = new TreeListNode(nextId++, owner) { Tag = tag };
@@ -355,7 +360,8 @@ namespace DevExpress.XtraTreeList
             else if (nodeData is IList list && !(nodeData is string)) node.values = list.Cast<object>().ToArray();
             else if (nodeData != null) { if (IsPlainValue(nodeData)) node.values = new[] { nodeData }; else node.DataRecord = nodeData; }
             owner.AddCore(node);
-            if (parentNode != null && parentNode.CheckState == CheckState.Checked && OptionsBehavior.AllowRecursiveNodeChecking) node.SetCheckStateSilently(CheckState.Checked);
+            if (checkState.HasValue) node.SetCheckStateSilently(checkState.Value);
+            else if (parentNode != null && parentNode.CheckState == CheckState.Checked && OptionsBehavior.AllowRecursiveNodeChecking) node.SetCheckStateSilently(CheckState.Checked);
             AddViewNode(node);
             NodeChanged?.Invoke(this, new NodeChangedEventArgs(node, NodeChangeTypeEnum.Add));
             return node;

@@ -87,9 +87,11 @@ namespace DevExpress.Xpo
     {
         private readonly List<object> items = new List<object>();
         private CriteriaOperator criteria;
+        private CriteriaOperator filter;
         private SortingCollection sorting;
         private XPClassInfo objectClassInfo;
         private bool loaded;
+        private bool reloading;
 
         protected XPBaseCollection(Session session, XPClassInfo objectClassInfo)
         {
@@ -137,12 +139,19 @@ namespace DevExpress.Xpo
             }
         }
 
-        /// <summary>A client-side filter applied to the loaded objects.</summary>
+        /// <summary>A client-side filter applied to the loaded (and added) objects.</summary>
         public CriteriaOperator Filter
         {
-            get => criteria;
-            set => Criteria = value;
+            get => filter;
+            set
+            {
+                filter = value;
+                OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
+            }
         }
+
+        /// <summary>The loaded objects that pass the filter.</summary>
+        private List<object> Shown => ReferenceEquals(filter, null) ? items : items.Where(o => CriteriaEvaluator.Fit(filter, o)).ToList();
 
         public SortingCollection Sorting
         {
@@ -183,7 +192,7 @@ namespace DevExpress.Xpo
                 IEnumerable<object> source;
                 if (Member != null)
                 {
-                    var elements = SimpleObjectLayer.LoadAssociation(Session, Owner, Member);
+                    var elements = SimpleObjectLayer.LoadAssociation(Session, Owner, Member, reloading);
                     source = SimpleObjectLayer.Filter(elements, criteria);
                     source = SimpleObjectLayer.Order(source.ToList(), sorting, 0, 0);
                 }
@@ -221,11 +230,13 @@ namespace DevExpress.Xpo
             return true;
         }
 
-        /// <summary>Forgets the loaded objects and loads them again.</summary>
+        /// <summary>Forgets the loaded objects and loads them again from the data store (an association also keeps the objects saved in the current transaction).</summary>
         public void Reload()
         {
             Reset();
-            Load();
+            reloading = true;
+            try { Load(); }
+            finally { reloading = false; }
         }
 
         private void Reset()
@@ -266,12 +277,12 @@ namespace DevExpress.Xpo
 
         public int Count
         {
-            get { EnsureLoaded(); return items.Count; }
+            get { EnsureLoaded(); return Shown.Count; }
         }
 
         public object this[int index]
         {
-            get { EnsureLoaded(); return items[index]; }
+            get { EnsureLoaded(); return Shown[index]; }
             set => throw new NotSupportedException();
         }
 
@@ -286,19 +297,19 @@ namespace DevExpress.Xpo
         public IEnumerator GetEnumerator()
         {
             EnsureLoaded();
-            return items.ToList().GetEnumerator();
+            return Shown.ToList().GetEnumerator();
         }
 
         public int IndexOf(object value)
         {
             EnsureLoaded();
-            return items.IndexOf(value);
+            return Shown.IndexOf(value);
         }
 
         public bool Contains(object value)
         {
             EnsureLoaded();
-            return items.Contains(value);
+            return Shown.Contains(value);
         }
 
         /// <summary>Adds the object; for an association its back reference is set to the owner.</summary>
@@ -378,7 +389,7 @@ namespace DevExpress.Xpo
         void IList.RemoveAt(int index) => Remove(this[index]);
         bool IList.IsReadOnly => false;
         bool IList.IsFixedSize => false;
-        void ICollection.CopyTo(Array array, int index) { EnsureLoaded(); ((ICollection)items).CopyTo(array, index); }
+        void ICollection.CopyTo(Array array, int index) { EnsureLoaded(); ((ICollection)Shown).CopyTo(array, index); }
         bool ICollection.IsSynchronized => false;
         object ICollection.SyncRoot => items;
 

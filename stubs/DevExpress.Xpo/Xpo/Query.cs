@@ -136,9 +136,22 @@ namespace DevExpress.Xpo
                     catch (NotSupportedException) { }
                     catch (InvalidOperationException) { }
                     if (!ReferenceEquals(criteria, null))
-                        return Expression.Call(node.Method, Source(source, criteria), node.Arguments[1]);
+                        return Expression.Call(node.Method, Source(source, criteria), Visit(node.Arguments[1]));
                 }
                 return base.VisitMethodCall(node);
+            }
+
+            /// <summary>== and != between persistent objects compare them as criteria do: by class and key, so objects of two sessions are equal.</summary>
+            protected override Expression VisitBinary(BinaryExpression node)
+            {
+                if ((node.NodeType == ExpressionType.Equal || node.NodeType == ExpressionType.NotEqual) && node.Method == null
+                    && typeof(IXPSimpleObject).IsAssignableFrom(node.Left.Type) && typeof(IXPSimpleObject).IsAssignableFrom(node.Right.Type))
+                {
+                    Expression same = Expression.Call(typeof(CriteriaEvaluator).GetMethod(nameof(CriteriaEvaluator.AreEqual)),
+                        Expression.Convert(Visit(node.Left), typeof(object)), Expression.Convert(Visit(node.Right), typeof(object)));
+                    return node.NodeType == ExpressionType.Equal ? same : Expression.Not(same);
+                }
+                return base.VisitBinary(node);
             }
 
             protected override Expression VisitConstant(ConstantExpression node) =>

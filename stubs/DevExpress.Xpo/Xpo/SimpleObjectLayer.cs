@@ -118,8 +118,9 @@ namespace DevExpress.Xpo
             catch (Exception) { return string.CompareOrdinal(a.ToString(), b.ToString()); }
         }
 
-        /// <summary>The elements of an association collection: rows pointing at the owner plus unsaved objects that do.</summary>
-        internal static List<PersistentBase> LoadAssociation(Session session, PersistentBase owner, XPMemberInfo collectionMember)
+        /// <summary>The elements of an association collection: rows pointing at the owner plus unsaved objects that do; when
+        /// reloaded from the data store (<paramref name="storeOnly"/>), of the unsaved only those saved in the current transaction.</summary>
+        internal static List<PersistentBase> LoadAssociation(Session session, PersistentBase owner, XPMemberInfo collectionMember, bool storeOnly = false)
         {
             var elementClass = collectionMember.CollectionElementType;
             var back = collectionMember.GetAssociatedMember();
@@ -129,7 +130,8 @@ namespace DevExpress.Xpo
                 : session.Store.Load(session, new ObjectsQuery(elementClass, condition, null, 0, 0, false, false));
             foreach (var o in session.NewObjects.Concat(session.ChangedObjects))
             {
-                if (!result.Contains(o) && !o.IsDeleted && elementClass.ClassType.IsInstanceOfType(o) && ReferenceEquals(back.GetValue(o), owner))
+                if (!result.Contains(o) && !o.IsDeleted && elementClass.ClassType.IsInstanceOfType(o) && ReferenceEquals(back.GetValue(o), owner)
+                    && (!storeOnly || session.IsObjectToSave(o)))
                     result.Add(o);
             }
             return result;

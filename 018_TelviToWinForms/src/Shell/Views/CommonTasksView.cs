@@ -307,7 +307,7 @@ namespace TelviTo.WinForms.Shell.Views
                 // The wizard is run directly, not through ExecuteCommand, so the view flags are
                 // never set for it.
                 var command = IoC.Resolve<IShowInvoiceWizard>();
-                command.WizardMode = InvoiceWizardMode.InvoicingCustomer;
+                command.WizardMode = InvoiceWizardMode.InvoicingNew;
                 command.Execute();
             }
             catch (Exception ex)

@@ -41,7 +41,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
 		private void DoCreateNewFromOrder()
 		{
 			var showFile = IoC.Resolve<IShowOrderTableView>();
-			showFile.Mode = TableMode.View;
+			showFile.Mode = TableMode.Selection;
 			showFile.ShowViewAsDialog = true;
 			showFile.TableId = Table.TableOrderId;
 			showFile.Execute();

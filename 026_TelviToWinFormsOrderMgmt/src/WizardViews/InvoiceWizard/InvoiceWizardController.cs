@@ -273,8 +273,9 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
                         result = base.GetPageController(typeof(PositionSelectionPageController));
                         this.CreateInvoice();
                         // Without conflicts the invoice is created right away and takes the single
-                        // VAT code found.
-                        Invoice.MwstCode = this.GetVATCode();
+                        // VAT code found; the positions are then those of that VAT code and company.
+                        Invoice.MwstCode = this.SelectedVATCode = this.GetVATCode();
+                        this.SelectedCompany = this.GetCompany();
                     }
                            
                     result.WizardPage.AllowBack = false;

@@ -163,7 +163,14 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumnSortInfoCollection SortInfo { get; }
         public ViewFilter ActiveFilter { get; }
         public FormatConditionCollection FormatConditions { get; } = new FormatConditionCollection();
-        public GridColumn FocusedColumn { get; set; }
+        private GridColumn focusedColumn;
+
+        /// <summary>The column of the focused cell; setting it moves the grid's current cell to it.</summary>
+        public GridColumn FocusedColumn
+        {
+            get => focusedColumn;
+            set { focusedColumn = value; GridControl?.OnViewFocusChanged(this); }
+        }
         public object Images { get; set; }
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;

@@ -330,13 +330,15 @@ namespace DevExpress.XtraReports.UI {
             return r?.currentRow;
         }
 
-        /// <summary>The current rows from the control's report outward to the root report.</summary>
-        static List<object> RowsOf(XRControl c) {
+        /// <summary>The current rows from the control's report outward to the root report, with each report's data member.</summary>
+        static List<object> RowsOf(XRControl c, out List<string> members) {
             var rows = new List<object>();
+            members = new List<string>();
             var r = c is XtraReportBase ? (c.Parent as XtraReportBase ?? c.Report) : c.Report;
             while(r != null) {
                 rows.Add(r.currentRow);
-                r = r.Parent?.Report;
+                members.Add(r.DataMember);
+                r = r.Parent as XtraReportBase ?? r.Parent?.Report;
             }
             return rows;
         }
@@ -355,7 +357,7 @@ namespace DevExpress.XtraReports.UI {
                 }
                 foreach(var b in c.ExpressionBindings) {
                     if(!string.IsNullOrEmpty(b.EventName) && b.EventName != "BeforePrint" && b.EventName != "PrintOnPage") continue;
-                    object value = ReportData.Evaluate(b.Expression, RowsOf(c), report);
+                    object value = ReportData.Evaluate(b.Expression, RowsOf(c, out var members), report, members);
                     if(ReferenceEquals(value, ReportData.Keep)) continue;
                     SetProperty(c, b.PropertyName, value);
                 }

@@ -57,18 +57,21 @@ namespace DevExpress.XtraReports.UI {
 
         /// <summary>
         /// Evaluates against the innermost row; where a member is not found there (e.g. a master field used in a
-        /// detail report), the rows of the enclosing reports are tried outward.
+        /// detail report), the rows of the enclosing reports are tried outward. A field written with a report's
+        /// data member in front ([TotalSummaries.TotalNetto] in a report over "TotalSummaries") is read relative
+        /// to that member, from that report's row (members: the data member of each row's report).
         /// </summary>
-        public static object Evaluate(string expression, IList<object> rows, XtraReport report) {
+        public static object Evaluate(string expression, IList<object> rows, XtraReport report, IList<string> members = null) {
             if(string.IsNullOrWhiteSpace(expression)) return null;
-            var values = new List<object>();
-            string prepared = Prepare(expression, report, values, 0);
-            CriteriaOperator criteria;
-            try { criteria = CriteriaOperator.Parse(prepared, values.ToArray()); }
-            catch(Exception ex) { Trace("parse", expression, ex); return null; }
-            if(ReferenceEquals(criteria, null)) return null;
             Exception last = null;
-            foreach(var row in rows.Count > 0 ? rows : new object[] { null }) {
+            for(int i = 0; i < Math.Max(rows.Count, 1); i++) {
+                object row = i < rows.Count ? rows[i] : null;
+                var values = new List<object>();
+                string prepared = Prepare(expression, report, values, 0, members != null && i < members.Count ? members[i] : null);
+                CriteriaOperator criteria;
+                try { criteria = CriteriaOperator.Parse(prepared, values.ToArray()); }
+                catch(Exception ex) { Trace("parse", expression, ex); return null; }
+                if(ReferenceEquals(criteria, null)) return null;
                 try {
                     return new ExpressionEvaluator(new EvaluatorContextDescriptorDefault(row?.GetType() ?? typeof(object)), criteria).Evaluate(row);
                 } catch(Exception ex) { last = ex; }
@@ -80,8 +83,11 @@ namespace DevExpress.XtraReports.UI {
         static void Trace(string what, string expression, Exception ex) =>
             System.Diagnostics.Trace.WriteLine("Report expression '" + expression + "' (" + what + ") failed: " + ex?.Message);
 
-        /// <summary>Replaces "?" (keep), [Parameters.name] and calculated-field references by positional parameters or their expressions.</summary>
-        static string Prepare(string expression, XtraReport report, List<object> values, int depth) {
+        /// <summary>
+        /// Replaces "?" (keep), [Parameters.name] and calculated-field references by positional parameters or their expressions;
+        /// a field that begins with the member (the data member of the row's report) is made relative to it.
+        /// </summary>
+        static string Prepare(string expression, XtraReport report, List<object> values, int depth, string member) {
             var sb = new StringBuilder();
             for(int i = 0; i < expression.Length; i++) {
                 char c = expression[i];
@@ -101,17 +107,21 @@ namespace DevExpress.XtraReports.UI {
                     int nested = expression.IndexOf('[', i + 1);
                     if(close > i && (nested < 0 || nested > close)) {
                         string name = expression.Substring(i + 1, close - i - 1);
+                        // [A].[B] names the same member as [A.B].
+                        for(int next; close + 2 < expression.Length && expression[close + 1] == '.' && expression[close + 2] == '[' && (next = expression.IndexOf(']', close + 3)) > 0; close = next)
+                            name += "." + expression.Substring(close + 3, next - close - 3);
                         if(name.StartsWith("Parameters.", StringComparison.Ordinal) && report != null) {
                             var p = report.Parameters[name.Substring("Parameters.".Length)];
                             if(p != null) { sb.Append('?'); values.Add(p.Value); i = close; continue; }
                         }
                         var field = report?.CalculatedFields[name];
                         if(field != null && depth < 10 && !string.IsNullOrWhiteSpace(field.Expression)) {
-                            sb.Append('(').Append(Prepare(field.Expression, report, values, depth + 1)).Append(')');
+                            sb.Append('(').Append(Prepare(field.Expression, report, values, depth + 1, member)).Append(')');
                             i = close;
                             continue;
                         }
-                        sb.Append(expression, i, close - i + 1);
+                        if(!string.IsNullOrEmpty(member) && name.StartsWith(member + ".", StringComparison.Ordinal)) name = name.Substring(member.Length + 1);
+                        sb.Append('[').Append(name).Append(']');
                         i = close;
                         continue;
                     }
