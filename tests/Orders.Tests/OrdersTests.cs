@@ -197,6 +197,42 @@ namespace Orders.Tests
         }
 
         [Fact]
+        public void AnOfferIsMadeFromAnOrderChosenInTheOrderList()
+        {
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            var customer = NewCustomer(session, "Vorlage AG");
+            NewOrder(customer, NewArticle(session, "Beratung"), 2m, 80m);
+            var order = IoC.Resolve<IOrderRepository>().Query.Single(o => o.Kunde.Id == customer.Id);
+            var offers = IoC.Resolve<IOfferRepository>().Query.Where(o => o.Kunde.Id == customer.Id).Select(o => o.Id).ToList();
+
+            using (var view = new OfferEditView())
+            using (var timer = new Timer { Interval = 200 })
+            {
+                view.Show();
+                Application.DoEvents();
+                // The user picks the order in the order list and confirms with OK.
+                var deadline = DateTime.Now.AddSeconds(60);
+                timer.Tick += (s, e) =>
+                {
+                    var list = Application.OpenForms.OfType<TelviTo.WinForms.TableMgmt.Views.TableView>().FirstOrDefault(f => f.Visible);
+                    var grid = list == null ? null : Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridViewSelection");
+                    var row = grid == null ? -1 : Enumerable.Range(0, grid.RowCount).Where(i => Equals((grid.GetRow(i) as DevExpress.Xpo.ViewRecord)?.GetKeyValue(), order.Id)).DefaultIfEmpty(-1).First();
+                    if (list != null && DateTime.Now > deadline) list.DialogResult = DialogResult.Cancel;
+                    if (row < 0) return;
+                    grid.FocusedRowHandle = row;
+                    Field<SimpleButton>(list, "simpleButtonOk").PerformClick();
+                };
+                timer.Start();
+                Field<Command>(view, "commandNewFromOrder").Execute();
+                Field<DevExpress.XtraBars.BarItem>(view, "barButtonItemSave").PerformClick();
+                Application.DoEvents();
+            }
+            Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
+            var offer = IoC.Resolve<IOfferRepository>().Query.Where(o => o.Kunde.Id == customer.Id).ToList().Single(o => !offers.Contains(o.Id));
+            Assert.Equal(160m, offer.TotalNetto);
+        }
+
+        [Fact]
         public void ThePositionCalculationSetsCostPricesAndMargins()
         {
             var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
@@ -397,7 +433,7 @@ namespace Orders.Tests
             Assert.Equal(160m + Math.Round(160m * rate / 100m, 2), invoice.TotalBrutto);
         }
 
-        [Fact(Skip = "The offset is stored (700 net, nothing open), but reloading the invoice after the wizard (026 InvoiceEditView.DoCommandNewRechnungAkontoverrechnungsposition) asks to save the changed invoice and refuses the empty offset line its command opened before the wizard: 'Das Feld Text muss ausgefüllt werden'")]
+        [Fact]
         public void AFinalInvoiceOffsetsTheOnAccountInvoiceWithTheInvoiceWizard()
         {
             var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();

@@ -71,10 +71,11 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 			if (rechnungAkontoverrechnungsposition.Datamanager == null) { return; }
 			try {
 				Rechnung rechnung = base.DataManager.CurrentObject as Rechnung;
-				// The target data manager is put into Edit before the wizard runs. Unlike the
-				// other New commands, positions of this type are created by the invoice wizard in
-				// offset mode, not by a New on the data manager.
-				rechnungAkontoverrechnungsposition.Datamanager.DataProcessing(XpoDatamanagerCommands.AnyChange);
+				// The target data manager is refreshed before the wizard runs and holds no unsaved
+				// line, so the reload below asks nothing. Unlike the other New commands, positions
+				// of this type are created by the invoice wizard in offset mode, not by a New on
+				// the data manager.
+				rechnungAkontoverrechnungsposition.Datamanager.DataProcessing(XpoDatamanagerCommands.Reload);
 
 				IShowInvoiceWizard showRechnungAkontoverrechnung = IoC.Resolve<IShowInvoiceWizard>();
 				showRechnungAkontoverrechnung.InvoiceRepository = base.DataManager.Repository as IInvoiceRepository;

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace Lorsanix.Framework.UI.WinForms.Components
 {
     /// <summary>
-    /// The values skip 4 and 7. Code that casts integers relies on these exact numbers.
+    /// Code that casts integers relies on these exact numbers.
     /// </summary>
     public enum XpoDatamanagerCommands
     {
