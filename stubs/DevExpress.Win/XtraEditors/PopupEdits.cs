@@ -80,8 +80,8 @@ namespace DevExpress.XtraEditors
             if (e.AcceptValue && accept) SetEditValue(e.Value, true);
             dd.Items.Clear();
             OnPopupRemoved(content);
-            // Disposed after the mouse event that closed it has run: Mono's message loop still reads the drop-down.
-            Action dispose = () => { if (!(content is PopupContainerControl)) content?.Dispose(); dd.Dispose(); };
+            // The drop-down itself is left to the garbage collector: Mono's message loop may still read it after it closed.
+            Action dispose = () => { if (!(content is PopupContainerControl)) content?.Dispose(); };
             if (IsHandleCreated && !IsDisposed) BeginInvoke(dispose); else dispose();
             Properties.RaiseClosed(this, new ClosedEventArgs(mode));
             if (!IsDisposed) MaskBox.Focus();
