@@ -39,12 +39,13 @@ CREATE TABLE IF NOT EXISTS backupfiles (position INTEGER, file_id INTEGER, logic
          }
       }
 
-      /// <summary>DISK = value after FROM/TO.</summary>
+      /// <summary>DISK = value after FROM/TO; a name without a folder stands in the default backup folder.</summary>
       string Device(List<Token> T)
       {
          int d = T.FindIndex(x => x.IsWord("DISK"));
          if (d < 0 || d + 2 >= T.Count) throw new SqlError(102, "Incorrect syntax: DISK = '<file>' expected.", 15);
-         return S(Eval(T, d + 2, d + 3));
+         var file = S(Eval(T, d + 2, d + 3));
+         return Path.IsPathRooted(file) ? file : Path.Combine(Server.Settings.BackupFolder, file);
       }
 
       void Backup(List<Token> T)
