@@ -1,9 +1,6 @@
 using System;
 using System.Data.SqlClient;
-using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Text.RegularExpressions;
 using Lorsanix.Common;
 using Lorsanix.Data.CustomerMgmt;
 using Lorsanix.Framework;
@@ -26,20 +23,10 @@ namespace Data.Tests
         {
             Execute("master", "CREATE DATABASE [DataMaster]");
             Execute("master", "CREATE DATABASE [DataClient]");
-            RunScripts("DataMaster", "CreateMaster._15.Schema.", "CreateMaster._15.Data.");
-            RunScripts("DataClient", "CreateClient._18.Schema.", "CreateClient._18.Data.");
+            server.RunScripts("DataMaster", "CreateMaster._15.Schema.", "CreateMaster._15.Data.");
+            server.RunScripts("DataClient", "CreateClient._18.Schema.", "CreateClient._18.Data.");
 
-            IoC.RegisterType<IMasterSessionStore, MasterSessionStore>();
-            IoC.RegisterType<IClientSessionStore, ClientSessionStore>();
-            // Every repository under its contract, as UnityLoader registers them one by one.
-            var register = typeof(IoC).GetMethod(nameof(IoC.RegisterType));
-            foreach (var type in typeof(CustomerRepository).Assembly.GetTypes().Where(t => t.IsClass && !t.IsAbstract && !t.IsGenericTypeDefinition))
-            {
-                foreach (var contract in type.GetInterfaces().Where(i => i.Namespace != null && i.Namespace.StartsWith("Lorsanix.Data.Contracts") && i.Name == "I" + type.Name))
-                {
-                    register.MakeGenericMethod(contract, type).Invoke(null, null);
-                }
-            }
+            RegisterRepositories();
             var sessionManager = new SessionManager();
             IoC.RegisterInstance(sessionManager);
             sessionManager.InitializeMasterSessionStore(ConnectionString("DataMaster"));
@@ -59,35 +46,19 @@ namespace Data.Tests
             }
         }
 
-        public void Execute(string database, string sql, params SqlParameter[] parameters)
-        {
-            using (var connection = new SqlConnection(ConnectionString(database)))
-            using (var command = new SqlCommand(sql, connection))
-            {
-                command.Parameters.AddRange(parameters);
-                connection.Open();
-                command.ExecuteNonQuery();
-            }
-        }
+        public void Execute(string database, string sql, params SqlParameter[] parameters) => server.Execute(database, sql, parameters);
 
-        /// <summary>The create scripts with the given name prefixes (below the 015 root namespace), in order, batch by batch.</summary>
-        void RunScripts(string database, params string[] prefixes)
+        /// <summary>The session stores and every repository under its contract, as UnityLoader registers them one by one.</summary>
+        public static void RegisterRepositories()
         {
-            var assembly = Assembly.Load("Lorsanix.Database.Migrations");
-            const string root = "Lorsanix.Database.Migrations.";
-            foreach (var prefix in prefixes)
+            IoC.RegisterType<IMasterSessionStore, MasterSessionStore>();
+            IoC.RegisterType<IClientSessionStore, ClientSessionStore>();
+            var register = typeof(IoC).GetMethod(nameof(IoC.RegisterType));
+            foreach (var type in typeof(CustomerRepository).Assembly.GetTypes().Where(t => t.IsClass && !t.IsAbstract && !t.IsGenericTypeDefinition))
             {
-                foreach (var name in assembly.GetManifestResourceNames().Where(n => n.StartsWith(root + prefix)).OrderBy(n => n, StringComparer.Ordinal))
+                foreach (var contract in type.GetInterfaces().Where(i => i.Namespace != null && i.Namespace.StartsWith("Lorsanix.Data.Contracts") && i.Name == "I" + type.Name))
                 {
-                    string script;
-                    using (var reader = new StreamReader(assembly.GetManifestResourceStream(name)))
-                    {
-                        script = reader.ReadToEnd();
-                    }
-                    foreach (var batch in Regex.Split(script, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase).Where(b => b.Trim().Length > 0))
-                    {
-                        Execute(database, batch);
-                    }
+                    register.MakeGenericMethod(contract, type).Invoke(null, null);
                 }
             }
         }

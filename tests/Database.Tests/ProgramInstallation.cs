@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using System.Linq;
 using Lorsanix.Common;
-using Lorsanix.Data.CustomerMgmt;
 using Lorsanix.Database;
 using Lorsanix.Database.Migrations.Create;
 using Lorsanix.Database.Tasks;
@@ -65,16 +63,7 @@ namespace Database.Tests
 
             // The start connects the factory and the session stores to the stored master connection.
             databaseFactory.InitializeConnection(MasterConnectionString);
-            IoC.RegisterType<IMasterSessionStore, MasterSessionStore>();
-            IoC.RegisterType<IClientSessionStore, ClientSessionStore>();
-            var register = typeof(IoC).GetMethod(nameof(IoC.RegisterType));
-            foreach (var type in typeof(CustomerRepository).Assembly.GetTypes().Where(t => t.IsClass && !t.IsAbstract && !t.IsGenericTypeDefinition))
-            {
-                foreach (var contract in type.GetInterfaces().Where(i => i.Namespace != null && i.Namespace.StartsWith("Lorsanix.Data.Contracts") && i.Name == "I" + type.Name))
-                {
-                    register.MakeGenericMethod(contract, type).Invoke(null, null);
-                }
-            }
+            Data.Tests.ProgramDatabases.RegisterRepositories();
             var sessionManager = new SessionManager();
             IoC.RegisterInstance(sessionManager);
             sessionManager.InitializeMasterSessionStore(MasterConnectionString);

@@ -41,6 +41,39 @@ namespace SqlServer.Tests
       public string ConnectionString(string database, string user = "sa", string password = AdminPassword) =>
          $"Data Source=127.0.0.1,{Port};Initial Catalog={database};User ID={user};Password={password};MultipleActiveResultSets=true;Application Name=tests;Connect Timeout=10";
 
+      public void Execute(string database, string sql, params System.Data.SqlClient.SqlParameter[] parameters)
+      {
+         using (var connection = new System.Data.SqlClient.SqlConnection(ConnectionString(database)))
+         using (var command = new System.Data.SqlClient.SqlCommand(sql, connection))
+         {
+            command.Parameters.AddRange(parameters);
+            connection.Open();
+            command.ExecuteNonQuery();
+         }
+      }
+
+      /// <summary>The program's create scripts (the 015 resources) with the given name prefixes below its root namespace, in order, batch by batch.</summary>
+      public void RunScripts(string database, params string[] prefixes)
+      {
+         var assembly = System.Reflection.Assembly.Load("Lorsanix.Database.Migrations");
+         const string root = "Lorsanix.Database.Migrations.";
+         foreach (var prefix in prefixes)
+         {
+            foreach (var name in assembly.GetManifestResourceNames().Where(n => n.StartsWith(root + prefix)).OrderBy(n => n, StringComparer.Ordinal))
+            {
+               string script;
+               using (var reader = new StreamReader(assembly.GetManifestResourceStream(name)))
+               {
+                  script = reader.ReadToEnd();
+               }
+               foreach (var batch in System.Text.RegularExpressions.Regex.Split(script, @"^\s*GO\s*$", System.Text.RegularExpressions.RegexOptions.Multiline | System.Text.RegularExpressions.RegexOptions.IgnoreCase).Where(b => b.Trim().Length > 0))
+               {
+                  Execute(database, batch);
+               }
+            }
+         }
+      }
+
       static string Run(string file, string arguments)
       {
          using (var p = Process.Start(new ProcessStartInfo(file, arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
