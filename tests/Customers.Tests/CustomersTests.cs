@@ -33,6 +33,7 @@ using TelviTo.WinForms.ProductMgmt.EditViews;
 using TelviTo.WinForms.ProductMgmt.Views;
 using Xunit;
 using Control = System.Windows.Forms.Control;
+using static Reports.Tests.ProgramDialogs;
 
 namespace Customers.Tests
 {
@@ -550,22 +551,6 @@ namespace Customers.Tests
             var items = edit.Properties.Items.Cast<object>().ToList();
             edit.SelectedItem = items.FirstOrDefault(x => x.ToString() == text) ?? throw new InvalidOperationException(editName + ": " + string.Join("|", items));
             Application.DoEvents();
-        }
-
-        static void Click(Form view, string name)
-        {
-            Field<BarItem>(view, name).PerformClick();
-            Application.DoEvents();
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            for (var type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                var field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                if (field != null) return (T)field.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
         }
     }
 }

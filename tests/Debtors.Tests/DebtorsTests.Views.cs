@@ -17,6 +17,7 @@ using TelviTo.WinForms.DebtorsMgmt.Commands;
 using DevExpress.XtraEditors;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
+using static Reports.Tests.ProgramDialogs;
 
 namespace Debtors.Tests
 {

@@ -19,6 +19,7 @@ using TelviTo.WinForms.DebtorsMgmt.WizardViews.JournalWizard;
 using TelviTo.WinForms.DebtorsMgmt.WizardViews.PaymentWizard;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
+using static Reports.Tests.ProgramDialogs;
 
 namespace Debtors.Tests
 {
@@ -238,16 +239,6 @@ namespace Debtors.Tests
             foreach (var row in rows) row.SuppressValidation();
             session.Save(rows);
             return invoice;
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            for (var type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                var field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                if (field != null) return (T)field.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
         }
 
         sealed class NoOpenInvoiceForms : IOrderMgmtDataSyncService

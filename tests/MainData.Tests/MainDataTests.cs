@@ -14,6 +14,7 @@ using Lorsanix.Framework.UI.WinForms.Forms;
 using TelviTo.WinForms.MainDataMgmt.EditViews;
 using TelviTo.WinForms.MainDataMgmt.Views;
 using Xunit;
+using static Reports.Tests.ProgramDialogs;
 
 namespace MainData.Tests
 {
@@ -222,25 +223,6 @@ namespace MainData.Tests
             edit.Focus();
             edit.EditValue = value;
             Application.DoEvents();
-        }
-
-        /// <summary>Presses a button of the view (a bar item or a button) as a click does.</summary>
-        static void Click(Form view, string name)
-        {
-            var item = Field<object>(view, name);
-            if (item is BarItem barItem) barItem.PerformClick();
-            else ((SimpleButton)item).PerformClick();
-            Application.DoEvents();
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            for (var type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                var field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                if (field != null) return (T)field.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
         }
     }
 }

@@ -24,6 +24,7 @@ using TelviTo.WinForms.OrderMgmt.Views;
 using TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
+using static Reports.Tests.ProgramDialogs;
 
 namespace Orders.Tests
 {
@@ -724,16 +725,6 @@ namespace Orders.Tests
             var selector = Field<BaseEdit>(view, selectorName);
             selector.GetType().GetProperty("Value").SetValue(selector, value);
             Application.DoEvents();
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            for (var type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                var field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                if (field != null) return (T)field.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
         }
     }
 }

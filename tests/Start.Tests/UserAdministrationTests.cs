@@ -21,6 +21,7 @@ using Lorsanix.Master.Business.Entities;
 using TelviTo.WinForms.Common.EditViews;
 using TelviTo.WinForms.Shell.Controls;
 using Xunit;
+using static Reports.Tests.ProgramDialogs;
 
 namespace TelviTo.Start.Tests
 {
@@ -167,25 +168,6 @@ namespace TelviTo.Start.Tests
             edit.Focus();
             edit.EditValue = value;
             Application.DoEvents();
-        }
-
-        /// <summary>Presses a button of the view (a bar item or a button) as a click does.</summary>
-        static void Click(Form view, string name)
-        {
-            var item = Field<object>(view, name);
-            if (item is BarItem barItem) barItem.PerformClick();
-            else ((SimpleButton)item).PerformClick();
-            Application.DoEvents();
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            for (var type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                var field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                if (field != null) return (T)field.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
         }
     }
 }
