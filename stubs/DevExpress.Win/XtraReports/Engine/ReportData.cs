@@ -64,13 +64,18 @@ namespace DevExpress.XtraReports.UI {
         public static object Evaluate(string expression, IList<object> rows, XtraReport report, IList<string> members = null) {
             if(string.IsNullOrWhiteSpace(expression)) return null;
             Exception last = null;
+            string lastPrepared = null;
+            CriteriaOperator criteria = null;
             for(int i = 0; i < Math.Max(rows.Count, 1); i++) {
                 object row = i < rows.Count ? rows[i] : null;
                 var values = new List<object>();
                 string prepared = Prepare(expression, report, values, 0, members != null && i < members.Count ? members[i] : null);
-                CriteriaOperator criteria;
-                try { criteria = CriteriaOperator.Parse(prepared, values.ToArray()); }
-                catch(Exception ex) { Trace("parse", expression, ex); return null; }
+                // Parsed again only where the row's data member changed the expression.
+                if(prepared != lastPrepared) {
+                    try { criteria = CriteriaOperator.Parse(prepared, values.ToArray()); }
+                    catch(Exception ex) { Trace("parse", expression, ex); return null; }
+                    lastPrepared = prepared;
+                }
                 if(ReferenceEquals(criteria, null)) return null;
                 try {
                     return new ExpressionEvaluator(new EvaluatorContextDescriptorDefault(row?.GetType() ?? typeof(object)), criteria).Evaluate(row);
