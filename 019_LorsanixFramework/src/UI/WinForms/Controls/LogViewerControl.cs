@@ -1,22 +1,23 @@
 using System;
+using System.Collections.Specialized;
+using System.Linq;
 using System.Windows.Forms;
 using Core.Logging;
-using log4net.Appender;
-using log4net.Core;
 using log4net.Repository.Hierarchy;
 
 namespace Lorsanix.Framework.UI.WinForms.Controls
 {
     /// <summary>
-    /// Shows the application's log as it is written: while the control exists it is attached to the
-    /// root logger of log4net and lists each event with time, level, logger and message.
+    /// Shows the application's log: the events the log store (the appender of log4net.config that
+    /// implements ILogStore) kept from the start, then each event as it is written, with time,
+    /// level, logger and message.
     /// </summary>
     public class LogViewerControl : UserControl
     {
         private const int MaxEvents = 2000;
 
         private readonly ListView listView;
-        private readonly ControlAppender appender;
+        private readonly ILogStore store;
 
         public LogViewerControl()
         {
@@ -34,20 +35,43 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
             listView.Columns.Add("Meldung", 600);
             Controls.Add(listView);
 
-            appender = new ControlAppender(this);
-            if (log4net.LogManager.GetRepository() is Hierarchy hierarchy)
+            store = (log4net.LogManager.GetRepository() as Hierarchy)?.GetAppenders().OfType<ILogStore>().FirstOrDefault();
+            if (store != null)
             {
-                hierarchy.Root.AddAppender(appender);
+                lock (store)
+                {
+                    foreach (var logEvent in store.LogEvents)
+                    {
+                        Add(logEvent);
+                    }
+                    ((INotifyCollectionChanged)store.LogEvents).CollectionChanged += LogEvents_CollectionChanged;
+                }
             }
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && log4net.LogManager.GetRepository() is Hierarchy hierarchy)
+            if (disposing && store != null)
             {
-                hierarchy.Root.RemoveAppender(appender);
+                ((INotifyCollectionChanged)store.LogEvents).CollectionChanged -= LogEvents_CollectionChanged;
             }
             base.Dispose(disposing);
+        }
+
+        /// <summary>Hands each new event to the control on its UI thread.</summary>
+        private void LogEvents_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (e.Action != NotifyCollectionChangedAction.Add || IsDisposed)
+            {
+                return;
+            }
+            foreach (LogEvent logEvent in e.NewItems)
+            {
+                if (InvokeRequired)
+                    BeginInvoke(new Action(() => Add(logEvent)));
+                else
+                    Add(logEvent);
+            }
         }
 
         private void Add(LogEvent logEvent)
@@ -65,44 +89,6 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
                 listView.Items.RemoveAt(0);
             }
             item.EnsureVisible();
-        }
-
-        private static LogEventLevel ToLevel(Level level)
-        {
-            if (level >= Level.Fatal) return LogEventLevel.Fatal;
-            if (level >= Level.Error) return LogEventLevel.Error;
-            if (level >= Level.Warn) return LogEventLevel.Warn;
-            if (level >= Level.Info) return LogEventLevel.Info;
-            if (level >= Level.Debug) return LogEventLevel.Debug;
-            return LogEventLevel.Trace;
-        }
-
-        /// <summary>Hands each log4net event to the control on its UI thread.</summary>
-        private sealed class ControlAppender : AppenderSkeleton
-        {
-            private readonly LogViewerControl owner;
-
-            public ControlAppender(LogViewerControl owner)
-            {
-                this.owner = owner;
-            }
-
-            protected override void Append(LoggingEvent loggingEvent)
-            {
-                var logEvent = new LogEvent
-                {
-                    TimeStamp = loggingEvent.TimeStamp,
-                    Level = ToLevel(loggingEvent.Level),
-                    LoggerName = loggingEvent.LoggerName,
-                    Message = loggingEvent.RenderedMessage,
-                    Exception = loggingEvent.ExceptionObject,
-                };
-                if (owner.IsDisposed || !owner.IsHandleCreated)
-                {
-                    return;
-                }
-                owner.BeginInvoke(new Action(() => owner.Add(logEvent)));
-            }
         }
     }
 }
