@@ -5,6 +5,7 @@ using System.Security.Cryptography.Xml;
 using System.ServiceModel;
 using System.Threading.Tasks;
 using System.Linq;
+using System.Reflection;
 using System.Xml;
 using System.Xml.Linq;
 using Data.Tests;
@@ -14,6 +15,9 @@ using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Common;
 using Lorsanix.Framework;
 using Lorsanix.Master.LicenseManagement;
+using Lorsanix.Master.LicenseManagement.WPF.View;
+using DevExpress.XtraEditors;
+using Reports.Tests;
 using Xunit;
 
 namespace Licensing.Tests
@@ -109,6 +113,27 @@ namespace Licensing.Tests
                 Assert.Equal("Die Signatur der Produktlizenz ist nicht gültig.", error.Message);
                 Assert.Null(manager.GetLicense());
             }
+            Assert.False(ApplContext.Instance.HasValidLicense);
+        }
+
+        [Fact]
+        public void Importing_a_file_that_is_no_licence_in_the_licence_manager_gives_its_reason()
+        {
+            StoreLicense(null);
+            var file = System.IO.Path.Combine(databases.DataFolder, "KeineLizenz.xml");
+            // A licence document not signed by the licence service.
+            System.IO.File.WriteAllText(file, StoredLicense(null));
+            string shown = null;
+            using (var dialogs = new ProgramDialogs())
+            using (var view = new LicenseManagerView())
+            {
+                dialogs.Files.Enqueue(file);
+                // The text of Mono's message box.
+                dialogs.Answers.Enqueue(dialog => { shown = (string)dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog); dialog.Close(); });
+                view.Show();
+                ProgramDialogs.Controls(view).OfType<SimpleButton>().Single(b => b.Text == "Lizenz importieren...").PerformClick();
+            }
+            Assert.Equal("Die Signatur der Produktlizenz ist nicht gültig.", shown);
             Assert.False(ApplContext.Instance.HasValidLicense);
         }
 
