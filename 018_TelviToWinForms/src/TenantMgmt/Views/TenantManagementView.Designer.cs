@@ -28,6 +28,7 @@ namespace TelviTo.WinForms.TenantMgmt.Views
             barButtonItemDelete = new DevExpress.XtraBars.BarButtonItem();
             barButtonItemBackup = new DevExpress.XtraBars.BarButtonItem();
             barButtonItemRestore = new DevExpress.XtraBars.BarButtonItem();
+            barButtonItemAttach = new DevExpress.XtraBars.BarButtonItem();
             barButtonItemCopy = new DevExpress.XtraBars.BarButtonItem();
             splitContainerControlMain = new DevExpress.XtraEditors.SplitContainerControl();
             treeListDatabases = new DevExpress.XtraTreeList.TreeList();
@@ -135,8 +136,9 @@ namespace TelviTo.WinForms.TenantMgmt.Views
             barButtonItemRestore,
             barButtonItemCopy,
             barButtonItemClose,
-            barButtonItemBackupAll});
-            ribbon.MaxItemId = 9;
+            barButtonItemBackupAll,
+            barButtonItemAttach});
+            ribbon.MaxItemId = 10;
             ribbon.SearchEditItem.Alignment = DevExpress.XtraBars.BarItemLinkAlignment.Right;
             ribbon.SearchEditItem.EditWidth = 150;
             ribbon.SearchEditItem.Id = -5000;
@@ -201,6 +203,12 @@ namespace TelviTo.WinForms.TenantMgmt.Views
             barButtonItemRestore.Id = 4;
             barButtonItemRestore.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonItemRestore.ImageOptions.SvgImage")));
             barButtonItemRestore.Name = "barButtonItemRestore";
+            // 
+            // barButtonItemAttach
+            // 
+            barButtonItemAttach.Caption = "Mandant hinzufügen";
+            barButtonItemAttach.Id = 9;
+            barButtonItemAttach.Name = "barButtonItemAttach";
             // 
             // barButtonItemCopy
             // 
@@ -728,6 +736,7 @@ namespace TelviTo.WinForms.TenantMgmt.Views
             ribbonPageGroupDatabase.CaptionButtonVisible = DevExpress.Utils.DefaultBoolean.False;
             ribbonPageGroupDatabase.ItemLinks.Add(barButtonItemBackup);
             ribbonPageGroupDatabase.ItemLinks.Add(barButtonItemRestore);
+            ribbonPageGroupDatabase.ItemLinks.Add(barButtonItemAttach);
             ribbonPageGroupDatabase.ItemLinks.Add(barButtonItemBackupAll, true);
             ribbonPageGroupDatabase.Name = "ribbonPageGroupDatabase";
             ribbonPageGroupDatabase.Text = "Datenbank";
@@ -860,6 +869,7 @@ namespace TelviTo.WinForms.TenantMgmt.Views
         private DevExpress.XtraBars.BarButtonItem barButtonItemDelete;
         private DevExpress.XtraBars.BarButtonItem barButtonItemBackup;
         private DevExpress.XtraBars.BarButtonItem barButtonItemRestore;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemAttach;
         private DevExpress.XtraBars.BarButtonItem barButtonItemCopy;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGeneral;
         private DevExpress.XtraEditors.SplitContainerControl splitContainerControlMain;

@@ -37,6 +37,7 @@ namespace TelviTo.WinForms.TenantMgmt.Views
         private Command cmdBackupDatabase;
         private Command cmdBackupAllDatabases;
         private Command cmdRestoreDatabase;
+        private Command cmdAttachDatabase;
         private Command cmdClose;
         private readonly Stack<IDatabaseInfo> selectedDatabaseStore = new Stack<IDatabaseInfo>();
 
@@ -65,6 +66,7 @@ namespace TelviTo.WinForms.TenantMgmt.Views
             cmdBackupDatabase = new Command(DoCommandBackup, barButtonItemBackup);
             cmdBackupAllDatabases = new Command(DoCommandBackupAll, barButtonItemBackupAll);
             cmdRestoreDatabase = new Command(DoCommandRestore, barButtonItemRestore);
+            cmdAttachDatabase = new Command(DoCommandAttach, barButtonItemAttach);
             cmdCopyClient = new Command(DoCommandCopy, barButtonItemCopy);
             cmdClose = new Command(Close, barButtonItemClose);
 
