@@ -147,6 +147,32 @@ namespace MainData.Tests
         }
 
         [Fact]
+        public void ADunningProcedureIsStoredWithItsLevels()
+        {
+            using (var view = Open<ReminderProcedureEditView>())
+            {
+                Type(view, "editName", "Zwei Stufen");
+                Type(view, "editStufe", 1);
+                Pick(view, "editMahnart", "Zahlungserinnerung");
+                Type(view, "editKarenzTage", 5);
+                Click(view, "barButtonItemSave");
+                Click(view, "barButtonDetailNew");
+                Type(view, "editStufe", 2);
+                Pick(view, "editMahnart", "Zahlungserinnerung");
+                Type(view, "editEinschreiben", true);
+                Click(view, "barButtonItemSave");
+                Assert.Equal(2, ((DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(view, "gridControlDetail").MainView).RowCount);
+            }
+            Assert.Empty(dialogs);
+            var procedure = IoC.Resolve<IReminderProcedureRepository>().Find(Mahnverfahren.Fields.Name == "Zwei Stufen");
+            var first = procedure.GetFirstDunningLevel();
+            Assert.Equal(new[] { 1, 2 }, procedure.Mahnstufen.Select(level => level.Stufe).OrderBy(level => level));
+            Assert.Equal(5, first.KarenzTage);
+            Assert.Equal("Zahlungserinnerung", first.Mahnart.Name);
+            Assert.True(procedure.GetNextDunningLevel(first).Einschreiben);
+        }
+
+        [Fact]
         public void ATextBrickIsEditedAndSelectedForAField()
         {
             Guid id;
@@ -215,6 +241,15 @@ namespace MainData.Tests
             view.Show();
             Application.DoEvents();
             return view;
+        }
+
+        /// <summary>Chooses the entry with the text in a drop-down of the view.</summary>
+        static void Pick(Form view, string editName, string text)
+        {
+            var edit = (ComboBoxEdit)view.Controls.Find(editName, true).Single();
+            edit.Focus();
+            edit.SelectedItem = edit.Properties.Items.Cast<object>().Single(item => item.ToString() == text);
+            Application.DoEvents();
         }
 
         static void Type(Form view, string editName, object value)

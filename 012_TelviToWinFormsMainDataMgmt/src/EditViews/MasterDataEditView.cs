@@ -33,13 +33,20 @@ namespace TelviTo.WinForms.MainDataMgmt.EditViews
     public class MasterDataEditView : FormXpoRibbonData
     {
         private System.ComponentModel.IContainer components;
-        protected XpoDataManager xpoDataManager;
+        protected XpoMasterDetailDataManager xpoDataManager;
         private TranslationManager translationManager;
         private SplitContainerControl splitContainerMain;
         private TreeListDataNavigator2 treeListDataNavigatorMain;
         protected LayoutControl layoutControlMain;
 
         protected BindingContext bindingContext = new BindingContext();
+
+        /// <summary>
+        /// The data manager and binding context the editors added next join: the record's, or a
+        /// detail's for the editors of its rows (ReminderProcedureEditView).
+        /// </summary>
+        protected XpoDataManager editorDataManager;
+        protected BindingContext editorBindingContext;
 
         /// <summary>
         /// Lookups get their repository once the view's session exists (see Init).
@@ -54,7 +61,7 @@ namespace TelviTo.WinForms.MainDataMgmt.EditViews
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.xpoDataManager = new XpoDataManager(this.components);
+            this.xpoDataManager = new XpoMasterDetailDataManager(this.components);
             this.translationManager = new TranslationManager(this.components);
             this.splitContainerMain = new SplitContainerControl();
             this.treeListDataNavigatorMain = new TreeListDataNavigator2();
@@ -89,6 +96,8 @@ namespace TelviTo.WinForms.MainDataMgmt.EditViews
             this.Controls.Add(this.splitContainerMain);
             this.Controls.SetChildIndex(this.splitContainerMain, 0);
             this.DataManager = this.xpoDataManager;
+            this.editorDataManager = this.xpoDataManager;
+            this.editorBindingContext = this.bindingContext;
             this.ResumeLayout(false);
         }
 
@@ -170,8 +179,8 @@ namespace TelviTo.WinForms.MainDataMgmt.EditViews
             var item = this.layoutControlMain.AddItem(caption, edit);
             item.TextVisible = !String.IsNullOrEmpty(caption);
 
-            this.xpoDataManager.Attach(edit);
-            this.bindingContext.Add(edit, controlProperty, property);
+            this.editorDataManager.Attach(edit);
+            this.editorBindingContext.Add(edit, controlProperty, property);
 
             // The first editor is where a new record starts and what the search field looks for.
             if (this.xpoDataManager.FirstEditControl == null)
