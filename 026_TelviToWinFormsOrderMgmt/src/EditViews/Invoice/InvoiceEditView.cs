@@ -377,6 +377,10 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             rechnungZahlungskontrolle1.Init();
             // Sorts new lines after the focused one and moves lines in the tree by drag and drop.
             detailPositionsController = new OrderMgmtPositionController(DatamanagerRechnung, detailTreeListPositions);
+
+            var reportCategoryRepository = Lorsanix.Framework.IoC.Resolve<Lorsanix.Data.Contracts.ReportMgmt.IReportCategoryRepository>();
+            reportCategoryRepository.CreateSession();
+            this.RegisterPrintController(ribbonPageGroupPrint, () => reportCategoryRepository.GetInvoiceReportGroup(), GetReportDataSource, DataManager.Repository.GetType(), splitContainerContent);
         }
 
         #region Properties

@@ -224,6 +224,10 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             ProposalDatamanager.AttachDetailDataManager(TextpositionDatamanager);
             // Sorts new lines after the focused one and moves lines in the tree by drag and drop.
             detailPositionController = new Controllers.OrderMgmtPositionController(ProposalDatamanager, detailTreeListPositions);
+
+            var reportCategoryRepository = IoC.Resolve<Lorsanix.Data.Contracts.ReportMgmt.IReportCategoryRepository>();
+            reportCategoryRepository.CreateSession();
+            this.RegisterPrintController(ribbonPageGroupPrint, () => reportCategoryRepository.GetProposalReportGroup(), GetReportDataSource, DataManager.Repository.GetType(), splitContainerContent);
         }
     }
 }

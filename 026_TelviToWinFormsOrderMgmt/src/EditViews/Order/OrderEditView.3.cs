@@ -77,6 +77,20 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
             AuftragsDatamanager.AttachDetailDataManager(TextpositionDatamanager);
             // Sorts new lines after the focused one and moves lines in the tree by drag and drop.
             detailPositionsController = new Controllers.OrderMgmtPositionController(AuftragsDatamanager, detailTreeListPositions);
+
+            var reportCategoryRepository = IoC.Resolve<Lorsanix.Data.Contracts.ReportMgmt.IReportCategoryRepository>();
+            reportCategoryRepository.CreateSession();
+            // As the offer view: a collection filtered to the current order's Id in the view's session.
+            this.RegisterPrintController(ribbonPageGroupPrint, () => reportCategoryRepository.GetOrderReportGroup(), report =>
+            {
+                var order = DataManager.CurrentObject as Auftrag;
+                if (order == null)
+                {
+                    return null;
+                }
+
+                return new XPCollection<Auftrag>(Session) { Filter = Auftrag.Fields.Id == order.Id };
+            }, DataManager.Repository.GetType(), splitContainerContent);
         }
         #endregion
 
