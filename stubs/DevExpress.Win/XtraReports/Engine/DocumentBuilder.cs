@@ -491,8 +491,27 @@ namespace DevExpress.XtraReports.UI {
             return height;
         }
 
+        /// <summary>
+        /// The label's text with its embedded fields merged (mail merge): each [field] of the designed text, or of the format
+        /// string of a bound value, prints the field's value for the current rows; an empty value prints empty.
+        /// </summary>
+        string PrintText(XRLabel label) {
+            if(label is XRRichText || label.HasBoundValue && (label.BoundValue == null || label.BoundValue is DBNull)) return label.GetPrintText();
+            if(!label.HasBoundValue) return Merge(label, label.Text, false);
+            return XRLabel.Format(Merge(label, label.TextFormatString, true), label.BoundValue);
+        }
+
+        string Merge(XRLabel label, string text, bool format) {
+            if(string.IsNullOrEmpty(text) || text.IndexOf('[') < 0) return text;
+            var rows = RowsOf(label, out var members);
+            return System.Text.RegularExpressions.Regex.Replace(text, @"\[[^\[\]]+\](\.\[[^\[\]]+\])*", m => {
+                string value = Convert.ToString(ReportData.Evaluate(m.Value, rows, report, members), System.Globalization.CultureInfo.CurrentCulture) ?? string.Empty;
+                return format ? value.Replace("{", "{{").Replace("}", "}}") : value;
+            });
+        }
+
         float EmitText(XRLabel label, float x, float top, float width, float height, List<Brick> bricks) {
-            string text = label.GetPrintText();
+            string text = PrintText(label);
             if(label.ProcessNullValues == ValueSuppressType.Suppress || label.ProcessNullValues == ValueSuppressType.SuppressAndShrink)
                 if(label.HasBoundValue && (label.BoundValue == null || label.BoundValue is DBNull)) text = string.Empty;
             float h = DesiredHeight(label, text, width, height);
@@ -538,7 +557,7 @@ namespace DevExpress.XtraReports.UI {
                     float w = (float)(table.WidthF * (cell.Weight > 0 ? cell.Weight : 1d) / cellWeight);
                     widths[cell] = w;
                     if(!Prepare(cell, RowOf(cell), snapshots)) { prepared.Add(new KeyValuePair<XRTableCell, string>(cell, null)); continue; }
-                    string text = cell.GetPrintText();
+                    string text = PrintText(cell);
                     if((cell.ProcessNullValues == ValueSuppressType.Suppress || cell.ProcessNullValues == ValueSuppressType.SuppressAndShrink) && cell.HasBoundValue && (cell.BoundValue == null || cell.BoundValue is DBNull)) text = string.Empty;
                     prepared.Add(new KeyValuePair<XRTableCell, string>(cell, text));
                     rowHeight = Math.Max(rowHeight, DesiredHeight(cell, text, w, designHeight));
