@@ -106,23 +106,24 @@ namespace DevExpress.XtraPrinting.Control {
                 case PrintingSystemCommand.ShowPrevPage: SelectedPageIndex = selectedPage - 1; break;
                 case PrintingSystemCommand.ShowNextPage: SelectedPageIndex = selectedPage + 1; break;
                 case PrintingSystemCommand.ShowLastPage: SelectedPageIndex = PageCount - 1; break;
-                case PrintingSystemCommand.ExportPdf:
-                case PrintingSystemCommand.ExportGraphic:
-                    Export(command == PrintingSystemCommand.ExportPdf);
-                    break;
+                case PrintingSystemCommand.ExportPdf: Export(".pdf"); break;
+                case PrintingSystemCommand.ExportGraphic: Export(".png"); break;
+                // "Export To": the user chooses the file and, by its type, one of the formats written here.
+                case PrintingSystemCommand.ExportFile: Export(".pdf", ".png"); break;
                 case PrintingSystemCommand.ClosePreview: FindForm()?.Close(); break;
             }
         }
 
-        void Export(bool pdf) {
+        void Export(params string[] formats) {
             if(printingSystem == null) return;
             using(var dialog = new SaveFileDialog {
-                FileName = printingSystem.ExportOptions.PrintPreview.DefaultFileName + (pdf ? ".pdf" : ".png"),
-                Filter = pdf ? "PDF (*.pdf)|*.pdf" : "PNG (*.png)|*.png"
+                FileName = printingSystem.ExportOptions.PrintPreview.DefaultFileName + formats[0],
+                Filter = string.Join("|", Array.ConvertAll(formats, f => f.Substring(1).ToUpperInvariant() + " (*" + f + ")|*" + f))
             }) {
                 if(dialog.ShowDialog(this) != DialogResult.OK) return;
-                if(pdf) printingSystem.ExportToPdf(dialog.FileName);
-                else printingSystem.ExportToImage(dialog.FileName, System.Drawing.Imaging.ImageFormat.Png);
+                string format = Array.Find(formats, f => string.Equals(f, Path.GetExtension(dialog.FileName), StringComparison.OrdinalIgnoreCase)) ?? formats[0];
+                if(format == ".png") printingSystem.ExportToImage(dialog.FileName, System.Drawing.Imaging.ImageFormat.Png);
+                else printingSystem.ExportToPdf(dialog.FileName);
             }
         }
     }
