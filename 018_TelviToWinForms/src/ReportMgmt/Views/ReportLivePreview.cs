@@ -24,7 +24,7 @@ namespace TelviTo.WinForms.ReportMgmt.Views
         private readonly BarManager barManager;
         private readonly RepositoryItemLookUpEdit repositoryItemReports;
         private readonly Label labelWaitIndicator;
-        private List<Report> reports = new List<Report>();
+        private readonly List<Report> reports = new List<Report>();
 
         public ReportLivePreview()
         {
@@ -36,7 +36,9 @@ namespace TelviTo.WinForms.ReportMgmt.Views
             this.barManager = new BarManager();
             var bar = new Bar(this.barManager, "Vorschau");
 
-            this.repositoryItemReports = new RepositoryItemLookUpEdit { DisplayMember = nameof(Report.Name), ValueMember = nameof(Report.Id) };
+            // The bar's editor takes the item's settings when the bar is built, so the list it shows
+            // is this one, filled later.
+            this.repositoryItemReports = new RepositoryItemLookUpEdit { DisplayMember = nameof(Report.Name), ValueMember = nameof(Report.Id), DataSource = this.reports };
             this.BarEditItemReports = new BarEditItem(this.barManager, this.repositoryItemReports) { Caption = "Bericht", EditWidth = 180 };
             this.BarEditItemThrottlingTime = new BarEditItem(this.barManager, new RepositoryItemSpinEdit { IsFloatValue = true, MinValue = 0, MaxValue = 60 })
             {
@@ -91,11 +93,13 @@ namespace TelviTo.WinForms.ReportMgmt.Views
         /// </summary>
         public void UpdateReportList(IEnumerable<ReportGroup> reportGroups)
         {
-            this.reports = reportGroups.Where(g => g != null)
+            var active = reportGroups.Where(g => g != null)
                 .SelectMany(g => g.Reports.Where(r => !r.IsInactive))
                 .Distinct()
                 .OrderBy(r => r.Name)
                 .ToList();
+            this.reports.Clear();
+            this.reports.AddRange(active);
             this.repositoryItemReports.DataSource = this.reports;
         }
 
