@@ -93,6 +93,27 @@ namespace Reports.Tests
             }
         }
 
+        [Fact]
+        public void EditLayoutOpensTheInvoiceReportInTheDesigner()
+        {
+            var command = new ShowReportLayoutEditView { ReportGroup = IoC.Resolve<IReportCategoryRepository>().Get(ReportGroup.ReportGroupInvoiceId) };
+            command.ForceCreateView();
+            using (var view = command.ConcreteView)
+            {
+                view.Show();
+                Application.DoEvents();
+                var reports = ProgramDialogs.Field<DevExpress.XtraTreeList.TreeList>(view, "treeListReports");
+                reports.NodesIterator.DoOperation(node => { if ((node.Tag as Report)?.Id == Report.ReportInvoiceId) reports.FocusedNode = node; });
+
+                string designer = null;
+                dialogs.Answers.Enqueue(dialog => { designer = dialog.GetType().Name + ": " + ProgramDialogs.Field<DevExpress.XtraBars.Ribbon.RibbonControl>(dialog, "ribbon").ApplicationDocumentCaption; dialog.Close(); });
+                ProgramDialogs.Click(view, "barButtonItemEditLayout");
+                Assert.Equal("ReportDesignerView2: Rechnung", designer);
+                Assert.Empty(dialogs.Closed);
+                view.Close();
+            }
+        }
+
         /// <summary>Clicks the hyperlink of the layout grid's first row in the column (the cell focused, then its link clicked).</summary>
         static void ClickLink(GridView layouts, string columnField, Form view)
         {

@@ -7,6 +7,7 @@ using System.ComponentModel.Design;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Utils.Layout;
 using DevExpress.XtraReports.UI;
 
 namespace DevExpress.XtraReports.UserDesigner {
@@ -282,8 +283,23 @@ namespace DevExpress.XtraReports.UserDesigner {
         public void ExecCommand(ReportCommand command) => ActiveDesignPanel?.ExecCommand(command);
     }
 
-    /// <summary>The report gallery's content control (templates are not offered by this stand-in).</summary>
-    public class XRDesignReportGallery : UserControl { }
+    /// <summary>
+    /// The report gallery's content control: a table panel whose first row holds the gallery's import and export buttons, above
+    /// the list of gallery templates. This stand-in keeps no templates, so the list is empty and the buttons are disabled.
+    /// </summary>
+    public class XRDesignReportGallery : UserControl {
+        public XRDesignReportGallery() {
+            var panel = new TablePanel { Dock = DockStyle.Fill };
+            panel.Columns.AddRange(new[] { new TablePanelColumn(TablePanelEntityStyle.AutoSize, 0), new TablePanelColumn(TablePanelEntityStyle.Relative, 1) });
+            panel.Rows.AddRange(new[] { new TablePanelRow(TablePanelEntityStyle.AutoSize, 0), new TablePanelRow(TablePanelEntityStyle.Relative, 1) });
+            panel.Controls.Add(new DevExpress.XtraReports.Native.LayoutItemButton { Text = "Importieren", AutoSize = true, Enabled = false }, 0, 0);
+            panel.Controls.Add(new DevExpress.XtraReports.Native.LayoutItemButton { Text = "Exportieren", AutoSize = true, Enabled = false }, 1, 0);
+            var templates = new TreeView { Dock = DockStyle.Fill };
+            panel.Controls.Add(templates, 0, 1);
+            panel.SetColumnSpan(templates, 2);
+            Controls.Add(panel);
+        }
+    }
 
     /// <summary>A side panel that holds the report gallery.</summary>
     public class ReportGalleryDockPanel : Panel {
