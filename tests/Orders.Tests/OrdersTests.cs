@@ -648,6 +648,47 @@ namespace Orders.Tests
         }
 
         [Fact]
+        public void TheInvoiceViewPreviewsItsInvoiceAndThePreviewWritesItToPdf()
+        {
+            var invoices = IoC.Resolve<IInvoiceRepository>();
+            var invoice = NewInvoice(invoices, "Druck AG", 3m, 40m);
+            invoice.Firma.Ort = "Testdorf";
+            invoice.Session.Save(invoice.Firma);
+            var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "orders-tests-" + Guid.NewGuid().ToString("N") + ".pdf");
+            using (var answers = new Reports.Tests.ProgramDialogs())
+            using (var view = new TelviTo.WinForms.OrderMgmt.EditViews.Invoice.InvoiceEditView())
+            {
+                view.Show();
+                view.LoadBusinessEntity(invoice.Id);
+                Application.DoEvents();
+                var items = Field<DevExpress.XtraBars.Ribbon.RibbonControl>(view, "ribbon").Manager.Items.OfType<DevExpress.XtraBars.BarButtonItem>();
+
+                // The live preview beside the view: the invoice's PDF, its report chosen by name.
+                items.Single(i => i.Caption == "Live-Vorschau anzeigen").Down = true;
+                var pane = Controls(view).OfType<TelviTo.WinForms.ReportMgmt.Views.ReportLivePreviewAsPDF>().Single();
+                WaitFor(() => pane.Document != null);
+                Assert.Contains("Druck AG", Reports.Tests.ProgramReports.PdfText(pane.Document));
+                Assert.Equal(pane.SelectedReport.Name, pane.BarEditItemReports.ActiveEditor.Text);
+
+                // The print group's preview of the invoice report (its print dialog, opened at once for one record, is cancelled);
+                // "Export To" in the preview writes the file the user names.
+                var previews = (DevExpress.XtraBars.PopupMenu)items.Single(i => i.Caption == "Vorschau").DropDownControl;
+                previews.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Single(l => l.Item.Caption == "Rechnung").Item.PerformClick();
+                var preview = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "ReportPrintPreview2");
+                answers.Files.Enqueue(file);
+                Click(preview, "printPreviewBarItem68");
+                WaitFor(() => System.IO.File.Exists(file));
+                preview.Close();
+            }
+            var text = Reports.Tests.ProgramReports.PdfText(System.IO.File.ReadAllBytes(file));
+            System.IO.File.Delete(file);
+            Assert.Contains("Druck AG", text);
+            Assert.Contains("Beratung Druck AG", text);
+            Assert.Contains(invoice.TotalBrutto.ToString("n2"), text);
+            Assert.Contains("Testdorf, " + invoice.RechnungsDatum.ToString("dd.MM.yyyy"), text);
+        }
+
+        [Fact]
         public void TheInvoiceWizardRefusesToGoOnWithoutACustomerWithItsMessage()
         {
             var controller = new InvoiceWizardController();
