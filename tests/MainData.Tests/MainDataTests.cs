@@ -27,6 +27,8 @@ namespace MainData.Tests
         /// <summary>The captions of the message boxes and error dialogs the views showed; each is answered at once.</summary>
         readonly List<string> dialogs = new List<string>();
         readonly Timer dialogWatch = new Timer { Interval = 100 };
+        /// <summary>Whether a question is answered Yes (else it is closed).</summary>
+        bool discard;
 
         public MainDataTests(ProgramDatabases databases)
         {
@@ -35,7 +37,8 @@ namespace MainData.Tests
                 foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
                     dialogs.Add(dialog.Text);
-                    dialog.Close();
+                    if (discard) dialog.DialogResult = DialogResult.Yes;
+                    else dialog.Close();
                 }
             };
             dialogWatch.Start();
@@ -147,6 +150,27 @@ namespace MainData.Tests
         }
 
         [Fact]
+        public void UndoDropsTheUnsavedRateOfAVatGroup()
+        {
+            using (var view = Open<TaxEditView>())
+            {
+                Type(view, "textEditMainBezeichnung", "Reduziert 2024");
+                Click(view, "barButtonDetailNew");
+                Type(view, "textEditDetailBezeichnung", "Reduziert");
+                Type(view, "textEditDetailKurzbezeichnung", "R");
+                Type(view, "textEditDetailMwstSatz", 2.6M);
+                Click(view, "barButtonItemSave");
+                Click(view, "barButtonDetailNew");
+                Type(view, "textEditDetailMwstSatz", 2.5M);
+                discard = true;
+                Click(view, "barButtonItemUndo");
+                var rates = Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, "gridViewDetail");
+                Assert.Equal(new object[] { 2.6M }, Enumerable.Range(0, rates.RowCount).Select(i => rates.GetRowCellValue(i, "Satz")));
+            }
+            Assert.Equal(new[] { "Änderungen verwerfen" }, dialogs);
+        }
+
+        [Fact]
         public void ATextBrickIsEditedAndSelectedForAField()
         {
             Guid id;
@@ -158,6 +182,8 @@ namespace MainData.Tests
                 // Values are added to a stored definition and saved with it.
                 var values = Field<TextBrickValueEditControl>(view, "textBrickValueEditControl");
                 values.commandAddTextBrickValue.Execute();
+                // The saved definition lists its new value at once.
+                Assert.Equal(1, Field<DevExpress.XtraGrid.Views.Grid.GridView>(values, "gridViewTextBrickValue").RowCount);
                 Click(view, "barButtonItemSave");
                 id = ((TextbausteinDefinition)view.DataManager.CurrentObject).Id;
             }
@@ -170,6 +196,7 @@ namespace MainData.Tests
                 selection.UpdateTextBrickDefinition(id);
                 selection.Show();
                 Application.DoEvents();
+                Assert.Equal(1, Field<DevExpress.XtraGrid.Views.Grid.GridView>(selection, "gridViewMultilineSelection").RowCount);
                 Click(selection, "buttonOk");
                 Assert.Equal(value.Text, selection.SelectedTextBrickValue);
             }

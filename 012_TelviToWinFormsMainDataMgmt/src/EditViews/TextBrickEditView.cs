@@ -37,17 +37,25 @@ namespace TelviTo.WinForms.MainDataMgmt.EditViews
         {
             base.RegisterEvents();
             this.xpoDataManager.CurrentObjectChanged += this.xpoDataManager_CurrentObjectChanged;
+            this.xpoDataManager.Saved += this.xpoDataManager_Saved;
         }
 
         protected override void UnregisterEvents()
         {
             base.UnregisterEvents();
             this.xpoDataManager.CurrentObjectChanged -= this.xpoDataManager_CurrentObjectChanged;
+            this.xpoDataManager.Saved -= this.xpoDataManager_Saved;
         }
 
         private void xpoDataManager_CurrentObjectChanged(object sender, BusinessEntityEventArgs e)
         {
             this.textBrickValueEditControl.TextbausteinDefinition = e.BusinessObject as TextbausteinDefinition;
+        }
+
+        /// <summary>The control shows the values only of a stored definition: set again once a new one is saved.</summary>
+        private void xpoDataManager_Saved(object sender, SuccessEventArgs e)
+        {
+            if (e.Success) this.textBrickValueEditControl.TextbausteinDefinition = this.xpoDataManager.CurrentObject as TextbausteinDefinition;
         }
     }
 }

@@ -369,10 +369,13 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void ApplyData()
         {
             if (IsLoading || IsUpdating) return;
+            // Counted before the rows are cleared: a list that loads itself on Count (an XPO association) reports
+            // a reset, whose nested call fills the rows, and they are filled once more here.
+            int count = data.Count;
             rows.Clear();
             var filter = ActiveFilterEnabled ? activeFilterCriteria : null;
             var columnFilters = Columns.Where(c => !ReferenceEquals(c.FilterInfo?.FilterCriteria, null)).Select(c => c.FilterInfo.FilterCriteria).ToList();
-            for (int i = 0; i < data.Count; i++)
+            for (int i = 0; i < count; i++)
             {
                 var row = data[i];
                 try
