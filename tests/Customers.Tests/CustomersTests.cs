@@ -54,7 +54,8 @@ namespace Customers.Tests
             this.databases = databases;
             dialogWatch.Tick += (s, e) =>
             {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                // The contact dialog is worked by its test.
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !(f is ContactEditView)).ToList())
                 {
                     dialogs.Add(string.Join("\n", Texts(box)));
                     box.Close();
@@ -387,20 +388,33 @@ namespace Customers.Tests
         }
 
         [Fact]
-        public void AContactWithoutNameIsRefusedWithTheValidationMessage()
+        public void AContactWithoutNameKeepsTheDialogOpenAndASavedOneShowsInTheCustomerView()
         {
             var customer = NewCustomer(IoC.Resolve<ICustomerRepository>(), "Ohne Name AG");
-            using (var dialog = new ContactEditView(customer, null))
+            using (var view = Open<CustomerEditView>())
             {
-                dialog.Show();
-                Type(dialog, "editVorname", "Urs");
-                Field<SimpleButton>(dialog, "buttonOk").PerformClick();
-                Assert.Equal(DialogResult.None, dialog.DialogResult);
+                view.LoadBusinessEntity(customer.Id);
+                var contacts = Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, "gridViewContacts");
+                // The user works the modal dialog while it is open: OK without a name, then with one.
+                view.BeginInvoke((Action)(() =>
+                {
+                    var dialog = Application.OpenForms.OfType<ContactEditView>().Single();
+                    Type(dialog, "editVorname", "Urs");
+                    Field<SimpleButton>(dialog, "buttonOk").PerformClick();
+                    view.BeginInvoke((Action)(() =>
+                    {
+                        if (!dialog.Visible) return;
+                        Type(dialog, "editName", "Keller");
+                        Field<SimpleButton>(dialog, "buttonOk").PerformClick();
+                    }));
+                }));
+                Click(view, "barButtonItemNewContact");
+                WaitFor(() => contacts.RowCount > 0);
+                Assert.Equal(new[] { "Keller" }, Enumerable.Range(0, contacts.RowCount).Select(i => contacts.GetRowCellDisplayText(i, "Name")));
             }
 
             // The entity's validation message for its mandatory name.
             Assert.Contains("Kontaktperson - Name: Der Text muss zwischen 1 und 50 Zeichen lang sein.", string.Join("\n", dialogs));
-            Assert.Null(IoC.Resolve<IContactRepository>().Find(Kontaktperson.Fields.LinkedAddress.Id == customer.Id));
         }
 
         [Fact]

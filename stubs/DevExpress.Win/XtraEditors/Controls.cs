@@ -180,6 +180,30 @@ namespace DevExpress.XtraEditors
             base.OnCreateControl();
             if (base.Image == null && ImageOptions.Image != null) { base.Image = ImageOptions.Image; TextImageRelation = TextImageRelation.ImageBeforeText; }
         }
+
+        private DialogResult dialogResult;
+        private static readonly System.Reflection.FieldInfo formResult = typeof(Form).GetField("dialog_result", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+        /// <summary>Kept here, not in the WinForms button (under Mono that one closes a modal form before the Click handlers run).</summary>
+        public override DialogResult DialogResult { get => dialogResult; set => dialogResult = value; }
+
+        /// <summary>
+        /// As on .NET: the form takes the button's result, the Click handlers run, and then a modal form
+        /// closes, unless a handler set its result back to None (Mono's setter closes at once, so the
+        /// result is stored past it while the handlers run).
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            var form = FindForm();
+            if (form == null || dialogResult == DialogResult.None) { base.OnClick(e); return; }
+            if (!form.Modal || formResult == null) { form.DialogResult = dialogResult; base.OnClick(e); return; }
+            bool closed = false;
+            FormClosedEventHandler onClosed = (s, a) => closed = true;
+            form.FormClosed += onClosed;
+            try { formResult.SetValue(form, dialogResult); base.OnClick(e); }
+            finally { form.FormClosed -= onClosed; }
+            if (!closed && form.DialogResult != DialogResult.None) form.DialogResult = form.DialogResult;
+        }
     }
 
     public class SimpleButton : BaseButton { }
