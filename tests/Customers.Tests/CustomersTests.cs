@@ -365,6 +365,39 @@ namespace Customers.Tests
         }
 
         [Fact]
+        public void TheClassificationViewAddsAndRemovesTheHighlightedCustomer()
+        {
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            NewCustomer(IoC.Resolve<ICustomerRepository>(session), "Markiert AG");
+            var classification = IoC.Resolve<ICustomerClassificationRepository>(session).Create();
+            classification.Nr = 6;
+            classification.Bezeichnung = "Kanal";
+            IoC.Resolve<ICustomerClassificationRepository>(session).Save(classification);
+            var trade = NewElement(IoC.Resolve<ICustomerClassificationElementRepository>(session), classification, 1, "Handel");
+            using (var view = Open<CustomerClassificationEditView>())
+            {
+                view.LoadBusinessEntity(classification.Id);
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(view, "treeListClassificationElements");
+                WaitUntil(() => tree.Nodes.Count > 0);
+                tree.FocusedNode = tree.Nodes[0];
+                var customers = Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, "gridViewCustomerSelection");
+                WaitUntil(() => customers.RowCount > 0);
+                // The row the grid highlights after loading, without a click.
+                var row = customers.GetRow(customers.FocusedRowHandle);
+                var id = new[] { (Guid)row.GetType().GetProperty("Id").GetValue(row) };
+                Click(view, "barButtonItemAddCustomers");
+                WaitUntil(() => LinkedElements(id).Contains("Handel"));
+
+                // The one classified customer is highlighted in its grid and removed again.
+                var classified = Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, "gridViewClassifiedCustomers");
+                WaitUntil(() => classified.RowCount == 1);
+                Click(view, "barButtonItemRemoveCustomers");
+                WaitUntil(() => !LinkedElements(id).Contains("Handel"));
+            }
+            Assert.Empty(dialogs);
+        }
+
+        [Fact]
         public void AContactIsStoredFromTheContactDialog()
         {
             var customer = NewCustomer(IoC.Resolve<ICustomerRepository>(), "Kontakt AG");

@@ -410,6 +410,9 @@ namespace DevExpress.XtraGrid.Views.Base
             if (newFocus < 0) newFocus = rows.Count == 0 ? GridControl.InvalidRowHandle : Math.Min(Math.Max(focusedRowHandle, 0), rows.Count - 1);
             GridControl?.OnViewDataChanged(this);
             SetFocusedRowHandle(newFocus, false);
+            // With multiple selection the grid highlights the focused row when nothing else is selected
+            // (after loading, after rows were added or removed): so is it selected.
+            if (IsMultiSelect && selection.Count == 0 && IsValidRowHandle(focusedRowHandle)) SelectRow(focusedRowHandle);
         }
 
         private bool MatchesFind(int listIndex)
