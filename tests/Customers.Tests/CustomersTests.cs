@@ -398,6 +398,19 @@ namespace Customers.Tests
         }
 
         [Fact]
+        public void EveryShownRibbonItemOfTheClassificationViewLiesWithinTheRibbon()
+        {
+            using (var view = Open<CustomerClassificationEditView>())
+            {
+                var ribbon = Field<DevExpress.XtraBars.Ribbon.RibbonControl>(view, "ribbon");
+                // The shown items with the bottom edge of each in the ribbon.
+                var items = ribbon.Controls.OfType<ToolStrip>().SelectMany(strip => strip.Items.Cast<ToolStripItem>().Where(i => i.Available).Select(i => (Bottom: strip.Top + i.Bounds.Bottom, i.Text)));
+                WaitFor(() => items.Any(i => i.Text == "Element hinzufügen"));
+                Assert.All(items, i => Assert.True(i.Bottom <= ribbon.Height, i.Text));
+            }
+        }
+
+        [Fact]
         public void AContactIsStoredFromTheContactDialog()
         {
             var customer = NewCustomer(IoC.Resolve<ICustomerRepository>(), "Kontakt AG");

@@ -239,7 +239,8 @@ namespace DevExpress.XtraBars.Ribbon
             body = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, Stretch = true, ImageScalingSize = new Size(24, 24), LayoutStyle = ToolStripLayoutStyle.Flow };
             Controls.Add(body);
             Controls.Add(header);
-            body.SizeChanged += (s, e) => UpdateHeight();
+            // After each layout of the groups (items shown or hidden, a new width) the rows may be more or fewer.
+            body.LayoutCompleted += (s, e) => UpdateHeight();
             header.SizeChanged += (s, e) => UpdateHeight();
             Dock = DockStyle.Top;
             RefreshView();
