@@ -22,14 +22,18 @@ namespace DevExpress.XtraBars.Ribbon
 
         private string text;
 
-        /// <summary>The form's own caption; the title shows "document caption - application caption" of its ribbon, this text standing in for an empty application caption.</summary>
-        public override string Text { get => text ?? base.Text; set { text = value; UpdateCaption(); } }
+        /// <summary>
+        /// The caption as the title shows it (Mono titles the window with what this returns): "document caption -
+        /// application caption" of its ribbon, the text set here standing in for an empty application caption;
+        /// without a document caption, the text set here.
+        /// </summary>
+        public override string Text { get => base.Text; set { text = value; UpdateCaption(); } }
 
         internal void UpdateCaption()
         {
             var r = ribbon ?? Controls.OfType<RibbonControl>().FirstOrDefault();
             var application = string.IsNullOrEmpty(r?.ApplicationCaption) ? text : r.ApplicationCaption;
-            base.Text = string.IsNullOrEmpty(r?.ApplicationDocumentCaption) ? application
+            base.Text = string.IsNullOrEmpty(r?.ApplicationDocumentCaption) ? text
                 : string.IsNullOrEmpty(application) ? r.ApplicationDocumentCaption : r.ApplicationDocumentCaption + " - " + application;
         }
 
