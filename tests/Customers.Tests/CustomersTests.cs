@@ -54,7 +54,8 @@ namespace Customers.Tests
             this.databases = databases;
             dialogWatch.Tick += (s, e) =>
             {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                // The contact dialog is worked by its test.
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !(f is ContactEditView)).ToList())
                 {
                     dialogs.Add(string.Join("\n", Texts(box)));
                     box.Close();
@@ -364,6 +365,52 @@ namespace Customers.Tests
         }
 
         [Fact]
+        public void TheClassificationViewAddsAndRemovesTheHighlightedCustomer()
+        {
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            NewCustomer(IoC.Resolve<ICustomerRepository>(session), "Markiert AG");
+            var classification = IoC.Resolve<ICustomerClassificationRepository>(session).Create();
+            classification.Nr = 6;
+            classification.Bezeichnung = "Kanal";
+            IoC.Resolve<ICustomerClassificationRepository>(session).Save(classification);
+            var trade = NewElement(IoC.Resolve<ICustomerClassificationElementRepository>(session), classification, 1, "Handel");
+            using (var view = Open<CustomerClassificationEditView>())
+            {
+                view.LoadBusinessEntity(classification.Id);
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(view, "treeListClassificationElements");
+                WaitUntil(() => tree.Nodes.Count > 0);
+                tree.FocusedNode = tree.Nodes[0];
+                var customers = Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, "gridViewCustomerSelection");
+                WaitUntil(() => customers.RowCount > 0);
+                // The row the grid highlights after loading, without a click.
+                var row = customers.GetRow(customers.FocusedRowHandle);
+                var id = new[] { (Guid)row.GetType().GetProperty("Id").GetValue(row) };
+                Click(view, "barButtonItemAddCustomers");
+                WaitUntil(() => LinkedElements(id).Contains("Handel"));
+
+                // The one classified customer is highlighted in its grid and removed again.
+                var classified = Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, "gridViewClassifiedCustomers");
+                WaitUntil(() => classified.RowCount == 1);
+                Click(view, "barButtonItemRemoveCustomers");
+                WaitUntil(() => !LinkedElements(id).Contains("Handel"));
+            }
+            Assert.Empty(dialogs);
+        }
+
+        [Fact]
+        public void EveryShownRibbonItemOfTheClassificationViewLiesWithinTheRibbon()
+        {
+            using (var view = Open<CustomerClassificationEditView>())
+            {
+                var ribbon = Field<DevExpress.XtraBars.Ribbon.RibbonControl>(view, "ribbon");
+                // The shown items with the bottom edge of each in the ribbon.
+                var items = ribbon.Controls.OfType<ToolStrip>().SelectMany(strip => strip.Items.Cast<ToolStripItem>().Where(i => i.Available).Select(i => (Bottom: strip.Top + i.Bounds.Bottom, i.Text)));
+                WaitFor(() => items.Any(i => i.Text == "Element hinzufügen"));
+                Assert.All(items, i => Assert.True(i.Bottom <= ribbon.Height, i.Text));
+            }
+        }
+
+        [Fact]
         public void AContactIsStoredFromTheContactDialog()
         {
             var customer = NewCustomer(IoC.Resolve<ICustomerRepository>(), "Kontakt AG");
@@ -387,20 +434,33 @@ namespace Customers.Tests
         }
 
         [Fact]
-        public void AContactWithoutNameIsRefusedWithTheValidationMessage()
+        public void AContactWithoutNameKeepsTheDialogOpenAndASavedOneShowsInTheCustomerView()
         {
             var customer = NewCustomer(IoC.Resolve<ICustomerRepository>(), "Ohne Name AG");
-            using (var dialog = new ContactEditView(customer, null))
+            using (var view = Open<CustomerEditView>())
             {
-                dialog.Show();
-                Type(dialog, "editVorname", "Urs");
-                Field<SimpleButton>(dialog, "buttonOk").PerformClick();
-                Assert.Equal(DialogResult.None, dialog.DialogResult);
+                view.LoadBusinessEntity(customer.Id);
+                var contacts = Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, "gridViewContacts");
+                // The user works the modal dialog while it is open: OK without a name, then with one.
+                view.BeginInvoke((Action)(() =>
+                {
+                    var dialog = Application.OpenForms.OfType<ContactEditView>().Single();
+                    Type(dialog, "editVorname", "Urs");
+                    Field<SimpleButton>(dialog, "buttonOk").PerformClick();
+                    view.BeginInvoke((Action)(() =>
+                    {
+                        if (!dialog.Visible) return;
+                        Type(dialog, "editName", "Keller");
+                        Field<SimpleButton>(dialog, "buttonOk").PerformClick();
+                    }));
+                }));
+                Click(view, "barButtonItemNewContact");
+                WaitFor(() => contacts.RowCount > 0);
+                Assert.Equal(new[] { "Keller" }, Enumerable.Range(0, contacts.RowCount).Select(i => contacts.GetRowCellDisplayText(i, "Name")));
             }
 
             // The entity's validation message for its mandatory name.
             Assert.Contains("Kontaktperson - Name: Der Text muss zwischen 1 und 50 Zeichen lang sein.", string.Join("\n", dialogs));
-            Assert.Null(IoC.Resolve<IContactRepository>().Find(Kontaktperson.Fields.LinkedAddress.Id == customer.Id));
         }
 
         [Fact]

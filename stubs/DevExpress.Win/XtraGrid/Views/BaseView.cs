@@ -369,10 +369,13 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void ApplyData()
         {
             if (IsLoading || IsUpdating) return;
+            // Counted before the rows are cleared: a list that loads itself on Count (an XPO association) reports
+            // a reset, whose nested call fills the rows, and they are filled once more here.
+            int count = data.Count;
             rows.Clear();
             var filter = ActiveFilterEnabled ? activeFilterCriteria : null;
             var columnFilters = Columns.Where(c => !ReferenceEquals(c.FilterInfo?.FilterCriteria, null)).Select(c => c.FilterInfo.FilterCriteria).ToList();
-            for (int i = 0; i < data.Count; i++)
+            for (int i = 0; i < count; i++)
             {
                 var row = data[i];
                 try
@@ -407,6 +410,9 @@ namespace DevExpress.XtraGrid.Views.Base
             if (newFocus < 0) newFocus = rows.Count == 0 ? GridControl.InvalidRowHandle : Math.Min(Math.Max(focusedRowHandle, 0), rows.Count - 1);
             GridControl?.OnViewDataChanged(this);
             SetFocusedRowHandle(newFocus, false);
+            // With multiple selection the grid highlights the focused row when nothing else is selected
+            // (after loading, after rows were added or removed): so is it selected.
+            if (IsMultiSelect && selection.Count == 0 && IsValidRowHandle(focusedRowHandle)) SelectRow(focusedRowHandle);
         }
 
         private bool MatchesFind(int listIndex)
