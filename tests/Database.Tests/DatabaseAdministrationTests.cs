@@ -1,3 +1,4 @@
+using System;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
@@ -13,7 +14,11 @@ using Lorsanix.Database.SqlServer.Utilities;
 using Lorsanix.Database.Tasks;
 using Lorsanix.Framework;
 using Lorsanix.Framework.Xpo;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
+using TelviTo.WinForms.TenantMgmt.Views;
 using Xunit;
+using static Reports.Tests.ProgramDialogs;
 
 namespace Database.Tests
 {
@@ -148,6 +153,39 @@ namespace Database.Tests
             Assert.Contains((4711L, "Kopierte AG"), copied);
             sessionManager.InitializeClientSessionStore(installation.ClientConnectionString(ProgramInstallation.ClientDatabase));
             Assert.Equal(IoC.Resolve<ICustomerRepository>().GetEntities().Select(c => (c.Nr, c.Name)).OrderBy(c => c.Nr), copied.OrderBy(c => c.Nr));
+        }
+
+        /// <summary>A demo tenant's file, detached beside the server, attached under a new name in the tenant manager's attach view (018 AttachDatabaseView).</summary>
+        [Fact]
+        public void DetachedTenantFileAttachedUnderANewNameIsListedWithItsTypeAndVersion()
+        {
+            CreateTenant("Mandant4", "Mandant Vier", demoData: true);
+            using (var connection = new SqlConnection(installation.Server.ConnectionString("master")))
+            using (var command = new SqlCommand("EXEC sp_detach_db @dbname = @name", connection))
+            {
+                command.Parameters.AddWithValue("@name", "Mandant4");
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+
+            var viewType = typeof(TenantManagementView).Assembly.GetType("TelviTo.WinForms.TenantMgmt.Views.AttachDatabaseView");
+            using (var view = (System.Windows.Forms.Form)Activator.CreateInstance(viewType, LoadStore().MasterDatabase))
+            {
+                view.Show();
+                Field<PopupContainerEdit>(view, "popupEditDatabaseFile").Text = Path.Combine(installation.Server.DataFolder, "Mandant4.mdf");
+                Field<BaseEdit>(view, "textEditDatabaseName").Text = "Angefuegt";
+                Field<BaseEdit>(view, "textEditDatabaseDescription").Text = "Angefügter Mandant";
+                Click(view, "btnOk");
+                var pages = Field<XtraTabControl>(view, "xtraTabControlMain");
+                WaitFor(() => pages.SelectedTabPage != Field<XtraTabPage>(view, "xtraTabPageDatabaseCopyProgress"));
+                Assert.True(pages.SelectedTabPage == Field<XtraTabPage>(view, "xtraTabPageDatabaseCopySuccess"), Field<BaseEdit>(view, "memoEditMessageBodyCopyError").Text);
+            }
+
+            var attached = Assert.Single(LoadStore().ClientDatabases, c => c.Name == "Angefuegt");
+            Assert.True(attached.IsDemoClient);
+            Assert.Equal(18, attached.Version);
+            Assert.Equal("Angefügter Mandant", IoC.Resolve<ITenantRepository>().GetEntities().Single(t => t.Id == attached.ClientId).Name);
+            Assert.Equal(1, DemoCustomers("Angefuegt"));
         }
 
         [Fact]

@@ -48,7 +48,7 @@ namespace DevExpress.XtraEditors
             if (size.Width <= 0) size.Width = Math.Max(Width, Properties.PopupWidth > 0 ? Properties.PopupWidth : popupContent.Width);
             if (size.Height <= 0) size.Height = Math.Max(popupContent.Height, 60);
             size = new Size(Math.Max(size.Width, Properties.PopupFormMinSize.Width), Math.Max(size.Height, Properties.PopupFormMinSize.Height));
-            popupContent.Size = size;
+            popupContent.Bounds = new Rectangle(Point.Empty, size); // a designed container leaves its place on the form behind
             var host = new ToolStripControlHost(popupContent) { AutoSize = false, Size = size, Margin = Padding.Empty, Padding = Padding.Empty };
             dropDown = new ToolStripDropDown { AutoSize = true, Padding = Padding.Empty, AutoClose = Properties.CloseOnOuterMouseClick };
             dropDown.Items.Add(host);
@@ -87,9 +87,10 @@ namespace DevExpress.XtraEditors
             if (!IsDisposed) MaskBox.Focus();
         }
 
+        /// <summary>A popup container's first button (the action button, whatever its kind, e.g. a glyph) opens it too.</summary>
         protected override void OnButtonClick(EditorButton button)
         {
-            if (button.Kind == ButtonPredefines.Combo || button.Kind == ButtonPredefines.DropDown || button.Kind == ButtonPredefines.Down || button.Kind == ButtonPredefines.Ellipsis && this is PopupContainerEdit)
+            if (button.Kind == ButtonPredefines.Combo || button.Kind == ButtonPredefines.DropDown || button.Kind == ButtonPredefines.Down || (button.Kind == ButtonPredefines.Ellipsis || button.Index == 0) && this is PopupContainerEdit)
             {
                 if (IsPopupOpen) ClosePopup(); else ShowPopup();
             }

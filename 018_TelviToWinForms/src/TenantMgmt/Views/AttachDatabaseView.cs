@@ -1,11 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
+using Lorsanix.Database.Data;
 using Lorsanix.Database.Model;
 using Lorsanix.Database.SqlServer.Data;
+using Lorsanix.Database.SqlServer.Migrations.Maintenance;
+using Lorsanix.Database.SqlServer.Tasks;
+using Lorsanix.Database.SqlServer.TSql;
 using Lorsanix.Framework;
 using Lorsanix.Framework.UI.WinForms.Forms;
 using Lorsanix.Framework.Xpo;
@@ -154,9 +160,6 @@ namespace TelviTo.WinForms.TenantMgmt.Views
 
             // Fill the first page of the node tree with hard disks.
             FillSqlServerFolderTree();
-
-            // This dialog is not supported; it throws this exception every time.
-            throw new NotSupportedException();
         }
 
         #endregion
@@ -167,9 +170,72 @@ namespace TelviTo.WinForms.TenantMgmt.Views
         /// Switching to the progress page raises the page-changed handler. That disables OK and
         /// Cancel and hides Back while this page is shown.
         /// </summary>
-        private void DoDatabaseAttach()
+        private async void DoDatabaseAttach()
         {
-            xtraTabControlMain.SelectedTabPage = xtraTabPageDatabaseCopyProgress;
+            try
+            {
+                xtraTabControlMain.SelectedTabPage = xtraTabPageDatabaseCopyProgress;
+                // Read the input on the UI thread; the worker only gets the captured strings.
+                string databaseFile = popupEditDatabaseFile.Text;
+                string databaseName = textEditDatabaseName.Text;
+                string databaseDescription = textEditDatabaseDescription.Text;
+
+                xtraTabPageDatabaseCopyProgress.ShowWaitIndicator("Bitte warten", $"Datenbank {databaseName} wird hinzugefügt...", 400, 80, false);
+
+                await Task.Run(() =>
+                {
+                    // The tenant's type and version as its creation marked them; without marks the
+                    // defaults of a tenant without info (Mandant, version 13).
+                    var marks = new Dictionary<string, string> { [SqlHelper.LorsanixDbTypeName] = DatabaseInfoBase.ClientDbType, [SqlHelper.ShemaVersionName] = "13" };
+                    using (var connection = (SqlConnection)masterDatabase.Server.CreateConnection())
+                    using (var command = connection.CreateCommand())
+                    {
+                        connection.Open();
+                        command.CommandText = "EXEC sp_attach_db @dbname = @name, @filename1 = @file";
+                        command.Parameters.AddWithValue("@name", databaseName);
+                        command.Parameters.AddWithValue("@file", databaseFile);
+                        command.ExecuteNonQuery();
+
+                        connection.ChangeDatabase(databaseName);
+                        command.Parameters.Clear();
+                        command.CommandText = "SELECT name, value FROM sys.extended_properties WHERE name IN (@version, @type)";
+                        command.Parameters.AddWithValue("@version", SqlHelper.ShemaVersionName);
+                        command.Parameters.AddWithValue("@type", SqlHelper.LorsanixDbTypeName);
+                        using (var reader = command.ExecuteReader())
+                        {
+                            while (reader.Read())
+                            {
+                                marks[reader.GetString(0)] = reader.GetValue(1).ToString();
+                            }
+                        }
+                    }
+
+                    // Enter the attached database into the master database as a tenant.
+                    var scripts = new MasterMaintenanceScriptRepository().GetMasterMaintenanceScripts(ApplContext.Instance.ExpectedMasterDatabaseVersion);
+                    new RegisterClientTask(masterDatabase.Server)
+                    {
+                        RegisterClientScript = scripts.RegisterClientScript,
+                        ClientDatabaseVersion = VersionConverter.ToVersion(marks[SqlHelper.ShemaVersionName]),
+                        MasterDatabaseName = masterDatabase.Name,
+                        ClientDatabaseName = databaseName,
+                        ClientDatabaseDescription = databaseDescription,
+                        ApplicationId = ApplContext.Instance.ApplicationId,
+                        ClientType = DatabaseInfoBase.GetDbType(marks[SqlHelper.LorsanixDbTypeName])
+                    }.Execute();
+                });
+
+                xtraTabControlMain.SelectedTabPage = xtraTabPageDatabaseCopySuccess;
+            }
+            catch (Exception ex)
+            {
+                xtraTabControlMain.SelectedTabPage = xtraTabPageDatabaseCopyError;
+
+                memoEditMessageBodyCopyError.Text = ExceptionDialog.GetFormattedErrorMessage(ex);
+            }
+            finally
+            {
+                xtraTabPageDatabaseCopyProgress.HideWaitIndicator();
+            }
         }
 
         #endregion        
