@@ -63,8 +63,13 @@ namespace TelviTo.Start.Tests
             using (var view = Open<RoleEditView>())
             {
                 Click(view, "barButtonItemNew");
+                // Each tick saves the role at once (without a name it is refused), so both are ticked before the name.
+                Field<DevExpress.XtraTab.XtraTabControl>(view, "tabControlMain").SelectedTabPageIndex = 1;
+                Tick(Field<TreeList>(view, "treeListMenuAccess"), "Länder");
+                Tick(Field<TreeList>(view, "treeListMenuAccess"), "Sprachen");
+                Assert.Equal(new[] { "Validierungsfehler", "Validierungsfehler" }, dialogs);
+                dialogs.Clear();
                 Type(view, "textEditMainBezeichnung", "Verkauf");
-                Nodes(Field<TreeList>(view, "treeListMenuAccess")).Single(n => n.GetDisplayText(0) == "Länder").Checked = true;
                 Click(view, "barButtonItemSave");
             }
             using (var view = Open<UserEditView>())
@@ -74,7 +79,7 @@ namespace TelviTo.Start.Tests
                 Type(view, "textEditName", "Muster");
                 Type(view, "textEditPassword1", "Hans!123");
                 Type(view, "textEditPassword2", "Hans!123");
-                Nodes(Field<TreeList>(view, "treeListApplicationTenantAccess")).Single(n => n.GetDisplayText(0) == tenantName).Checked = true;
+                Tick(Field<TreeList>(view, "treeListApplicationTenantAccess"), tenantName);
                 var roles = Field<GridView>(view, "gridViewRoleMembers");
                 var row = Enumerable.Range(0, roles.RowCount).Single(i => ((Role)roles.GetRow(i)).Name == "Verkauf");
                 roles.SetRowCellValue(row, roles.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.FieldName == tenantName), true);
@@ -84,6 +89,7 @@ namespace TelviTo.Start.Tests
 
             using (var login = Open<LoginView>())
             {
+                Assert.True(Field<TextEdit>(login, "textEditPassword").MaskBox.UseSystemPasswordChar);
                 Type(login, "textEditLoginName", "hans");
                 Type(login, "textEditPassword", "Falsch");
                 Click(login, "buttonOk");
@@ -103,7 +109,7 @@ namespace TelviTo.Start.Tests
                 var shown = Field<IDictionary>(menu, "navBarToTreeList").Values.Cast<TreeList>().SelectMany(Nodes)
                     .Where(n => n.Tag is MenuItemInfo && n.Visible && (n.ParentNode == null || n.ParentNode.Visible))
                     .Select(n => ((MenuItemInfo)n.Tag).Name);
-                Assert.Equal(new[] { "Länder" }, shown);
+                Assert.Equal(new[] { "Länder", "Sprachen" }, shown);
             }
         }
 
@@ -151,6 +157,14 @@ namespace TelviTo.Start.Tests
             void Add(TreeListNodes nodes) { foreach (TreeListNode n in nodes) { all.Add(n); Add(n.Nodes); } }
             Add(tree.Nodes);
             return all;
+        }
+
+        /// <summary>Ticks a node as a user does: the node focused in the tree's view, then Space.</summary>
+        static void Tick(TreeList tree, string text)
+        {
+            tree.FocusedNode = Nodes(tree).Single(n => n.GetDisplayText(0) == text);
+            var view = tree.Controls.OfType<TreeView>().Single();
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { new KeyEventArgs(Keys.Space) });
         }
 
         /// <summary>Shows the view and lets its data load, as the shell opens it.</summary>

@@ -205,10 +205,12 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemTextEdit : RepositoryItem
     {
         private TextEditStyles textEditStyle;
+        private char passwordChar;
+        private bool useSystemPasswordChar;
         public MaskProperties Mask { get; } = new MaskProperties();
         public int MaxLength { get; set; }
-        public char PasswordChar { get; set; }
-        public bool UseSystemPasswordChar { get; set; }
+        public char PasswordChar { get => passwordChar; set { passwordChar = value; OnPropertiesChanged(); } }
+        public bool UseSystemPasswordChar { get => useSystemPasswordChar; set { useSystemPasswordChar = value; OnPropertiesChanged(); } }
         public bool UseReadOnlyAppearance { get; set; } = true;
         public CharacterCasing CharacterCasing { get; set; }
         public DefaultBoolean AllowNullInput { get; set; }

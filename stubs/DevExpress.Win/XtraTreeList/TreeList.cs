@@ -24,7 +24,8 @@ namespace DevExpress.XtraTreeList
         public bool EnableAppearanceOddRow { get; set; }
         public DrawFocusRectStyle FocusRectStyle { get; set; } = DrawFocusRectStyle.CellFocus;
         public bool ShowButtons { get; set; } = true;
-        public bool ShowCheckBoxes { get; set; }
+        /// <summary>The obsolete switch over CheckBoxStyle: check boxes are shown unless the style is Default.</summary>
+        public bool ShowCheckBoxes { get => CheckBoxStyle != DefaultNodeCheckBoxStyle.Default; set => CheckBoxStyle = value ? DefaultNodeCheckBoxStyle.Check : DefaultNodeCheckBoxStyle.Default; }
         public bool ShowColumns { get; set; } = true;
         public bool ShowHorzLines { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
