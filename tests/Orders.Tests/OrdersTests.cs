@@ -244,7 +244,10 @@ namespace Orders.Tests
                 WhileDialog<PositionCalculationView>(Field<Command>(view, "commandCalculatePositions").Execute, dialog =>
                 {
                     var tree = Field<DevExpress.XtraTreeList.TreeList>(dialog, "treeListCalculation");
-                    tree.Nodes[0].SetValue(Field<DevExpress.XtraTreeList.Columns.TreeListColumn>(dialog, "colEinkaufspreis"), 30m);
+                    tree.FocusedColumn = Field<DevExpress.XtraTreeList.Columns.TreeListColumn>(dialog, "colEinkaufspreis");
+                    tree.ShowEditor();
+                    tree.ActiveEditor.Text = "30";
+                    tree.CloseEditor();
                     Assert.Equal(80m, dialog.ViewModel.Totals.Single().TotalDeckungsbeitrag);
                 });
                 Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));

@@ -194,13 +194,12 @@ namespace DevExpress.XtraTreeList
             view.MouseDown += (s, e) => OnMouseDown(e);
             view.MouseUp += (s, e) => OnMouseUp(e);
             view.MouseMove += (s, e) => OnMouseMove(e);
-            view.MouseClick += (s, e) => { OnClick(DXMouseEventArgs.GetMouseArgs(e)); OnMouseClick(e); };
+            view.MouseClick += (s, e) => { OnClick(DXMouseEventArgs.GetMouseArgs(e)); OnMouseClick(e); OnViewMouseClick(e); };
             view.MouseDoubleClick += (s, e) => { OnDoubleClick(DXMouseEventArgs.GetMouseArgs(e)); OnMouseDoubleClick(e); };
-            view.KeyDown += (s, e) => OnKeyDown(e);
+            view.KeyDown += (s, e) => { OnKeyDown(e); if (!e.Handled && (e.KeyCode == Keys.F2 || e.KeyCode == Keys.Enter)) ShowEditor(); };
             view.KeyUp += (s, e) => OnKeyUp(e);
             view.KeyPress += (s, e) => OnKeyPress(e);
             view.MouseLeave += (s, e) => OnMouseLeave(e);
-            view.AfterLabelEdit += OnViewAfterLabelEdit;
             Controls.Add(view);
         }
 
@@ -233,10 +232,10 @@ namespace DevExpress.XtraTreeList
         public int ColumnPanelRowHeight { get; set; } = -1;
         public int RowHeight { get; set; } = -1;
         public string Caption { get; set; } = string.Empty;
-        public TreeListState State => view.SelectedNode != null && view.SelectedNode.IsEditing ? TreeListState.Editing : TreeListState.Regular;
+        public TreeListState State => activeEditor != null ? TreeListState.Editing : TreeListState.Regular;
         public TreeListColumn FocusedColumn { get; set; }
-        public Control ActiveEditor => null;
-        public object EditingValue { get; set; }
+        public Control ActiveEditor => activeEditor;
+        public object EditingValue { get => activeEditor?.EditValue; set { if (activeEditor != null) activeEditor.EditValue = value; } }
 
         public string KeyFieldName { get; set; } = "ID";
         public string ParentFieldName { get; set; } = "ParentID";
@@ -668,35 +667,102 @@ namespace DevExpress.XtraTreeList
             }
         }
 
-        // ---- editing (first column, through the tree's label editing) ----
+        // ---- editing (the focused column's editor over its part of the node's text) ----
 
+        private DevExpress.XtraEditors.BaseEdit activeEditor;
+        private TreeListNode editorNode;
+        private TreeListColumn editorColumn;
+
+        /// <summary>Opens the editor of the focused node's focused cell (the first focusable column when none is focused), unless ShowingEditor cancels.</summary>
         public void ShowEditor()
         {
-            if (focusedNode?.ViewNode == null || !OptionsBehavior.Editable) return;
+            var node = focusedNode;
+            var column = FocusedColumn ?? VisibleColumns.FirstOrDefault(c => c.OptionsColumn.AllowFocus);
+            if (activeEditor != null || node?.ViewNode == null || column == null || !column.Visible || !OptionsBehavior.Editable || OptionsBehavior.ReadOnly
+                || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly) return;
+            FocusedColumn = column;
             var e = new CancelEventArgs();
             ShowingEditor?.Invoke(this, e);
             if (e.Cancel) return;
-            view.LabelEdit = true;
-            focusedNode.ViewNode.BeginEdit();
+            var type = GetColumnType(column);
+            var item = column.ColumnEdit ?? (type == typeof(bool) || type == typeof(bool?) ? new RepositoryItemCheckEdit() : (RepositoryItem)new RepositoryItemTextEdit());
+            if (CustomNodeCellEdit != null) { var ce = new GetCustomNodeCellEditEventArgs(column, node, item); CustomNodeCellEdit(this, ce); item = ce.RepositoryItem ?? item; }
+            if (item.ReadOnly) return;
+            var editor = item.CreateEditor();
+            editor.EditValue = GetNodeValue(node, column, column);
+            var cell = CellBounds(node).FirstOrDefault(c => c.Item1 == column)?.Item2 ?? node.ViewNode.Bounds;
+            editor.Bounds = new Rectangle(view.Left + cell.X, view.Top + cell.Y, Math.Max(cell.Width, 80), Math.Max(cell.Height, editor.Height));
+            activeEditor = editor; editorNode = node; editorColumn = column;
+            editor.KeyDown += OnEditorKeyDown;
+            editor.Leave += (s, a) => { if (s == activeEditor) CloseEditor(); };
+            bool focus = view.Focused;
+            Controls.Add(editor);
+            editor.BringToFront();
+            if (focus) editor.Focus();
         }
 
-        public void HideEditor() { if (view.SelectedNode?.IsEditing == true) view.SelectedNode.EndEdit(true); }
-        public void CloseEditor() { if (view.SelectedNode?.IsEditing == true) view.SelectedNode.EndEdit(false); }
-        public bool PostEditor() { CloseEditor(); return true; }
+        /// <summary>Closes the editor without writing its value.</summary>
+        public void HideEditor() => CloseEditor(false);
+        /// <summary>Writes the editor's value to the cell and closes the editor.</summary>
+        public void CloseEditor() => CloseEditor(true);
         public void EndCurrentEdit() => CloseEditor();
 
-        private void OnViewAfterLabelEdit(object sender, NodeLabelEditEventArgs e)
+        /// <summary>Writes the editor's value to the cell; the editor stays open.</summary>
+        public bool PostEditor()
         {
-            view.LabelEdit = false;
-            var node = e.Node?.Tag as TreeListNode;
-            var column = FocusedColumn ?? VisibleColumns.FirstOrDefault();
-            if (node != null && column != null && e.Label != null)
-            {
-                e.CancelEdit = true;
-                CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(column, node, e.Label));
-                SetNodeValue(node, column, column, ListDataAccess.ConvertTo(e.Label, GetColumnType(column)));
-            }
+            if (activeEditor == null || editorNode?.Owner == null) return true;
+            var value = ListDataAccess.ConvertTo(activeEditor.EditValue, GetColumnType(editorColumn));
+            if (Equals(value, GetNodeValue(editorNode, editorColumn, editorColumn))) return true;
+            CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(editorColumn, editorNode, value));
+            SetNodeValue(editorNode, editorColumn, editorColumn, value);
+            return true;
+        }
+
+        private void CloseEditor(bool post)
+        {
+            var editor = activeEditor;
+            if (editor == null) return;
+            if (post) PostEditor();
+            activeEditor = null;
+            if (editor.ContainsFocus) view.Focus();
+            Controls.Remove(editor);
+            editor.Dispose();
             HiddenEditor?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Enter writes the value, Escape drops it; either closes the editor.</summary>
+        private void OnEditorKeyDown(object sender, KeyEventArgs e)
+        {
+            if (sender != activeEditor || (e.KeyCode != Keys.Enter && e.KeyCode != Keys.Escape)) return;
+            e.Handled = true;
+            CloseEditor(e.KeyCode == Keys.Enter);
+        }
+
+        /// <summary>Each visible column of the node with its part of the node's text (tree view coordinates; the columns' texts are joined in one label).</summary>
+        private IEnumerable<Tuple<TreeListColumn, Rectangle>> CellBounds(TreeListNode node)
+        {
+            var b = node.ViewNode.Bounds;
+            string shown = string.Empty;
+            int left = 0;
+            foreach (var column in VisibleColumns)
+            {
+                if (shown.Length > 0) { shown += ColumnSeparator; left = TextRenderer.MeasureText(shown, view.Font).Width; }
+                shown += GetNodeDisplayText(node, column);
+                int right = TextRenderer.MeasureText(shown, view.Font).Width;
+                yield return Tuple.Create(column, new Rectangle(b.X + left, b.Y, right - left, b.Height));
+            }
+        }
+
+        /// <summary>A click on a cell of the focused node focuses its column and opens its editor; F2 and Enter open the focused cell's editor.</summary>
+        private void OnViewMouseClick(MouseEventArgs e)
+        {
+            var hit = view.HitTest(e.Location);
+            if (e.Button != MouseButtons.Left || !(hit.Node?.Tag is TreeListNode node) || node != focusedNode
+                || (hit.Location != TreeViewHitTestLocations.Label && hit.Location != TreeViewHitTestLocations.RightOfLabel)) return;
+            var column = CellBounds(node).LastOrDefault(c => c.Item2.Left <= e.X)?.Item1;
+            if (column == null || !column.OptionsColumn.AllowFocus) return;
+            FocusedColumn = column;
+            ShowEditor();
         }
 
         public void BestFitColumns() { }
@@ -825,11 +891,13 @@ namespace DevExpress.XtraTreeList
             tn.BackColor = appearance.Options.UseBackColor ? appearance.BackColor : System.Drawing.Color.Empty;
         }
 
+        private const string ColumnSeparator = "   |   ";
+
         private string NodeText(TreeListNode node)
         {
             var cols = VisibleColumns;
             if (cols.Count == 0) return node.values != null && node.values.Length > 0 ? Convert.ToString(node.values[0]) : Convert.ToString(node.DataRecord);
-            return string.Join("   |   ", cols.Select(c => GetNodeDisplayText(node, c)));
+            return string.Join(ColumnSeparator, cols.Select(c => GetNodeDisplayText(node, c)));
         }
 
         private void UpdateText(TreeListNode node)
