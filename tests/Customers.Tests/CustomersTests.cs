@@ -81,7 +81,11 @@ namespace Customers.Tests
                 Select(view, "comboBoxEditInvoicePaymentAgreement", "30 Tage netto");
                 Select(view, "comboBoxEditMainLanguage", "Deutsch");
                 Select(view, "comboBoxMiscellaneousFormOfOrganization", "1 - Aktiengesellschaft");
+                // A discount of 5 % is typed as 5 and shown as 5 % (the box's mask P4).
+                var discount = (BaseEdit)view.Controls.Find("textEditRabatt", true).Single();
+                discount.Text = "5";
                 Click(view, "barButtonItemSave");
+                Assert.Equal(0.05m.ToString("P4"), discount.DisplayText);
                 id = ((Kunde)view.DataManager.CurrentObject).Id;
             }
 
@@ -92,6 +96,7 @@ namespace Customers.Tests
             Assert.Equal("30 Tage netto", customer.Zahlungskondition.Bezeichnung);
             Assert.Equal("Deutsch", customer.Sprache.Bezeichnung);
             Assert.Equal("Aktiengesellschaft", customer.Rechtsform.Bezeichnung1);
+            Assert.Equal(5m, customer.Rabatt);
 
             // Linked to an element, the customer shows it checked in the view's classification tree.
             var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
@@ -318,6 +323,8 @@ namespace Customers.Tests
 
                     Click(view, "barButtonItemStartImport");
                     WaitUntil(() => view.IsDirty);
+                    // The preview shows the article's own category, not the first one of the list.
+                    Assert.Equal("Befestigung", Field<DevExpress.XtraGrid.Views.Base.ColumnView>(view, "bandedGridViewArticles").GetRowCellDisplayText(0, "KategorieBO"));
                     Click(view, "barButtonItemSave");
                     WaitUntil(() => !view.IsDirty);
                 }

@@ -278,7 +278,7 @@ namespace DevExpress.XtraEditors.Controls
 
         public ImageComboBoxItem GetItem(object value)
         {
-            foreach (ImageComboBoxItem i in List) if (Equals(i.Value, value) || (i.Value != null && value != null && i.Value.ToString() == value.ToString() && i.Value.GetType() == value.GetType())) return i;
+            foreach (ImageComboBoxItem i in List) if (Equals(i.Value, value)) return i;
             return null;
         }
     }

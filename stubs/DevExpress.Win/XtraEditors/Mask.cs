@@ -2,6 +2,7 @@
 using System;
 using System.ComponentModel;
 using System.Globalization;
+using System.Linq;
 
 namespace DevExpress.XtraEditors.Mask
 {
@@ -40,7 +41,7 @@ namespace DevExpress.XtraEditors.Mask
                 case MaskType.Numeric:
                     if (string.IsNullOrWhiteSpace(text)) return null;
                     string t = text.Replace("%", "").Replace(culture.NumberFormat.CurrencySymbol, "").Trim();
-                    if (decimal.TryParse(t, NumberStyles.Any, culture, out var d)) return d;
+                    if (decimal.TryParse(t, NumberStyles.Any, culture, out var d)) return IsPercentMask('p') ? d / 100m : d;
                     ok = false; return null;
                 case MaskType.DateTime:
                 case MaskType.DateTimeAdvancingCaret:
@@ -66,9 +67,12 @@ namespace DevExpress.XtraEditors.Mask
             var culture = Culture ?? CultureInfo.CurrentCulture;
             if ((MaskType == MaskType.Numeric || MaskType == MaskType.DateTime || MaskType == MaskType.DateTimeAdvancingCaret) && !string.IsNullOrEmpty(EditMask) && value is IFormattable f)
             {
-                try { return f.ToString(EditMask, culture); } catch (FormatException) { }
+                // Upper-case P shows the value itself as the percentage (5 -> 5 %), lower-case p a fraction (0.05 -> 5 %), as .NET's P does.
+                try { return (IsPercentMask('P') ? (IFormattable)(Convert.ToDecimal(value) / 100m) : f).ToString(EditMask, culture); } catch (FormatException) { }
             }
             return Convert.ToString(value, culture);
         }
+
+        private bool IsPercentMask(char letter) => MaskType == MaskType.Numeric && !string.IsNullOrEmpty(EditMask) && EditMask[0] == letter && EditMask.Skip(1).All(char.IsDigit);
     }
 }
