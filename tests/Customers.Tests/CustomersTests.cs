@@ -285,7 +285,11 @@ namespace Customers.Tests
                     view.Show();
                     var excelImport = Field<List<ICustomerInterfaceImport>>(view, "customerImportInterfaceList")
                         .Single(x => x.Name == "Kunden Import (Lorsanix Excel Vorlage)");
-                    view.CustomerInterfaceImport = excelImport;
+                    // Picked in the ribbon's picker, which shows its name.
+                    var picker = Field<BarEditItem>(view, "barEditItemImportInterface").ActiveEditor;
+                    picker.EditValue = excelImport;
+                    Assert.Equal(excelImport.Name, picker.Text);
+                    Assert.Same(excelImport, view.CustomerInterfaceImport);
                     ((DefaultExcelImportControl)excelImport.View).ExcelFile = file;
 
                     Click(view, "barButtonItemStartImport");

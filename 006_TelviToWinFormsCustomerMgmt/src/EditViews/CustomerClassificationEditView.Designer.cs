@@ -191,6 +191,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
             this.spinEditDataNavigator1.DataManager = this.xpoDataManager;
             this.spinEditDataNavigator1.LinkedEditField = this.textEditNr;
             this.spinEditDataNavigator1.LinkedLabel = this.linkLabelSearch1;
+            ((System.ComponentModel.ISupportInitialize)(this.spinEditDataNavigator1)).EndInit();
             this.linkLabelSearch1.Text = "Nr";
             this.spinEditDataNavigator2.DataManager = this.xpoDataManager;
             this.spinEditDataNavigator2.Visible = false;

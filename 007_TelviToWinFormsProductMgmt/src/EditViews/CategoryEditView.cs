@@ -114,6 +114,7 @@ namespace TelviTo.WinForms.ProductMgmt.EditViews
             this.spinEditDataNavigator1.DataManager = this.xpoDataManager;
             this.spinEditDataNavigator1.LinkedEditField = this.textEditNr;
             this.spinEditDataNavigator1.LinkedLabel = this.linkLabelSearch1;
+            ((System.ComponentModel.ISupportInitialize)(this.spinEditDataNavigator1)).EndInit();
             this.linkLabelSearch1.Text = "Nr";
             this.spinEditDataNavigator2.DataManager = this.xpoDataManager;
             this.spinEditDataNavigator2.Visible = false;

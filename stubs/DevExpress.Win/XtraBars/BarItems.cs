@@ -241,7 +241,7 @@ namespace DevExpress.XtraBars
         public event EventHandler ShownEditor;
         public event ItemClickEventHandler HiddenEditor;
 
-        public RepositoryItem Edit { get => edit; set { edit = value; UpdateViews(); } }
+        public RepositoryItem Edit { get => edit; set { edit = value; ReplaceEditors(); UpdateViews(); } }
         public object EditValue
         {
             get => editValue;
@@ -249,9 +249,8 @@ namespace DevExpress.XtraBars
             {
                 if (Equals(editValue, value)) return;
                 editValue = value;
-                foreach (var l in links)
-                    foreach (var v in l.Views)
-                        if (v is ToolStripControlHost host && host.Control is BaseEdit be && !Equals(be.EditValue, value)) be.EditValue = value;
+                foreach (var be in Editors)
+                    if (!Equals(be.EditValue, value)) be.EditValue = value;
                 EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
@@ -263,14 +262,17 @@ namespace DevExpress.XtraBars
 
         /// <summary>The editor shown for the first link, if it is shown.</summary>
         [Browsable(false)]
-        public BaseEdit ActiveEditor => (links.Find(l => l.View is ToolStripControlHost)?.View as ToolStripControlHost)?.Control as BaseEdit;
+        public BaseEdit ActiveEditor => Editors.FirstOrDefault();
+
+        private IEnumerable<BaseEdit> Editors => links.SelectMany(l => l.Views).OfType<ToolStripControlHost>().SelectMany(h => h.Control.Controls.OfType<BaseEdit>());
 
         public void HideEditor() => HiddenEditor?.Invoke(this, new ItemClickEventArgs(this, null));
         public void ShowEditor() { ShowingEditor?.Invoke(this, EventArgs.Empty); ActiveEditor?.Focus(); ShownEditor?.Invoke(this, EventArgs.Empty); }
 
-        internal override ToolStripItem CreateView(BarItemLink link, bool inMenu)
+        /// <summary>The item's editor with the item's EditValue; its settings and events are the repository item's, as DevExpress's in-place editor.</summary>
+        private Control CreateEditor()
         {
-            Control control = edit?.CreateEditor();
+            Control control = edit == null ? null : BaseEdit.CreateInPlace(edit);
             if (control is BaseEdit be)
             {
                 be.EditValue = editValue;
@@ -279,8 +281,28 @@ namespace DevExpress.XtraBars
             if (control == null) control = new Label();
             control.Width = EditWidth > 0 ? EditWidth : 100;
             if (EditHeight > 0) control.Height = EditHeight;
-            var host = new ToolStripControlHost(control) { AutoSize = false, Size = new Size(control.Width, control.Height) };
-            return host;
+            return control;
+        }
+
+        /// <summary>The editor sits in a panel, so that another Edit item puts its editor in its place.</summary>
+        internal override ToolStripItem CreateView(BarItemLink link, bool inMenu)
+        {
+            var control = CreateEditor();
+            var panel = new Control { Size = control.Size };
+            control.Dock = DockStyle.Fill;
+            panel.Controls.Add(control);
+            return new ToolStripControlHost(panel) { AutoSize = false, Size = panel.Size };
+        }
+
+        private void ReplaceEditors()
+        {
+            foreach (var panel in links.SelectMany(l => l.Views).OfType<ToolStripControlHost>().Select(h => h.Control).ToList())
+            {
+                foreach (var old in panel.Controls.Cast<Control>().ToList()) old.Dispose();
+                var control = CreateEditor();
+                control.Dock = DockStyle.Fill;
+                panel.Controls.Add(control);
+            }
         }
 
         internal override void UpdateView(ToolStripItem view, BarItemLink link)

@@ -44,13 +44,25 @@ namespace DevExpress.XtraEditors
         private string errorText = string.Empty;
         private int initCount;
 
+        [ThreadStatic] private static RepositoryItem inPlaceProperties;
+
         public BaseEdit()
         {
-            properties = CreateRepositoryItem();
+            var own = CreateRepositoryItem();
+            properties = inPlaceProperties != null && own.GetType().IsInstanceOfType(inPlaceProperties) ? inPlaceProperties : own;
+            inPlaceProperties = null;
             properties.SetOwnerEdit(this);
             LookAndFeel = new UserLookAndFeel(this);
             SetStyle(ControlStyles.Selectable | ControlStyles.ResizeRedraw, true);
             Size = new Size(100, 20);
+        }
+
+        /// <summary>An editor whose Properties are the item itself (a bar's in-place editor): later settings and event handlers of the item are its own.</summary>
+        internal static BaseEdit CreateInPlace(RepositoryItem item)
+        {
+            inPlaceProperties = item;
+            try { return EditorRegistry.Create(item); }
+            finally { inPlaceProperties = null; }
         }
 
         /// <summary>The editor kind's name (the key of its repository item kind).</summary>

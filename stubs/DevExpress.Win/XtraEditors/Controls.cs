@@ -180,6 +180,15 @@ namespace DevExpress.XtraEditors
             base.OnCreateControl();
             if (base.Image == null && ImageOptions.Image != null) { base.Image = ImageOptions.Image; TextImageRelation = TextImageRelation.ImageBeforeText; }
         }
+
+        /// <summary>Mono's button draws no caption line where one does not fit its face less 4 pixels a side (a button under 22 pixels high); the caption is drawn here over the whole face.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (!string.IsNullOrEmpty(Text) && base.Image == null && Font.Height >= ClientSize.Height - 8)
+                TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
+        }
     }
 
     public class SimpleButton : BaseButton { }

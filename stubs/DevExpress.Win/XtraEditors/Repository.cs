@@ -587,7 +587,7 @@ namespace DevExpress.XtraEditors.Repository
             return new ArrayList();
         }
 
-        /// <summary>A field of a row, by name ("" = the row itself); nested paths with dots are followed.</summary>
+        /// <summary>A field of a row, by name ("" or "This" = the row itself); nested paths with dots are followed.</summary>
         public static object GetFieldValue(object row, string member)
         {
             if (row == null || string.IsNullOrEmpty(member)) return row;
@@ -597,7 +597,8 @@ namespace DevExpress.XtraEditors.Repository
                 if (cur == null) return null;
                 if (cur is System.Data.DataRowView drv) { cur = drv.Row.Table.Columns.Contains(part) ? drv[part] : null; continue; }
                 var pd = TypeDescriptor.GetProperties(cur).Find(part, true);
-                cur = pd?.GetValue(cur);
+                // "This" (XPO's property of a persistent object) is the row itself.
+                cur = pd != null ? pd.GetValue(cur) : part == "This" ? cur : null;
             }
             return cur is DBNull ? null : cur;
         }

@@ -933,6 +933,17 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             InitializeComponentPart3();
             InitializeComponentPart4();
             // 
+            // the search boxes, as in the order view
+            // 
+            this.spinEditDataNavigator1.DataManager = this.ProposalDatamanager;
+            this.spinEditDataNavigator1.LinkedEditField = this.textEditMainNr;
+            this.spinEditDataNavigator1.LinkedLabel = this.linkLabelSearch1;
+            this.spinEditDataNavigator2.DataManager = this.ProposalDatamanager;
+            this.spinEditDataNavigator2.LinkedEditField = this.textEditMainBezeichnung;
+            this.spinEditDataNavigator2.LinkedLabel = this.linkLabelSearch2;
+            ((System.ComponentModel.ISupportInitialize)(this.spinEditDataNavigator1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.spinEditDataNavigator2)).EndInit();
+            // 
             // OfferEditView
             // 
             this.Controls.Add(this.splitContainerContent);
