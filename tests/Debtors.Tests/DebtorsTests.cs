@@ -101,7 +101,12 @@ namespace Debtors.Tests
             var command = new ShowPaymentWizard { ShowPaymentDataFileInEditor = false };
             ClickThrough<PaymentWizardView>(command.Execute, onPage: (view, page) =>
             {
-                if (page.Name == "wpESRDataFileSelection") Field<DevExpress.XtraEditors.TextEdit>(view, "textEditPaymentDataFile").Text = esr;
+                if (page.Name != "wpESRDataFileSelection") return;
+                var box = Field<DevExpress.XtraEditors.TextEdit>(view, "textEditPaymentDataFile");
+                // A key typed into the box (it shows no text editor) is the box's, not the mnemonic of the wizard's "&Abbrechen".
+                var key = Message.Create(box.Handle, 0x102, (IntPtr)'a', IntPtr.Zero);
+                box.PreProcessMessage(ref key);
+                box.Text = esr;
             });
 
             Assert.NotNull(command.PaymentDataFile);
