@@ -204,6 +204,15 @@ namespace DevExpress.XtraEditors
             finally { form.FormClosed -= onClosed; }
             if (!closed && form.DialogResult != DialogResult.None) form.DialogResult = form.DialogResult;
         }
+
+        /// <summary>Mono's button draws no caption line where one does not fit its face less 4 pixels a side (a button under 22 pixels high); the caption is drawn here over the whole face.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (!string.IsNullOrEmpty(Text) && base.Image == null && Font.Height >= ClientSize.Height - 8)
+                TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
+        }
     }
 
     public class SimpleButton : BaseButton { }

@@ -205,10 +205,12 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemTextEdit : RepositoryItem
     {
         private TextEditStyles textEditStyle;
+        private char passwordChar;
+        private bool useSystemPasswordChar;
         public MaskProperties Mask { get; } = new MaskProperties();
         public int MaxLength { get; set; }
-        public char PasswordChar { get; set; }
-        public bool UseSystemPasswordChar { get; set; }
+        public char PasswordChar { get => passwordChar; set { passwordChar = value; OnPropertiesChanged(); } }
+        public bool UseSystemPasswordChar { get => useSystemPasswordChar; set { useSystemPasswordChar = value; OnPropertiesChanged(); } }
         public bool UseReadOnlyAppearance { get; set; } = true;
         public CharacterCasing CharacterCasing { get; set; }
         public DefaultBoolean AllowNullInput { get; set; }
@@ -585,7 +587,7 @@ namespace DevExpress.XtraEditors.Repository
             return new ArrayList();
         }
 
-        /// <summary>A field of a row, by name ("" = the row itself); nested paths with dots are followed.</summary>
+        /// <summary>A field of a row, by name ("" or "This" = the row itself); nested paths with dots are followed.</summary>
         public static object GetFieldValue(object row, string member)
         {
             if (row == null || string.IsNullOrEmpty(member)) return row;
@@ -595,7 +597,8 @@ namespace DevExpress.XtraEditors.Repository
                 if (cur == null) return null;
                 if (cur is System.Data.DataRowView drv) { cur = drv.Row.Table.Columns.Contains(part) ? drv[part] : null; continue; }
                 var pd = TypeDescriptor.GetProperties(cur).Find(part, true);
-                cur = pd?.GetValue(cur);
+                // "This" (XPO's property of a persistent object) is the row itself.
+                cur = pd != null ? pd.GetValue(cur) : part == "This" ? cur : null;
             }
             return cur is DBNull ? null : cur;
         }
