@@ -369,6 +369,13 @@ namespace Customers.Tests
             var customer = NewCustomer(IoC.Resolve<ICustomerRepository>(), "Kontakt AG");
             // A function in the code table the dialog reads (Funktionen, 5), as the lookup value view enters it.
             NewLookupValue(TableDefinition.Funktionen, "GF", "Geschäftsführer");
+            // A salutation, as the salutation view enters it.
+            var salutations = IoC.Resolve<ISalutationRepository>();
+            var salutation = salutations.Create();
+            salutation.Nr = 1;
+            salutation.Adresse1 = "Herr";
+            salutation.Brief1 = "Sehr geehrter Herr";
+            salutations.Save(salutation);
             using (var dialog = new ContactEditView(customer, null))
             {
                 dialog.Show();
@@ -376,6 +383,8 @@ namespace Customers.Tests
                 Type(dialog, "editVorname", "Urs");
                 Type(dialog, "editEmail", "urs.keller@example.ch");
                 Select(dialog, "editFunktion", "1 - Geschäftsführer");
+                Select(dialog, "editAnrede", "1: Herr, Sehr geehrter Herr");
+                Select(dialog, "editSprache", "Deutsch");
                 Field<SimpleButton>(dialog, "buttonOk").PerformClick();
                 Application.DoEvents();
             }
@@ -384,6 +393,8 @@ namespace Customers.Tests
             Assert.Equal("Urs", contact.Vorname);
             Assert.Equal("urs.keller@example.ch", contact.Email);
             Assert.Equal("Geschäftsführer", contact.Funktion.Bezeichnung1);
+            Assert.Equal(salutation.Id, contact.Anrede.Id);
+            Assert.Equal("Deutsch", contact.Sprache.Bezeichnung);
         }
 
         [Fact]

@@ -57,7 +57,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
             var function = AddEditor("Funktion", new ComboBoxEditTables { TableDefinition = TableDefinition.Funktionen, Repository = IoC.Resolve<ILookupTableValueRepository>(session) }, "Value", Kontaktperson.Fields.Funktion);
             function.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
             function.Fill();
-            AddEditor("Anrede", NewLookup<ISalutationRepository>("[Bezeichnung]"), "Value", Kontaktperson.Fields.Anrede);
+            AddEditor("Anrede", NewLookup<ISalutationRepository>("[Nr]: [Adresse1], [Brief1]"), "Value", Kontaktperson.Fields.Anrede);
             AddEditor("Anredename", new TextEdit(), "EditValue", Kontaktperson.Fields.Anredename);
             AddEditor("Sprache", NewLookup<ILanguageRepository>("[Bezeichnung]"), "Value", Kontaktperson.Fields.Sprache);
             AddEditor("Telefon", new TextEdit(), "EditValue", Kontaktperson.Fields.Telefon);
@@ -79,6 +79,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
             edit.DisplayFormat = displayFormat;
             edit.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
             edit.Repository = IoC.Resolve<TRepository>(session);
+            edit.Fill();
             return edit;
         }
 
