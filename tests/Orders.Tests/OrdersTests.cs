@@ -65,11 +65,24 @@ namespace Orders.Tests
         [Fact]
         public async System.Threading.Tasks.Task AnInvoiceSeriesCreatesOneInvoicePerCustomer()
         {
+            // The user enters the series in its view: names and payment condition; company, VAT code,
+            // currency and payment office are proposed in their pickers.
+            Guid seriesId;
+            using (var view = new InvoiceseriesEditView())
+            {
+                view.Show();
+                Application.DoEvents();
+                Type(view, "textEditMainDescription", "Wartungsvertrag");
+                Type(view, "textEditInvoiceDescription", "Wartungsvertrag");
+                SelectValue(view, "comboBoxInvoicePaymentCondition", IoC.Resolve<IPaymentConditionRepository>().GetEntities().OfType<Zahlungskondition>().First());
+                Field<DevExpress.XtraBars.BarItem>(view, "barButtonItemSave").PerformClick();
+                Application.DoEvents();
+                seriesId = ((Serienrechnung)view.DataManager.CurrentObject).Id;
+            }
+            Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
             var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
             var seriesRepository = IoC.Resolve<IInvoiceseriesRepository>(session);
-            var series = seriesRepository.Create();
-            series.Bezeichnung = series.RechnungsBezeichnung = "Wartungsvertrag";
-            series.Zahlungskondition = IoC.Resolve<IPaymentConditionRepository>(session).GetEntities().OfType<Zahlungskondition>().First();
+            var series = seriesRepository.Get(seriesId);
             var article = NewArticle(session, "Wartung");
             series.Positionen.Add(new SerienrechnungsDetailposition(session)
             {
@@ -104,6 +117,10 @@ namespace Orders.Tests
                 timer.Start();
                 Field<Command>(view, "cmdCreateInvoices").Execute();
                 WaitUntil(() => Runs(series.Id).Any());
+                // The series' runs list shows the run with the number it is stored with.
+                var runs = Field<DevExpress.XtraGrid.Views.Grid.GridView>(Field<Control>(view, "invoiceRunsControl"), "gridViewRuns");
+                WaitUntil(() => runs.RowCount == 1);
+                Assert.Equal(Runs(series.Id).Single().Nr, runs.GetRowCellValue(0, "Nr"));
             }
 
             var run = Runs(series.Id).Single();
@@ -125,6 +142,23 @@ namespace Orders.Tests
             }
             Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
             Assert.Equal("Wartung Januar", Runs(series.Id).Single().Bezeichnung);
+        }
+
+        [Fact]
+        public void ANewInvoiceRunShowsTheNumberAndDateItIsStoredWith()
+        {
+            using (var view = new TelviTo.WinForms.OrderMgmt.EditViews.InvoiceRun.InvoiceRunEditView())
+            {
+                view.Show();
+                Application.DoEvents();
+                Type(view, "textEditBezeichnung", "Lauf von Hand");
+                Field<DevExpress.XtraBars.BarItem>(view, "barButtonItemSave").PerformClick();
+                Application.DoEvents();
+                var run = IoC.Resolve<IInvoiceRunRepository>().Get(((Rechnungslauf)view.DataManager.CurrentObject).Id);
+                Assert.Equal(DateTime.Today, run.ErstellungsDatum.Date);
+                Assert.Equal(run.Nr, Convert.ToInt32(Field<BaseEdit>(view, "textEditNr").EditValue));
+            }
+            Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
         }
 
         [Fact]
@@ -151,6 +185,12 @@ namespace Orders.Tests
                 view.LoadBusinessEntity(order.Id);
                 Application.DoEvents();
                 ClickThrough<TelviTo.WinForms.OrderMgmt.WizardViews.OrderProcessingWizard.OrderProcessingWizardView>(Field<Command>(view, "cmdCreateDeliveryReceipts").Execute);
+                // The order's link to its delivery receipt opens it with its position shown.
+                view.GetType().GetMethod("ShowDeliveryNote", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { IoC.Resolve<IOrderRepository>().Get(order.Id).Lieferscheine.Single() });
+                using (var receipt = Application.OpenForms.OfType<TelviTo.WinForms.OrderMgmt.EditViews.DeliveryReceipt.DeliveryReceiptEditView>().Single())
+                {
+                    Assert.Equal(1, Field<DevExpress.XtraTreeList.TreeList>(receipt, "detailTreeListDetail").Nodes.Count);
+                }
                 ClickThrough<FormAbrechnungsWizard>(Field<Command>(view, "cmdInvoiceOrder").Execute);
             }
             Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
@@ -395,7 +435,10 @@ namespace Orders.Tests
                 view.Show();
                 Application.DoEvents();
                 view.SetCustomer(customer);
-                Field<Command>(view, "commandNewPosition").Execute();
+                // "Neu: Position" on the order without positions.
+                var newPosition = Field<DevExpress.XtraBars.BarItem>(view, "barButtonDetailNewPosition");
+                Assert.True(newPosition.Enabled);
+                newPosition.PerformClick();
                 SelectValue(view, "spinEditAuftragPosArtikelNr", article);
                 Type(view, "textEditAuftragPosMenge", 5m);
                 Type(view, "textEditAuftragPosPreis", 20m);

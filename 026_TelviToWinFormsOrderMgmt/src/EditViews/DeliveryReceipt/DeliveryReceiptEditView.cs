@@ -185,9 +185,11 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.DeliveryReceipt
                     this.suspendFillingTree = true;
                     base.OnLoad(e);
                     this.DataManager.CurrentObject = receipt;
-                    // Reset before returning so later object changes rebuild the tree again. The
-                    // order-based start-up below is skipped on this path.
+                    // Reset before returning so later object changes rebuild the tree again; the
+                    // tree is built once for the requested note. The order-based start-up below is
+                    // skipped on this path.
                     this.suspendFillingTree = false;
+                    this.FillPositionsTree(receipt);
                     return;
                 }
             }

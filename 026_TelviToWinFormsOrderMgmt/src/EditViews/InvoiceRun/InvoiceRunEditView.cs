@@ -49,6 +49,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.InvoiceRun
             gridViewInvoices.DoubleClick += (s, e) => OpenInvoice(gridViewInvoices.GetFocusedRow() as InvoiceRow);
             Controls.Add(gridControlInvoices);
             Controls.Add(panel);
+            // Docked below the form's ribbon, the grid filling the rest.
+            panel.BringToFront();
             gridControlInvoices.BringToFront();
 
             ProcessControls();
@@ -58,6 +60,16 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.InvoiceRun
             bindingContext.Add(textEditNr, "EditValue", Rechnungslauf.Fields.Nr);
             bindingContext.Add(textEditBezeichnung, "EditValue", Rechnungslauf.Fields.Bezeichnung);
             bindingContext.Add(dateEditErstellungsDatum, "EditValue", Rechnungslauf.Fields.ErstellungsDatum);
+            // A run made here is dated on its first save, as the runs a series makes are; once
+            // saved, the view shows the number the database gave it.
+            xpoDataManager.Saving += (s, e) =>
+            {
+                if (xpoDataManager.CurrentObject is Rechnungslauf run && run.IsNew())
+                {
+                    run.ErstellungsDatum = DateTime.Now;
+                }
+            };
+            xpoDataManager.Saved += (s, e) => bindingContext.UpdateBindings();
             DataManager = xpoDataManager;
         }
 

@@ -70,6 +70,12 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
         private void Init()
         {
             AssignBusinessLogic();
+            // The selectors list their repository's entries only once filled; a bound value
+            // finds its entry among them.
+            foreach (var selector in new Lorsanix.Framework.UI.WinForms.Controls.ComboBoxEditDataSelector[] { comboBoxInvoiceCompany, comboBoxInvoiceTaxCode, comboBoxInvoicePaymentCondition, comboBoxInvoiceCurrency, comboBoxInvoicePaymentOffice, comboBoxInvoiceReminderProcedure, comboBoxInvoiceShippingType })
+            {
+                selector.Fill();
+            }
             AttachControlsToDataManager();
             InitDataBindings();
             cmdCreateInvoices = new Command(DoCommandCreateInvoices);

@@ -51,6 +51,13 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
         /// </summary>
         public Task LoadAsync(Serienrechnung invoiceseries, Guid? runId = null)
         {
+            // A run just made in this session still holds the -1 of a new run; the number the
+            // database gave it is read back.
+            foreach (var run in invoiceseries == null ? new Rechnungslauf[0] : invoiceseries.Rechnungslaeufe.Where(r => r.Nr < 0).ToArray())
+            {
+                invoiceseries.Session.Reload(run);
+            }
+
             var runs = invoiceseries == null
                 ? new RunRow[0]
                 : invoiceseries.Rechnungslaeufe.OrderByDescending(r => r.Nr).Select(r => new RunRow(r)).ToArray();

@@ -114,6 +114,9 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
 
             switch (dataState)
             {
+                // Empty is the state of a fresh position (after a new order or "Neu: Position"),
+                // New the state of that position once typed into.
+                case DataState.Empty:
                 case DataState.New:
                     commandDeleteDetailPosition.Disable();
                     commandCopyDetailPosition.Disable();
