@@ -78,6 +78,11 @@ namespace Orders.Tests
                 Field<DevExpress.XtraBars.BarItem>(view, "barButtonItemSave").PerformClick();
                 Application.DoEvents();
                 seriesId = ((Serienrechnung)view.DataManager.CurrentObject).Id;
+                // An edit locks the other tabs until it is saved; then every tab is open again.
+                Type(view, "textEditMainDescription", "Wartungsvertrag 2026");
+                Assert.False(Field<DevExpress.XtraTab.XtraTabPage>(view, "xtraTabPageCustomers").Enabled);
+                Field<DevExpress.XtraBars.BarItem>(view, "barButtonItemSave").PerformClick();
+                Assert.All(Field<DevExpress.XtraTab.XtraTabControl>(view, "xtraTabControlMain").TabPages, page => Assert.True(page.Enabled));
             }
             Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
             var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();

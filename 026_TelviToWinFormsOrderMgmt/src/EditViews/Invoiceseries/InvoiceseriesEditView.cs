@@ -259,12 +259,11 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
         }
 
         /// <summary>
-        /// This enables the entries of tabPages, which is initialised empty here, not the pages of
-        /// xtraTabControlMain.
+        /// Enables every tab page again once the edit is saved or undone.
         /// </summary>
         private void EnableAllTabPages()
         {
-            this.tabPages.ToList().ForEach(x => x.Enabled = true);
+            this.xtraTabControlMain.TabPages.ToList().ForEach(x => x.Enabled = true);
         }
 
         /// <summary>
