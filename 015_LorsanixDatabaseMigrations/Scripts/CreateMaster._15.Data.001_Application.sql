@@ -20,6 +20,8 @@ INSERT INTO [MasterMainData].[MenuGroups] ([Id],[Name],[SortOrder],[ApplicationI
 ('d905e802-b2a3-5497-8134-d80401ec5409','System',7,'73bfe820-4a89-4f14-935a-7ada7320cbdc')
 GO
 -- CommandTypeName: the command interface, assembly-qualified, resolved by the menu through IoC.
+-- A menu item carries no parameter: commands that need a document, a list or a report group, and the dialogs whose
+-- result only their caller reads (login, tenant choice), run from their views, the backstage designers and the start.
 INSERT INTO [MasterMainData].[MenuItems] ([Id],[Name],[CommandTypeName]) VALUES
 ('157cd9ed-45bd-5a7d-ac98-7502ae9abce6','Firmen','TelviTo.Contracts.MainDataMgmt.IShowCompanyTableView, TelviTo.Contracts'),
 ('d8515f0b-ee02-5e28-800a-5d71a0a49184','Neue Firma','TelviTo.Contracts.MainDataMgmt.IShowCompanyEditView, TelviTo.Contracts'),
@@ -52,7 +54,6 @@ INSERT INTO [MasterMainData].[MenuItems] ([Id],[Name],[CommandTypeName]) VALUES
 ('6e549ae7-6196-56c0-9ec1-18330da47f68',N'Codetabellen-Einträge','TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueTableView, TelviTo.Contracts'),
 ('cac9528e-01d7-56b1-9352-9bebbf78fabf','Neuer Codetabellen-Eintrag','TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView, TelviTo.Contracts'),
 ('bb94f743-ca22-58c1-a7b5-4b9efe4acfb5','Textbausteine','TelviTo.Contracts.MainDataMgmt.IShowTextBrickEditView, TelviTo.Contracts'),
-('13a9ee46-a438-5756-9fd2-523f556a5faf','Textbaustein-Auswahl','TelviTo.Contracts.MainDataMgmt.IShowTextBrickSelectionView, TelviTo.Contracts'),
 ('9b65525d-217c-5c8e-b716-a584e5247ea2','Kunden','TelviTo.Contracts.CustomerMgmt.IShowCustomerTableView, TelviTo.Contracts'),
 ('ec1f1171-6709-5f67-98cf-7617ff06dca0','Neuer Kunde','TelviTo.Contracts.CustomerMgmt.IShowCustomerEditView, TelviTo.Contracts'),
 ('e124f271-3ba4-520c-a1f4-858c30cdc1f6','Kontaktpersonen','TelviTo.Contracts.CustomerMgmt.IShowContactTableView, TelviTo.Contracts'),
@@ -69,18 +70,14 @@ INSERT INTO [MasterMainData].[MenuItems] ([Id],[Name],[CommandTypeName]) VALUES
 ('1db55837-b496-56b0-b69d-e14614296c66','Auftrag aus Offerte','TelviTo.Contracts.OrderMgmt.IShowOrderWizard, TelviTo.Contracts'),
 ('321838d3-739f-5869-9dfb-3973ed39a0f4',N'Aufträge','TelviTo.Contracts.OrderMgmt.IShowOrderTableView, TelviTo.Contracts'),
 ('a1ec40f3-cb85-53c4-a3c8-13c588f601ac','Neuer Auftrag','TelviTo.Contracts.OrderMgmt.IShowOrderEditView, TelviTo.Contracts'),
-('565b132d-a81c-5bff-b3ab-d9fa33735e92','Auftragsverarbeitung','TelviTo.Contracts.OrderMgmt.IShowOrderProcessingWizard, TelviTo.Contracts'),
 ('7e3e7555-1adb-5c4e-bc28-433a174c1c9d','Lieferschein','TelviTo.Contracts.OrderMgmt.IShowDeliveryReceiptEditView, TelviTo.Contracts'),
 ('5e7af58f-d0c7-5318-97c5-5dd436036a82','Rechnungen','TelviTo.Contracts.OrderMgmt.IShowInvoiceTableView, TelviTo.Contracts'),
 ('aff778ac-1057-5800-8efb-f73ccbf0558d','Neue Rechnung','TelviTo.Contracts.OrderMgmt.IShowInvoiceEditView, TelviTo.Contracts'),
 ('51a3e0aa-7f0d-54b3-827e-35cafe2d44da','Rechnungsassistent','TelviTo.Contracts.OrderMgmt.IShowInvoiceWizard, TelviTo.Contracts'),
-('67c2acf0-4081-582e-8385-8ed02ff3071e','Rechnung aus Offerte','TelviTo.Contracts.OrderMgmt.IShowProposalToInvoiceWizard, TelviTo.Contracts'),
-('d7c10e6f-0316-51e9-a607-1b457ac2bd3b','Zahlungseingang','TelviTo.Contracts.OrderMgmt.IShowIncomingPaymentView, TelviTo.Contracts'),
 ('6a8c2a2d-4eb5-5175-8d60-690d86ca765e','Serienrechnungen','TelviTo.Contracts.OrderMgmt.IShowInvoiceseriesTableView, TelviTo.Contracts'),
 ('c0c6c5b9-f064-52e5-bdfc-c5ac1bbbdb3f','Neue Serienrechnung','TelviTo.Contracts.OrderMgmt.IShowInvoiceseriesEditView, TelviTo.Contracts'),
 ('49907418-a396-5801-ad55-7e503daa9598',N'Rechnungsläufe','TelviTo.Contracts.OrderMgmt.IShowInvoiceRunTableView, TelviTo.Contracts'),
 ('f4f71b12-cb17-50e7-9247-7d43be8a1165','Neuer Rechnungslauf','TelviTo.Contracts.OrderMgmt.IShowInvoiceRunEditView, TelviTo.Contracts'),
-('5836f64b-daca-5378-a690-57066a5b00ed','Kalkulation','TelviTo.Contracts.OrderMgmt.IShowCalculationView, TelviTo.Contracts'),
 ('269c6ce9-f1b3-553f-add2-e547eae676ae','Zahlungen einlesen','TelviTo.Contracts.DebtorsMgmt.IShowPaymentWizard, TelviTo.Contracts'),
 ('f91f8e51-2a71-53e0-ad84-7b63c1a372b1','Zahlungsdateien','TelviTo.Contracts.DebtorsMgmt.IShowPaymentDataFileTableView, TelviTo.Contracts'),
 ('fba8711b-f874-5ff7-a096-f91f0b5be683','Zahlungsdatei','TelviTo.Contracts.DebtorsMgmt.IShowPaymentDataFileEditView, TelviTo.Contracts'),
@@ -94,18 +91,13 @@ INSERT INTO [MasterMainData].[MenuItems] ([Id],[Name],[CommandTypeName]) VALUES
 ('b4939963-81fc-5cf8-ad8f-bffd4d7961bd','Offene Posten','TelviTo.Contracts.DebtorsMgmt.IShowOpenItemReport, TelviTo.Contracts'),
 ('e6e65611-9939-55e6-bc75-3ee2c8fe4f33','Journalberichte','TelviTo.Contracts.DebtorsMgmt.IShowJournalReportSelectionView, TelviTo.Contracts'),
 ('3eaa22e6-6381-54be-9200-dd7a0e7b7dce','Cockpit','TelviTo.Contracts.MIS.IShowOrderManagementCockpitView, TelviTo.Contracts'),
-('b34e72d5-35f8-5d65-954f-b54b16195e51','Berichtslayouts','TelviTo.Contracts.ReportMgmt.IShowReportLayoutEditView, TelviTo.Contracts'),
-('b19756dc-d5c5-5aad-9a1d-8c1962d05596','Liste','TelviTo.Contracts.TableMgmt.IShowTableView, TelviTo.Contracts'),
-('2bb65193-90ff-5d7a-9736-3714a375c4bf','Listenlayouts','TelviTo.Contracts.TableMgmt.IShowTableEditView, TelviTo.Contracts'),
 ('eff2c2ab-36a2-5ccb-8797-64b5d5e96da5','Benutzer','TelviTo.Contracts.Master.IShowUserEditView, TelviTo.Contracts'),
 ('c7090aa7-ac23-5079-8d0d-5a3345c24db7','Rollen','TelviTo.Contracts.Master.IShowRoleEditView, TelviTo.Contracts'),
 ('7b957bb6-a1e2-5bff-b77b-f034046c7cd9',N'Passwort ändern','TelviTo.Contracts.Master.IShowChangePasswordView, TelviTo.Contracts'),
 ('4d1d3390-72b0-5c21-b21a-4201f4ea2afb','Mandanten','TelviTo.Contracts.DatabaseMgmt.IShowTenantManagerView, TelviTo.Contracts'),
-('475de64b-e65c-5296-b888-ac92d5673abc',N'Mandant wählen','TelviTo.Contracts.DatabaseMgmt.IShowTenantSelectionView, TelviTo.Contracts'),
 ('3f4fa8c4-bfcb-5521-b6cf-a6991885b054','Datensicherung','TelviTo.Contracts.DatabaseMgmt.IShowDatabaseBackupView, TelviTo.Contracts'),
 ('71ca579e-acbd-5641-81de-81526a8d0627','Lizenzen','TelviTo.Contracts.Master.IShowLicenseManagerView, TelviTo.Contracts'),
-('e1427c36-14b7-59dd-8bfb-5e3d0cb9d27d','Info','TelviTo.Contracts.Core.IShowAboutView, TelviTo.Contracts'),
-('d0b5ebd9-c453-55d7-a4e9-7601726c5d76','Anmelden','TelviTo.Contracts.Core.IShowLoginView, TelviTo.Contracts')
+('e1427c36-14b7-59dd-8bfb-5e3d0cb9d27d','Info','TelviTo.Contracts.Core.IShowAboutView, TelviTo.Contracts')
 GO
 UPDATE [MasterMainData].[MenuItems] SET [ApplicationId] = '73bfe820-4a89-4f14-935a-7ada7320cbdc'
 GO
