@@ -114,6 +114,24 @@ INSERT INTO [TableManagement].[Tables] ([Id],[Name],[BusinessContractTypeName],[
 ('9ff35b4d-79c3-471a-9ed7-328f8bcf6df2','InvoiceDetails','Lorsanix.Data.Contracts.OrderMgmt.IInvoiceBaseItemRepository, Lorsanix.Data.Contracts','Lorsanix.Business.Entities.OrderMgmt.RechnungBasisposition, Lorsanix.Business.Entities','3587398d-5ff4-562e-8909-b6b03b85fb61'),
 ('5786e3ea-b65d-4208-a4dd-09cb5598b494','CustomerClassification','Lorsanix.Data.Contracts.CustomerMgmt.ICustomerClassificationRepository, Lorsanix.Data.Contracts','Lorsanix.Business.Entities.CustomerMgmt.KundenKlassierung, Lorsanix.Business.Entities','53bfd6f2-63b3-5c3e-a93b-926832671728')
 GO
+-- The list designer's folders (TableGroup), one per menu group, holding the lists.
+INSERT INTO [TableManagement].[TableGroups] ([Id],[Name]) VALUES
+('076fe298-62b8-4439-ac41-6f54d57e333d','Stammdaten'),
+('689bfca5-6f02-4e2b-8d6c-167b3188bae2','Kunden'),
+('6bfbe38f-8ff1-45d2-aa7c-aaa8843b95de','Artikel'),
+('bab5e884-9667-4e95-8a39-9614bc5f3b59','Auftragsverwaltung'),
+('ff9c965b-8d33-4a6c-98e1-44a8eacc7e6c','Debitoren')
+GO
+UPDATE [TableManagement].[Tables] SET [TableGroupId] = '076fe298-62b8-4439-ac41-6f54d57e333d' WHERE [Name] IN ('Company','Country','Currency','ReminderProcedure','ReminderType','Language','LookupTable','LookupTableValue','PaymentCondition','PaymentMethod','PaymentOffice','PostalcodeCity','Salutation','Unit','VATGroup')
+GO
+UPDATE [TableManagement].[Tables] SET [TableGroupId] = '689bfca5-6f02-4e2b-8d6c-167b3188bae2' WHERE [Name] IN ('Customer','Contact','CustomerClassification')
+GO
+UPDATE [TableManagement].[Tables] SET [TableGroupId] = '6bfbe38f-8ff1-45d2-aa7c-aaa8843b95de' WHERE [Name] IN ('Article','Category')
+GO
+UPDATE [TableManagement].[Tables] SET [TableGroupId] = 'bab5e884-9667-4e95-8a39-9614bc5f3b59' WHERE [Name] IN ('Offer','Order','Invoice','InvoiceRun','Invoiceseries','OrderDeliveryReceipt','Payments','InvoiceDetails')
+GO
+UPDATE [TableManagement].[Tables] SET [TableGroupId] = 'ff9c965b-8d33-4a6c-98e1-44a8eacc7e6c' WHERE [Name] IN ('InvoiceJournal','ReminderRun','Reminder')
+GO
 INSERT INTO [TableManagement].[TableLayouts] ([Id],[TableId],[Name],[IsSystem],[IsInactive]) VALUES
 ('208a060f-51a2-58cd-8833-d7b243f69115','a5060163-aebb-4812-a72d-a9b82101bb3b','Default',1,0),
 ('5ee0898a-0cc4-5345-beca-9bca5de33680','fb33e269-8b92-4522-9c4b-30039f70d891','Default',1,0),

@@ -1,6 +1,6 @@
 -- Client database, version 18: the debtors part's list of payment files (Table.TableESRDataFileId).
-INSERT INTO [TableManagement].[Tables] ([Id],[Name],[BusinessContractTypeName],[BusinessEntityTypeName],[DefaultTableLayoutId]) VALUES
-('2d4bec5e-b167-4a2d-8e6a-48fbdbfd2659','ESRDataFile','Lorsanix.Data.Contracts.DebtorsMgmt.IPaymentFileRepository, Lorsanix.Data.Contracts','Lorsanix.Business.Entities.DebtorsMgmt.PaymentDataFile, Lorsanix.Business.Entities','36ec7188-b6a9-4655-b505-68b02657740e')
+INSERT INTO [TableManagement].[Tables] ([Id],[Name],[BusinessContractTypeName],[BusinessEntityTypeName],[DefaultTableLayoutId],[TableGroupId]) VALUES
+('2d4bec5e-b167-4a2d-8e6a-48fbdbfd2659','ESRDataFile','Lorsanix.Data.Contracts.DebtorsMgmt.IPaymentFileRepository, Lorsanix.Data.Contracts','Lorsanix.Business.Entities.DebtorsMgmt.PaymentDataFile, Lorsanix.Business.Entities','36ec7188-b6a9-4655-b505-68b02657740e','ff9c965b-8d33-4a6c-98e1-44a8eacc7e6c')
 GO
 INSERT INTO [TableManagement].[TableLayouts] ([Id],[TableId],[Name],[IsSystem],[IsInactive]) VALUES
 ('36ec7188-b6a9-4655-b505-68b02657740e','2d4bec5e-b167-4a2d-8e6a-48fbdbfd2659','Default',1,0)

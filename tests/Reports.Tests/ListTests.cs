@@ -181,7 +181,11 @@ namespace Reports.Tests
         {
             ProgramReports.SaveInvoice("Designer Eins AG", "Beratung", 1m, 10m);
             ProgramReports.SaveInvoice("Designer Zwei AG", "Beratung", 1m, 200m);
-            var table = IoC.Resolve<Lorsanix.Data.Contracts.TableMgmt.ITableRepository>().Get(Table.TableInvoiceId);
+            // The invoice list as the backstage's list designer menu (018 ListDesignerMenuControl) lists it in its group.
+            var menu = new TelviTo.WinForms.Shell.Controls.ListDesignerMenuControl();
+            menu.LoadMenu();
+            var groups = ProgramDialogs.Field<DevExpress.XtraTreeList.TreeList>(menu, "treeListMain").Nodes;
+            var table = groups.SelectMany(g => g.Nodes).Select(n => n.Tag).OfType<Table>().Single(t => t.Id == Table.TableInvoiceId);
 
             var designer = new TelviTo.WinForms.Commands.EditViews.ShowTableEditView { Table = table };
             designer.ForceCreateView();

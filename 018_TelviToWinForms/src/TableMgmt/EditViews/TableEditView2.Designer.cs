@@ -324,6 +324,7 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
             this.panelControl2.Controls.Add(this.splitContainerControlMain);
             this.ClientSize = new System.Drawing.Size(1200, 800);
             this.Controls.Add(this.panelControl2);
+            this.Controls.SetChildIndex(this.panelControl2, 0);
             this.Controls.Add(this.popupContainerControl1);
             this.popupContainerControl1.Visible = false;
             this.Name = "TableEditView2";
