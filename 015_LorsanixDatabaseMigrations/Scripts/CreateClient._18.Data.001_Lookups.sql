@@ -46,8 +46,9 @@ GO
 INSERT INTO [Stammdaten].[Zahlungskonditionen] ([Id],[Nr],[Frist],[Bezeichnung],[Drucktext$1]) VALUES
 ('322e0db7-36b1-562b-9eda-a43ad7f4e73f',1,30,'30 Tage netto','Zahlbar innert 30 Tagen netto')
 GO
-INSERT INTO [Stammdaten].[Zahlstellen] ([Id],[Bezeichnung],[ZahlungsArt_Fk],[ZahlungsArtMahnspesen_Fk],[ZahlungsArtSkonto_Fk]) VALUES
-('dd2f8cf1-9b12-56ed-b5bc-a104ed85e8bc','Bank','f14a428c-a277-5622-b15d-416605fa5d40','f14a428c-a277-5622-b15d-416605fa5d40','f14a428c-a277-5622-b15d-416605fa5d40')
+-- The reference number pattern (PaymentReferenceNrItem.CreateXml): the invoice number (placeholder 5) right-aligned in the 26 digits before the check digit.
+INSERT INTO [Stammdaten].[Zahlstellen] ([Id],[Bezeichnung],[ZahlungsArt_Fk],[ZahlungsArtMahnspesen_Fk],[ZahlungsArtSkonto_Fk],[ReferenzNrPattern]) VALUES
+('dd2f8cf1-9b12-56ed-b5bc-a104ed85e8bc','Bank','f14a428c-a277-5622-b15d-416605fa5d40','f14a428c-a277-5622-b15d-416605fa5d40','f14a428c-a277-5622-b15d-416605fa5d40','<ESRReferencePattern><Item><Nr>1</Nr><PlaceholderType>5</PlaceholderType><Length>26</Length><Leftaligned>false</Leftaligned><Value></Value></Item></ESRReferencePattern>')
 GO
 INSERT INTO [Stammdaten].[Einheiten] ([Id],[Kurzbezeichnung$1],[Bezeichnung$1],[AnzahlNachkommaStellen]) VALUES
 ('0239c687-75a8-5132-b1b8-ef1a47b76d9a','Stk.',N'Stück',0)

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Data.Tests;
+using Lorsanix.Business.Entities.DebtorsMgmt;
 using Lorsanix.Business.Entities.MasterDataMgmt;
 using Lorsanix.Data.Contracts.MasterDataMgmt;
 using Lorsanix.Framework;
@@ -127,6 +128,39 @@ namespace MainData.Tests
             var company = IoC.Resolve<ICompanyRepository>().Get(id);
             Assert.Equal("Muster Treuhand AG", company.Name);
             Assert.Equal("Bahnhofstrasse 1", company.Anschrift1);
+        }
+
+        /// <summary>The seeded office's reference pattern edited in the payment office view: an invoice's payment slip reference holds the invoice number where the pattern puts it.</summary>
+        [Fact]
+        public void APaymentOfficesReferencePatternPlacesTheInvoiceNumber()
+        {
+            var id = IoC.Resolve<IPaymentOfficeRepository>().Find(Zahlstelle.Fields.Bezeichnung == "Bank").Id;
+            Assert.Equal(new string('0', 22) + "4711", Reference(id, 4711));
+            using (var view = Open<PaymentOfficeEditView>())
+            {
+                view.LoadBusinessEntity(id);
+                var items = Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, "gridViewReferenzNr");
+                Assert.Equal(PaymentReferenceNrPlaceholder.RechnungsNr, items.GetRowCellValue(0, "PaymentReferenceNrPlaceholder"));
+                items.SetRowCellValue(0, "Length", 10);
+                Click(view, "simpleButtonAddReferenzNr");
+                items.SetRowCellValue(1, "PaymentReferenceNrPlaceholder", PaymentReferenceNrPlaceholder.Konstante);
+                items.SetRowCellValue(1, "Length", 4);
+                items.SetRowCellValue(1, "Value", "99");
+                Click(view, "barButtonItemSave");
+            }
+            Assert.Empty(dialogs);
+            Assert.Equal("0000004711" + "0099" + new string('0', 12), Reference(id, 4711));
+        }
+
+        /// <summary>The first 26 digits (before the check digit) of the payment slip of an invoice of the office.</summary>
+        static string Reference(Guid paymentOfficeId, long invoiceNr)
+        {
+            var office = IoC.Resolve<IPaymentOfficeRepository>().Get(paymentOfficeId);
+            var slip = new Lorsanix.Business.Entities.OrderMgmt.Rechnung(office.Session) { Nr = invoiceNr, Zahlstelle = office }.Einzahlungsschein;
+            slip.UseOverridenAmount = true;
+            slip.Betrag = 100m;
+            slip.Update();
+            return slip.ESRReferenzNummer.Substring(0, 26);
         }
 
         [Fact]
