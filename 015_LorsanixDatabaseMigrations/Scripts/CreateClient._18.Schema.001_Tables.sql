@@ -1137,6 +1137,10 @@ CREATE TABLE [Stammdaten].[Adressen] (
 [KundenUserfields_Fk] uniqueidentifier NULL,
 CONSTRAINT [PK_Adressen] PRIMARY KEY ([Id]))
 GO
+-- The companies (Firma, mapped into Stammdaten.Adressen) under their class's table name, as the tenant copy's SQL reads them.
+CREATE VIEW [Stammdaten].[Firmen] AS
+SELECT * FROM [Stammdaten].[Adressen] WHERE [ObjectType] = 'Lorsanix.Business.Entities.MasterDataMgmt.Firma'
+GO
 CREATE TABLE [Stammdaten].[Anreden] (
 [Id] uniqueidentifier NOT NULL,
 [Nr] bigint NULL,

@@ -150,6 +150,27 @@ namespace Database.Tests
             Assert.Equal(IoC.Resolve<ICustomerRepository>().GetEntities().Select(c => (c.Nr, c.Name)).OrderBy(c => c.Nr), copied.OrderBy(c => c.Nr));
         }
 
+        /// <summary>The tenant administration's copy with "Bewegungsdaten und Kunden löschen" keeps the company and loses the customers.</summary>
+        [Fact]
+        public void TenantCopyWithoutDocumentsAndCustomersKeepsTheCompany()
+        {
+            CreateTenant("Mandant4", "Mandant Vier", demoData: true);
+            var source = LoadStore().ClientDatabases.Single(c => c.Name == "Mandant4");
+            ((IClientDatabaseInfo)source).CopyDatabaseTo("Mandant4_Copy", "Mandant Vier Kopie", ClientCopyOption.DeleteDocumentsAndCustomersInTarget);
+
+            Assert.Equal(1, DemoCustomers("Mandant4"));
+            using (var connection = new SqlConnection(installation.ClientConnectionString("Mandant4_Copy")))
+            using (var command = new SqlCommand("SELECT MIN([Name]), COUNT(*) FROM [Stammdaten].[Adressen]", connection))
+            {
+                connection.Open();
+                using (var reader = command.ExecuteReader())
+                {
+                    Assert.True(reader.Read());
+                    Assert.Equal(("Meine Firma", 1), (reader.GetString(0), reader.GetInt32(1)));
+                }
+            }
+        }
+
         [Fact]
         public void NameOfADeletedTenantIsFreeAgainButNotOneWithAFileLeft()
         {
