@@ -50,6 +50,13 @@ namespace Data.Tests
             Assert.Equal(501, IoC.Resolve<ICustomerRepository>().Create().Nr);
         }
 
+        /// <summary>On the empty salutation table the first salutation is proposed as Nr 1.</summary>
+        [Fact]
+        public void TheFirstSalutationIsProposedAsNumberOne()
+        {
+            Assert.Equal(1, IoC.Resolve<Lorsanix.Data.Contracts.MasterDataMgmt.ISalutationRepository>().Create().Nr);
+        }
+
         [Fact]
         public void LogInChecksThePasswordHash()
         {

@@ -1066,9 +1066,9 @@ namespace Lorsanix.Framework.Xpo
 
                 if (normResult != null)
                 {
-                    // This is an unboxing cast, so it succeeds only when the provider returns
-                    // exactly type T; otherwise it throws, and the catch returns default(T).
-                    normalizedValue = (T)normResult;
+                    // The provider types the scalar by its expression: MAX of a bigint column is
+                    // a long, the literal of the empty table's branch an int.
+                    normalizedValue = (T)Convert.ChangeType(normResult, typeof(T));
                 }
 
                 result = (T)Convert.ChangeType(normalizedValue, typeof(T));
