@@ -312,6 +312,8 @@ namespace DevExpress.XtraEditors
             if (pc == null) return null;
             oldParent = pc.Parent; oldSize = pc.Size;
             oldParent?.Controls.Remove(pc);
+            // The drop-down shows the control from its own top left corner, not where it stood on its form.
+            pc.Location = Point.Empty;
             pc.OwnerEdit = this;
             pc.Visible = true;
             if (Properties.PopupFormSize.IsEmpty) Properties.PopupFormSize = pc.Size;
