@@ -46,8 +46,9 @@ GO
 INSERT INTO [Stammdaten].[Zahlungskonditionen] ([Id],[Nr],[Frist],[Bezeichnung],[Drucktext$1]) VALUES
 ('322e0db7-36b1-562b-9eda-a43ad7f4e73f',1,30,'30 Tage netto','Zahlbar innert 30 Tagen netto')
 GO
-INSERT INTO [Stammdaten].[Zahlstellen] ([Id],[Bezeichnung],[ZahlungsArt_Fk],[ZahlungsArtMahnspesen_Fk],[ZahlungsArtSkonto_Fk]) VALUES
-('dd2f8cf1-9b12-56ed-b5bc-a104ed85e8bc','Bank','f14a428c-a277-5622-b15d-416605fa5d40','f14a428c-a277-5622-b15d-416605fa5d40','f14a428c-a277-5622-b15d-416605fa5d40')
+-- The reference number pattern (PaymentReferenceNrItem.CreateXml): the invoice number (placeholder 5) right-aligned in the 26 digits before the check digit.
+INSERT INTO [Stammdaten].[Zahlstellen] ([Id],[Bezeichnung],[ZahlungsArt_Fk],[ZahlungsArtMahnspesen_Fk],[ZahlungsArtSkonto_Fk],[ReferenzNrPattern]) VALUES
+('dd2f8cf1-9b12-56ed-b5bc-a104ed85e8bc','Bank','f14a428c-a277-5622-b15d-416605fa5d40','f14a428c-a277-5622-b15d-416605fa5d40','f14a428c-a277-5622-b15d-416605fa5d40','<ESRReferencePattern><Item><Nr>1</Nr><PlaceholderType>5</PlaceholderType><Length>26</Length><Leftaligned>false</Leftaligned><Value></Value></Item></ESRReferencePattern>')
 GO
 INSERT INTO [Stammdaten].[Einheiten] ([Id],[Kurzbezeichnung$1],[Bezeichnung$1],[AnzahlNachkommaStellen]) VALUES
 ('0239c687-75a8-5132-b1b8-ef1a47b76d9a','Stk.',N'Stück',0)
@@ -113,6 +114,24 @@ INSERT INTO [TableManagement].[Tables] ([Id],[Name],[BusinessContractTypeName],[
 ('56e6f8f4-ca5a-4352-aca2-617f7d393e9e','Payments','Lorsanix.Data.Contracts.OrderMgmt.IPaymentItemRepository, Lorsanix.Data.Contracts','Lorsanix.Business.Entities.OrderMgmt.ZahlungsPosition, Lorsanix.Business.Entities','246d54a1-d044-57ae-8328-236c0bf4068d'),
 ('9ff35b4d-79c3-471a-9ed7-328f8bcf6df2','InvoiceDetails','Lorsanix.Data.Contracts.OrderMgmt.IInvoiceBaseItemRepository, Lorsanix.Data.Contracts','Lorsanix.Business.Entities.OrderMgmt.RechnungBasisposition, Lorsanix.Business.Entities','3587398d-5ff4-562e-8909-b6b03b85fb61'),
 ('5786e3ea-b65d-4208-a4dd-09cb5598b494','CustomerClassification','Lorsanix.Data.Contracts.CustomerMgmt.ICustomerClassificationRepository, Lorsanix.Data.Contracts','Lorsanix.Business.Entities.CustomerMgmt.KundenKlassierung, Lorsanix.Business.Entities','53bfd6f2-63b3-5c3e-a93b-926832671728')
+GO
+-- The list designer's folders (TableGroup), one per menu group, holding the lists.
+INSERT INTO [TableManagement].[TableGroups] ([Id],[Name]) VALUES
+('076fe298-62b8-4439-ac41-6f54d57e333d','Stammdaten'),
+('689bfca5-6f02-4e2b-8d6c-167b3188bae2','Kunden'),
+('6bfbe38f-8ff1-45d2-aa7c-aaa8843b95de','Artikel'),
+('bab5e884-9667-4e95-8a39-9614bc5f3b59','Auftragsverwaltung'),
+('ff9c965b-8d33-4a6c-98e1-44a8eacc7e6c','Debitoren')
+GO
+UPDATE [TableManagement].[Tables] SET [TableGroupId] = '076fe298-62b8-4439-ac41-6f54d57e333d' WHERE [Name] IN ('Company','Country','Currency','ReminderProcedure','ReminderType','Language','LookupTable','LookupTableValue','PaymentCondition','PaymentMethod','PaymentOffice','PostalcodeCity','Salutation','Unit','VATGroup')
+GO
+UPDATE [TableManagement].[Tables] SET [TableGroupId] = '689bfca5-6f02-4e2b-8d6c-167b3188bae2' WHERE [Name] IN ('Customer','Contact','CustomerClassification')
+GO
+UPDATE [TableManagement].[Tables] SET [TableGroupId] = '6bfbe38f-8ff1-45d2-aa7c-aaa8843b95de' WHERE [Name] IN ('Article','Category')
+GO
+UPDATE [TableManagement].[Tables] SET [TableGroupId] = 'bab5e884-9667-4e95-8a39-9614bc5f3b59' WHERE [Name] IN ('Offer','Order','Invoice','InvoiceRun','Invoiceseries','OrderDeliveryReceipt','Payments','InvoiceDetails')
+GO
+UPDATE [TableManagement].[Tables] SET [TableGroupId] = 'ff9c965b-8d33-4a6c-98e1-44a8eacc7e6c' WHERE [Name] IN ('InvoiceJournal','ReminderRun','Reminder')
 GO
 INSERT INTO [TableManagement].[TableLayouts] ([Id],[TableId],[Name],[IsSystem],[IsInactive]) VALUES
 ('208a060f-51a2-58cd-8833-d7b243f69115','a5060163-aebb-4812-a72d-a9b82101bb3b','Default',1,0),
