@@ -159,11 +159,11 @@ namespace Database.Tests
         [Fact]
         public void DetachedTenantFileAttachedUnderANewNameIsListedWithItsTypeAndVersion()
         {
-            CreateTenant("Mandant4", "Mandant Vier", demoData: true);
+            CreateTenant("Mandant5", "Mandant Fünf", demoData: true);
             using (var connection = new SqlConnection(installation.Server.ConnectionString("master")))
             using (var command = new SqlCommand("EXEC sp_detach_db @dbname = @name", connection))
             {
-                command.Parameters.AddWithValue("@name", "Mandant4");
+                command.Parameters.AddWithValue("@name", "Mandant5");
                 connection.Open();
                 command.ExecuteNonQuery();
             }
@@ -172,7 +172,7 @@ namespace Database.Tests
             using (var view = (System.Windows.Forms.Form)Activator.CreateInstance(viewType, LoadStore().MasterDatabase))
             {
                 view.Show();
-                Field<PopupContainerEdit>(view, "popupEditDatabaseFile").Text = Path.Combine(installation.Server.DataFolder, "Mandant4.mdf");
+                Field<PopupContainerEdit>(view, "popupEditDatabaseFile").Text = Path.Combine(installation.Server.DataFolder, "Mandant5.mdf");
                 Field<BaseEdit>(view, "textEditDatabaseName").Text = "Angefuegt";
                 Field<BaseEdit>(view, "textEditDatabaseDescription").Text = "Angefügter Mandant";
                 Click(view, "btnOk");

@@ -473,6 +473,9 @@ namespace Orders.Tests
                 Field<DevExpress.XtraBars.BarItem>(view, "barButtonItemSave").PerformClick();
                 Application.DoEvents();
                 invoiceId = ((Rechnung)view.DataManager.CurrentObject).Id;
+                // "Neu" after the saved invoice takes the next one's customer at once.
+                Field<DevExpress.XtraBars.BarItem>(view, "barButtonItemNew").PerformClick();
+                Assert.True(Field<Control>(view, "spinEditCustomerNr").Enabled);
             }
             Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
             var order = IoC.Resolve<IOrderRepository>().Get(orderId);

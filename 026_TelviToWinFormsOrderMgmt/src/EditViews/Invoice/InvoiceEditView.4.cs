@@ -367,10 +367,12 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 
         private void DatamanagerRechnung_DataStateChanged(object sender, DataStateChangedEventArgs e)
         {
-            // The customer and company can only be changed while the invoice is new or being
-            // edited. Deleting and Undefined leave the current enabled state as it is.
+            // The customer and company can only be changed while the invoice is new (Empty until
+            // first typed into) or being edited. Deleting and Undefined leave the current enabled
+            // state as it is.
             switch (e.CurrentDataState)
             {
+                case DataState.Empty:
                 case DataState.New:
                     this.spinEditCustomerNr.Enabled = true;
                     this.spinEditCustomerNr.ReadOnly = false;
