@@ -88,6 +88,7 @@ namespace TelviTo.WinForms.MainDataMgmt.EditViews
 
             this.spinEditDataNavigator1.DataManager = this.xpoDataManager;
             this.spinEditDataNavigator1.LinkedLabel = this.linkLabelSearch1;
+            ((System.ComponentModel.ISupportInitialize)(this.spinEditDataNavigator1)).EndInit();
             this.spinEditDataNavigator2.DataManager = this.xpoDataManager;
             this.spinEditDataNavigator2.Visible = false;
             this.linkLabelSearch2.Visible = false;

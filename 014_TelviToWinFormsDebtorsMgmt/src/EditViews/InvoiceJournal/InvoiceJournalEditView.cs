@@ -149,6 +149,7 @@ namespace TelviTo.WinForms.DebtorsMgmt.EditViews.InvoiceJournal
             this.spinEditDataNavigator1.DataManager = this.xpoDataManager;
             this.spinEditDataNavigator1.LinkedLabel = this.linkLabelSearch1;
             this.spinEditDataNavigator1.LinkedEditField = this.textEditNr;
+            ((System.ComponentModel.ISupportInitialize)(this.spinEditDataNavigator1)).EndInit();
             this.linkLabelSearch1.Text = "Journal-Nr:";
             this.spinEditDataNavigator2.DataManager = this.xpoDataManager;
             this.spinEditDataNavigator2.Visible = false;
