@@ -77,7 +77,7 @@ namespace DevExpress.XtraEditors
             try { if (dd.Visible) dd.Close(); } finally { closing = false; }
             var e = new CloseUpEventArgs(accept ? GetPopupResultValue(content) : EditValue, accept, mode);
             Properties.RaiseCloseUp(this, e);
-            if (e.AcceptValue && accept) SetEditValue(e.Value, true);
+            if (e.AcceptValue && accept && SetEditValue(e.Value, true)) UpdateDisplayText(); // a pick, unlike typed text, is not in the box yet
             dd.Items.Clear();
             OnPopupRemoved(content);
             // The drop-down itself is left to the garbage collector: Mono's message loop may still read it after it closed.
@@ -171,7 +171,7 @@ namespace DevExpress.XtraEditors
             if (Properties.Items.Count == 0 || IsPopupOpen) return false;
             int i = SelectedIndex + (isUp ? -1 : 1);
             if (i < 0 || i >= Properties.Items.Count) return true;
-            SetEditValue(Properties.Items[i], true);
+            if (SetEditValue(Properties.Items[i], true)) UpdateDisplayText();
             return true;
         }
     }
@@ -195,7 +195,7 @@ namespace DevExpress.XtraEditors
         protected override bool DoSpin(bool isUp)
         {
             int i = SelectedIndex + (isUp ? -1 : 1);
-            if (i >= 0 && i < Properties.Items.Count) SetEditValue(Properties.Items[i].Value, true);
+            if (i >= 0 && i < Properties.Items.Count && SetEditValue(Properties.Items[i].Value, true)) UpdateDisplayText();
             return Properties.Items.Count > 0;
         }
     }
