@@ -7,7 +7,8 @@ dotnet build TelviTo.sln -nologo -v q -clp:ErrorsOnly
 
 log=$(mktemp)
 set +e
-xvfb-run -a -n $((100 + RANDOM % 800)) dotnet test TelviTo.sln --no-build -nologo 2>&1 | tee "$log"
+# One test project at a time (-m:1): test hosts started all at once on one display could fail to open it.
+xvfb-run -a -n $((100 + RANDOM % 800)) dotnet test TelviTo.sln --no-build -nologo -m:1 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
 passed=$({ grep -oE 'Passed: +[0-9]+' "$log" || true; } | awk '{s+=$2} END {print s+0}')
