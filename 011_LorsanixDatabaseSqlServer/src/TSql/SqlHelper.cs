@@ -464,6 +464,27 @@ WHERE database_id = 1 AND file_id = 1
          return result;
       }
 
+      /// <summary>
+      /// The Lorsanix marks of a database (schema version and database type, by property name); a
+      /// database without them gives none.
+      /// </summary>
+      public static IDictionary<string, string> GetLorsanixExtendedProperties(IDbConnection connection, string databaseName)
+      {
+         var properties = new Dictionary<string, string>();
+         using (var cmd = connection.CreateCommand())
+         {
+            cmd.CommandText = string.Format(SqlGetLorsanixExtendedProperties, databaseName);
+            using (var reader = cmd.ExecuteReader())
+            {
+               while (reader.Read())
+               {
+                  properties[reader.GetString(0)] = reader.GetValue(1).ToString();
+               }
+            }
+         }
+         return properties;
+      }
+
       public static bool IsDatabaseNameAlreadyInUse(IDbConnection connection, string databaseName)
       {
          bool result = false;

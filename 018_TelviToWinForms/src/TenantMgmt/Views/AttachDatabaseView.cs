@@ -196,17 +196,9 @@ namespace TelviTo.WinForms.TenantMgmt.Views
                         command.Parameters.AddWithValue("@file", databaseFile);
                         command.ExecuteNonQuery();
 
-                        connection.ChangeDatabase(databaseName);
-                        command.Parameters.Clear();
-                        command.CommandText = "SELECT name, value FROM sys.extended_properties WHERE name IN (@version, @type)";
-                        command.Parameters.AddWithValue("@version", SqlHelper.ShemaVersionName);
-                        command.Parameters.AddWithValue("@type", SqlHelper.LorsanixDbTypeName);
-                        using (var reader = command.ExecuteReader())
+                        foreach (var mark in SqlHelper.GetLorsanixExtendedProperties(connection, databaseName))
                         {
-                            while (reader.Read())
-                            {
-                                marks[reader.GetString(0)] = reader.GetValue(1).ToString();
-                            }
+                            marks[mark.Key] = mark.Value;
                         }
                     }
 
