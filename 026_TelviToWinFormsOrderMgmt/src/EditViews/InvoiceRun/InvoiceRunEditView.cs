@@ -71,6 +71,13 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.InvoiceRun
             };
             xpoDataManager.Saved += (s, e) => bindingContext.UpdateBindings();
             DataManager = xpoDataManager;
+            spinEditDataNavigator1.DataManager = xpoDataManager;
+            spinEditDataNavigator1.LinkedLabel = linkLabelSearch1;
+            spinEditDataNavigator1.LinkedEditField = textEditNr;
+            ((System.ComponentModel.ISupportInitialize)(spinEditDataNavigator1)).EndInit();
+            spinEditDataNavigator2.DataManager = xpoDataManager;
+            spinEditDataNavigator2.Visible = false;
+            linkLabelSearch2.Visible = false;
         }
 
         private static void AddRow(Control parent, string caption, Control control, int top)
