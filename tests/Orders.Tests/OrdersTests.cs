@@ -32,7 +32,7 @@ namespace Orders.Tests
     /// The jobs of the orders part through the program's code: its commands and dialogs as a user
     /// works them, on the program's repositories; then what they stored is read back.
     /// </summary>
-    public class OrdersTests : IClassFixture<ProgramDatabases>, IDisposable
+    public partial class OrdersTests : IClassFixture<ProgramDatabases>, IDisposable
     {
         /// <summary>The captions and texts of the error dialogs and message boxes the views showed; each is closed at once.</summary>
         readonly System.Collections.Generic.List<string> dialogs = new System.Collections.Generic.List<string>();

@@ -114,10 +114,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
 
             switch (dataState)
             {
-                // Empty is the state of a fresh position (after a new order or "Neu: Position"),
-                // New the state of that position once typed into.
+                // Empty is the state of a fresh position (after a new order or "Neu: Position").
                 case DataState.Empty:
-                case DataState.New:
                     commandDeleteDetailPosition.Disable();
                     commandCopyDetailPosition.Disable();
 
@@ -136,8 +134,10 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
                     commandNewTextposition.Enabled = LookUpTableHelper.LookUpAllowAddPosition[order2.AuftragStatus];
                     panelControlDetailRight.Enabled = LookUpTableHelper.LookUpAllowAddPosition[order2.AuftragStatus];
                     break;
-                // Modified and Undefined both disable every structural command and the right-hand
-                // panel, so the user cannot add or delete while a detail entry is being edited.
+                // New (a fresh position typed into, saved with its order), Modified and Undefined
+                // disable every structural command and the right-hand panel, so the user cannot
+                // add or delete while a detail entry is being edited.
+                case DataState.New:
                 case DataState.Modified:
                     commandDeleteDetailPosition.Disable();
                     commandCopyDetailPosition.Disable();
