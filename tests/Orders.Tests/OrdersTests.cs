@@ -464,7 +464,8 @@ namespace Orders.Tests
                 SelectValue(positions, "spinEditArtikelNr", article);
                 Type(positions, "textEditMenge", 2m);
                 Type(positions, "textEditPreis", 80m);
-                // Without a payment method the invoice is refused with the view's message.
+                // Made a receipt ("Quittung"), it is refused without a payment method with the view's message.
+                Type(view, "radioGroupRechnungsart", true);
                 Field<DevExpress.XtraBars.BarItem>(view, "barButtonItemSave").PerformClick();
                 WaitUntil(() => dialogs.Count > 0);
                 Assert.Equal("Validierungsfehler: Das Feld 'Zahlungsart' muss ausgefüllt werden. | OK", dialogs.Single());

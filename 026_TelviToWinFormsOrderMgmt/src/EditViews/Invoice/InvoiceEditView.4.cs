@@ -422,6 +422,10 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             DisplayAddresses();
 
             SetCurrencyEditMode();
+
+            // The loaded invoice's own type decides which payment field shows; the radio group
+            // raises no change when its value stays the same.
+            ShowEditControls(rechnung != null && rechnung.IsQuittung);
             
             SetRechnungMwstCodeEditMode(rechnung);
             UpdateTotalInfo();
