@@ -95,9 +95,10 @@ namespace DevExpress.XtraEditors
             if (autoSizeMode == LabelAutoSizeMode.Vertical) UpdateVerticalSize();
         }
 
+        /// <summary>The height the text takes at the label's width; a label docked to fill takes its dock's height instead.</summary>
         private void UpdateVerticalSize()
         {
-            if (Width <= 0) return;
+            if (Width <= 0 || Dock == DockStyle.Fill) return;
             var s = TextRenderer.MeasureText(Text ?? string.Empty, Font, new Size(Width, int.MaxValue), TextFormatFlags.WordBreak);
             Height = Math.Max(s.Height, Font.Height) + Padding.Vertical;
         }
