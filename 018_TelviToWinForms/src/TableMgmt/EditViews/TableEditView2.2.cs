@@ -593,7 +593,7 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
             Cursor cursor = null;
             try
             {
-                var layout = e.Node.Tag as Lorsanix.Business.Entities.TableMgmt.TableLayout;
+                var layout = e.Node?.Tag as Lorsanix.Business.Entities.TableMgmt.TableLayout;
                 // Reselecting the current layout is ignored, which avoids reloading the designer
                 // and preview.
                 if (layout != null && !layout.Equals(listLayout))
