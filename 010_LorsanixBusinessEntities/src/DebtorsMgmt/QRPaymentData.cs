@@ -154,7 +154,7 @@ namespace Lorsanix.Business.Entities.DebtorsMgmt
         {
             // QRCode-Daten
             var data = new SwissPaymentQRCodeData();
-            data.Creditor_QRIban = Rechnung.Zahlstelle.QRIBAN;
+            data.Creditor_QRIban = Rechnung.Zahlstelle.QRIBAN ?? string.Empty;
             var firma = Rechnung.Firma;
             // Firma, its Land and Waehrung are dereferenced without null checks, so an invoice
             // needs all of them set here.
