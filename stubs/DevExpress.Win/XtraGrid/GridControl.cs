@@ -116,6 +116,8 @@ namespace DevExpress.XtraGrid
             grid.CellFormatting += OnCellFormatting;
             grid.CellBeginEdit += OnCellBeginEdit;
             grid.CellEndEdit += (s, e) => (mainView as ColumnView)?.RaiseHiddenEditor();
+            // A click on a check cell changes the column's check editor at once, as DevExpress' in-place check editor does.
+            grid.CellContentClick += (s, e) => { if (grid.IsCurrentCellInEditMode && e.ColumnIndex >= 0 && e.ColumnIndex < shownColumns.Count && shownColumns[e.ColumnIndex].ColumnEdit is RepositoryItemCheckEdit check) check.RaiseEditValueChanged(this, EventArgs.Empty); };
             grid.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
             grid.ColumnWidthChanged += OnColumnWidthChanged;
             grid.CellMouseClick += OnCellMouseClick;

@@ -563,6 +563,8 @@ namespace TelviTo.WinForms.Common.EditViews
                 if (e.Value != null)
                     value = (bool)e.Value;
 
+                // The grid is no attached editor: the change is marked, or Save on a stored role does nothing.
+                DataManager.DataProcessing(Lorsanix.Framework.UI.WinForms.Components.XpoDatamanagerCommands.AnyChange);
                 if (value)
                 {
                     currentRole.AddUser(user, tentant);
@@ -625,7 +627,9 @@ namespace TelviTo.WinForms.Common.EditViews
         void checkedTreeListMenuAccess_AfterCheckNode(object sender, NodeEventArgs e)
         {
             // Every check change saves right away. Through the Saving handler this rebuilds all
-            // menu links of the role from the whole tree, not just the node that was toggled.
+            // menu links of the role from the whole tree, not just the node that was toggled. The
+            // tree is no attached editor, so the change is marked first (Save on a stored role needs it).
+            DataManager.DataProcessing(Lorsanix.Framework.UI.WinForms.Components.XpoDatamanagerCommands.AnyChange);
             DataManager.DataProcessing(Lorsanix.Framework.UI.WinForms.Components.XpoDatamanagerCommands.Save);
         }
 
