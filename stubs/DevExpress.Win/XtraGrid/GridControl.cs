@@ -529,10 +529,17 @@ namespace DevExpress.XtraGrid
         {
             if (!(mainView is GridView view) || e.RowIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
             var style = view.GetCellStyle(e.RowIndex, shownColumns[e.ColumnIndex]);
-            if (style == null) return;
-            if (style.Options.UseBackColor && !style.BackColor.IsEmpty) e.CellStyle.BackColor = style.BackColor;
-            if (style.Options.UseForeColor && !style.ForeColor.IsEmpty) e.CellStyle.ForeColor = style.ForeColor;
-            if (style.Options.UseFont) e.CellStyle.Font = style.Font;
+            if (style != null)
+            {
+                if (style.Options.UseBackColor && !style.BackColor.IsEmpty) e.CellStyle.BackColor = style.BackColor;
+                if (style.Options.UseForeColor && !style.ForeColor.IsEmpty) e.CellStyle.ForeColor = style.ForeColor;
+                if (style.Options.UseFont) e.CellStyle.Font = style.Font;
+            }
+            // In single selection the focused row is drawn highlighted only while its appearance is enabled
+            // (FocusedRow while the grid has the focus, else HideSelectionRow); otherwise it looks like any row.
+            var options = view.OptionsSelection;
+            if (!options.MultiSelect && !(grid.ContainsFocus ? options.EnableAppearanceFocusedRow : options.EnableAppearanceHideSelection))
+            { e.CellStyle.SelectionBackColor = e.CellStyle.BackColor; e.CellStyle.SelectionForeColor = e.CellStyle.ForeColor; }
         }
 
         private void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
