@@ -183,6 +183,31 @@ namespace MainData.Tests
             Assert.Equal(8.1M, group.MwstSaetze.Single().Satz);
         }
 
+        /// <summary>
+        /// Opening a group resets its rate editors to a new rate (the master manager resets its details after
+        /// the grid took the rows); the grid then hides its selection, so its first row is not drawn as chosen.
+        /// </summary>
+        [Fact]
+        public void AnOpenedVatGroupShowsNoRateChosenWhileItsEditorsTakeANewRate()
+        {
+            using (var view = new TaxEditView())
+            {
+                view.Show();
+                view.LoadBusinessEntity(new Guid("71da284e-4eda-4892-a7c4-d3dbc9c3785c"));   // the seeded "Normalsatz"
+                Application.DoEvents();
+                Assert.Equal(DataState.Empty, Field<XpoDetailDataManager>(view, "xpoDetailDataManager").DataState);
+                Assert.False(Field<BarItem>(view, "barButtonDetailDelete").Enabled);
+                var rows = Field<DevExpress.XtraGrid.GridControl>(view, "gridControlDetail").Controls.OfType<DataGridView>().Single();
+                Assert.Equal(1, rows.RowCount);
+                var cell = rows.GetCellDisplayRectangle(1, 0, false);   // the right-aligned rate: its left part is background
+                using (var bitmap = new System.Drawing.Bitmap(rows.Width, rows.Height))
+                {
+                    rows.DrawToBitmap(bitmap, new System.Drawing.Rectangle(System.Drawing.Point.Empty, rows.Size));
+                    Assert.Equal(rows.DefaultCellStyle.BackColor.ToArgb(), bitmap.GetPixel(cell.Left + 5, cell.Top + cell.Height / 2).ToArgb());
+                }
+            }
+        }
+
         [Fact]
         public void ADunningProcedureIsStoredWithItsLevels()
         {

@@ -76,6 +76,24 @@ namespace Reports.Tests
             Assert.Contains(paid.TotalBrutto.ToString("n2"), receiptText);
         }
 
+        [Fact]
+        public void ThePaymentPartShowsTheCompanyAndTheCustomerWhenThePaymentOfficeHasNoQRIban()
+        {
+            // The seed's payment office has no QR-IBAN; the company gets a place, the customer an address.
+            var invoice = ProgramReports.SaveInvoice("Zahler AG", "Beratung", 1m, 100m);
+            invoice.Kunde.Anschrift1 = "Bahnhofstrasse 1";
+            invoice.Kunde.Plz = "8000";
+            invoice.Kunde.Ort = "Zuerich";
+            invoice.Firma.Plz = "3000";
+            invoice.Firma.Ort = "Bern";
+            Assert.Null(invoice.Zahlstelle.QRIBAN);
+
+            var text = Print(InvoiceReportId, invoice);
+
+            Assert.Contains(invoice.Firma.Name_Vorname + "\n3000 Bern\nReferenz", text);
+            Assert.Contains("Zahlbar durch\nZahler AG\nBahnhofstrasse 1\n8000 Zuerich", text);
+        }
+
         /// <summary>The report's text as printed for one stored document, as the live preview prints the edited record.</summary>
         static string Print(Guid reportId, Lorsanix.Framework.Xpo.BusinessEntity document)
         {

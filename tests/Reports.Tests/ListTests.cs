@@ -165,7 +165,7 @@ namespace Reports.Tests
         }
     }
 
-    /// <summary>The list designer (018 TableEditView2) as the program's command (016) opens it (own databases: it changes the invoice list's default layout).</summary>
+    /// <summary>The list designer (018 TableEditView2) as the program's command (016) opens it (own databases: it changes the invoice list's default layout and adds a layout to the customer list).</summary>
     public class ListDesignerTests : IClassFixture<ProgramDatabases>, IDisposable
     {
         readonly ProgramDialogs dialogs = new ProgramDialogs();
@@ -235,6 +235,37 @@ namespace Reports.Tests
             edit.Focus();
             edit.EditValue = value;
             Application.DoEvents();
+        }
+
+        [Fact]
+        public void ANewLayoutTakesTheColumnsOfTheLayoutPickedWhileAnotherIsOpen()
+        {
+            var repository = IoC.Resolve<Lorsanix.Data.Contracts.TableMgmt.ITableRepository>();
+            var designer = new TelviTo.WinForms.Commands.EditViews.ShowTableEditView { Table = repository.Get(Table.TableCustomerId) };
+            designer.ForceCreateView();
+            using (var view = designer.ConcreteView)
+            {
+                view.Show();
+                Application.DoEvents();
+                // The default layout opened, as a click on it in the layout tree does.
+                var tree = ProgramDialogs.Field<DevExpress.XtraTreeList.TreeList>(view, "treeListLayouts");
+                tree.NodesIterator.DoOperation(n => { if (n.Tag is TableLayout) tree.FocusedNode = n; });
+
+                dialogs.Answers.Enqueue(dialog =>
+                {
+                    ProgramDialogs.Field<DevExpress.XtraEditors.ListBoxControl>(dialog, "listBoxControlMain").SelectedIndex = 0;
+                    dialog.AcceptButton.PerformClick();
+                });
+                ProgramDialogs.Click(view, "barButtonItemAddLayout");
+                Assert.Equal("Copy of Default", ((TableLayout)view.ListLayout).Name);
+                ProgramDialogs.Click(view, "barButtonItemSave");
+                view.Close();
+            }
+
+            var stored = repository.Get(Table.TableCustomerId).Layouts;
+            Assert.Equal(stored.Single(l => l.Name == "Default").Columns.Select(c => c.FieldName).OrderBy(f => f),
+                stored.Single(l => l.Name == "Copy of Default").Columns.Select(c => c.FieldName).OrderBy(f => f));
+            Assert.Empty(dialogs.Closed);
         }
 
         public void Dispose() => dialogs.Dispose();

@@ -35,9 +35,11 @@ namespace TelviTo.Start.Tests
         readonly Guid tenantId = Guid.NewGuid();
         readonly List<string> dialogs = new List<string>();
         readonly Timer dialogWatch = new Timer { Interval = 100 };
+        readonly ProgramDatabases databases;
 
         public UserAdministrationTests(ProgramDatabases databases)
         {
+            this.databases = databases;
             UnityLoader.InitializeDependencies();
             typeof(ApplContext).GetProperty(nameof(ApplContext.ApplicationId)).SetValue(ApplContext.Instance, ApplicationId);
             // The tenant as the install wizard registers it (CreateMaster Maintenance.RegisterClient).
@@ -147,6 +149,33 @@ namespace TelviTo.Start.Tests
                 Click(login, "buttonOk");
                 Assert.Equal(DialogResult.OK, login.DialogResult);
             }
+        }
+
+        /// <summary>The rights of a stored role ticked in its view: each tick is saved at once.</summary>
+        [Fact]
+        public void TicksOnASeededRoleAreStored()
+        {
+            var tenantName = "Mandant " + tenantId.ToString("N");
+            using (var view = Open<RoleEditView>())
+            {
+                var roles = Field<TreeList>(view, "treeListDataNavigatorMain");
+                WaitFor(() => roles.Nodes.Count > 0 && view.HasRole);
+                roles.FocusedNode = Nodes(roles).Single(n => n.GetDisplayText(0) == "Hauptbenutzer");
+                WaitFor(() => view.Role.Name == "Hauptbenutzer");
+
+                Field<DevExpress.XtraTab.XtraTabControl>(view, "tabControlMain").SelectedTabPageIndex = 1;
+                Tick(Field<TreeList>(view, "treeListMenuAccess"), "Länder");
+                var users = Field<GridView>(view, "gridViewUserTenantAccess");
+                users.SetRowCellValue(Enumerable.Range(0, users.RowCount).Single(i => ((User)users.GetRow(i)).LoginName == "administrator"),
+                    users.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.FieldName == tenantName), true);
+                Application.DoEvents();
+                Assert.Empty(dialogs);
+            }
+
+            var role = new SqlParameter("@role", new Guid("5b0a8e2c-9f4d-4c6e-8a51-2d7e3f1c9b03"));
+            Assert.Equal("Länder", databases.Scalar("DataMaster", "SELECT i.[Name] FROM [MasterMainData].[MenuItemRoleLinks] l JOIN [MasterMainData].[MenuItems] i ON i.[Id] = l.[MenuItemId] WHERE l.[RoleId] = @role", role));
+            Assert.Equal(1, databases.Scalar("DataMaster", "SELECT COUNT(*) FROM [MasterMainData].[UserRoleTenantLinks] WHERE [RoleId] = @role AND [TenantId] = @tenant",
+                new SqlParameter("@role", role.Value), new SqlParameter("@tenant", tenantId)));
         }
 
         public void Dispose() => dialogWatch.Dispose();
