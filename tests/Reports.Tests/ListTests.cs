@@ -169,9 +169,11 @@ namespace Reports.Tests
     public class ListDesignerTests : IClassFixture<ProgramDatabases>, IDisposable
     {
         readonly ProgramDialogs dialogs = new ProgramDialogs();
+        readonly ProgramDatabases databases;
 
         public ListDesignerTests(ProgramDatabases databases)
         {
+            this.databases = databases;
             IoC.RegisterType<ITableBuilder, TelviTo.WinForms.TableMgmt.TableBuilder>();
             GalaSoft.MvvmLight.Threading.DispatcherHelper.Initialize();
         }
@@ -265,6 +267,33 @@ namespace Reports.Tests
             var stored = repository.Get(Table.TableCustomerId).Layouts;
             Assert.Equal(stored.Single(l => l.Name == "Default").Columns.Select(c => c.FieldName).OrderBy(f => f),
                 stored.Single(l => l.Name == "Copy of Default").Columns.Select(c => c.FieldName).OrderBy(f => f));
+            Assert.Empty(dialogs.Closed);
+        }
+
+        [Fact]
+        public void ALayoutRenamedAfterASaveIsStoredAgain()
+        {
+            var designer = new TelviTo.WinForms.Commands.EditViews.ShowTableEditView { Table = IoC.Resolve<Lorsanix.Data.Contracts.TableMgmt.ITableRepository>().Get(Table.TableCustomerId) };
+            designer.ForceCreateView();
+            using (var view = designer.ConcreteView)
+            {
+                view.Show();
+                Application.DoEvents();
+                dialogs.Answers.Enqueue(dialog =>
+                {
+                    ProgramDialogs.Field<DevExpress.XtraEditors.ListBoxControl>(dialog, "listBoxControlMain").SelectedIndex = 0;
+                    dialog.AcceptButton.PerformClick();
+                });
+                ProgramDialogs.Click(view, "barButtonItemAddLayout");
+                var layout = (TableLayout)view.ListLayout;
+                foreach (var name in new[] { "Einmal gespeichert", "Zweimal gespeichert" })
+                {
+                    Type(view, "textEditLayoutBezeichnung", name);
+                    ProgramDialogs.Click(view, "barButtonItemSave");
+                    Assert.Equal(name, databases.Scalar("DataClient", "SELECT [Name] FROM [TableManagement].[TableLayouts] WHERE [Id] = @id", new System.Data.SqlClient.SqlParameter("@id", layout.Id)));
+                }
+                view.Close();
+            }
             Assert.Empty(dialogs.Closed);
         }
 

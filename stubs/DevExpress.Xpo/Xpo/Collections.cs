@@ -246,11 +246,6 @@ namespace DevExpress.Xpo
             OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
         }
 
-        internal void ResetAssociation()
-        {
-            if (Member != null && loaded) Reset();
-        }
-
         /// <summary>Fills the collection from given objects instead of the database.</summary>
         internal void Fill(IEnumerable objects)
         {

@@ -305,13 +305,6 @@ namespace DevExpress.Xpo
             get { lock (collections) return collections.Values.Where(c => c.IsLoaded).ToList(); }
         }
 
-        internal void ResetCollections()
-        {
-            lock (collections)
-                foreach (var c in collections.Values)
-                    c.ResetAssociation();
-        }
-
         // ---- delayed members ----
 
         internal XPDelayedProperty GetDelayedHolder(XPMemberInfo member)

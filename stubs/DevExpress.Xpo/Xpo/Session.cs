@@ -756,7 +756,14 @@ namespace DevExpress.Xpo
             theObject.IsDeleted = false;
             Store.ReloadObject(this, theObject);
             lock (changedObjects) changedObjects.Remove(theObject);
-            theObject.ResetCollections();
+            // Other collections keep their objects; aggregated ones are read again with their objects' state.
+            if (forceAggregatesReload)
+                foreach (var collection in theObject.LoadedCollections.Where(c => c.Member.IsAggregated))
+                {
+                    collection.Reload();
+                    foreach (var element in collection.Cast<object>().OfType<PersistentBase>().ToList())
+                        ReloadCore(element, true);
+                }
         }
 
         internal object LoadDelayedValue(PersistentBase owner, XPMemberInfo member) => Store.LoadDelayedValue(this, owner, member);
