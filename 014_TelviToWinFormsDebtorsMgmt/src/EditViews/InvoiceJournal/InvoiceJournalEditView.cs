@@ -184,8 +184,8 @@ namespace TelviTo.WinForms.DebtorsMgmt.EditViews.InvoiceJournal
             this.bindingContext.Add(this.textEditNr, "EditValue", RechnungsJournal.Fields.Nr);
             this.bindingContext.Add(this.dateEditJournaldatum, "EditValue", RechnungsJournal.Fields.Journaldatum);
             this.bindingContext.Add(this.dateEditAusfuehrungsdatum, "EditValue", RechnungsJournal.Fields.Ausfuehrungsdatum);
-            this.bindingContext.Add(this.dateEditExportDatum, "EditValue", RechnungsJournal.Fields.ExportDatum);
-            this.bindingContext.Add(this.textEditExportSchnittstelle, "EditValue", RechnungsJournal.Fields.ExportSchnittstelle);
+            this.bindingContext.Add(this.dateEditExportDatum, "EditValue", RechnungsJournal.Fields.LetzterExport.ExportDatum);
+            this.bindingContext.Add(this.textEditExportSchnittstelle, "EditValue", RechnungsJournal.Fields.LetzterExport.ExportSchnittstelle);
             this.bindingContext.Add(this.checkEditStorniert, "EditValue", RechnungsJournal.Fields.Storniert);
 
             // The newest journal first.
