@@ -222,6 +222,9 @@ namespace DevExpress.XtraEditors
 
         internal object KeyOf(object row) => string.IsNullOrEmpty(Properties.ValueMember) ? row : RepositoryItemLookUpEditBase.GetFieldValue(row, Properties.ValueMember);
 
+        /// <summary>The focused box, too, shows the chosen row's display member, not the value (a key, or the row itself).</summary>
+        protected override string GetEditText() => Properties.EditFormat.GetDisplayText(RepositoryItemLookUpEditBase.GetFieldValue(GetSelectedDataRow(), Properties.DisplayMember));
+
         /// <summary>Typed text selects the row with that display text; empty text clears the value.</summary>
         protected override object ParseText(string text, out bool ok)
         {

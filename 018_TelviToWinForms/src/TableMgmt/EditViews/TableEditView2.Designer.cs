@@ -206,6 +206,9 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
             this.labelControl1.Text = "Bezeichnung";
             this.labelControl2.Text = "Beschreibung";
             this.labelControl7.Text = "Standard-Layout";
+            this.lookUpEditDefaultLayout.DisplayFormat = "[Name]";
+            this.lookUpEditDefaultLayout.Properties.DisplayMember = "Name";
+            this.lookUpEditDefaultLayout.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Name", "Name"));
             this.checkEditInactive.Properties.Caption = "Inaktiv";
             this.groupControl1.Text = "Liste";
             this.groupControl1.Dock = System.Windows.Forms.DockStyle.Fill;
