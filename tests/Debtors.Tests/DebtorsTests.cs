@@ -96,18 +96,8 @@ namespace Debtors.Tests
         public void APaymentFileMarksTheMatchingInvoicePaid()
         {
             var invoice = NewPaymentOfficeAndInvoice(10049, 1000m);
-            var esr = EsrFile(EsrPayment10049);
 
-            var command = new ShowPaymentWizard { ShowPaymentDataFileInEditor = false };
-            ClickThrough<PaymentWizardView>(command.Execute, onPage: (view, page) =>
-            {
-                if (page.Name != "wpESRDataFileSelection") return;
-                var box = Field<DevExpress.XtraEditors.TextEdit>(view, "textEditPaymentDataFile");
-                // A key typed into the box (it shows no text editor) is the box's, not the mnemonic of the wizard's "&Abbrechen".
-                var key = Message.Create(box.Handle, 0x102, (IntPtr)'a', IntPtr.Zero);
-                box.PreProcessMessage(ref key);
-                box.Text = esr;
-            });
+            var command = ImportPaymentFile(EsrFile(EsrPayment10049));
 
             Assert.NotNull(command.PaymentDataFile);
             using (var check = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession())
@@ -119,6 +109,33 @@ namespace Debtors.Tests
                 Assert.Equal(1000m, payment.Betrag);
                 Assert.True(payment.RechnungStatusErledigt);
             }
+        }
+
+        [Fact]
+        public void AnUntickedInvoiceOfAPaymentFileIsStored()
+        {
+            NewPaymentOfficeAndInvoice(10061, 1000m);
+            var file = ImportPaymentFile(EsrFile(EsrPayment10049.Replace("10049", "10061"))).PaymentDataFile;
+
+            var command = new ShowPaymentDataFileEditView { InitialBusinessEntityId = file.Id };
+            using (WatchDialogs(DialogResult.OK))
+            {
+                command.Execute();
+                using (var view = command.ConcreteView)
+                {
+                    // The user unticks "Rechnung erledigen" of the file's payment, proposed ticked, and closes the file.
+                    var payments = Field<DevExpress.XtraGrid.GridControl>(Field<Control>(view, "paymentsView"), "gridControlPayments").Controls.OfType<DataGridView>().Single();
+                    WaitFor(() => payments.RowCount == 1);
+                    var tick = payments.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.HeaderText == "Rechnung erledigen");
+                    Assert.Equal(true, tick.Value);
+                    tick.Value = false;
+                    view.Close();
+                }
+            }
+
+            Assert.Empty(dialogs);
+            using (var check = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession())
+                Assert.False(Assert.Single(check.GetObjectByKey<PaymentDataFile>(file.Id).PaymentDataFilePositions.SelectMany(p => p.PaymentPositions)).RechnungStatusErledigt);
         }
 
         [Fact]
@@ -147,6 +164,22 @@ namespace Debtors.Tests
 
         const string EsrPayment10049 = "0020101234560000000000000000000001004970000100000401234567826120826120926121000000000000000000000120";
         const string EsrTotal = "999010123456999999999999999999999999999000000100000000000000001261210000000120000000000";
+
+        /// <summary>Reads the file through the payment wizard, as the user names it on the file page.</summary>
+        static ShowPaymentWizard ImportPaymentFile(string esr)
+        {
+            var command = new ShowPaymentWizard { ShowPaymentDataFileInEditor = false };
+            ClickThrough<PaymentWizardView>(command.Execute, onPage: (view, page) =>
+            {
+                if (page.Name != "wpESRDataFileSelection") return;
+                var box = Field<DevExpress.XtraEditors.TextEdit>(view, "textEditPaymentDataFile");
+                // A key typed into the box (it shows no text editor) is the box's, not the mnemonic of the wizard's "&Abbrechen".
+                var key = Message.Create(box.Handle, 0x102, (IntPtr)'a', IntPtr.Zero);
+                box.PreProcessMessage(ref key);
+                box.Text = esr;
+            });
+            return command;
+        }
 
         static string EsrFile(params string[] lines)
         {

@@ -238,6 +238,11 @@ namespace DevExpress.XtraGrid
             if (view == mainView) RebuildColumns();
         }
 
+        internal void OnViewOptionsChanged(ColumnView view)
+        {
+            if (view == mainView) { ApplyViewOptions(view); grid.Invalidate(); }
+        }
+
         internal void OnViewDataChanged(ColumnView view)
         {
             if (view != mainView || updateCount > 0) return;

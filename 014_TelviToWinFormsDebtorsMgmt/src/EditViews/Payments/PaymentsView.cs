@@ -319,14 +319,16 @@ namespace TelviTo.WinForms.DebtorsMgmt.EditViews.Payments
 
         private void gridViewPayments_CellValueChanging(object sender, CellValueChangedEventArgs e)
         {
-            // Saves on every change to a payment cell so the data manager keeps the edit.
-            DataManager.DataProcessing(XpoDatamanagerCommands.Save);
+            // The grid is no attached editor: every change to a payment cell is marked, or Save on a
+            // stored file does nothing.
+            DataManager.DataProcessing(XpoDatamanagerCommands.AnyChange);
         }
 
         private void gridViewPayments_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
-            // Refreshes the invoice grid so its remaining-amount column is recalculated from the
-            // changed payment.
+            // Saves once the value is posted, so the data manager keeps the edit. Refreshes the
+            // invoice grid so its remaining-amount column is recalculated from the changed payment.
+            DataManager.DataProcessing(XpoDatamanagerCommands.Save);
             gridControlInvoices.RefreshDataSource();
         }
 

@@ -52,23 +52,29 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsBehavior
     {
+        private bool editable = true;
+        internal Action Changed;
         public DefaultBoolean AllowAddRows { get; set; }
         public DefaultBoolean AllowDeleteRows { get; set; }
         public bool AllowIncrementalSearch { get; set; }
         public DefaultBoolean AllowPixelScrolling { get; set; }
         public bool AutoExpandAllGroups { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
-        public bool Editable { get; set; } = true;
+        /// <summary>Whether cells can be edited; a change takes effect in the grid at once.</summary>
+        public bool Editable { get => editable; set { if (editable != value) { editable = value; Changed?.Invoke(); } } }
         public bool ReadOnly { get; set; }
         public bool SummariesIgnoreNullValues { get; set; }
     }
 
     public class GridOptionsSelection
     {
+        private bool focusedRow = true, hideSelection = true;
+        internal Action Changed;
         public int CheckBoxSelectorColumnWidth { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
+        /// <summary>Whether the focused row is drawn as chosen, with the focus and without; a change repaints the grid at once.</summary>
+        public bool EnableAppearanceFocusedRow { get => focusedRow; set { if (focusedRow != value) { focusedRow = value; Changed?.Invoke(); } } }
+        public bool EnableAppearanceHideSelection { get => hideSelection; set { if (hideSelection != value) { hideSelection = value; Changed?.Invoke(); } } }
         public bool InvertSelection { get; set; }
         public bool MultiSelect { get; set; }
         public GridMultiSelectMode MultiSelectMode { get; set; }
@@ -277,8 +283,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// <summary>The grid's table view: rows and columns with headers, shown by the GridControl.</summary>
     public class GridView : ColumnView
     {
-        public GridView() { }
-        public GridView(GridControl ownerGrid) { GridControl = ownerGrid; }
+        public GridView() { OptionsBehavior.Changed = OptionsSelection.Changed = () => GridControl?.OnViewOptionsChanged(this); }
+        public GridView(GridControl ownerGrid) : this() { GridControl = ownerGrid; }
 
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
