@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Data.Tests;
 using DevExpress.XtraEditors;
 using Lorsanix.Business.Entities.MasterDataMgmt;
+using Lorsanix.Business.Entities.OrderMgmt;
 using Lorsanix.Data.Contracts.CustomerMgmt;
 using Lorsanix.Data.Contracts.MasterDataMgmt;
 using Lorsanix.Data.Contracts.OrderMgmt;
@@ -52,6 +53,42 @@ namespace Orders.Tests
                     Assert.Empty(dialogs.Closed);
                 }
                 Assert.Equal("Geändert", IoC.Resolve<IInvoiceRepository>().Get(invoice.Id).Referenz);
+            }
+        }
+
+        [Fact]
+        public void AnInvoiceKeepsItsValutaAndFibuDatesAfterNewAndBack()
+        {
+            var invoices = IoC.Resolve<IInvoiceRepository>();
+            var invoice = invoices.Create();
+            invoice.Kunde = IoC.Resolve<ICustomerRepository>(invoices.Session).Create();
+            invoice.Kunde.Name = "Valuta AG";
+            invoice.Zahlungskondition = IoC.Resolve<IPaymentConditionRepository>(invoices.Session).GetEntities().OfType<Zahlungskondition>().First();
+            invoices.Save(invoice);
+
+            using (var dialogs = new ProgramDialogs())
+            using (var view = new InvoiceEditView())
+            {
+                view.Show();
+                Click(view, "barButtonItemFirst");
+                var shown = (Rechnung)view.DataManager.CurrentObject;
+                var stored = IoC.Resolve<IInvoiceRepository>().Get(shown.Id);
+                // "Neu", then "Vorhergehender Datensatz" back to the first invoice, an edit and "Speichern".
+                Click(view, "barButtonItemNew");
+                Click(view, "barButtonItemPrevious");
+                Assert.Equal(shown.Id, ((Rechnung)view.DataManager.CurrentObject).Id);
+                Assert.Equal(stored.ValutaDatum, Field<DateEdit>(view, "dateEditMainValutaDatum").DateTime);
+                Assert.Equal(stored.FibuBelegDatum, Field<DateEdit>(view, "dateEditMainFibuBelegDatum").DateTime);
+                Field<BaseEdit>(view, "textEditMainReferenz").EditValue = "Geändert";
+                Click(view, "barButtonItemSave");
+                Assert.Empty(dialogs.Closed);
+                var saved = IoC.Resolve<IInvoiceRepository>().Get(shown.Id);
+                Assert.Equal(stored.ValutaDatum, saved.ValutaDatum);
+                Assert.Equal(stored.FibuBelegDatum, saved.FibuBelegDatum);
+                // An invoice date the user enters sets both.
+                Field<DateEdit>(view, "dateEditMainRechnungDatum").DateTime = new System.DateTime(2024, 3, 1);
+                Assert.Equal(new System.DateTime(2024, 3, 1), Field<DateEdit>(view, "dateEditMainValutaDatum").DateTime);
+                Assert.Equal(new System.DateTime(2024, 3, 1), Field<DateEdit>(view, "dateEditMainFibuBelegDatum").DateTime);
             }
         }
     }

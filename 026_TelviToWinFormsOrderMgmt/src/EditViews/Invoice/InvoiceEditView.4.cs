@@ -41,7 +41,12 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         {
             // Detaches every sub-control from the invoice data so none of them keeps reading the
             // current object once the form releases its bindings. The discount control is bound
-            // through DataSource rather than a BindingContext, so it is cleared that way.
+            // through DataSource rather than a BindingContext, so it is cleared that way. As in
+            // SetDataBindingsCore the user events are detached meanwhile, and so is the company
+            // handler: the emptied invoice date and company must not set the Valuta and Fibu dates
+            // or the texts of the invoice still bound to the later controls.
+            UnregisterUserEvents();
+            this.comboBoxEditMainFirma.ValueChanged -= comboBoxEditMainFirma_ValueChanged;
             bindingContextRechnung.BusinessObject = null;
             rechnungspositionsControl.BindingContext.BusinessObject = null;
             rechnungStructure.BindingContext.BusinessObject = null;
@@ -53,6 +58,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             discountControl1.DataSource = null;
 
             rechnungZahlungskontrolle1.BindingContext.BusinessObject = null;
+            this.comboBoxEditMainFirma.ValueChanged += comboBoxEditMainFirma_ValueChanged;
+            RegisterUserEvents();
         }
 
         /// <summary>

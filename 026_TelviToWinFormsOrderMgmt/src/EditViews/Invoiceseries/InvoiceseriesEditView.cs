@@ -474,9 +474,15 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             this.checkEditShowInactive.CheckedChanged -= new EventHandler(this.CheckEditShowInactive_CheckedChanged);
         }
 
+        /// <summary>
+        /// User events are detached here too, so the emptied company does not replace the texts
+        /// of the series still bound to the later controls.
+        /// </summary>
         protected override void RemoveDataBindingsCore()
         {
+            UnregisterUserEvents();
             bindingContext.BusinessObject = null;
+            RegisterUserEvents();
         }
 
         protected override void RegisterEvents()

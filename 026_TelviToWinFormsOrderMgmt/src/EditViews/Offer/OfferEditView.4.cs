@@ -384,5 +384,23 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
 				RegisterUserEvents();
 			}
 		}
+
+		/// <summary>
+		/// Detaches the controls from the offer before they are cleared, so clearing them does not
+		/// empty it. The company and offer date handlers are detached meanwhile, so they do not
+		/// write the company's texts or a valid-until date from the emptied offer date into it.
+		/// </summary>
+		protected override void RemoveDataBindingsCore()
+		{
+			comboBoxEditMainFirma.ValueChanged -= comboBoxEditMainFirma_ValueChanged;
+			dateEditMainOffertDatum.EditValueChanged -= dateEditMainOffertDatum_EditValueChanged;
+			bindingContextMaster.BusinessObject = null;
+			bindingContextDetailPosition.BusinessObject = null;
+			bindingContextDetailStructure.BusinessObject = null;
+			bindingContextDetailTextposittion.BusinessObject = null;
+			discountControl.DataSource = null;
+			comboBoxEditMainFirma.ValueChanged += comboBoxEditMainFirma_ValueChanged;
+			dateEditMainOffertDatum.EditValueChanged += dateEditMainOffertDatum_EditValueChanged;
+		}
 	}
 }

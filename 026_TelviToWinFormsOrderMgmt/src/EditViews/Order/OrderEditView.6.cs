@@ -197,14 +197,17 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
 
         /// <summary>
         /// Clears every binding context and the discount list, so no control keeps a reference to
-        /// the previous order.
+        /// the previous order. The company handler is detached meanwhile, so the emptied company
+        /// does not replace the texts of the order still bound to the later controls.
         /// </summary>
         protected override void RemoveDataBindingsCore()
         {
+            this.comboBoxEditMainFirma.ValueChanged -= comboBoxEditMainFirma_ValueChanged;
             bindingContextMaster.BusinessObject = null;
             bindingContextDetailPosition.BusinessObject = null;
             bindingContextDetailStructure.BusinessObject = null;
             discountControl1.DataSource = null;
+            this.comboBoxEditMainFirma.ValueChanged += comboBoxEditMainFirma_ValueChanged;
         }
 
         /// <summary>
