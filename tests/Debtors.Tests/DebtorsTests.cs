@@ -128,7 +128,10 @@ namespace Debtors.Tests
                     WaitFor(() => payments.RowCount == 1);
                     var tick = payments.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.HeaderText == "Rechnung erledigen");
                     Assert.Equal(true, tick.Value);
-                    tick.Value = false;
+                    // A click on the cell edits it; the edit is posted when the grid is validated on close.
+                    payments.CurrentCell = tick;
+                    payments.BeginEdit(false);
+                    ((IDataGridViewEditingCell)tick).EditingCellFormattedValue = false;
                     view.Close();
                 }
             }

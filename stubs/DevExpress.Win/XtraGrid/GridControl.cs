@@ -134,6 +134,8 @@ namespace DevExpress.XtraGrid
             grid.DragOver += (s, e) => OnDragOver(e);
             grid.DragDrop += (s, e) => OnDragDrop(e);
             grid.DragEnter += (s, e) => OnDragEnter(e);
+            // A grid posts its pending cell edit when it is validated (focus leaves it, or its form closes).
+            Validating += (s, e) => CloseEditor(true);
             Controls.Add(grid);
             Controls.Add(footer);
         }
