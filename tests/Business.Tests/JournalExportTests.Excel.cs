@@ -25,8 +25,8 @@ namespace Business.Tests
             Assert.Equal(3, rows.Count);
             Assert.Equal(new[] { "1100>3200:600", "1100>3400:400", "1020>1100:1081" }, rows.Select(r => $"{r.Soll}>{r.Haben}:{r.Betrag:0.##}"));
 
-            // The packed sheet: invoice bookings packed per month, payments per day.
-            var packed = workbook.Worksheet("Verdichtet, Zhlg. tgl.").RowsUsed().Skip(1).Select(r => $"{r.Cell(4).GetString()}>{r.Cell(5).GetString()}:{r.Cell(13).GetString()}").ToList();
+            // The monthly packed sheet: invoice bookings packed per month, payments per day.
+            var packed = workbook.Worksheet("Verdichtet mtl., Zhlg. tgl.").RowsUsed().Skip(1).Select(r => $"{r.Cell(4).GetString()}>{r.Cell(5).GetString()}:{r.Cell(13).GetString()}").ToList();
             Assert.Equal(new[] { "1100>3200:monatlich verdichtet", "1100>3400:monatlich verdichtet", "1020>1100:verdichtet" }, packed);
          }
       }

@@ -336,8 +336,8 @@ namespace Lorsanix.DataInterface.Finance.Excel
             using (var workbook = new XLWorkbook(XLEventTracking.Disabled))
             {
                 AddFibuBuchungen(rechnungsJournal, response, workbook);
-                AddFibuBuchungenVerdichtet(rechnungsJournal, responsePackedMonthly, workbook);
-                AddFibuBuchungenVerdichtetMonatlich(rechnungsJournal, response, workbook);
+                AddFibuBuchungenVerdichtet(rechnungsJournal, response, workbook);
+                AddFibuBuchungenVerdichtetMonatlich(rechnungsJournal, responsePackedMonthly, workbook);
 
                 workbook.SaveAs(excelFile);
             }

@@ -375,7 +375,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                 var box = new TextBox { Dock = DockStyle.Top, Text = ActiveFilterString };
                 var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
                 form.Controls.Add(box); form.Controls.Add(ok); form.AcceptButton = ok;
-                if (form.ShowDialog(GridControl?.FindForm()) == DialogResult.OK) ActiveFilterString = box.Text;
+                // A text the criteria parser refuses is shown with the parser's message, and the dialog stays open.
+                form.FormClosing += (s, e) =>
+                {
+                    if (form.DialogResult != DialogResult.OK) return;
+                    try { ActiveFilterString = box.Text; }
+                    catch (DevExpress.Data.Filtering.Exceptions.CriteriaParserException ex) { MessageBox.Show(form, ex.Message, form.Text, MessageBoxButtons.OK, MessageBoxIcon.Error); e.Cancel = true; }
+                };
+                form.ShowDialog(GridControl?.FindForm());
             }
         }
 
