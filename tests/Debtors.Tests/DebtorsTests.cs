@@ -142,6 +142,43 @@ namespace Debtors.Tests
         }
 
         [Fact]
+        public void PaymentsAreGeneratedRightAfterATick()
+        {
+            var invoice = NewPaymentOfficeAndInvoice(10062, 1000m);
+            var file = ImportPaymentFile(EsrFile(EsrPayment10049.Replace("10049", "10062"))).PaymentDataFile;
+
+            var command = new ShowPaymentDataFileEditView { InitialBusinessEntityId = file.Id };
+            using (WatchDialogs(DialogResult.OK))
+            {
+                command.Execute();
+                using (var view = command.ConcreteView)
+                {
+                    // The user unticks "Rechnung erledigen" and at once clicks "Zahlungen generieren": leaving the grid saves the tick.
+                    var payments = Field<DevExpress.XtraGrid.GridControl>(Field<Control>(view, "paymentsView"), "gridControlPayments").Controls.OfType<DataGridView>().Single();
+                    WaitFor(() => payments.RowCount == 1);
+                    payments.Focus();
+                    payments.CurrentCell = payments.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.HeaderText == "Rechnung erledigen");
+                    payments.BeginEdit(false);
+                    ((IDataGridViewEditingCell)payments.CurrentCell).EditingCellFormattedValue = false;
+                    var link = Field<Control>(view, "navBarControlActions").Controls.OfType<LinkLabel>().Single(l => l.Text == "Zahlungen generieren");
+                    var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+                    foreach (var button in new[] { 0x201, 0x202 }) wndProc.Invoke(link, new object[] { Message.Create(link.Handle, button, (IntPtr)1, (IntPtr)0x50005) });
+                    WaitFor(() => dialogs.Count > 0);
+                    view.Close();
+                }
+            }
+
+            Assert.StartsWith("Elektronische Zahlungen generiern?", Assert.Single(dialogs));
+            using (var check = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession())
+            {
+                Assert.Equal(PaymentProcessingStatus.Definitiv, check.GetObjectByKey<PaymentDataFile>(file.Id).Status);
+                var stored = check.GetObjectByKey<Rechnung>(invoice.Id);
+                Assert.Equal(1000m, Assert.Single(stored.Zahlungen).Betrag);
+                Assert.Equal(RechnungStatus.BearbeitungAbgeschlossen, stored.RechnungStatus);
+            }
+        }
+
+        [Fact]
         public void APaymentFileWithABrokenLineIsReportedWithTheLine()
         {
             NewPaymentOfficeAndInvoice(10051, 1000m);
@@ -206,8 +243,15 @@ namespace Debtors.Tests
             var office = new Zahlstelle(session) { Bezeichnung = "PostFinance", PostkontoNr = "01-12345-6", ReferenzNrPattern = pattern, Zahlungsart = bank };
             var firma = new Firma(session) { Nr = (int)nr, Name = "Firma " + nr };
             var kunde = new Kunde(session) { Nr = (int)nr, Name = "Kunde " + nr };
-            var invoice = new Rechnung(session) { Nr = nr, Firma = firma, Kunde = kunde, TotalBrutto = total, RechnungStatus = RechnungStatus.BearbeitungAbgeschlossen };
-            var rows = new BusinessEntity[] { bank, office, firma, kunde, invoice };
+            var chf = new Waehrung(session) { ISO = "CHF" };
+            var netto30 = new Zahlungskondition(session) { Bezeichnung = "30 Tage netto", Frist = 30 };
+            // What an invoice needs to be saved again when its payments are generated.
+            var invoice = new Rechnung(session)
+            {
+                Nr = nr, Firma = firma, Kunde = kunde, TotalBrutto = total, RechnungStatus = RechnungStatus.BearbeitungAbgeschlossen,
+                Zahlstelle = office, Waehrung = chf, Zahlungskondition = netto30, MwstCode = session.GetObjectByKey<MwstCode>(MwstCodeExklusiv),
+            };
+            var rows = new BusinessEntity[] { bank, office, firma, kunde, chf, netto30, invoice };
             foreach (var row in rows) row.SuppressValidation();
             session.Save(rows);
             return invoice;

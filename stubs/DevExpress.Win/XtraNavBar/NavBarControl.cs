@@ -57,10 +57,10 @@ namespace DevExpress.XtraNavBar
         private bool visible = true;
 
         public string Name { get; set; } = string.Empty;
-        public string Caption { get => caption; set { caption = value ?? string.Empty; NavBar?.RequestLayout(); } }
+        public string Caption { get => caption; set { if (caption == (value ?? string.Empty)) return; caption = value ?? string.Empty; NavBar?.RequestLayout(); } }
         public string Hint { get; set; } = string.Empty;
         public object Tag { get; set; }
-        public bool Visible { get => visible; set { visible = value; NavBar?.RequestLayout(); } }
+        public bool Visible { get => visible; set { if (visible == value) return; visible = value; NavBar?.RequestLayout(); } }
         public NavBarImageOptions ImageOptions { get; } = new NavBarImageOptions();
         public int SmallImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
@@ -75,7 +75,7 @@ namespace DevExpress.XtraNavBar
         public NavBarItem() { Links = new List<NavBarItemLink>(); }
         public NavBarItem(string caption) : this() { Caption = caption; }
 
-        public bool Enabled { get => enabled; set { enabled = value; NavBar?.RequestLayout(); } }
+        public bool Enabled { get => enabled; set { if (enabled == value) return; enabled = value; NavBar?.RequestLayout(); } }
         public bool CanDrag { get; set; } = true;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public List<NavBarItemLink> Links { get; }
@@ -240,6 +240,8 @@ namespace DevExpress.XtraNavBar
     {
         private const int HeaderHeight = 26, LinkHeight = 22;
         private readonly List<Control> ownControls = new List<Control>();
+        // The label of each shown link, kept while the link stays shown.
+        private Dictionary<NavBarItemLink, Control> linkControls = new Dictionary<NavBarItemLink, Control>();
         private NavBarGroup activeGroup;
         private int updateCount;
         private bool layoutPending;
@@ -328,6 +330,8 @@ namespace DevExpress.XtraNavBar
             {
                 foreach (var c in ownControls) { Controls.Remove(c); c.Dispose(); }
                 ownControls.Clear();
+                var unused = linkControls;
+                linkControls = new Dictionary<NavBarItemLink, Control>();
                 viewInfo = new NavBarViewInfo { Client = ClientRectangle };
                 var groups = Groups.Cast<NavBarGroup>().Where(g => g.Visible).ToList();
                 var active = ActiveGroup;
@@ -373,22 +377,28 @@ namespace DevExpress.XtraNavBar
                         foreach (NavBarItemLink link in group.ItemLinks)
                         {
                             if (link.Item == null || !link.Item.Visible) continue;
-                            Control c;
-                            if (link.Item is NavBarSeparatorItem) c = new Label { BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D, Height = 2 };
-                            else
+                            if (!unused.TryGetValue(link, out var c))
                             {
-                                var label = new LinkLabel { Text = link.Item.Caption, Enabled = link.Item.Enabled, AutoEllipsis = true, Tag = link, TextAlign = ContentAlignment.MiddleLeft };
-                                label.LinkClicked += (s, e) => ClickLink((NavBarItemLink)((Control)s).Tag);
-                                c = label;
+                                if (link.Item is NavBarSeparatorItem) c = new Label { BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D, Height = 2 };
+                                else
+                                {
+                                    var label = new LinkLabel { AutoEllipsis = true, Tag = link, TextAlign = ContentAlignment.MiddleLeft };
+                                    label.LinkClicked += (s, e) => ClickLink((NavBarItemLink)((Control)s).Tag);
+                                    c = label;
+                                }
+                                Controls.Add(c);
                             }
+                            unused.Remove(link);
+                            linkControls[link] = c;
+                            if (c is LinkLabel) { c.Text = link.Item.Caption; c.Enabled = link.Item.Enabled; }
                             c.Bounds = new Rectangle(12, y + 2, Math.Max(width - 16, 10), c is Label && !(c is LinkLabel) ? 2 : LinkHeight - 4);
                             c.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
-                            AddOwn(c);
                             y += c is LinkLabel ? LinkHeight : 6;
                         }
                     }
                     info.ClientBounds = new Rectangle(0, header.Bottom, width, y - header.Bottom);
                 }
+                foreach (var c in unused.Values) { Controls.Remove(c); c.Dispose(); }
                 foreach (NavBarGroup hidden in Groups.Cast<NavBarGroup>().Where(g => !g.Visible && g.ControlContainer != null)) hidden.ControlContainer.Visible = false;
             }
             finally { ResumeLayout(); }
