@@ -386,7 +386,8 @@ namespace DevExpress.XtraLayout
         private bool arranging;
         private readonly Dictionary<BaseLayoutItem, Label> captions = new Dictionary<BaseLayoutItem, Label>();
         private readonly Dictionary<TabbedGroup, TabControl> tabControls = new Dictionary<TabbedGroup, TabControl>();
-        private readonly List<(Rectangle bounds, LayoutGroup group)> groupFrames = new List<(Rectangle, LayoutGroup)>();
+        private readonly List<(Rectangle bounds, LayoutGroup group, Control surface)> groupFrames = new List<(Rectangle, LayoutGroup, Control)>();
+        private Control surface;
         private string defaultLayout;
         private int alignedTextWidth;
 
@@ -515,7 +516,8 @@ namespace DevExpress.XtraLayout
             if (!shown) return;
             if (item is LayoutGroup group)
             {
-                if (group.GroupBordersVisible && group != root) groupFrames.Add((bounds, group));
+                // A tab page's own frame is its tab.
+                if (group.GroupBordersVisible && group != root && surface?.Tag != group) groupFrames.Add((bounds, group, surface ?? this));
                 if (!group.Expanded) return;
                 var client = GroupClient(group, bounds);
                 var children = group.Items.Where(IsShown).ToList();
@@ -534,7 +536,12 @@ namespace DevExpress.XtraLayout
                 var page = tabs.SelectedTabPage;
                 var client = tc.DisplayRectangle;
                 client.Offset(bounds.Location);
+                // A group on a tab page is drawn by that page: the tab control covers the layout control there.
+                var outer = surface;
+                surface = tc.SelectedTab;
+                surface?.Invalidate();
                 if (page != null) Arrange(page, client, true, used, shownCaptions, shownTabs);
+                surface = outer;
             }
             else
             {
@@ -734,7 +741,7 @@ namespace DevExpress.XtraLayout
             if (tc.TabPages.Count != pages.Count || pages.Where((p, i) => tc.TabPages[i].Tag != p).Any())
             {
                 tc.TabPages.Clear();
-                foreach (var p in pages) tc.TabPages.Add(new TabPage(p.Text) { Tag = p });
+                foreach (var p in pages) { var tp = new TabPage(p.Text) { Tag = p }; tp.Paint += PaintFrames; tc.TabPages.Add(tp); }
             }
             for (int i = 0; i < pages.Count; i++) tc.TabPages[i].Text = pages[i].Text;
             if (group.ShowTabHeader == DefaultBoolean.False) { tc.Appearance = TabAppearance.FlatButtons; tc.ItemSize = new Size(0, 1); tc.SizeMode = TabSizeMode.Fixed; }
@@ -745,8 +752,16 @@ namespace DevExpress.XtraLayout
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            foreach (var (bounds, group) in groupFrames)
+            PaintFrames(this, e);
+        }
+
+        /// <summary>Draws the frames and captions of the groups that lie on the sender (this control or a tab page), in its coordinates.</summary>
+        private void PaintFrames(object sender, PaintEventArgs e)
+        {
+            var at = PointToClient(((Control)sender).PointToScreen(Point.Empty));
+            foreach (var (frame, group, _) in groupFrames.Where(f => f.surface == sender))
             {
+                var bounds = new Rectangle(frame.X - at.X, frame.Y - at.Y, frame.Width, frame.Height);
                 using (var pen = new Pen(SystemColors.ControlDark)) e.Graphics.DrawRectangle(pen, bounds.X, bounds.Y, bounds.Width - 1, bounds.Height - 1);
                 if (!group.TextVisible) continue;
                 var caption = new Rectangle(bounds.X + 1, bounds.Y + 1, bounds.Width - 2, group.AppearanceGroup.Font.Height + 6);
