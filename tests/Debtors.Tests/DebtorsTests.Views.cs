@@ -222,6 +222,31 @@ namespace Debtors.Tests
         }
 
         [Fact]
+        public void TheOpenItemsOfAPastKeyDateHoldAnInvoicePaidAndSettledLater()
+        {
+            // Paid in full and settled the day after the key date.
+            var invoice = NewInvoice(7603, total: 630m, valuta: DateTime.Today.AddDays(-20), paid: 630m);
+            IoC.Resolve<Lorsanix.Data.Contracts.OrderMgmt.IInvoiceRepository>(invoice.Session).FinishInvoice(invoice);
+
+            var command = IoC.Resolve<TelviTo.Contracts.DebtorsMgmt.IShowOpenItemReport>();
+            command.Execute();
+            using (WatchDialogs(DialogResult.OK))
+            using (var view = (Form)command.View)
+            {
+                Field<Lorsanix.Framework.UI.WinForms.Controls.DateEdit>(view, "dateEditStichdatum").DateTime = DateTime.Today.AddDays(-20);
+                Field<ListBoxControl>(view, "listBoxControlReports").SelectedIndex = 0;
+                Field<DevExpress.XtraBars.BarButtonItem>(view, "barButtonItemPreview").PerformClick();
+                view.Close();
+            }
+
+            Assert.Empty(dialogs);
+            var items = Assert.Single(previews.Printed);
+            Assert.Contains("Kunde 7603", items);
+            // Total and open amount.
+            Assert.Equal(2, items.Split('\n').Count(l => l == 630m.ToString("n2")));
+        }
+
+        [Fact]
         public void AJournalReportPrintsTheJournalsInvoicesAndPayments()
         {
             var invoice = NewInvoice(7701, total: 770m, valuta: DateTime.Today.AddDays(-5), paid: 770m);

@@ -85,16 +85,18 @@ namespace TelviTo.WinForms.DebtorsMgmt.Views
         }
 
         /// <summary>
-        /// The invoices that are still open at the end of the chosen day: not settled and with
-        /// less paid up to that day than their total.
+        /// The invoices that are still open at the end of the chosen day: not settled by then (a
+        /// settled invoice counts as settled with its last payment) and with less paid up to that
+        /// day than their total.
         /// </summary>
         internal DevExpress.Xpo.XPBaseCollection GetOpenItems(Report report)
         {
             var stichdatum = this.dateEditStichdatum.DateTime.Date.AddDays(1);
             var invoiceRepository = IoC.Resolve<IInvoiceRepository>(this.session);
             var openInvoices = invoiceRepository.Query
-                .Where(i => i.RechnungsDatum < stichdatum && i.RechnungStatus != RechnungStatus.Erledigt)
+                .Where(i => i.RechnungsDatum < stichdatum)
                 .ToList()
+                .Where(i => i.RechnungStatus != RechnungStatus.Erledigt || i.Zahlungen.Any(z => z.Datum >= stichdatum))
                 .Where(i => i.TotalBrutto - i.Zahlungen.Where(z => z.Datum < stichdatum).Sum(z => z.Betrag) > 0m)
                 .OrderBy(i => i.Nr)
                 .ToList();
@@ -126,6 +128,8 @@ namespace TelviTo.WinForms.DebtorsMgmt.Views
                 var reportRepository = IoC.Resolve<IReportRepository>(this.session);
                 var createdReport = reportRepository.CreateReportForDatasource(report, openItems);
                 createdReport.AssignDatasource(openItems);
+                if (createdReport.Parameters["Stichdatum"] != null)
+                    createdReport.Parameters["Stichdatum"].Value = this.dateEditStichdatum.DateTime.Date.AddDays(1);
                 IoC.Resolve<IReportPrintPreviewService>().ShowPreview(createdReport, report);
             }
             catch (Exception ex)
