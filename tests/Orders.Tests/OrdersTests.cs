@@ -326,6 +326,32 @@ namespace Orders.Tests
         }
 
         [Fact]
+        public void AnOffersPositionsKeepTheirPricesAfterNewAndBack()
+        {
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            using (var view = NewOffer(NewCustomer(session, "Zurück AG"), NewArticle(session, "Ventil"), 2m, 30m))
+            {
+                // A second position, saved; it stays loaded in the position editor.
+                Field<Command>(view, "commandNewOfferPosition").Execute();
+                Type(view, "spinEditOfferPosArtikelNr", NewArticle(session, "Hahn"));
+                Type(view, "textEditOfferPosMenge", 1m);
+                Type(view, "textEditOfferPosVerkaufspreis", 40m);
+                Click(view, "barButtonItemSave");
+                var offerId = ((Offerte)view.DataManager.CurrentObject).Id;
+                // "Neu", "Letzter Datensatz" back to the offer, an edit of "Unser Zeichen" and "Speichern".
+                Click(view, "barButtonItemNew");
+                Click(view, "barButtonItemLast");
+                Assert.Equal(offerId, ((Offerte)view.DataManager.CurrentObject).Id);
+                Type(view, "textEditMainUnserZeichen", "Geändert");
+                Click(view, "barButtonItemSave");
+                Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
+                var offer = IoC.Resolve<IOfferRepository>().Get(offerId);
+                Assert.Equal(new[] { 30m, 40m }, offer.Positionen.Select(p => p.Preis).OrderBy(p => p));
+                Assert.Equal(100m, offer.TotalNetto);
+            }
+        }
+
+        [Fact]
         public void WithoutALicenceTheOrderAndInvoiceViewsCloseBeyond200Documents()
         {
             // Without a licence the program is in demo mode: 201 documents are one too many.

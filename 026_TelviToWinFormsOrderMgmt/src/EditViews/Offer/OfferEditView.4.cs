@@ -388,12 +388,17 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
 		/// <summary>
 		/// Detaches the controls from the offer before they are cleared, so clearing them does not
 		/// empty it. The company and offer date handlers are detached meanwhile, so they do not
-		/// write the company's texts or a valid-until date from the emptied offer date into it.
+		/// write the company's texts or a valid-until date from the emptied offer date into it,
+		/// and so are the article and position handlers, so they do not price the position again
+		/// without a date or write the emptied editors' total into it.
 		/// </summary>
 		protected override void RemoveDataBindingsCore()
 		{
 			comboBoxEditMainFirma.ValueChanged -= comboBoxEditMainFirma_ValueChanged;
 			dateEditMainOffertDatum.EditValueChanged -= dateEditMainOffertDatum_EditValueChanged;
+			spinEditOfferPosArtikelNr.ValueChanged -= spinEditOfferPosArtikel_ValueChanged;
+			spinEditOfferPosArtikelBez.ValueChanged -= spinEditOfferPosArtikel_ValueChanged;
+			UnregisterDetailUserEvents();
 			bindingContextMaster.BusinessObject = null;
 			bindingContextDetailPosition.BusinessObject = null;
 			bindingContextDetailStructure.BusinessObject = null;
@@ -401,6 +406,9 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
 			discountControl.DataSource = null;
 			comboBoxEditMainFirma.ValueChanged += comboBoxEditMainFirma_ValueChanged;
 			dateEditMainOffertDatum.EditValueChanged += dateEditMainOffertDatum_EditValueChanged;
+			spinEditOfferPosArtikelNr.ValueChanged += spinEditOfferPosArtikel_ValueChanged;
+			spinEditOfferPosArtikelBez.ValueChanged += spinEditOfferPosArtikel_ValueChanged;
+			RegisterDetailUserEvents();
 		}
 	}
 }

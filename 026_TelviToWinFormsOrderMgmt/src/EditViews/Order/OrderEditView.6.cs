@@ -198,16 +198,24 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
         /// <summary>
         /// Clears every binding context and the discount list, so no control keeps a reference to
         /// the previous order. The company handler is detached meanwhile, so the emptied company
-        /// does not replace the texts of the order still bound to the later controls.
+        /// does not replace the texts of the order still bound to the later controls, and so are
+        /// the product and position handlers, so they do not price the position again without a
+        /// date or write the emptied editors' total into it.
         /// </summary>
         protected override void RemoveDataBindingsCore()
         {
             this.comboBoxEditMainFirma.ValueChanged -= comboBoxEditMainFirma_ValueChanged;
+            this.spinEditAuftragPosArtikelNr.ValueChanged -= this.spinEditAuftragPosArtikel_ValueChanged;
+            this.spinEditAuftragPosArtikelBez.ValueChanged -= this.spinEditAuftragPosArtikel_ValueChanged;
+            this.UnregisterDetailUserEvents();
             bindingContextMaster.BusinessObject = null;
             bindingContextDetailPosition.BusinessObject = null;
             bindingContextDetailStructure.BusinessObject = null;
             discountControl1.DataSource = null;
             this.comboBoxEditMainFirma.ValueChanged += comboBoxEditMainFirma_ValueChanged;
+            this.spinEditAuftragPosArtikelNr.ValueChanged += this.spinEditAuftragPosArtikel_ValueChanged;
+            this.spinEditAuftragPosArtikelBez.ValueChanged += this.spinEditAuftragPosArtikel_ValueChanged;
+            this.RegisterDetailUserEvents();
         }
 
         /// <summary>
