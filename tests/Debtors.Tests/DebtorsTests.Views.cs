@@ -244,6 +244,9 @@ namespace Debtors.Tests
             Assert.Contains("Rechnungsjournal Nr. " + journal.Nr, printed);
             Assert.Equal(2, printed.Split('\n').Count(l => l == "Kunde 7701"));
             Assert.Contains(770m.ToString("n2"), printed);
+            // The caption and the invoice's date each on one line, as the preview shows them.
+            Assert.Contains("Rechnung", printed.Split('\n'));
+            Assert.Contains(DateTime.Today.AddDays(-5).ToString("dd.MM.yyyy"), printed.Split('\n'));
         }
 
         static List<RechnungsJournalExportHistory> Exports(Guid journalId)

@@ -95,14 +95,17 @@ namespace DevExpress.XtraPrinting {
                         default: y0 = top; break;
                     }
                     W(string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} rg\n", N(tb.ForeColor.R / 255f), N(tb.ForeColor.G / 255f), N(tb.ForeColor.B / 255f)));
+                    // Lines are placed by the widths of the font shown (Arial has Helvetica's; at ten times the size hinting rounds them no more); one wider than its brick is narrowed to it.
+                    using(var shown = new Font("Arial", size * 10f, font == "/F2" ? FontStyle.Bold : FontStyle.Regular))
                     for(int i = 0; i < lines.Count; i++) {
-                        float lw = TextLayout.Width(lines[i], tb.Font);
+                        float lw = TextLayout.Width(lines[i], shown) / 10f, squeeze = Math.Min(1f, width / lw);
+                        lw *= squeeze;
                         float lx = x;
                         string a = tb.TextAlignment.ToString();
                         if(a.EndsWith("Right")) lx = x + width - lw;
                         else if(a.EndsWith("Center")) lx = x + (width - lw) / 2;
                         float ly = y0 - (i + 1) * lineHeight + (lineHeight - size) / 2 + size * 0.2f;
-                        W($"BT {font} {N(size)} Tf {N(lx)} {N(ly)} Td (");
+                        W($"BT {font} {N(size)} Tf {N(squeeze * 100)} Tz {N(lx)} {N(ly)} Td (");
                         var bytes = Encode(lines[i]);
                         ms.Write(bytes, 0, bytes.Length);
                         W(") Tj ET\n");
@@ -119,7 +122,7 @@ namespace DevExpress.XtraPrinting {
             float pageWidthPt = page.PageSizeF.Width * 72f / page.Dpi;
             float size = Math.Min(wm.Font?.SizeInPoints ?? 36f, 72f);
             float gray = 0.55f + 0.45f * Math.Min(255, Math.Max(0, wm.TextTransparency)) / 255f;
-            float tw = TextLayout.Width(wm.Text, new Font(wm.Font?.FontFamily ?? FontFamily.GenericSansSerif, size));
+            float tw = TextLayout.Width(wm.Text, new Font("Arial", size * 10f)) / 10f;
             double angle = wm.TextDirection == Drawing.DirectionMode.ForwardDiagonal ? Math.PI / 4 : wm.TextDirection == Drawing.DirectionMode.BackwardDiagonal ? -Math.PI / 4 : wm.TextDirection == Drawing.DirectionMode.Vertical ? Math.PI / 2 : 0;
             float c = (float)Math.Cos(angle), s = (float)Math.Sin(angle);
             float cx = pageWidthPt / 2 - c * tw / 2, cy = pageHeightPt / 2 - s * tw / 2;
@@ -153,7 +156,7 @@ namespace DevExpress.XtraPrinting {
         }
     }
 
-    /// <summary>Text metrics for line breaking, measured with GDI+ (an estimate where no font is at hand).</summary>
+    /// <summary>Text metrics for line breaking, measured with GDI+ as the preview draws (an estimate where no font is at hand).</summary>
     static class TextLayout {
         static Graphics measure;
         static readonly object sync = new object();
@@ -164,9 +167,10 @@ namespace DevExpress.XtraPrinting {
             if(font != null)
                 lock(sync) {
                     try {
-                        if(measure == null) { measure = Graphics.FromImage(new Bitmap(1, 1)); measure.PageUnit = GraphicsUnit.Point; }
+                        // Measured in pixels, as the preview draws at 100 % (libgdiplus measures in pixels whatever the page unit).
+                        if(measure == null) measure = Graphics.FromImage(new Bitmap(1, 1));
                         using(var f = new Font(font.FontFamily, font.SizeInPoints, font.Style, GraphicsUnit.Point))
-                            return measure.MeasureString(text, f, PointF.Empty, StringFormat.GenericTypographic).Width;
+                            return measure.MeasureString(text, f, PointF.Empty, StringFormat.GenericTypographic).Width * 72f / measure.DpiX;
                     } catch(Exception) { }
                 }
             return Width(text, font?.SizeInPoints ?? 9.75f);
