@@ -91,5 +91,57 @@ namespace Orders.Tests
                 Assert.Equal(new System.DateTime(2024, 3, 1), Field<DateEdit>(view, "dateEditMainFibuBelegDatum").DateTime);
             }
         }
+
+        [Fact]
+        public void AnInvoicesHandPricedPositionKeepsItsPriceAfterNewAndBack()
+        {
+            // The position's price was typed by hand (its article has none).
+            var invoice = OrdersTests.NewInvoice(IoC.Resolve<IInvoiceRepository>(), "Handpreis AG", 2m, 40m);
+            using (var dialogs = new ProgramDialogs())
+            using (var view = new InvoiceEditView())
+            {
+                view.Show();
+                view.LoadBusinessEntity(invoice.Id);
+                Application.DoEvents();
+                // The user selects the position, so it is loaded in the position editor.
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(view, "detailTreeListPositions");
+                tree.FocusedNode = tree.Nodes[0];
+                // "Neu", "Letzter Datensatz" back to the invoice, an edit and "Speichern".
+                Click(view, "barButtonItemNew");
+                Click(view, "barButtonItemLast");
+                Assert.Equal(invoice.Id, ((Rechnung)view.DataManager.CurrentObject).Id);
+                Field<BaseEdit>(view, "textEditMainReferenz").EditValue = "Geändert";
+                Click(view, "barButtonItemSave");
+                Assert.Empty(dialogs.Closed);
+            }
+            var saved = IoC.Resolve<IInvoiceRepository>().Get(invoice.Id);
+            Assert.Equal(40m, saved.Positionen.Single().Preis);
+            Assert.Equal(80m, saved.TotalNetto);
+        }
+
+        [Fact]
+        public void ANewPositionTakesTheArticleNumberTypedAtOnce()
+        {
+            var invoice = OrdersTests.NewInvoice(IoC.Resolve<IInvoiceRepository>(), "Artikelnummer AG", 1m, 10m);
+            var article = invoice.Positionen.Single().Produkt;
+            using (var dialogs = new ProgramDialogs())
+            using (var view = new InvoiceEditView())
+            {
+                view.Show();
+                view.LoadBusinessEntity(invoice.Id);
+                Application.DoEvents();
+                // "Neu: Position", the article's number typed first, then quantity and price, and "Speichern".
+                Click(view, "barButtonDetailNewPosition");
+                var position = Field<InvoicePositionControl>(view, "rechnungspositionsControl");
+                OrdersTests.Type(position, "spinEditArtikelNr", article.Nr.ToString());
+                OrdersTests.Type(position, "textEditMenge", 2m);
+                OrdersTests.Type(position, "textEditPreis", 5m);
+                Click(view, "barButtonItemSave");
+                Assert.Empty(dialogs.Closed);
+            }
+            var saved = IoC.Resolve<IInvoiceRepository>().Get(invoice.Id);
+            Assert.Equal(2, saved.Positionen.Count(p => p.Produkt?.Id == article.Id));
+            Assert.Equal(20m, saved.TotalNetto);
+        }
     }
 }

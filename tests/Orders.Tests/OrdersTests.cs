@@ -785,7 +785,7 @@ namespace Orders.Tests
         /// A saved invoice of a new customer with one position of a new article, made as the
         /// invoice view makes them (the repository fills in company, VAT code, currency and office).
         /// </summary>
-        static Rechnung NewInvoice(IInvoiceRepository invoices, string customerName, decimal quantity, decimal price)
+        internal static Rechnung NewInvoice(IInvoiceRepository invoices, string customerName, decimal quantity, decimal price)
         {
             var session = invoices.Session;
             var customer = NewCustomer(session, customerName);
@@ -833,7 +833,7 @@ namespace Orders.Tests
             foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
         }
 
-        static void Type(Control view, string editName, object value)
+        internal static void Type(Control view, string editName, object value)
         {
             var edit = Field<BaseEdit>(view, editName);
             edit.Focus();

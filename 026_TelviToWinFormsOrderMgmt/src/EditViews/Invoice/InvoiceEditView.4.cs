@@ -44,11 +44,13 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             // through DataSource rather than a BindingContext, so it is cleared that way. As in
             // SetDataBindingsCore the user events are detached meanwhile, and so is the company
             // handler: the emptied invoice date and company must not set the Valuta and Fibu dates
-            // or the texts of the invoice still bound to the later controls.
+            // or the texts of the invoice still bound to the later controls. The position control
+            // clears its editors with its article handler detached, so it does not price the
+            // position again.
             UnregisterUserEvents();
             this.comboBoxEditMainFirma.ValueChanged -= comboBoxEditMainFirma_ValueChanged;
             bindingContextRechnung.BusinessObject = null;
-            rechnungspositionsControl.BindingContext.BusinessObject = null;
+            rechnungspositionsControl.ClearDataBindings();
             rechnungStructure.BindingContext.BusinessObject = null;
             rechnungAkontoposition1.BindingContext.BusinessObject = null;
             rechnungAkontoverrechnungsposition.BindingContext.BusinessObject = null;

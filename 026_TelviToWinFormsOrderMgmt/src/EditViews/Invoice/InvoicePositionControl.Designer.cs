@@ -412,14 +412,30 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 
         internal void UpdateControlsEditableState()
         {
-            this.spinEditArtikelBez.ReadOnly = this.spinEditArtikelNr.ReadOnly = (this.Datamanager.DataState != DataState.Modified) && (this.Datamanager.DataState != DataState.New);
-
             InvoiceEditView.Status status = InvoiceEditView.GetState(this.Datamanager.Parent.CurrentObject as Rechnung);
+
+            // The article can only be changed while the position is being edited or newly created
+            // (Empty until its first edit, on an invoice that may be edited).
+            this.spinEditArtikelBez.ReadOnly = this.spinEditArtikelNr.ReadOnly = (this.Datamanager.DataState != DataState.Modified) && (this.Datamanager.DataState != DataState.New)
+                && (this.Datamanager.DataState != DataState.Empty || !InvoiceEditView.LookUpTableHelper.LookUpInvoiceEditable[status]);
 
             bool isEditable = (status == InvoiceEditView.Status.InBearbeitung)
                 || (status == InvoiceEditView.Status.InBearbeitungUndJournalisiert);
 
             this.memoEditDrucktext.ReadOnly = this.memoEditPositionstext.ReadOnly = !isEditable;
+        }
+
+        /// <summary>
+        /// Clears the editors with the article handler detached, so it does not price the
+        /// position again while the editors are emptied.
+        /// </summary>
+        internal void ClearDataBindings()
+        {
+            this.spinEditArtikelNr.ValueChanged -= this.spinEditArtikel_ValueChanged;
+            this.spinEditArtikelBez.ValueChanged -= this.spinEditArtikel_ValueChanged;
+            this.BindingContext.BusinessObject = null;
+            this.spinEditArtikelNr.ValueChanged += this.spinEditArtikel_ValueChanged;
+            this.spinEditArtikelBez.ValueChanged += this.spinEditArtikel_ValueChanged;
         }
 
         /// <summary>

@@ -369,8 +369,10 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
         private void SetProductSelectionEditMode()
         {
             // Product number and description can only be edited while the position is being edited
-            // or newly created. In every other state both are read-only.
-            this.spinEditAuftragPosArtikelBez.ReadOnly = this.spinEditAuftragPosArtikelNr.ReadOnly = this.PositionDatamanager.DataState != DataState.Modified && this.PositionDatamanager.DataState != DataState.New;
+            // or newly created (Empty until its first edit, in an order that may be edited). In
+            // every other state both are read-only.
+            this.spinEditAuftragPosArtikelBez.ReadOnly = this.spinEditAuftragPosArtikelNr.ReadOnly = this.PositionDatamanager.DataState != DataState.Modified && this.PositionDatamanager.DataState != DataState.New
+                && (this.PositionDatamanager.DataState != DataState.Empty || this.ReadOnly);
         }
 
         /// <summary>
