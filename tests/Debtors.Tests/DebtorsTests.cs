@@ -123,15 +123,9 @@ namespace Debtors.Tests
                 command.Execute();
                 using (var view = command.ConcreteView)
                 {
-                    // The user unticks "Rechnung erledigen" of the file's payment, proposed ticked, and closes the file.
-                    var payments = Field<DevExpress.XtraGrid.GridControl>(Field<Control>(view, "paymentsView"), "gridControlPayments").Controls.OfType<DataGridView>().Single();
-                    WaitFor(() => payments.RowCount == 1);
-                    var tick = payments.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.HeaderText == "Rechnung erledigen");
-                    Assert.Equal(true, tick.Value);
-                    // A click on the cell edits it; the edit is posted when the grid is validated on close.
-                    payments.CurrentCell = tick;
-                    payments.BeginEdit(false);
-                    ((IDataGridViewEditingCell)tick).EditingCellFormattedValue = false;
+                    // The user unticks "Rechnung erledigen" of the file's payment, proposed ticked, and closes the file:
+                    // the edit is posted when the grid is validated on close.
+                    UntickThePayment(view);
                     view.Close();
                 }
             }
@@ -154,12 +148,7 @@ namespace Debtors.Tests
                 using (var view = command.ConcreteView)
                 {
                     // The user unticks "Rechnung erledigen" and at once clicks "Zahlungen generieren": leaving the grid saves the tick.
-                    var payments = Field<DevExpress.XtraGrid.GridControl>(Field<Control>(view, "paymentsView"), "gridControlPayments").Controls.OfType<DataGridView>().Single();
-                    WaitFor(() => payments.RowCount == 1);
-                    payments.Focus();
-                    payments.CurrentCell = payments.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.HeaderText == "Rechnung erledigen");
-                    payments.BeginEdit(false);
-                    ((IDataGridViewEditingCell)payments.CurrentCell).EditingCellFormattedValue = false;
+                    UntickThePayment(view);
                     var link = Field<Control>(view, "navBarControlActions").Controls.OfType<LinkLabel>().Single(l => l.Text == "Zahlungen generieren");
                     var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
                     foreach (var button in new[] { 0x201, 0x202 }) wndProc.Invoke(link, new object[] { Message.Create(link.Handle, button, (IntPtr)1, (IntPtr)0x50005) });
@@ -176,6 +165,20 @@ namespace Debtors.Tests
                 Assert.Equal(1000m, Assert.Single(stored.Zahlungen).Betrag);
                 Assert.Equal(RechnungStatus.BearbeitungAbgeschlossen, stored.RechnungStatus);
             }
+        }
+
+        /// <summary>Unticks "Rechnung erledigen" of the payment file view's one payment, proposed ticked, in the cell's editor, as a click does.</summary>
+        private static DataGridView UntickThePayment(Control view)
+        {
+            var payments = Field<DevExpress.XtraGrid.GridControl>(Field<Control>(view, "paymentsView"), "gridControlPayments").Controls.OfType<DataGridView>().Single();
+            WaitFor(() => payments.RowCount == 1);
+            var tick = payments.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.HeaderText == "Rechnung erledigen");
+            Assert.Equal(true, tick.Value);
+            payments.Focus();
+            payments.CurrentCell = tick;
+            payments.BeginEdit(false);
+            ((IDataGridViewEditingCell)tick).EditingCellFormattedValue = false;
+            return payments;
         }
 
         [Fact]
