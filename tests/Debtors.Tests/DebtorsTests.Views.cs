@@ -205,18 +205,7 @@ namespace Debtors.Tests
             NewInvoice(7601, total: 610m, valuta: DateTime.Today.AddDays(-10), paid: 0m);
             NewInvoice(7602, total: 620m, valuta: DateTime.Today.AddDays(-10), paid: 620m);
 
-            var command = IoC.Resolve<TelviTo.Contracts.DebtorsMgmt.IShowOpenItemReport>();
-            command.Execute();
-            using (WatchDialogs(DialogResult.OK))
-            using (var view = (Form)command.View)
-            {
-                Field<ListBoxControl>(view, "listBoxControlReports").SelectedIndex = 0;
-                Field<DevExpress.XtraBars.BarButtonItem>(view, "barButtonItemPreview").PerformClick();
-                view.Close();
-            }
-
-            Assert.Empty(dialogs);
-            var items = Assert.Single(previews.Printed);
+            var items = PreviewOpenItems(null);
             Assert.Contains("Kunde 7601", items);
             Assert.DoesNotContain("Kunde 7602", items);
         }
@@ -228,22 +217,28 @@ namespace Debtors.Tests
             var invoice = NewInvoice(7603, total: 630m, valuta: DateTime.Today.AddDays(-20), paid: 630m);
             IoC.Resolve<Lorsanix.Data.Contracts.OrderMgmt.IInvoiceRepository>(invoice.Session).FinishInvoice(invoice);
 
+            var items = PreviewOpenItems(DateTime.Today.AddDays(-20));
+            Assert.Contains("Kunde 7603", items);
+            // Total and open amount.
+            Assert.Equal(2, items.Split('\n').Count(l => l == 630m.ToString("n2")));
+        }
+
+        /// <summary>Previews the first open-items report for the key date (the view's own where null); no message may show.</summary>
+        string PreviewOpenItems(DateTime? keyDate)
+        {
             var command = IoC.Resolve<TelviTo.Contracts.DebtorsMgmt.IShowOpenItemReport>();
             command.Execute();
             using (WatchDialogs(DialogResult.OK))
             using (var view = (Form)command.View)
             {
-                Field<Lorsanix.Framework.UI.WinForms.Controls.DateEdit>(view, "dateEditStichdatum").DateTime = DateTime.Today.AddDays(-20);
+                if (keyDate != null) Field<Lorsanix.Framework.UI.WinForms.Controls.DateEdit>(view, "dateEditStichdatum").DateTime = keyDate.Value;
                 Field<ListBoxControl>(view, "listBoxControlReports").SelectedIndex = 0;
                 Field<DevExpress.XtraBars.BarButtonItem>(view, "barButtonItemPreview").PerformClick();
                 view.Close();
             }
 
             Assert.Empty(dialogs);
-            var items = Assert.Single(previews.Printed);
-            Assert.Contains("Kunde 7603", items);
-            // Total and open amount.
-            Assert.Equal(2, items.Split('\n').Count(l => l == 630m.ToString("n2")));
+            return Assert.Single(previews.Printed);
         }
 
         [Fact]

@@ -115,20 +115,9 @@ namespace Debtors.Tests
         public void AnUntickedInvoiceOfAPaymentFileIsStored()
         {
             NewPaymentOfficeAndInvoice(10061, 1000m);
-            var file = ImportPaymentFile(EsrFile(EsrPayment10049.Replace("10049", "10061"))).PaymentDataFile;
-
-            var command = new ShowPaymentDataFileEditView { InitialBusinessEntityId = file.Id };
-            using (WatchDialogs(DialogResult.OK))
-            {
-                command.Execute();
-                using (var view = command.ConcreteView)
-                {
-                    // The user unticks "Rechnung erledigen" of the file's payment, proposed ticked, and closes the file:
-                    // the edit is posted when the grid is validated on close.
-                    UntickThePayment(view);
-                    view.Close();
-                }
-            }
+            // The user unticks "Rechnung erledigen" of the file's payment, proposed ticked, and closes the file:
+            // the edit is posted when the grid is validated on close.
+            var file = UntickThePaymentOfAFile("10061", view => { });
 
             Assert.Empty(dialogs);
             using (var check = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession())
@@ -139,23 +128,14 @@ namespace Debtors.Tests
         public void PaymentsAreGeneratedRightAfterATick()
         {
             var invoice = NewPaymentOfficeAndInvoice(10062, 1000m);
-            var file = ImportPaymentFile(EsrFile(EsrPayment10049.Replace("10049", "10062"))).PaymentDataFile;
-
-            var command = new ShowPaymentDataFileEditView { InitialBusinessEntityId = file.Id };
-            using (WatchDialogs(DialogResult.OK))
+            // The user unticks "Rechnung erledigen" and at once clicks "Zahlungen generieren": leaving the grid saves the tick.
+            var file = UntickThePaymentOfAFile("10062", view =>
             {
-                command.Execute();
-                using (var view = command.ConcreteView)
-                {
-                    // The user unticks "Rechnung erledigen" and at once clicks "Zahlungen generieren": leaving the grid saves the tick.
-                    UntickThePayment(view);
-                    var link = Field<Control>(view, "navBarControlActions").Controls.OfType<LinkLabel>().Single(l => l.Text == "Zahlungen generieren");
-                    var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-                    foreach (var button in new[] { 0x201, 0x202 }) wndProc.Invoke(link, new object[] { Message.Create(link.Handle, button, (IntPtr)1, (IntPtr)0x50005) });
-                    WaitFor(() => dialogs.Count > 0);
-                    view.Close();
-                }
-            }
+                var link = Field<Control>(view, "navBarControlActions").Controls.OfType<LinkLabel>().Single(l => l.Text == "Zahlungen generieren");
+                var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (var button in new[] { 0x201, 0x202 }) wndProc.Invoke(link, new object[] { Message.Create(link.Handle, button, (IntPtr)1, (IntPtr)0x50005) });
+                WaitFor(() => dialogs.Count > 0);
+            });
 
             Assert.StartsWith("Elektronische Zahlungen generiern?", Assert.Single(dialogs));
             using (var check = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession())
@@ -167,18 +147,32 @@ namespace Debtors.Tests
             }
         }
 
-        /// <summary>Unticks "Rechnung erledigen" of the payment file view's one payment, proposed ticked, in the cell's editor, as a click does.</summary>
-        private static DataGridView UntickThePayment(Control view)
+        /// <summary>
+        /// Imports a payment file for the invoice, opens it in its view, unticks "Rechnung erledigen" of its
+        /// one payment, proposed ticked, in the cell's editor, as a click does, then lets the user go on and closes the view.
+        /// </summary>
+        private PaymentDataFile UntickThePaymentOfAFile(string invoiceNr, Action<Control> then)
         {
-            var payments = Field<DevExpress.XtraGrid.GridControl>(Field<Control>(view, "paymentsView"), "gridControlPayments").Controls.OfType<DataGridView>().Single();
-            WaitFor(() => payments.RowCount == 1);
-            var tick = payments.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.HeaderText == "Rechnung erledigen");
-            Assert.Equal(true, tick.Value);
-            payments.Focus();
-            payments.CurrentCell = tick;
-            payments.BeginEdit(false);
-            ((IDataGridViewEditingCell)tick).EditingCellFormattedValue = false;
-            return payments;
+            var file = ImportPaymentFile(EsrFile(EsrPayment10049.Replace("10049", invoiceNr))).PaymentDataFile;
+            var command = new ShowPaymentDataFileEditView { InitialBusinessEntityId = file.Id };
+            using (WatchDialogs(DialogResult.OK))
+            {
+                command.Execute();
+                using (var view = command.ConcreteView)
+                {
+                    var payments = Field<DevExpress.XtraGrid.GridControl>(Field<Control>(view, "paymentsView"), "gridControlPayments").Controls.OfType<DataGridView>().Single();
+                    WaitFor(() => payments.RowCount == 1);
+                    var tick = payments.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.HeaderText == "Rechnung erledigen");
+                    Assert.Equal(true, tick.Value);
+                    payments.Focus();
+                    payments.CurrentCell = tick;
+                    payments.BeginEdit(false);
+                    ((IDataGridViewEditingCell)tick).EditingCellFormattedValue = false;
+                    then(view);
+                    view.Close();
+                }
+            }
+            return file;
         }
 
         [Fact]
