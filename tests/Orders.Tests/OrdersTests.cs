@@ -150,6 +150,39 @@ namespace Orders.Tests
         }
 
         [Fact]
+        public void ASeriesTemplatePositionTakesTheArticleNumberTypedInItsNrField()
+        {
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            var seriesRepository = IoC.Resolve<IInvoiceseriesRepository>(session);
+            var series = seriesRepository.Create();
+            series.Bezeichnung = "Vorlage nach Nummer";
+            seriesRepository.Save(series);
+            var article = NewArticle(session, "Wartung nach Nummer");
+            using (var view = new InvoiceseriesEditView())
+            {
+                view.Show();
+                view.LoadBusinessEntity(series.Id);
+                // Tab "Vorlage Rechnungs-Positionen", "Neue Position".
+                Field<DevExpress.XtraTab.XtraTabControl>(view, "xtraTabControlMain").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(view, "xtraTabPageInvoicePositionTemplates");
+                var positions = Field<Control>(view, "positionsControl");
+                Click(positions, "barButtonItemNew");
+                // A click on the Nr field's centre reaches the field (no bar lies over it); the number is typed there, then the quantity.
+                var editor = Field<Control>(positions, "positionControl");
+                var nr = Field<Control>(editor, "spinEditArtikelNr");
+                var centre = nr.PointToScreen(new System.Drawing.Point(nr.Width / 2, nr.Height / 2));
+                Control hit = positions;
+                for (Control next; (next = hit.GetChildAtPoint(hit.PointToClient(centre), GetChildAtPointSkip.Invisible)) != null;) hit = next;
+                Assert.True(hit == nr || nr.Contains(hit), hit.GetType().Name);
+                Type(editor, "spinEditArtikelNr", article.Nr.ToString());
+                Type(editor, "textEditMenge", 2m);
+                Click(view, "barButtonItemSave");
+            }
+            Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
+            var stored = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession().GetObjectByKey<Serienrechnung>(series.Id);
+            Assert.Equal(article.Id, stored.Positionen.OfType<SerienrechnungsDetailposition>().Single().Produkt.Id);
+        }
+
+        [Fact]
         public void ANewInvoiceRunShowsTheNumberAndDateItIsStoredWith()
         {
             using (var view = new TelviTo.WinForms.OrderMgmt.EditViews.InvoiceRun.InvoiceRunEditView())

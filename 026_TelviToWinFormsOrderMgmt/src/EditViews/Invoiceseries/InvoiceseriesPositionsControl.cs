@@ -28,7 +28,6 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
         public InvoiceseriesPositionsControl()
         {
             var bar = new Bar(barManager) { Text = "Positionen", DockStyle = BarDockStyle.Top };
-            barManager.Form = this;
             barManager.Items.AddRange(new BarItem[] { barButtonItemNew, barButtonItemDelete });
             bar.ItemLinks.Add(barButtonItemNew);
             bar.ItemLinks.Add(barButtonItemDelete);
@@ -44,6 +43,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             positionControl.Dock = DockStyle.Fill;
             split.Panel2.Controls.Add(positionControl);
             Controls.Add(split);
+            // The bar's dock control is added after the split, so it docks first and the split fills the rest.
+            barManager.Form = this;
 
             gridView.FocusedRowChanged += (s, e) => positionControl.Position = gridView.GetFocusedRow() as SerienrechnungsDetailposition;
             barButtonItemNew.ItemClick += (s, e) => DoNew();
