@@ -119,6 +119,14 @@ namespace Customers.Tests
         }
 
         [Fact]
+        public void TheCustomerViewKeepsItsHiddenInfoMemoOffTheMainPage()
+        {
+            // The view puts the memo's item in the layout's hidden items: it is not shown over the groups.
+            using (var view = Open<CustomerEditView>())
+                Assert.False(Field<MemoEdit>(view, "memoEditMainCustomerInfo").Visible);
+        }
+
+        [Fact]
         public void TheCustomerListShowsTheCustomersOfTheChosenClassificationElement()
         {
             var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();

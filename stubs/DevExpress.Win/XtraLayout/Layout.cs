@@ -495,7 +495,7 @@ namespace DevExpress.XtraLayout
                 Arrange(root, area, true, used, shownCaptions, shownTabs);
                 foreach (var pair in captions.Where(p => !shownCaptions.Contains(p.Key)).ToList()) pair.Value.Visible = false;
                 foreach (var pair in tabControls.Where(p => !shownTabs.Contains(p.Key)).ToList()) pair.Value.Visible = false;
-                foreach (var item in Enumerate(root).OfType<LayoutControlItem>())
+                foreach (var item in Enumerate(root).Concat(HiddenItems.SelectMany(Enumerate)).OfType<LayoutControlItem>())
                     if (item.Control != null && !used.Contains(item.Control) && item.Control.Parent == this) item.Control.Visible = false;
             }
             finally { arranging = false; }
