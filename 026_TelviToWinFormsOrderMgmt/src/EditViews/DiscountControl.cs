@@ -37,7 +37,6 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews
         {
             BarButtonItemSave = new BarButtonItem { Caption = "Speichern" };
             var bar = new Bar(barManager) { Text = "Rabatte", DockStyle = BarDockStyle.Top };
-            barManager.Form = this;
             barManager.Items.AddRange(new BarItem[] { barButtonItemNew, barButtonItemDelete, BarButtonItemSave });
             bar.ItemLinks.Add(barButtonItemNew);
             bar.ItemLinks.Add(barButtonItemDelete);
@@ -55,6 +54,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews
             gridView.OptionsView.ShowGroupPanel = false;
             gridView.CellValueChanged += (s, e) => OnAnyChange();
             Controls.Add(gridControl);
+            barManager.Form = this;
 
             barButtonItemNew.ItemClick += (s, e) => DoNew();
             barButtonItemDelete.ItemClick += (s, e) => DoDelete();
