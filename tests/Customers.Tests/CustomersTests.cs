@@ -516,6 +516,42 @@ namespace Customers.Tests
             Assert.Empty(dialogs);
         }
 
+        [Fact]
+        public void APriceTypedInTheBoxOfAStoredArticleIsStored()
+        {
+            // A stored article with a sales price of 150.
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            var articles = IoC.Resolve<IArticleRepository>(session);
+            var article = articles.Create();
+            article.Kurzbezeichnung1 = article.Drucktext1 = "Bohrer 6 mm";
+            article.Einheit = IoC.Resolve<IUnitRepository>(session).Query.First();
+            article.MwstGruppe = IoC.Resolve<ITaxGroupRepository>(session).Query.First();
+            var rate = IoC.Resolve<IProductRateRepository>(session).Create();
+            rate.AnsatzArt = session.GetObjectByKey<Produktansatzart>(Produktansatzart.VerkaufId);
+            rate.AnsatzExklusiv = 150M;
+            article.Ansaetze.Add(rate);
+            articles.Save(article);
+
+            using (var view = Open<ArticleEditView>())
+            {
+                view.LoadBusinessEntity(article.Id);
+                Field<DevExpress.XtraLayout.TabbedControlGroup>(view, "tabbedControlGroupMain").SelectedTabPage = Field<DevExpress.XtraLayout.LayoutControlGroup>(view, "layoutControlGroupArtikelPreise");
+                Application.DoEvents();
+                // The box under the sales prices shows the price chosen in the list; 155 typed there is listed and saved.
+                var list = Field<ArticlePriceMasterView>(view, "masterViewSalesPrices");
+                var edit = (BaseEdit)list.Controls.Find("textEditPriceExclusiveTax", true).Single();
+                Assert.Equal(150M, Convert.ToDecimal(edit.EditValue));
+                edit.Focus();
+                edit.EditValue = 155M;
+                Application.DoEvents();
+                Assert.Equal(155M, ((DevExpress.XtraGrid.Views.Base.ColumnView)Controls<DevExpress.XtraGrid.GridControl>(list).Single().MainView).GetRowCellValue(0, "AnsatzExklusiv"));
+                Click(view, "barButtonItemSave");
+            }
+
+            Assert.Equal(155M, databases.Scalar("DataClient", "SELECT [PreisExklusiv] FROM [ProduktMgmt].[Produktansaetze] WHERE [Id] = @id", new System.Data.SqlClient.SqlParameter("@id", rate.Id)));
+            Assert.Empty(dialogs);
+        }
+
         public void Dispose() => dialogWatch.Dispose();
 
         static Kunde NewCustomer(ICustomerRepository repository, string name)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -39,6 +40,15 @@ namespace TelviTo.WinForms.ProductMgmt.EditViews
             gridViewPrices.Columns.AddVisible(Produktansatz.Fields.AnsatzExklusiv.PropertyName, "Preis exkl. MWST");
             gridViewPrices.Columns.AddVisible(Produktansatz.Fields.AnsatzInklusiv.PropertyName, "Preis inkl. MWST");
             gridViewPrices.FocusedRowChanged += (sender, e) => ShowFocusedPrice();
+            // A price typed in the box where the list has none becomes a new price of the article.
+            detailView.DataManager.DataStateChanged += (sender, e) =>
+            {
+                var rate = detailView.DataManager.CurrentObject as Produktansatz;
+                if (e.CurrentDataState == DataState.New && rate != null && rate.Produkt == null)
+                {
+                    AddPrice(rate);
+                }
+            };
             gridControlPrices.Dock = DockStyle.Fill;
 
             var panelButtons = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 30 };
@@ -65,9 +75,29 @@ namespace TelviTo.WinForms.ProductMgmt.EditViews
             get { return masterDataManager; }
             set
             {
+                if (masterDataManager != null)
+                {
+                    masterDataManager.DataStateChanged -= MasterDataManager_DataStateChanged;
+                }
                 masterDataManager?.DetachDetailDataManager(detailView.DataManager);
                 masterDataManager = value;
                 masterDataManager?.AttachDetailDataManager(detailView.DataManager);
+                if (masterDataManager != null)
+                {
+                    masterDataManager.DataStateChanged += MasterDataManager_DataStateChanged;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Another article resets the detail after its prices are listed; the box then shows the
+        /// focused one.
+        /// </summary>
+        private void MasterDataManager_DataStateChanged(object sender, DataStateChangedEventArgs e)
+        {
+            if (e.PreviousDataState == DataState.Undefined)
+            {
+                ShowFocusedPrice();
             }
         }
 
@@ -91,22 +121,42 @@ namespace TelviTo.WinForms.ProductMgmt.EditViews
 
         private void RefreshPrices()
         {
-            gridControlPrices.DataSource = dataSource?.OfType<Produktansatz>()
+            // A binding list, so a row shows what is typed in the box.
+            gridControlPrices.DataSource = dataSource == null ? null : new BindingList<Produktansatz>(dataSource.OfType<Produktansatz>()
                 .Where(x => !x.IsDeleted && (Produktansatzart == null || x.AnsatzArt?.Id == Produktansatzart.Id))
-                .ToList();
+                .ToList());
+            ShowFocusedPrice();
+        }
+
+        /// <summary>
+        /// The detail view gets its repository when it loads and ends its loading with a new,
+        /// unattached price; so it is given the focused price once loaded, and a new one where
+        /// the list has none.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
             ShowFocusedPrice();
         }
 
         private void ShowFocusedPrice()
         {
-            // The detail view gets its repository when it loads.
-            if (detailView.DataManager.Repository != null)
+            var rate = gridViewPrices.GetFocusedRow() as Produktansatz;
+            if (detailView.DataManager.Repository == null || (rate != null && rate == detailView.DataManager.CurrentObject))
             {
-                detailView.DataManager.CurrentObject = gridViewPrices.GetFocusedRow() as Produktansatz;
+                return;
+            }
+            if (rate != null)
+            {
+                detailView.DataManager.CurrentObject = rate;
+            }
+            else
+            {
+                detailView.DataManager.Reset();
             }
         }
 
-        private void AddPrice()
+        private void AddPrice(Produktansatz rate = null)
         {
             var article = MasterDataManager?.CurrentObject as Produkt;
             if (article == null || dataSource == null)
@@ -114,8 +164,11 @@ namespace TelviTo.WinForms.ProductMgmt.EditViews
                 return;
             }
 
-            var rate = IoC.Resolve<IProductRateRepository>(article.Session).Create();
-            rate.GueltigAb = DateTime.Today;
+            if (rate == null)
+            {
+                rate = IoC.Resolve<IProductRateRepository>(article.Session).Create();
+                rate.GueltigAb = DateTime.Today;
+            }
             if (Produktansatzart != null)
             {
                 rate.AnsatzArt = article.Session.GetObjectByKey<Produktansatzart>(Produktansatzart.Id);
