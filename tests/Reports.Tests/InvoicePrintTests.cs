@@ -51,7 +51,7 @@ namespace Reports.Tests
         [Fact]
         public void AnOfferAnOrderConfirmationAndAPaymentReceiptPrintWithTheirCustomerPositionAndTotal()
         {
-            var offer = ProgramReports.SaveOffer("Offert AG", "Planung", 3m, 40m);
+            var offer = ProgramReports.SaveOffer("Offert AG", "Planung", 3m, 40m, 10m);
             var order = ProgramReports.SaveOrder("Auftrag GmbH", "Lieferung", 2m, 75m);
             var paid = ProgramReports.SaveInvoice("Quittung AG", "Reparatur", 1m, 90m);
             paid.Zahlungen.Add(new Lorsanix.Business.Entities.OrderMgmt.ZahlungsPosition(paid.Session) { Datum = DateTime.Today, Betrag = paid.TotalBrutto, Zahlungsart = new XPQuery<Lorsanix.Business.Entities.MasterDataMgmt.Zahlungsart>(paid.Session).First() });
@@ -64,6 +64,8 @@ namespace Reports.Tests
             Assert.Contains("Total exkl. MwSt.\n" + offer.TotalNetto.ToString("n2"), offerText);
             Assert.Contains(offer.MwstSummaries.Single().MwstBetrag.ToString("n2"), offerText);
             Assert.Contains("Total inkl. MwSt.\nCHF\n" + offer.TotalBrutto.ToString("n2"), offerText);
+            // The column header on one line, as the preview shows it.
+            Assert.Contains("Rabatt", offerText.Split('\n'));
 
             var orderText = Print(Lorsanix.Business.Entities.ReportMgmt.Report.ReportOrderId, order);
             Assert.Contains("Auftrag GmbH", orderText);

@@ -56,15 +56,15 @@ namespace Reports.Tests
             return invoice;
         }
 
-        /// <summary>A new stored offer for a new customer with one position, saved by its repository (which totals it).</summary>
-        public static Offerte SaveOffer(string customerName, string text, decimal quantity, decimal price)
+        /// <summary>A new stored offer for a new customer with one position (with the discount in percent), saved by its repository (which totals it).</summary>
+        public static Offerte SaveOffer(string customerName, string text, decimal quantity, decimal price, decimal discount)
         {
             var offers = IoC.Resolve<IOfferRepository>();
             var offer = offers.Create();
             offer.Kunde = NewCustomer(offer.Session, customerName);
             offer.Zahlungskondition = new XPQuery<Zahlungskondition>(offer.Session).First();
             var rate = new XPQuery<MwstSatz>(offer.Session).First(s => s.Satz > 0);
-            var position = new Offertposition(offer.Session) { Produkt = NewProduct(offer.Session, text), Text = text, Menge = quantity, Preis = price, MwstSatz = rate, MwstCode = offer.MwstCode, Reihenfolge = 1 };
+            var position = new Offertposition(offer.Session) { Produkt = NewProduct(offer.Session, text), Text = text, Menge = quantity, Preis = price, RabattProzent = discount, MwstSatz = rate, MwstCode = offer.MwstCode, Reihenfolge = 1 };
             offer.Containerpositionen.Add(position);
             position.UpdateTotal();
             offers.Save(offer);

@@ -95,10 +95,10 @@ namespace DevExpress.XtraPrinting {
                         default: y0 = top; break;
                     }
                     W(string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} rg\n", N(tb.ForeColor.R / 255f), N(tb.ForeColor.G / 255f), N(tb.ForeColor.B / 255f)));
-                    // Lines are placed by the widths of the font shown (Arial has Helvetica's; at ten times the size hinting rounds them no more); one wider than its brick is narrowed to it.
-                    using(var shown = new Font("Arial", size * 10f, font == "/F2" ? FontStyle.Bold : FontStyle.Regular))
+                    // Lines are placed by the widths of the font shown (Arial has Helvetica's); one wider than its brick is narrowed to it.
+                    using(var shown = new Font("Arial", size, font == "/F2" ? FontStyle.Bold : FontStyle.Regular))
                     for(int i = 0; i < lines.Count; i++) {
-                        float lw = TextLayout.Width(lines[i], shown) / 10f, squeeze = Math.Min(1f, width / lw);
+                        float lw = TextLayout.Width(lines[i], shown), squeeze = Math.Min(1f, width / lw);
                         lw *= squeeze;
                         float lx = x;
                         string a = tb.TextAlignment.ToString();
@@ -122,7 +122,7 @@ namespace DevExpress.XtraPrinting {
             float pageWidthPt = page.PageSizeF.Width * 72f / page.Dpi;
             float size = Math.Min(wm.Font?.SizeInPoints ?? 36f, 72f);
             float gray = 0.55f + 0.45f * Math.Min(255, Math.Max(0, wm.TextTransparency)) / 255f;
-            float tw = TextLayout.Width(wm.Text, new Font("Arial", size * 10f)) / 10f;
+            float tw = TextLayout.Width(wm.Text, new Font("Arial", size));
             double angle = wm.TextDirection == Drawing.DirectionMode.ForwardDiagonal ? Math.PI / 4 : wm.TextDirection == Drawing.DirectionMode.BackwardDiagonal ? -Math.PI / 4 : wm.TextDirection == Drawing.DirectionMode.Vertical ? Math.PI / 2 : 0;
             float c = (float)Math.Cos(angle), s = (float)Math.Sin(angle);
             float cx = pageWidthPt / 2 - c * tw / 2, cy = pageHeightPt / 2 - s * tw / 2;
@@ -167,10 +167,11 @@ namespace DevExpress.XtraPrinting {
             if(font != null)
                 lock(sync) {
                     try {
-                        // Measured in pixels, as the preview draws at 100 % (libgdiplus measures in pixels whatever the page unit).
+                        // Measured in pixels (libgdiplus measures in pixels whatever the page unit) at ten times the size, where hinting rounds
+                        // the widths no more: the font's own widths, by which the PDF also places its lines.
                         if(measure == null) measure = Graphics.FromImage(new Bitmap(1, 1));
-                        using(var f = new Font(font.FontFamily, font.SizeInPoints, font.Style, GraphicsUnit.Point))
-                            return measure.MeasureString(text, f, PointF.Empty, StringFormat.GenericTypographic).Width * 72f / measure.DpiX;
+                        using(var f = new Font(font.FontFamily, font.SizeInPoints * 10f, font.Style, GraphicsUnit.Point))
+                            return measure.MeasureString(text, f, PointF.Empty, StringFormat.GenericTypographic).Width * 72f / measure.DpiX / 10f;
                     } catch(Exception) { }
                 }
             return Width(text, font?.SizeInPoints ?? 9.75f);
