@@ -231,8 +231,11 @@ namespace DevExpress.XtraPrinting {
                         string a = tb.TextAlignment.ToString();
                         sf.Alignment = a.EndsWith("Right") ? StringAlignment.Far : a.EndsWith("Center") ? StringAlignment.Center : StringAlignment.Near;
                         sf.LineAlignment = a.StartsWith("Bottom") ? StringAlignment.Far : a.StartsWith("Middle") ? StringAlignment.Center : StringAlignment.Near;
+                        // Lines break as in the PDF, whatever the zoom.
+                        sf.FormatFlags = StringFormatFlags.NoWrap;
+                        string text = string.Join("\n", TextLayout.Wrap(tb.Text, f, r.Width / fontScale + 0.5f));
                         // libgdiplus gives an empty line of a scaled drawing its unscaled height, which pushes the lines under it out of the brick; a zero-width space makes it a line of text.
-                        g.DrawString(System.Text.RegularExpressions.Regex.Replace(tb.Text, @"(?m)^(?=\s*$)", "\u200B"), font, brush, r, sf);
+                        g.DrawString(System.Text.RegularExpressions.Regex.Replace(text, @"(?m)^(?=\s*$)", "\u200B"), font, brush, r, sf);
                     }
                 }
                 if(brick is VisualBrick v && v.Sides != BorderSide.None && !(brick is LineBrick))
