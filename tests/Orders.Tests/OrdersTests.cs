@@ -352,6 +352,32 @@ namespace Orders.Tests
         }
 
         [Fact]
+        public void AStoredPositionIsChosenAfterARefusedPositionIsUndone()
+        {
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            using (var view = NewOffer(NewCustomer(session, "Rückgängig AG"), NewArticle(session, "Dichtung"), 2m, 30m))
+            {
+                // "Neu: Position", Menge 2 without an article, "Speichern" is refused; then "Rückgängig" (Yes).
+                Click(view, "barButtonDetailNewPosition");
+                Type(view, "textEditOfferPosMenge", 2m);
+                Click(view, "barButtonItemSave");
+                Assert.Equal("Validierungsfehler: Das Feld 'Produkt' muss ausgefüllt werden. | OK", dialogs.Single());
+                Click(view, "barButtonItemUndo");
+                dialogs.Clear();
+                // A click on the stored position (button down and up on its row) loads it in the position editor.
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(view, "detailTreeListPositions");
+                var rows = tree.Controls.OfType<TreeView>().Single();
+                var row = rows.Nodes[0].Bounds;
+                var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (var button in new[] { 0x201, 0x202 }) wndProc.Invoke(rows, new object[] { Message.Create(rows.Handle, button, (IntPtr)1, (IntPtr)(((row.Y + row.Height / 2) << 16) | (row.X + 5))) });
+                Application.DoEvents();
+                Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
+                Assert.Same(tree.Nodes[0].Tag, Field<Lorsanix.Framework.UI.WinForms.Components.XpoDetailDataManager>(view, "PositionDatamanager").CurrentObject);
+                Assert.True(Field<DevExpress.XtraBars.BarItem>(view, "barButtonDetailNewPosition").Enabled);
+            }
+        }
+
+        [Fact]
         public void WithoutALicenceTheOrderAndInvoiceViewsCloseBeyond200Documents()
         {
             // Without a licence the program is in demo mode: 201 documents are one too many.

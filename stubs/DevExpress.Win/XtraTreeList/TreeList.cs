@@ -191,7 +191,7 @@ namespace DevExpress.XtraTreeList
             view.DragOver += (s, e) => OnDragOver(e);
             view.DragDrop += OnViewDragDrop;
             view.DragLeave += (s, e) => OnDragLeave(e);
-            view.MouseDown += (s, e) => OnMouseDown(e);
+            view.MouseDown += (s, e) => { OnMouseDown(e); OnViewMouseDown(e); };
             view.MouseUp += (s, e) => OnMouseUp(e);
             view.MouseMove += (s, e) => OnMouseMove(e);
             view.MouseClick += (s, e) => { OnClick(DXMouseEventArgs.GetMouseArgs(e)); OnMouseClick(e); OnViewMouseClick(e); };
@@ -1042,11 +1042,25 @@ namespace DevExpress.XtraTreeList
             AfterCheckNode?.Invoke(this, new NodeEventArgs(node));
         }
 
+        /// <summary>A press of the left button on a node focuses it, as in the library: before MouseUp and Click (the view selects only on release, after Click).</summary>
+        private void OnViewMouseDown(MouseEventArgs e)
+        {
+            var hit = view.HitTest(e.Location);
+            if (e.Button == MouseButtons.Left && hit.Node != null && hit.Location != TreeViewHitTestLocations.PlusMinus && hit.Location != TreeViewHitTestLocations.StateImage)
+                FocusFromView(hit.Node);
+        }
+
         private void OnViewBeforeSelect(object sender, TreeViewCancelEventArgs e)
         {
             if (syncing > 0) return;
             e.Cancel = true;
-            var node = e.Node?.Tag as TreeListNode;
+            // A click has focused its node on the press already.
+            if (e.Action != TreeViewAction.ByMouse) FocusFromView(e.Node);
+        }
+
+        private void FocusFromView(TreeNode viewNode)
+        {
+            var node = viewNode?.Tag as TreeListNode;
             if (OptionsSelection.MultiSelect && node != null && (ModifierKeys & Keys.Control) != 0)
             {
                 if (Selection.Contains(node)) Selection.Remove(node); else Selection.Add(node);
