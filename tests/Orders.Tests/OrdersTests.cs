@@ -411,6 +411,19 @@ namespace Orders.Tests
         }
 
         [Fact]
+        public void AnOffersStoredPositionCanBeDeletedAsItIsLoaded()
+        {
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            using (var view = NewOffer(NewCustomer(session, "Löschen AG"), NewArticle(session, "Schraube"), 2m, 30m))
+            {
+                // The stored position stays loaded in the position editor: "Position löschen", "Speichern".
+                Click(view, "barButtonDetailDelete");
+                Click(view, "barButtonItemSave");
+                Assert.Empty(IoC.Resolve<IOfferRepository>().Get(((Offerte)view.DataManager.CurrentObject).Id).Positionen);
+            }
+        }
+
+        [Fact]
         public void WithoutALicenceTheOrderAndInvoiceViewsCloseBeyond200Documents()
         {
             // Without a licence the program is in demo mode: 201 documents are one too many.

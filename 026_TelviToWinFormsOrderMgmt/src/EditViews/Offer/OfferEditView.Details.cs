@@ -280,7 +280,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
                 case DataState.Undefined:
                     break;
 
-                case DataState.Exists:
+                case DataState.Empty:
                     commandDeleteOfferPositionType.Disable();
                     commandCopyOfferContainerposition.Disable();
                     commandNewOfferPosition.Enable();
@@ -289,6 +289,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
                     panelControlDetailRight.Enabled = true;
                     break;
 
+                case DataState.Exists:
                 case DataState.Modified:
                     commandDeleteOfferPositionType.Enable();
                     commandCopyOfferContainerposition.Enable();
