@@ -399,14 +399,32 @@ namespace Orders.Tests
                 dialogs.Clear();
                 // A click on the stored position (button down and up on its row) loads it in the position editor.
                 var tree = Field<DevExpress.XtraTreeList.TreeList>(view, "detailTreeListPositions");
-                var rows = tree.Controls.OfType<TreeView>().Single();
-                var row = rows.Nodes[0].Bounds;
-                var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-                foreach (var button in new[] { 0x201, 0x202 }) wndProc.Invoke(rows, new object[] { Message.Create(rows.Handle, button, (IntPtr)1, (IntPtr)(((row.Y + row.Height / 2) << 16) | (row.X + 5))) });
-                Application.DoEvents();
+                ClickNode(tree, 0);
                 Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
                 Assert.Same(tree.Nodes[0].Tag, Field<Lorsanix.Framework.UI.WinForms.Components.XpoDetailDataManager>(view, "PositionDatamanager").CurrentObject);
                 Assert.True(Field<DevExpress.XtraBars.BarItem>(view, "barButtonDetailNewPosition").Enabled);
+            }
+        }
+
+        [Fact]
+        public void AStoredPositionIsClickedWhileANewPositionIsUnsaved()
+        {
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            Guid offerId;
+            using (var view = NewOffer(NewCustomer(session, "Offen AG"), NewArticle(session, "Flansch"), 2m, 30m))
+                offerId = ((Offerte)view.DataManager.CurrentObject).Id;
+            using (var view = new OfferEditView())
+            {
+                // The stored offer opened afresh: "Neu: Position", Menge 2, then a click on the stored position.
+                view.Show();
+                view.LoadBusinessEntity(offerId);
+                Application.DoEvents();
+                Click(view, "barButtonDetailNewPosition");
+                Type(view, "textEditOfferPosMenge", 2m);
+                ClickNode(Field<DevExpress.XtraTreeList.TreeList>(view, "detailTreeListPositions"), 0);
+                // No error; the unsaved position stays in the position editor.
+                Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
+                Assert.Equal(DataState.New, Field<Lorsanix.Framework.UI.WinForms.Components.XpoDetailDataManager>(view, "PositionDatamanager").DataState);
             }
         }
 
@@ -897,6 +915,16 @@ namespace Orders.Tests
             var edit = Field<BaseEdit>(view, editName);
             edit.Focus();
             edit.EditValue = value;
+            Application.DoEvents();
+        }
+
+        /// <summary>A click (left button down and up) on the row of the tree's root node at the index.</summary>
+        static void ClickNode(DevExpress.XtraTreeList.TreeList tree, int index)
+        {
+            var rows = tree.Controls.OfType<TreeView>().Single();
+            var row = rows.Nodes[index].Bounds;
+            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (var button in new[] { 0x201, 0x202 }) wndProc.Invoke(rows, new object[] { Message.Create(rows.Handle, button, (IntPtr)1, (IntPtr)(((row.Y + row.Height / 2) << 16) | (row.X + 5))) });
             Application.DoEvents();
         }
 

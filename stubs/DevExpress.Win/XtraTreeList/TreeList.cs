@@ -364,6 +364,8 @@ namespace DevExpress.XtraTreeList
             else if (parentNode != null && parentNode.CheckState == CheckState.Checked && OptionsBehavior.AllowRecursiveNodeChecking) node.SetCheckStateSilently(CheckState.Checked);
             AddViewNode(node);
             NodeChanged?.Invoke(this, new NodeChangedEventArgs(node, NodeChangeTypeEnum.Add));
+            // As in the library, focus moves to the added node when no node is focused (the first node of an empty tree).
+            if (focusedNode == null) FocusedNode = node;
             return node;
         }
 
