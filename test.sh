@@ -13,7 +13,8 @@ home=$(mktemp -d)
 export HOME="$home"
 set +e
 # One test project at a time (-m:1): test hosts started all at once on one display could fail to open it.
-xvfb-run -a -n $((100 + RANDOM % 800)) dotnet test TelviTo.sln --no-build -nologo -m:1 2>&1 | tee "$log"
+# -noreset: the display stays up between test hosts, so a host that opens it while the last one closes is not refused.
+xvfb-run -a -n $((100 + RANDOM % 800)) -s "-screen 0 1280x1024x24 -noreset" dotnet test TelviTo.sln --no-build -nologo -m:1 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
 passed=$({ grep -oE 'Passed: +[0-9]+' "$log" || true; } | awk '{s+=$2} END {print s+0}')
