@@ -420,6 +420,26 @@ namespace Orders.Tests
         }
 
         [Fact]
+        public void AnUnchangedStoredOfferCopiesAPositionAndStoresTheCopy()
+        {
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            Guid offerId;
+            using (var view = NewOffer(NewCustomer(session, "Kopie AG"), NewArticle(session, "Mutter"), 2m, 30m))
+                offerId = ((Offerte)view.DataManager.CurrentObject).Id;
+            using (var view = new OfferEditView())
+            {
+                // The stored offer opened afresh, unchanged: a click on its position, "Position kopieren".
+                view.Show();
+                view.LoadBusinessEntity(offerId);
+                Application.DoEvents();
+                ClickNode(Field<DevExpress.XtraTreeList.TreeList>(view, "detailTreeListPositions"), 0);
+                Click(view, "barButtonDetailCopy");
+                Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
+                Assert.Equal(2, IoC.Resolve<IOfferRepository>().Get(offerId).Positionen.Count());
+            }
+        }
+
+        [Fact]
         public void AStoredPositionIsClickedWhileANewPositionIsUnsaved()
         {
             var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();

@@ -20,7 +20,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
             ClientSize = new System.Drawing.Size(400, 450);
 
             classificationControl = new CustomerClassificationControl { Dock = DockStyle.Fill, AllowCheck = true };
-            var buttonPanel = new Panel { Dock = DockStyle.Bottom, Height = 36 };
+            var buttonPanel = new Panel { Dock = DockStyle.Bottom, Size = new System.Drawing.Size(400, 36) };
             var buttonOk = new SimpleButton { Text = "OK", DialogResult = DialogResult.OK, Anchor = AnchorStyles.Right | AnchorStyles.Bottom, Location = new System.Drawing.Point(232, 6) };
             var buttonCancel = new SimpleButton { Text = "Abbrechen", DialogResult = DialogResult.Cancel, Anchor = AnchorStyles.Right | AnchorStyles.Bottom, Location = new System.Drawing.Point(316, 6) };
             buttonPanel.Controls.Add(buttonOk);

@@ -13,8 +13,8 @@ namespace TelviTo.Reports.DebtorsMgmt
         {
             this.Parameters.Add(new Parameter() { Name = "Stichdatum", Type = typeof(DateTime), Value = DateTime.Today.AddDays(1), Visible = false });
             this.AddList(null,
-                ("Rechnung", "[Nr]", "{0}", 200F), ("Kunde", "[Kunde.Name_Vorname]", "{0}", 550F),
-                ("Rechnungsdatum", "[RechnungsDatum]", "{0:dd.MM.yyyy}", 250F), ("Verfalldatum", "[VerfallDatum]", "{0:dd.MM.yyyy}", 250F),
+                ("Rechnung", "[Nr]", "{0}", 200F), ("Kunde", "[Kunde.Name_Vorname]", "{0}", 450F),
+                ("Rechnungsdatum", "[RechnungsDatum]", "{0:dd.MM.yyyy}", 350F), ("Verfalldatum", "[VerfallDatum]", "{0:dd.MM.yyyy}", 250F),
                 ("Total", "[TotalBrutto]", "{0:n2}", 250F), ("Offen", "[TotalBrutto] - IsNull([Zahlungen][[Datum] < [Parameters.Stichdatum]].Sum([Betrag]), 0M)", "{0:n2}", 250F));
         }
     }

@@ -38,7 +38,7 @@ namespace TelviTo.Reports.DebtorsMgmt
         private static readonly string[] Captions = { "Rechnung", "Kunde", "Rechnungsdatum", "Verfalldatum", "Total", "Offen" };
         private static readonly string[] Expressions = { "[Nr]", "[Kunde.Name_Vorname]", "[RechnungsDatum]", "[VerfallDatum]", "[TotalBrutto]", "[BetragOffen]" };
         private static readonly string[] Formats = { "{0}", "{0}", "{0:dd.MM.yyyy}", "{0:dd.MM.yyyy}", "{0:n2}", "{0:n2}" };
-        private static readonly float[] Widths = { 200F, 550F, 250F, 250F, 250F, 250F };
+        private static readonly float[] Widths = { 200F, 450F, 350F, 250F, 250F, 250F };
 
         private void InitializeReport()
         {

@@ -37,8 +37,9 @@ namespace DevExpress.XtraPrinting {
                 float dpi = page?.Dpi ?? 100f;
                 float w = (page?.PageSizeF.Width ?? 850f) * 72f / dpi, h = (page?.PageSizeF.Height ?? 1100f) * 72f / dpi;
                 byte[] content = page == null ? new byte[0] : PageContent(page, h);
+                float watermarkAlpha = 1f - Math.Min(255, Math.Max(0, page?.Watermark?.TextTransparency ?? 0)) / 255f;
                 Obj(5 + i * 2, Encoding.ASCII.GetBytes(string.Format(CultureInfo.InvariantCulture,
-                    "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 {0:0.##} {1:0.##}] /Resources << /Font << /F1 3 0 R /F2 4 0 R >> >> /Contents {2} 0 R >>", w, h, 6 + i * 2)));
+                    "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 {0:0.##} {1:0.##}] /Resources << /Font << /F1 3 0 R /F2 4 0 R >> /ExtGState << /WM << /ca {3:0.###} >> >> >> /Contents {2} 0 R >>", w, h, 6 + i * 2, watermarkAlpha)));
                 var body = new MemoryStream();
                 var head = Encoding.ASCII.GetBytes("<< /Length " + content.Length + " >>\nstream\n");
                 body.Write(head, 0, head.Length); body.Write(content, 0, content.Length);
@@ -121,15 +122,15 @@ namespace DevExpress.XtraPrinting {
             if(string.IsNullOrEmpty(wm.Text)) return;
             float pageWidthPt = page.PageSizeF.Width * 72f / page.Dpi;
             float size = Math.Min(wm.Font?.SizeInPoints ?? 36f, 72f);
-            float gray = 0.55f + 0.45f * Math.Min(255, Math.Max(0, wm.TextTransparency)) / 255f;
             float tw = TextLayout.Width(wm.Text, new Font("Arial", size));
             double angle = wm.TextDirection == Drawing.DirectionMode.ForwardDiagonal ? Math.PI / 4 : wm.TextDirection == Drawing.DirectionMode.BackwardDiagonal ? -Math.PI / 4 : wm.TextDirection == Drawing.DirectionMode.Vertical ? Math.PI / 2 : 0;
             float c = (float)Math.Cos(angle), s = (float)Math.Sin(angle);
             float cx = pageWidthPt / 2 - c * tw / 2, cy = pageHeightPt / 2 - s * tw / 2;
-            W($"{N(gray)} {N(gray)} {N(gray)} rg BT /F1 {N(size)} Tf {N(c)} {N(s)} {N(-s)} {N(c)} {N(cx)} {N(cy)} Tm (");
+            // See-through by its TextTransparency (the page's /WM alpha), as the preview draws it.
+            W($"q /WM gs {N(wm.ForeColor.R / 255f)} {N(wm.ForeColor.G / 255f)} {N(wm.ForeColor.B / 255f)} rg BT /F1 {N(size)} Tf {N(c)} {N(s)} {N(-s)} {N(c)} {N(cx)} {N(cy)} Tm (");
             var bytes = Encode(wm.Text);
             ms.Write(bytes, 0, bytes.Length);
-            W(") Tj ET\n");
+            W(") Tj ET Q\n");
         }
 
         /// <summary>WinAnsi bytes of the text with the string delimiters escaped.</summary>

@@ -115,6 +115,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
                 // so that the tree is rebuilt with a node for it.
                 var copiedObject = dataManager.Repository.Copy(dataManager.CurrentObject);
 
+                // Edit mode before save, so the copy is stored also when the offer was unchanged.
+                this.DataManager.DataProcessing(XpoDatamanagerCommands.AnyChange);
                 this.DataManager.DataProcessing(XpoDatamanagerCommands.Save);
                 this.DataManager.DataProcessing(XpoDatamanagerCommands.Reload);
 
