@@ -422,36 +422,22 @@ namespace Orders.Tests
         [Fact]
         public void AnUnchangedStoredOfferCopiesAPositionAndStoresTheCopy()
         {
-            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
-            Guid offerId;
-            using (var view = NewOffer(NewCustomer(session, "Kopie AG"), NewArticle(session, "Mutter"), 2m, 30m))
-                offerId = ((Offerte)view.DataManager.CurrentObject).Id;
-            using (var view = new OfferEditView())
+            using (var view = ReopenedOffer("Kopie AG", "Mutter"))
             {
-                // The stored offer opened afresh, unchanged: a click on its position, "Position kopieren".
-                view.Show();
-                view.LoadBusinessEntity(offerId);
-                Application.DoEvents();
+                // Unchanged: a click on its position, "Position kopieren".
                 ClickNode(Field<DevExpress.XtraTreeList.TreeList>(view, "detailTreeListPositions"), 0);
                 Click(view, "barButtonDetailCopy");
                 Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
-                Assert.Equal(2, IoC.Resolve<IOfferRepository>().Get(offerId).Positionen.Count());
+                Assert.Equal(2, IoC.Resolve<IOfferRepository>().Get(((Offerte)view.DataManager.CurrentObject).Id).Positionen.Count());
             }
         }
 
         [Fact]
         public void AStoredPositionIsClickedWhileANewPositionIsUnsaved()
         {
-            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
-            Guid offerId;
-            using (var view = NewOffer(NewCustomer(session, "Offen AG"), NewArticle(session, "Flansch"), 2m, 30m))
-                offerId = ((Offerte)view.DataManager.CurrentObject).Id;
-            using (var view = new OfferEditView())
+            using (var view = ReopenedOffer("Offen AG", "Flansch"))
             {
-                // The stored offer opened afresh: "Neu: Position", Menge 2, then a click on the stored position.
-                view.Show();
-                view.LoadBusinessEntity(offerId);
-                Application.DoEvents();
+                // "Neu: Position", Menge 2, then a click on the stored position.
                 Click(view, "barButtonDetailNewPosition");
                 Type(view, "textEditOfferPosMenge", 2m);
                 ClickNode(Field<DevExpress.XtraTreeList.TreeList>(view, "detailTreeListPositions"), 0);
@@ -720,6 +706,22 @@ namespace Orders.Tests
         /// A new offer typed into the offer view for the customer (or else a prospect's name): one
         /// position of the article with quantity and price, saved. The view stays open.
         /// </summary>
+        /// <summary>
+        /// A stored offer of one position (2 × 30), opened afresh in a new view.
+        /// </summary>
+        OfferEditView ReopenedOffer(string customerName, string articleName)
+        {
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            Guid offerId;
+            using (var stored = NewOffer(NewCustomer(session, customerName), NewArticle(session, articleName), 2m, 30m))
+                offerId = ((Offerte)stored.DataManager.CurrentObject).Id;
+            var view = new OfferEditView();
+            view.Show();
+            view.LoadBusinessEntity(offerId);
+            Application.DoEvents();
+            return view;
+        }
+
         OfferEditView NewOffer(Kunde customer, Artikel article, decimal quantity, decimal price, string prospect = null)
         {
             var view = new OfferEditView();
