@@ -703,10 +703,6 @@ namespace Orders.Tests
         }
 
         /// <summary>
-        /// A new offer typed into the offer view for the customer (or else a prospect's name): one
-        /// position of the article with quantity and price, saved. The view stays open.
-        /// </summary>
-        /// <summary>
         /// A stored offer of one position (2 × 30), opened afresh in a new view.
         /// </summary>
         OfferEditView ReopenedOffer(string customerName, string articleName)
@@ -722,6 +718,10 @@ namespace Orders.Tests
             return view;
         }
 
+        /// <summary>
+        /// A new offer typed into the offer view for the customer (or else a prospect's name): one
+        /// position of the article with quantity and price, saved. The view stays open.
+        /// </summary>
         OfferEditView NewOffer(Kunde customer, Artikel article, decimal quantity, decimal price, string prospect = null)
         {
             var view = new OfferEditView();
