@@ -50,6 +50,9 @@ namespace DevExpress.XtraEditors
             Appearance.Changed += (s, e) => ApplyAppearance();
             LookAndFeel = new UserLookAndFeel(this);
             base.AutoSize = true;
+            // The library's label draws its text inside its bounds; Mono's Label draws only the lines that fit whole (LineLimit), so a label as high as its line stayed empty.
+            if (typeof(Label).GetField("string_format", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(this) is StringFormat format)
+                format.FormatFlags &= ~StringFormatFlags.LineLimit;
         }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
