@@ -1,4 +1,4 @@
-// Stand-in for DevExpress XtraPrinting: writes the built pages as a minimal PDF (text, lines, watermark text) and draws them with GDI+ for images, preview and printing.
+// Stand-in for DevExpress XtraPrinting: writes the built pages as a minimal PDF (text, lines, images, bar codes, watermark text) and draws them with GDI+ for images, preview and printing.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -27,6 +27,9 @@ namespace DevExpress.XtraPrinting {
             Raw("%PDF-1.4\n%\xE2\xE3\xCF\xD3\n");
             int pageCount = Math.Max(pages.Count, 1);
             var kids = new StringBuilder();
+            // The pictures, each once, as image objects numbered after the pages.
+            var images = new List<Image>();
+            int firstImage = 5 + pageCount * 2;
             for(int i = 0; i < pageCount; i++) kids.Append(5 + i * 2).Append(" 0 R ");
             Obj(1, Encoding.ASCII.GetBytes("<< /Type /Catalog /Pages 2 0 R >>"));
             Obj(2, Encoding.ASCII.GetBytes("<< /Type /Pages /Kids [" + kids + "] /Count " + pageCount + " >>"));
@@ -36,10 +39,11 @@ namespace DevExpress.XtraPrinting {
                 Page page = i < pages.Count ? pages[i] : null;
                 float dpi = page?.Dpi ?? 100f;
                 float w = (page?.PageSizeF.Width ?? 850f) * 72f / dpi, h = (page?.PageSizeF.Height ?? 1100f) * 72f / dpi;
-                byte[] content = page == null ? new byte[0] : PageContent(page, h);
+                byte[] content = page == null ? new byte[0] : PageContent(page, h, images);
+                string xobjects = string.Concat(images.Select((img, j) => "/Im" + j + " " + (firstImage + j) + " 0 R "));
                 float watermarkAlpha = 1f - Math.Min(255, Math.Max(0, page?.Watermark?.TextTransparency ?? 0)) / 255f;
                 Obj(5 + i * 2, Encoding.ASCII.GetBytes(string.Format(CultureInfo.InvariantCulture,
-                    "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 {0:0.##} {1:0.##}] /Resources << /Font << /F1 3 0 R /F2 4 0 R >> /ExtGState << /WM << /ca {3:0.###} >> >> >> /Contents {2} 0 R >>", w, h, 6 + i * 2, watermarkAlpha)));
+                    "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 {0:0.##} {1:0.##}] /Resources << /Font << /F1 3 0 R /F2 4 0 R >> /ExtGState << /WM << /ca {3:0.###} >> >> /XObject << {4}>> >> /Contents {2} 0 R >>", w, h, 6 + i * 2, watermarkAlpha, xobjects)));
                 var body = new MemoryStream();
                 var head = Encoding.ASCII.GetBytes("<< /Length " + content.Length + " >>\nstream\n");
                 body.Write(head, 0, head.Length); body.Write(content, 0, content.Length);
@@ -47,6 +51,7 @@ namespace DevExpress.XtraPrinting {
                 body.Write(tail, 0, tail.Length);
                 Obj(6 + i * 2, body.ToArray());
             }
+            for(int j = 0; j < images.Count; j++) Obj(firstImage + j, ImageObject(images[j]));
             long xref = ms.Length;
             Raw("xref\n0 " + (offsets.Count + 1) + "\n0000000000 65535 f \n");
             foreach(var o in offsets) Raw(o.ToString("0000000000") + " 00000 n \n");
@@ -57,7 +62,22 @@ namespace DevExpress.XtraPrinting {
 
         static string N(float v) => v.ToString("0.##", CultureInfo.InvariantCulture);
 
-        static byte[] PageContent(Page page, float pageHeightPt) {
+        /// <summary>An image as a plain 8-bit RGB image object, see-through parts on white.</summary>
+        static byte[] ImageObject(Image image) {
+            using(var bmp = new Bitmap(image)) {
+                var ms = new MemoryStream();
+                for(int y = 0; y < bmp.Height; y++)
+                    for(int x = 0; x < bmp.Width; x++) {
+                        var c = bmp.GetPixel(x, y);
+                        foreach(int v in new[] { c.R, c.G, c.B }) ms.WriteByte((byte)((v * c.A + 255 * (255 - c.A)) / 255));
+                    }
+                var head = Encoding.ASCII.GetBytes("<< /Type /XObject /Subtype /Image /Width " + bmp.Width + " /Height " + bmp.Height + " /ColorSpace /DeviceRGB /BitsPerComponent 8 /Length " + ms.Length + " >>\nstream\n");
+                var tail = Encoding.ASCII.GetBytes("\nendstream");
+                return head.Concat(ms.ToArray()).Concat(tail).ToArray();
+            }
+        }
+
+        static byte[] PageContent(Page page, float pageHeightPt, List<Image> images) {
             var ms = new MemoryStream();
             void W(string s) { var b = Encoding.ASCII.GetBytes(s); ms.Write(b, 0, b.Length); }
             float k = 72f / page.Dpi;
@@ -73,6 +93,16 @@ namespace DevExpress.XtraPrinting {
                     else if(line.Slant) W($"{N(x)} {N(top - height)} m {N(x + width)} {N(top)} l S\n");
                     else W($"{N(x)} {N(top - height / 2)} m {N(x + width)} {N(top - height / 2)} l S\n");
                     continue;
+                }
+                if(brick is ImageBrick ib && ib.Image != null) {
+                    int j = images.IndexOf(ib.Image);
+                    if(j < 0) { images.Add(ib.Image); j = images.Count - 1; }
+                    W($"q {N(width)} 0 0 {N(height)} {N(x)} {N(top - height)} cm /Im{j} Do Q\n");
+                }
+                if(brick is BarCodeBrick code) {
+                    W(string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} rg\n", N(code.ForeColor.R / 255f), N(code.ForeColor.G / 255f), N(code.ForeColor.B / 255f)));
+                    foreach(var m in code.DarkRects()) W($"{N(m.X * k)} {N(pageHeightPt - m.Bottom * k)} {N(m.Width * k)} {N(m.Height * k)} re\n");
+                    W("f\n");
                 }
                 if(brick is VisualBrick vb && vb.Sides != BorderSide.None) {
                     W(string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} RG 0.5 w\n", N(vb.BorderColor.R / 255f), N(vb.BorderColor.G / 255f), N(vb.BorderColor.B / 255f)));
@@ -217,6 +247,8 @@ namespace DevExpress.XtraPrinting {
                     using(var b = new SolidBrush(vb.BackColor)) g.FillRectangle(b, r);
                 if(brick is ImageBrick ib && ib.Image != null) {
                     try { g.DrawImage(ib.Image, r); } catch(Exception) { }
+                } else if(brick is BarCodeBrick code) {
+                    using(var b = new SolidBrush(code.ForeColor)) g.FillRectangles(b, code.DarkRects().ToArray());
                 } else if(brick is LineBrick lb) {
                     using(var p = new Pen(lb.ForeColor, Math.Max(1f, lb.LineWidth))) {
                         if(lb.Vertical) g.DrawLine(p, r.X + r.Width / 2, r.Top, r.X + r.Width / 2, r.Bottom);

@@ -227,4 +227,25 @@ namespace DevExpress.XtraPrinting {
     public class ImageBrick : VisualBrick {
         public Image Image { get; set; }
     }
+
+    /// <summary>A two-dimensional bar code: its modules (row, column), square, fill the brick's square centred in it.</summary>
+    public class BarCodeBrick : VisualBrick {
+        public Color ForeColor { get; set; } = Color.Black;
+        internal bool[,] Modules { get; set; }
+
+        /// <summary>The dark modules in document units, each run along a row as one rectangle.</summary>
+        internal List<RectangleF> DarkRects() {
+            var result = new List<RectangleF>();
+            int rows = Modules.GetLength(0), cols = Modules.GetLength(1);
+            float s = Math.Min(Rect.Width / cols, Rect.Height / rows), x0 = Rect.X + (Rect.Width - s * cols) / 2, y0 = Rect.Y + (Rect.Height - s * rows) / 2;
+            for(int row = 0; row < rows; row++)
+                for(int col = 0; col < cols; col++) {
+                    if(!Modules[row, col]) continue;
+                    int start = col;
+                    while(col + 1 < cols && Modules[row, col + 1]) col++;
+                    result.Add(new RectangleF(x0 + start * s, y0 + row * s, (col - start + 1) * s, s));
+                }
+            return result;
+        }
+    }
 }

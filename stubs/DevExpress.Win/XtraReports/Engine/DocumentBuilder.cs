@@ -460,7 +460,17 @@ namespace DevExpress.XtraReports.UI {
                     bricks.Add(new ImageBrick { Rect = new RectangleF(x, top, c.WidthF, c.HeightF), BrickOwner = c, Value = c.Tag, Image = picture.ImageSource?.Image, Sides = c.Borders, BorderColor = c.BorderColor });
                     return c.HeightF;
                 case XRBarCode barCode:
-                    var code = new TextBrick { Rect = new RectangleF(x, top, c.WidthF, c.HeightF), BrickOwner = c, Value = c.Tag, Text = barCode.ShowText ? barCode.GetPrintText() : string.Empty, Font = c.Font, ForeColor = c.ForeColor, TextAlignment = TextAlignment.BottomCenter, Sides = BorderSide.All, BorderColor = c.ForeColor };
+                    string codeText = barCode.GetPrintText();
+                    var code = new TextBrick { Rect = new RectangleF(x, top, c.WidthF, c.HeightF), BrickOwner = c, Value = c.Tag, Text = barCode.ShowText ? codeText : string.Empty, Font = c.Font, ForeColor = c.ForeColor, TextAlignment = TextAlignment.BottomCenter, Sides = c.Borders, BorderColor = c.BorderColor };
+                    if(barCode.Symbology is XtraPrinting.BarCode.QRCodeGenerator qr && !string.IsNullOrEmpty(codeText)) {
+                        bricks.Add(new BarCodeBrick { Rect = code.Rect, BrickOwner = c, Value = c.Tag, ForeColor = c.ForeColor, Modules = QRModules(codeText, qr) });
+                        // The logo at its own size, centred over the code.
+                        var logo = qr.Logo?.Image;
+                        if(logo != null) {
+                            float lw = logo.Width * dpi / logo.HorizontalResolution, lh = logo.Height * dpi / logo.VerticalResolution;
+                            bricks.Add(new ImageBrick { Rect = new RectangleF(x + (c.WidthF - lw) / 2, top + (c.HeightF - lh) / 2, lw, lh), BrickOwner = c, Value = c.Tag, Image = logo });
+                        }
+                    }
                     bricks.Add(code);
                     return c.HeightF;
                 case XRLabel label:
@@ -473,6 +483,26 @@ namespace DevExpress.XtraReports.UI {
                 bricks.Add(new VisualBrick { Rect = new RectangleF(x, top, c.WidthF, h), BrickOwner = c, Value = c.Tag, Sides = c.Borders, BorderColor = c.BorderColor, BackColor = c.BackColor });
             foreach(var b in inner) { b.Rect = new RectangleF(b.Rect.X + x, b.Rect.Y + top, b.Rect.Width, b.Rect.Height); bricks.Add(b); }
             return h;
+        }
+
+        /// <summary>
+        /// The dark modules of the QR code of a text (row, column; the quiet zone left out), made by QRCoder with the symbology's
+        /// error correction level and version. Byte mode takes the text's UTF-8 bytes as they are, with no byte-order mark; an ECI
+        /// header tells readers the bytes are UTF-8 only where the text goes beyond ASCII.
+        /// </summary>
+        static bool[,] QRModules(string text, XtraPrinting.BarCode.QRCodeGenerator symbology) {
+            // QRCoder's levels L, M, Q, H have the symbology's numbers, as have the versions 1 to 40 (-1: the smallest that fits).
+            var ecc = (QRCoder.QRCodeGenerator.ECCLevel)(int)symbology.ErrorCorrectionLevel;
+            int version = symbology.Version == XtraPrinting.BarCode.QRCodeVersion.AutoVersion ? -1 : (int)symbology.Version;
+            bool utf8 = symbology.CompactionMode == XtraPrinting.BarCode.QRCodeCompactionMode.Byte;
+            var eci = utf8 && text.Any(ch => ch > 127) ? QRCoder.QRCodeGenerator.EciMode.Utf8 : QRCoder.QRCodeGenerator.EciMode.Default;
+            using(var data = QRCoder.QRCodeGenerator.GenerateQrCode(text, ecc, utf8, false, eci, version)) {
+                int n = 17 + 4 * data.Version, quiet = (data.ModuleMatrix.Count - n) / 2;
+                var modules = new bool[n, n];
+                for(int row = 0; row < n; row++)
+                    for(int col = 0; col < n; col++) modules[row, col] = data.ModuleMatrix[quiet + row][quiet + col];
+                return modules;
+            }
         }
 
         float TextHeight(XRControl c, string text, float width) {
