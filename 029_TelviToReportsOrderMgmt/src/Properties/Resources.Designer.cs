@@ -2,7 +2,7 @@ namespace TelviTo.Reports.Properties
 {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
-    ///   The images have no art here: an absent image reads as null.
+    ///   The images are PNG files embedded beside the .resx (Properties\Name.png).
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "15.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -33,17 +33,22 @@ namespace TelviTo.Reports.Properties
 
         /// <summary>Looks up a localized resource of type System.Drawing.Bitmap.</summary>
         internal static global::System.Drawing.Bitmap CH_Kreuz_7mm1 {
-            get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("CH_Kreuz_7mm1", resourceCulture); }
+            get { return GetImage("CH_Kreuz_7mm1"); }
         }
 
         /// <summary>Looks up a localized resource of type System.Drawing.Bitmap.</summary>
         internal static global::System.Drawing.Bitmap Scissors_Horizontal {
-            get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("Scissors_Horizontal", resourceCulture); }
+            get { return GetImage("Scissors_Horizontal"); }
         }
 
         /// <summary>Looks up a localized resource of type System.Drawing.Bitmap.</summary>
         internal static global::System.Drawing.Bitmap Scissors_Vertical {
-            get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("Scissors_Vertical", resourceCulture); }
+            get { return GetImage("Scissors_Vertical"); }
+        }
+
+        private static global::System.Drawing.Bitmap GetImage(string name) {
+            var stream = typeof(Resources).Assembly.GetManifestResourceStream("TelviTo.Reports.Properties." + name + ".png");
+            return stream == null ? null : new global::System.Drawing.Bitmap(stream);
         }
     }
 }
