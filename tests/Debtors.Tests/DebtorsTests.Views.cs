@@ -223,8 +223,29 @@ namespace Debtors.Tests
             Assert.Equal(2, items.Split('\n').Count(l => l == 630m.ToString("n2")));
         }
 
-        /// <summary>Previews the first open-items report for the key date (the view's own where null); no message may show.</summary>
-        string PreviewOpenItems(DateTime? keyDate)
+        [Fact]
+        public void TheOpenItemsShowAPaymentRecordedWhileTheViewIsOpen()
+        {
+            var invoice = NewInvoice(7604, total: 640m, valuta: DateTime.Today.AddDays(-10), paid: 0m);
+
+            // Between two previews in the same view, a payment is stored in another session, as the invoice view stores it.
+            var items = PreviewOpenItems(null, meanwhile: () =>
+            {
+                var payment = new Lorsanix.Business.Entities.OrderMgmt.ZahlungsPosition(invoice.Session) { Rechnung = invoice, Betrag = 300m, Datum = DateTime.Today, Zahlungsart = invoice.Zahlstelle.Zahlungsart };
+                payment.SuppressValidation();
+                invoice.Session.Save(payment);
+            });
+            Assert.Contains("Kunde 7604", items);
+            // Total, and the open amount less the payment.
+            Assert.Contains(640m.ToString("n2"), items.Split('\n'));
+            Assert.Contains(340m.ToString("n2"), items.Split('\n'));
+        }
+
+        /// <summary>
+        /// Previews the first open-items report for the key date (the view's own where null); no message may show.
+        /// Where something is done meanwhile, the view stays open and the list is previewed again; the last list is returned.
+        /// </summary>
+        string PreviewOpenItems(DateTime? keyDate, Action meanwhile = null)
         {
             var command = IoC.Resolve<TelviTo.Contracts.DebtorsMgmt.IShowOpenItemReport>();
             command.Execute();
@@ -233,12 +254,19 @@ namespace Debtors.Tests
             {
                 if (keyDate != null) Field<Lorsanix.Framework.UI.WinForms.Controls.DateEdit>(view, "dateEditStichdatum").DateTime = keyDate.Value;
                 Field<ListBoxControl>(view, "listBoxControlReports").SelectedIndex = 0;
-                Field<DevExpress.XtraBars.BarButtonItem>(view, "barButtonItemPreview").PerformClick();
+                var preview = Field<DevExpress.XtraBars.BarButtonItem>(view, "barButtonItemPreview");
+                preview.PerformClick();
+                if (meanwhile != null)
+                {
+                    meanwhile();
+                    preview.PerformClick();
+                }
                 view.Close();
             }
 
             Assert.Empty(dialogs);
-            return Assert.Single(previews.Printed);
+            Assert.Equal(meanwhile == null ? 1 : 2, previews.Printed.Count);
+            return previews.Printed.Last();
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Lorsanix.Business.Entities.DebtorsMgmt;
@@ -82,11 +83,16 @@ namespace TelviTo.WinForms.DebtorsMgmt.Views
             this.reportCategoryRepository = IoC.Resolve<IReportCategoryRepository>(this.session);
             this.listBoxControlReports.DataSource = this.reportCategoryRepository.GetInvoiceJournalReportGroup()?.Reports.ToList();
 
-            // The newest journal first, and preselected.
-            var journals = IoC.Resolve<IInvoiceJournalRepository>(this.session).Query.OrderByDescending(j => j.Journaldatum).ToList();
+            // The newest journal first, and preselected; read again each time the box opens, so
+            // that a journal made meanwhile is there.
+            var journals = this.GetJournals();
             this.lookUpEditJournal.Properties.DataSource = journals;
             this.lookUpEditJournal.EditValue = journals.FirstOrDefault();
+            this.lookUpEditJournal.QueryPopUp += (s, e) => this.lookUpEditJournal.Properties.DataSource = this.GetJournals();
         }
+
+        private List<RechnungsJournal> GetJournals() =>
+            IoC.Resolve<IInvoiceJournalRepository>(this.session).Query.OrderByDescending(j => j.Journaldatum).ToList();
 
         private void ShowPreview()
         {

@@ -87,12 +87,14 @@ namespace TelviTo.WinForms.DebtorsMgmt.Views
         /// <summary>
         /// The invoices that are still open at the end of the chosen day: not settled by then (a
         /// settled invoice counts as settled with its last payment) and with less paid up to that
-        /// day than their total.
+        /// day than their total. Read in a session of their own, so that the payments recorded
+        /// since the last preview count.
         /// </summary>
         internal DevExpress.Xpo.XPBaseCollection GetOpenItems(Report report)
         {
             var stichdatum = this.dateEditStichdatum.DateTime.Date.AddDays(1);
-            var invoiceRepository = IoC.Resolve<IInvoiceRepository>(this.session);
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            var invoiceRepository = IoC.Resolve<IInvoiceRepository>(session);
             var openInvoices = invoiceRepository.Query
                 .Where(i => i.RechnungsDatum < stichdatum)
                 .ToList()
@@ -103,7 +105,7 @@ namespace TelviTo.WinForms.DebtorsMgmt.Views
 
             var dataSource = this.reportCategoryRepository.GetReportDataSource(report.ReportGroup);
             dataSource.LoadingEnabled = false;
-            dataSource.Session = this.session;
+            dataSource.Session = session;
             openInvoices.ForEach(i => dataSource.BaseAdd(i));
             return dataSource;
         }
