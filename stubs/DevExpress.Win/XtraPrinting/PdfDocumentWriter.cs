@@ -62,6 +62,9 @@ namespace DevExpress.XtraPrinting {
 
         static string N(float v) => v.ToString("0.##", CultureInfo.InvariantCulture);
 
+        /// <summary>A colour's red, green and blue as PDF colour operands (0 to 1).</summary>
+        static string Rgb(Color c) => $"{N(c.R / 255f)} {N(c.G / 255f)} {N(c.B / 255f)}";
+
         /// <summary>An image as a plain 8-bit RGB image object, see-through parts on white.</summary>
         static byte[] ImageObject(Image image) {
             using(var bmp = new Bitmap(image)) {
@@ -87,7 +90,7 @@ namespace DevExpress.XtraPrinting {
                 var r = brick.Rect;
                 float x = r.X * k, top = pageHeightPt - r.Y * k, width = r.Width * k, height = r.Height * k;
                 if(brick is LineBrick line) {
-                    W(string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} RG {3} w\n", N(line.ForeColor.R / 255f), N(line.ForeColor.G / 255f), N(line.ForeColor.B / 255f), N(Math.Max(0.3f, line.LineWidth * 0.75f))));
+                    W($"{Rgb(line.ForeColor)} RG {N(Math.Max(0.3f, line.LineWidth * 0.75f))} w\n");
                     if(line.Vertical) W($"{N(x + width / 2)} {N(top)} m {N(x + width / 2)} {N(top - height)} l S\n");
                     else if(line.BackSlant) W($"{N(x)} {N(top)} m {N(x + width)} {N(top - height)} l S\n");
                     else if(line.Slant) W($"{N(x)} {N(top - height)} m {N(x + width)} {N(top)} l S\n");
@@ -100,12 +103,12 @@ namespace DevExpress.XtraPrinting {
                     W($"q {N(width)} 0 0 {N(height)} {N(x)} {N(top - height)} cm /Im{j} Do Q\n");
                 }
                 if(brick is BarCodeBrick code) {
-                    W(string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} rg\n", N(code.ForeColor.R / 255f), N(code.ForeColor.G / 255f), N(code.ForeColor.B / 255f)));
+                    W($"{Rgb(code.ForeColor)} rg\n");
                     foreach(var m in code.DarkRects()) W($"{N(m.X * k)} {N(pageHeightPt - m.Bottom * k)} {N(m.Width * k)} {N(m.Height * k)} re\n");
                     W("f\n");
                 }
                 if(brick is VisualBrick vb && vb.Sides != BorderSide.None) {
-                    W(string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} RG 0.5 w\n", N(vb.BorderColor.R / 255f), N(vb.BorderColor.G / 255f), N(vb.BorderColor.B / 255f)));
+                    W($"{Rgb(vb.BorderColor)} RG 0.5 w\n");
                     if((vb.Sides & BorderSide.Top) != 0) W($"{N(x)} {N(top)} m {N(x + width)} {N(top)} l S\n");
                     if((vb.Sides & BorderSide.Bottom) != 0) W($"{N(x)} {N(top - height)} m {N(x + width)} {N(top - height)} l S\n");
                     if((vb.Sides & BorderSide.Left) != 0) W($"{N(x)} {N(top)} m {N(x)} {N(top - height)} l S\n");
@@ -125,7 +128,7 @@ namespace DevExpress.XtraPrinting {
                             y0 = top - height + blockHeight; break;
                         default: y0 = top; break;
                     }
-                    W(string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} rg\n", N(tb.ForeColor.R / 255f), N(tb.ForeColor.G / 255f), N(tb.ForeColor.B / 255f)));
+                    W($"{Rgb(tb.ForeColor)} rg\n");
                     // Lines are placed by the widths of the font shown (Arial has Helvetica's); one wider than its brick is narrowed to it.
                     using(var shown = new Font("Arial", size, font == "/F2" ? FontStyle.Bold : FontStyle.Regular))
                     for(int i = 0; i < lines.Count; i++) {
@@ -157,7 +160,7 @@ namespace DevExpress.XtraPrinting {
             float c = (float)Math.Cos(angle), s = (float)Math.Sin(angle);
             float cx = pageWidthPt / 2 - c * tw / 2, cy = pageHeightPt / 2 - s * tw / 2;
             // See-through by its TextTransparency (the page's /WM alpha), as the preview draws it.
-            W($"q /WM gs {N(wm.ForeColor.R / 255f)} {N(wm.ForeColor.G / 255f)} {N(wm.ForeColor.B / 255f)} rg BT /F1 {N(size)} Tf {N(c)} {N(s)} {N(-s)} {N(c)} {N(cx)} {N(cy)} Tm (");
+            W($"q /WM gs {Rgb(wm.ForeColor)} rg BT /F1 {N(size)} Tf {N(c)} {N(s)} {N(-s)} {N(c)} {N(cx)} {N(cy)} Tm (");
             var bytes = Encode(wm.Text);
             ms.Write(bytes, 0, bytes.Length);
             W(") Tj ET Q\n");
