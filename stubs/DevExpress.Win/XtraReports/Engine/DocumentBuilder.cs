@@ -215,7 +215,7 @@ namespace DevExpress.XtraReports.UI {
 
         // ---- pages ----
 
-        void NewPage() {
+        void NewPage(bool pageHeader = true) {
             if(page != null) FinishPage();
             page = new Page(pageWidth, pageHeight, dpi);
             pages.Add(page);
@@ -224,12 +224,17 @@ namespace DevExpress.XtraReports.UI {
             var top = report.Bands.OfType<TopMarginBand>().FirstOrDefault();
             if(top != null) AddBand(top, 0, out _);
             y = margins.Top;
+            if(pageHeader) PlacePageHeader();
+            var footer = report.Bands.OfType<PageFooterBand>().FirstOrDefault();
+            contentBottom = pageHeight - margins.Bottom - (footer != null ? footer.HeightF : 0f);
+        }
+
+        /// <summary>Lays the page header and the repeating group headers out at the current position.</summary>
+        void PlacePageHeader() {
             var header = report.Bands.OfType<PageHeaderBand>().FirstOrDefault();
             if(header != null && AddBand(header, y, out float h)) y += h;
             foreach(var band in repeating.ToList())
                 if(AddBand(band, y, out float rh)) y += rh;
-            var footer = report.Bands.OfType<PageFooterBand>().FirstOrDefault();
-            contentBottom = pageHeight - margins.Bottom - (footer != null ? footer.HeightF : 0f);
         }
 
         void FinishPage() {
@@ -269,13 +274,16 @@ namespace DevExpress.XtraReports.UI {
                 float height = LayoutChildren(band, band.HeightF, bricks, ref breakY, snapshots);
                 bool breakBefore = band.PageBreak == PageBreak.BeforeBand || band.PageBreak == PageBreak.BeforeBandExceptFirstEntry || breakY.HasValue && breakY.Value < height / 2;
                 bool breakAfter = band.PageBreak == PageBreak.AfterBand || band.PageBreak == PageBreak.AfterBandExceptLastEntry || breakY.HasValue && breakY.Value >= height / 2;
-                if(page == null) NewPage();
+                // The report header opens the first page; the page header follows it there.
+                bool first = page == null && band is ReportHeaderBand && band.Parent == report;
+                if(page == null) NewPage(!first);
                 if(pendingBreak || breakBefore && pageHasContent) { pendingBreak = false; NewPage(); }
                 bool atBottom = band is GroupFooterBand gf && gf.PrintAtBottom || band is ReportFooterBand rf && rf.PrintAtBottom;
                 if(y + height > contentBottom + 0.01f && pageHasContent) NewPage();
                 float top = atBottom ? Math.Max(y, contentBottom - height) : y;
                 Put(bricks, margins.Left, top);
                 y = top + height;
+                if(first) PlacePageHeader();
                 if(bricks.Count > 0) {
                     pageHasContent = true;
                     var state = pageStates[page];
