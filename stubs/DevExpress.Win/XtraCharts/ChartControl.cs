@@ -1,4 +1,4 @@
-// Stand-in for DevExpress XtraCharts ChartControl: keeps its series, binds them to a data source and draws them simply (pies, bars, lines).
+// Stand-in for DevExpress XtraCharts ChartControl: keeps its series, binds them to a data source (again when a bindable list changes) and draws them simply (pies, bars, lines).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -170,8 +170,16 @@ namespace DevExpress.XtraCharts
         public object DataSource
         {
             get => dataSource;
-            set { dataSource = value; RefreshData(); }
+            set
+            {
+                if (Rows(dataSource) is IBindingList old) old.ListChanged -= DataSourceListChanged;
+                dataSource = value;
+                if (Rows(dataSource) is IBindingList list) list.ListChanged += DataSourceListChanged;
+                RefreshData();
+            }
         }
+
+        private void DataSourceListChanged(object sender, ListChangedEventArgs e) => RefreshData();
 
         public void BeginInit() => initializing++;
 

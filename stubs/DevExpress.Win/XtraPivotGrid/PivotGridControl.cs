@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraPivotGrid: a pivot table that sums its data fields over the row and column fields' values, shown in a DataGridView.
+// Stand-in for DevExpress.XtraPivotGrid: a pivot table that sums its data fields over the row and column fields' values, shown in a DataGridView and handed to a bound chart.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -192,11 +192,12 @@ namespace DevExpress.XtraPivotGrid
     }
     public delegate void PivotCellDisplayTextEventHandler(object sender, PivotCellDisplayTextEventArgs e);
 
-    /// <summary>Sums the data fields per row-field and column-field values of DataSource, with grand totals.</summary>
+    /// <summary>Sums the data fields per row-field and column-field values of DataSource, with grand totals; as a list, its cells for a chart.</summary>
     [ToolboxItem(true)]
-    public class PivotGridControl : UserControl, ISupportInitialize
+    public class PivotGridControl : UserControl, ISupportInitialize, IListSource
     {
         private readonly DataGridView grid;
+        private readonly BindingList<object> chartRows = new BindingList<object>();
         private object dataSource;
         private bool initializing;
 
@@ -242,6 +243,9 @@ namespace DevExpress.XtraPivotGrid
         public void EndUpdate() => EndInit();
         public void BestFit() => grid.AutoResizeColumns();
 
+        bool IListSource.ContainsListCollection => false;
+        IList IListSource.GetList() => chartRows;
+
         /// <summary>The summed values: [row key][column key][data field] (keys joined from the area fields' values).</summary>
         internal PivotTable Table { get; private set; } = new PivotTable();
 
@@ -256,7 +260,30 @@ namespace DevExpress.XtraPivotGrid
             var dataFields = fields.Where(f => f.Area == PivotArea.DataArea).OrderBy(f => f.AreaIndex).ToList();
             Table = PivotTable.Build(data, rowFields, colFields, dataFields);
             Show(rowFields, colFields, dataFields);
+            ProvideChartData(rowFields, colFields, dataFields);
         }
+
+        /// <summary>Refills the chart rows, one per cell with a sum: Series the column values' text and Arguments the row values' (the other way round when not by columns), Values the sum.</summary>
+        private void ProvideChartData(List<PivotGridField> rowFields, List<PivotGridField> colFields, List<PivotGridField> dataFields)
+        {
+            var o = OptionsChartDataSource;
+            var rows = Table.RowKeys.Concat(o.ProvideRowGrandTotals ? new PivotKey[] { null } : new PivotKey[0]).ToList();
+            var columns = Table.ColumnKeys.Concat(o.ProvideColumnGrandTotals ? new PivotKey[] { null } : new PivotKey[0]).ToList();
+            var (series, seriesFields, arguments, argumentFields) = o.ProvideDataByColumns ? (columns, colFields, rows, rowFields) : (rows, rowFields, columns, colFields);
+            chartRows.RaiseListChangedEvents = false;
+            chartRows.Clear();
+            foreach (var s in series)
+                foreach (var a in arguments)
+                    foreach (var df in dataFields)
+                    {
+                        var value = o.ProvideDataByColumns ? Table.GetValue(a, s, df) : Table.GetValue(s, a, df);
+                        if (value != null) chartRows.Add(new { Series = KeyText(s, seriesFields), Arguments = KeyText(a, argumentFields), Values = value });
+                    }
+            chartRows.RaiseListChangedEvents = true;
+            chartRows.ResetBindings();
+        }
+
+        private static string KeyText(PivotKey key, List<PivotGridField> fields) => key == null ? "Grand Total" : string.Join(" / ", key.Values.Select((v, i) => fields[i].FormatValue(v)));
 
         private void Show(List<PivotGridField> rowFields, List<PivotGridField> colFields, List<PivotGridField> dataFields)
         {
@@ -268,7 +295,7 @@ namespace DevExpress.XtraPivotGrid
             foreach (var ck in colKeys)
                 foreach (var df in dataFields)
                 {
-                    string header = string.Join(" / ", ck.Values.Select((v, i) => colFields[i].FormatValue(v)));
+                    string header = KeyText(ck, colFields);
                     if (dataFields.Count > 1 || header.Length == 0) header = header.Length == 0 ? df.GetCaption() : header + " - " + df.GetCaption();
                     grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = header, SortMode = DataGridViewColumnSortMode.NotSortable, DefaultCellStyle = { Alignment = DataGridViewContentAlignment.MiddleRight } });
                     columns.Add(Tuple.Create(ck, df));
