@@ -216,8 +216,11 @@ namespace DevExpress.XtraBars
             ItemLinks.Fill(strip.Items, false);
             // As wide as its buttons side by side.
             var sizes = strip.Items.Cast<ToolStripItem>().Select(i => i.GetPreferredSize(Size.Empty) + i.Margin.Size).ToList();
-            strip.Size = new Size(sizes.Sum(z => z.Width) + strip.Padding.Horizontal + 4, sizes.Select(z => z.Height).DefaultIfEmpty(22).Max() + strip.Padding.Vertical + 2);
-            return new ToolStripControlHost(strip) { AutoSize = false, Size = strip.Size };
+            var size = new Size(sizes.Sum(z => z.Width) + strip.Padding.Horizontal + 4, sizes.Select(z => z.Height).DefaultIfEmpty(22).Max() + strip.Padding.Vertical + 2);
+            strip.Size = size;
+            // The form's font scaling would widen the strip past its buttons and its host, over the next group: it keeps its size.
+            strip.SizeChanged += (s, e) => strip.Size = size;
+            return new ToolStripControlHost(strip) { AutoSize = false, Size = size };
         }
 
         internal override void UpdateView(ToolStripItem view, BarItemLink link)
