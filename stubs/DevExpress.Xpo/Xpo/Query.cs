@@ -601,7 +601,10 @@ namespace DevExpress.Xpo
             records.Clear();
             try
             {
-                var objects = Session.GetObjects(ObjectClassInfo, criteria, null, 0, 0, false, false).Cast<object>().ToList();
+                // The rows, and what they reach through references and collections, are read afresh in a session of their own,
+                // so the view shows what is stored, not what the session holds; reads stay in the session's transaction.
+                var store = new Session(Session.ObjectLayer) { CommitTransactionInProgress = Session.CurrentTransaction };
+                var objects = store.GetObjects(ObjectClassInfo, criteria, null, 0, 0, false, false).Cast<object>().ToList();
                 var groupProps = Properties.Where(p => p.Group).ToList();
                 if (groupProps.Count == 0)
                 {
