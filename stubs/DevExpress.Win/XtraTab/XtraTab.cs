@@ -157,7 +157,7 @@ namespace DevExpress.XtraTab
             headerButtons.Clear();
             foreach (var hb in CustomHeaderButtons)
             {
-                var b = new XtraEditors.EditorButtonControl { Text = hb.DisplayCaption, Image = hb.Image, Enabled = hb.Enabled, Visible = hb.Visible, Tag = hb, Size = new Size(hb.Image != null ? 22 : hb.Width > 0 ? hb.Width : Math.Max(20, TextRenderer.MeasureText(hb.DisplayCaption, Font).Width + 8), 20) };
+                var b = new XtraEditors.EditorButtonControl { Text = hb.DisplayCaption, Image = hb.Image, Enabled = hb.Enabled, Visible = hb.Visible, Tag = hb, Size = new Size(hb.Image != null ? 22 : XtraEditors.EditorButtonControl.WidthFor(hb.DisplayCaption, hb.Width, Font), 20) };
                 hb.Changed += (s, e) => { b.Enabled = hb.Enabled; b.Visible = hb.Visible && Visible; b.Invalidate(); };
                 b.Click += (s, e) => RaiseCustomHeaderButtonClick(new ViewInfo.CustomHeaderButtonEventArgs((Buttons.CustomHeaderButton)((Control)s).Tag, SelectedTabPage));
                 headerButtons.Add(b);
