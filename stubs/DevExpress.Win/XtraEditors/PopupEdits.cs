@@ -361,13 +361,13 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreatePopupControl()
         {
-            var cal = new MonthCalendar { MaxSelectionCount = 1, ShowWeekNumbers = Properties.ShowWeekNumbers, ShowToday = Properties.ShowToday };
+            var cal = new MonthCalendar { Font = SystemFonts.MenuFont, MaxSelectionCount = 1, ShowWeekNumbers = Properties.ShowWeekNumbers, ShowToday = Properties.ShowToday };
             if (Properties.MinValue > new DateTime(1753, 1, 1)) cal.MinDate = Properties.MinValue;
             if (Properties.MaxValue > Properties.MinValue && Properties.MaxValue < cal.MaxDate) cal.MaxDate = Properties.MaxValue;
             if (EditValue is DateTime d && d >= cal.MinDate && d <= cal.MaxDate) cal.SetDate(d);
             cal.DateSelected += (s, e) => ClosePopup();
             cal.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) ClosePopup(); else if (e.KeyCode == Keys.Escape) CancelPopup(); };
-            cal.Size = cal.PreferredSize;
+            cal.Size = cal.PreferredSize; // in the drop-down's (a tool strip's) font, which it gets there: a larger calendar is centred in its host, its title row cut off
             return cal;
         }
 
