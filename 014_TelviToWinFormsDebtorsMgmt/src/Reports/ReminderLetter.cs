@@ -1,3 +1,5 @@
+using DevExpress.XtraReports.UI;
+
 namespace TelviTo.Reports.DebtorsMgmt
 {
     /// <summary>
@@ -12,6 +14,7 @@ namespace TelviTo.Reports.DebtorsMgmt
             this.AddList("Mahnpositionen",
                 ("Rechnung", "[Rechnung.Nr]", "{0}", 250F), ("Verfalldatum", "[Rechnung.VerfallDatum]", "{0:dd.MM.yyyy}", 300F),
                 ("Mahnstufe", "[Mahnstufe.Stufe]", "{0}", 250F), ("Betrag", "[Mahnbetrag]", "{0:n2}", 250F));
+            this.Bands[BandKind.Detail].PageBreak = PageBreak.BeforeBandExceptFirstEntry;
         }
     }
 }
