@@ -257,7 +257,7 @@ namespace DevExpress.XtraBars
                 EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
-        public int EditWidth { get; set; } = 100;
+        public int EditWidth { get; set; }
         public int EditHeight { get; set; }
         public BarItemAppearances ItemAppearance { get; } = new BarItemAppearances();
         public bool UseEditorPadding { get; set; } = true;
@@ -272,7 +272,8 @@ namespace DevExpress.XtraBars
         public void HideEditor() => HiddenEditor?.Invoke(this, new ItemClickEventArgs(this, null));
         public void ShowEditor() { ShowingEditor?.Invoke(this, EventArgs.Empty); ActiveEditor?.Focus(); ShownEditor?.Invoke(this, EventArgs.Empty); }
 
-        /// <summary>The item's editor with the item's EditValue; its settings and events are the repository item's, as DevExpress's in-place editor.</summary>
+        /// <summary>The item's editor with the item's EditValue; its settings and events are the repository item's, as DevExpress's in-place editor.
+        /// Its width is EditWidth, else the item's Width (the editor's width in older designer code), else 100.</summary>
         private Control CreateEditor()
         {
             Control control = edit == null ? null : BaseEdit.CreateInPlace(edit);
@@ -282,7 +283,7 @@ namespace DevExpress.XtraBars
                 be.EditValueChanged += (s, e) => EditValue = be.EditValue;
             }
             if (control == null) control = new Label();
-            control.Width = EditWidth > 0 ? EditWidth : 100;
+            control.Width = EditWidth > 0 ? EditWidth : Width > 0 ? Width : 100;
             if (EditHeight > 0) control.Height = EditHeight;
             return control;
         }

@@ -398,9 +398,9 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
+    /// <summary>Its first button (the default one or the designer's) is the spin button, shown as the up/down pair.</summary>
     public class RepositoryItemBaseSpinEdit : RepositoryItemButtonEdit
     {
-        public RepositoryItemBaseSpinEdit() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.SpinUp)); Buttons.Add(new EditorButton(ButtonPredefines.SpinDown)); }
         public event SpinEventHandler Spin;
         internal void RaiseSpin(object s, SpinEventArgs e) => Spin?.Invoke(s, e);
     }

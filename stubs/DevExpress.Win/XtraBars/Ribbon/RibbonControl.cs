@@ -410,7 +410,7 @@ namespace DevExpress.XtraBars.Ribbon
                 {
                     var p = page;
                     var tab = new ToolStripButton(page.Text) { Checked = page == shownPage, CheckOnClick = false };
-                    if (page.Category != null && page.Category.Color != Color.Empty) tab.ForeColor = page.Category.Color;
+                    if (page.Category != null && page.Category.Color != Color.Empty) tab.BackColor = page.Category.Color;
                     tab.Click += (s, e) => SelectedPage = p;
                     header.Items.Add(tab);
                 }
