@@ -70,18 +70,18 @@ namespace TelviTo.WinForms.MIS.Controls
 
             List<InvoiceLineItem> rechnungEnties = new List<InvoiceLineItem>();
 
-            CriteriaOperator positionFilter = this.GetMasterFilter(Rechnungposition.Fields.Rechnung.Firma.Id);
+            CriteriaOperator positionFilter = CriteriaOperator.And(this.GetMasterFilter(Rechnungposition.Fields.Rechnung.Firma.Id), this.GetDateFilter(Rechnungposition.Fields.Rechnung.RechnungsDatum));
             // Invoice items, invoice order items and delivery note items are merged into one list
             // so each product's revenue covers every kind of invoice line.
             IEnumerable<InvoiceLineItem> result1 = this.blRechnungposition.GetEntities(positionFilter).Select(p => new InvoiceLineItem() { Menge = p.Menge, Produkt = p.Produkt, Rechnung = p.Rechnung, TotalPosition = p.Total });
             rechnungEnties.AddRange(result1);
             
-            CriteriaOperator rechnungAuftragspositionFilter = this.GetMasterFilter(Rechnungposition.Fields.Rechnung.Firma.Id);
+            CriteriaOperator rechnungAuftragspositionFilter = CriteriaOperator.And(this.GetMasterFilter(Rechnungposition.Fields.Rechnung.Firma.Id), this.GetDateFilter(Rechnungposition.Fields.Rechnung.RechnungsDatum));
             // Rows without an order item are dropped because they have no product to chart.
             IEnumerable<InvoiceLineItem> result2 = this.blRechnungAuftragsposition.GetEntities(rechnungAuftragspositionFilter).Where(p => p.Auftragsposition != null).Select(p => new InvoiceLineItem() { Menge = p.Menge, Produkt = p.Auftragsposition.Produkt, Rechnung = p.Rechnung, TotalPosition = p.Total });
             rechnungEnties.AddRange(result2);
 
-            CriteriaOperator rechnungAuftragverarbeitungspositionFilter = this.GetMasterFilter(Rechnungposition.Fields.Rechnung.Firma.Id);
+            CriteriaOperator rechnungAuftragverarbeitungspositionFilter = CriteriaOperator.And(this.GetMasterFilter(Rechnungposition.Fields.Rechnung.Firma.Id), this.GetDateFilter(Rechnungposition.Fields.Rechnung.RechnungsDatum));
             // Both links in the chain must be present to reach the product; rows missing either
             // one are skipped.
             IEnumerable<InvoiceLineItem> result3 = this.blRechnungAuftragverabeitungsPosition.GetEntities(rechnungAuftragverarbeitungspositionFilter).Where(p => p.AuftragverarbeitungsPosition != null && p.AuftragverarbeitungsPosition.Auftragposition != null).Select(p => new InvoiceLineItem() { Menge = p.Menge, Produkt = p.AuftragverarbeitungsPosition.Auftragposition.Produkt, Rechnung = p.Rechnung, TotalPosition = p.Total });
