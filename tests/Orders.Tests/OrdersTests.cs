@@ -841,6 +841,39 @@ namespace Orders.Tests
         }
 
         [Fact]
+        public void TheInvoiceViewsFinanceTabShowsTheBookingsOfAFinishedInvoiceAndItsPartPaymentAndStoresNone()
+        {
+            var invoices = IoC.Resolve<IInvoiceRepository>();
+            var invoice = NewInvoice(invoices, "Buchung AG", 1m, 100m);
+            invoices.FinishInvoiceProcessing(invoice);
+            // A part payment, as the payment dialog records it.
+            invoice.Zahlungen.Add(new ZahlungsPosition(invoices.Session) { Betrag = 40m, Datum = DateTime.Today, Zahlungsart = IoC.Resolve<IPaymentMethodRepository>(invoices.Session).GetEntities().First() });
+            invoices.Save(invoice);
+            Func<string> journalRows = () => string.Join(" ", new[] { "RechnungsJournale", "RechnungsJournalpositionen", "ZahlungsJournalpositionen" }.Select(table => databases.Scalar("DataClient", "SELECT COUNT(*) FROM DebitorenMgmt." + table)));
+            var stored = journalRows();
+            using (var view = new TelviTo.WinForms.OrderMgmt.EditViews.Invoice.InvoiceEditView())
+            {
+                view.Show();
+                view.LoadBusinessEntity(invoice.Id);
+                Application.DoEvents();
+                // Tab "Finanzbuchhaltung": the invoice's bookings over its net total (its VAT is exclusive), the payment with its own.
+                var tabs = Field<DevExpress.XtraTab.XtraTabControl>(view, "tabControlMain");
+                tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(view, "xtraTabPageFinance");
+                var finance = Field<Control>(view, "rechnungFinanceInfoControl");
+                var bookings = Field<DevExpress.XtraGrid.Views.Grid.GridView>(finance, "gridViewRechnungFinanceInfo");
+                Assert.Equal(invoice.TotalNetto, Enumerable.Range(0, bookings.RowCount).Sum(i => (decimal)bookings.GetRowCellValue(i, "Betrag")));
+                var payments = Field<DevExpress.XtraGrid.Views.Grid.GridView>(finance, "gridViewZahlung");
+                Assert.Equal(40m, payments.GetRowCellValue(0, "Betrag"));
+                Assert.Equal(40m, ((ZahlungsPosition)payments.GetRow(0)).ZahlungsJournalpositionen.Sum(p => p.Betrag));
+                // Another tab drops the temporary bookings.
+                tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(view, "xtraTabPageMain");
+                Assert.Empty(((Rechnung)view.DataManager.CurrentObject).RechnungsJournalpositionen);
+            }
+            Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
+            Assert.Equal(stored, journalRows());
+        }
+
+        [Fact]
         public void TheInvoiceViewPreviewsItsInvoiceAndThePreviewWritesItToPdf()
         {
             var invoices = IoC.Resolve<IInvoiceRepository>();

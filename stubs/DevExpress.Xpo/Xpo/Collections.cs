@@ -233,9 +233,9 @@ namespace DevExpress.Xpo
         /// <summary>Forgets the loaded objects and loads them again from the data store (an association also keeps the objects saved in the current transaction).</summary>
         public void Reload()
         {
-            Reset();
+            // A bound list reads the collection again when it is reset; that read already reloads.
             reloading = true;
-            try { Load(); }
+            try { Reset(); Load(); }
             finally { reloading = false; }
         }
 

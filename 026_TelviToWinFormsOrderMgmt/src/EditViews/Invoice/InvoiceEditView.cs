@@ -356,6 +356,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             {
                 selector.Fill();
             }
+            gridLookUpEditZahlstelle.Fill();
             InitCommands();
             InitDataBindings();
             AttachControlsToDataManager();
@@ -375,6 +376,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             invoiceTextpositionControl1.Init();
             rechnungLieferscheinposition.Init();
             rechnungZahlungskontrolle1.Init();
+            rechnungFinanceInfoControl.DataManager = DatamanagerRechnung;
             // Sorts new lines after the focused one and moves lines in the tree by drag and drop.
             detailPositionsController = new OrderMgmtPositionController(DatamanagerRechnung, detailTreeListPositions);
 
