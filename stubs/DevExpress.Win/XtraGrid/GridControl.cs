@@ -1,4 +1,5 @@
-// Stand-in for DevExpress.XtraGrid.GridControl: a UserControl that shows its main view through a virtual-mode DataGridView.
+// Stand-in for DevExpress.XtraGrid.GridControl: a UserControl that shows its main view through a virtual-mode DataGridView,
+// and the first LevelTree level of the focused row in a second grid under it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -90,6 +91,8 @@ namespace DevExpress.XtraGrid
         private DevExpress.XtraEditors.BaseEdit activeEditor;      // in-place editor made from a column's repository item
         private int activeEditorRow = -1;
         private GridColumn activeEditorColumn;
+        private GridControl detail;                                 // the first level's LevelTemplate, for the focused master row
+        private Splitter detailSplitter;
 
         public GridControl()
         {
@@ -184,7 +187,7 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        /// <summary>The view shown: the main view (details are not drawn).</summary>
+        /// <summary>The view shown: the main view (the detail level has its own grid under it).</summary>
         public BaseView DefaultView => mainView;
 
         public event EventHandler DefaultViewChanged;
@@ -242,7 +245,25 @@ namespace DevExpress.XtraGrid
 
         internal void OnViewOptionsChanged(ColumnView view)
         {
-            if (view == mainView) { ApplyViewOptions(view); grid.Invalidate(); }
+            if (view == mainView) { ApplyViewOptions(view); grid.Invalidate(); ShowDetail(); }
+        }
+
+        /// <summary>Shows the first LevelTree level's template bound to the focused row's relation (the member RelationName), while master view mode is on.</summary>
+        private void ShowDetail()
+        {
+            var node = LevelTree.Nodes.FirstOrDefault();
+            if (node?.LevelTemplate == null || !(mainView is GridView view)) return;
+            var rows = view.OptionsDetail.EnableMasterViewMode ? view.GetFocusedRowCellValue(node.RelationName) as IList : null;
+            if (detail == null)
+            {
+                detailSplitter = new Splitter { Dock = DockStyle.Bottom };
+                detail = new GridControl { Dock = DockStyle.Bottom, Height = Math.Max(100, Height / 2) };
+                Controls.Add(detailSplitter);
+                Controls.Add(detail);
+                detail.MainView = node.LevelTemplate;
+            }
+            if (!ReferenceEquals(detail.DataSource, rows)) detail.DataSource = rows;
+            detail.Visible = detailSplitter.Visible = rows != null;
         }
 
         internal void OnViewDataChanged(ColumnView view)
@@ -265,7 +286,9 @@ namespace DevExpress.XtraGrid
 
         internal void OnViewFocusChanged(ColumnView view)
         {
-            if (view != mainView || syncing) return;
+            if (view != mainView) return;
+            ShowDetail();
+            if (syncing) return;
             syncing = true;
             try
             {

@@ -94,9 +94,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsDetail
     {
+        private bool masterViewMode = true;
+        internal Action Changed;
         public bool AllowOnlyOneMasterRowExpanded { get; set; }
         public bool AllowZoomDetail { get; set; } = true;
-        public bool EnableMasterViewMode { get; set; } = true;
+        /// <summary>Whether the grid shows the focused row's detail level; a change takes effect at once.</summary>
+        public bool EnableMasterViewMode { get => masterViewMode; set { if (masterViewMode != value) { masterViewMode = value; Changed?.Invoke(); } } }
         public bool ShowDetailTabs { get; set; } = true;
         public bool SmartDetailExpand { get; set; } = true;
         public DetailExpandButtonMode SmartDetailExpandButtonMode { get; set; }
@@ -283,7 +286,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// <summary>The grid's table view: rows and columns with headers, shown by the GridControl.</summary>
     public class GridView : ColumnView
     {
-        public GridView() { OptionsBehavior.Changed = OptionsSelection.Changed = () => GridControl?.OnViewOptionsChanged(this); }
+        public GridView() { OptionsBehavior.Changed = OptionsSelection.Changed = OptionsDetail.Changed = () => GridControl?.OnViewOptionsChanged(this); }
         public GridView(GridControl ownerGrid) : this() { GridControl = ownerGrid; }
 
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
@@ -364,6 +367,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public object GetGroupRowValue(int rowHandle) => null;
         public object GetGroupRowValue(int rowHandle, GridColumn column) => GetRowCellValue(rowHandle, column);
         public void ExpandAllGroups() { }
+        // The grid shows the detail of the focused row (while EnableMasterViewMode), so expanding other rows changes nothing.
         public void ExpandMasterRow(int rowHandle) { }
         public void SetMasterRowExpanded(int rowHandle, bool expand) { }
 
