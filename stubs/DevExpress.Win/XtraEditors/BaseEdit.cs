@@ -250,16 +250,6 @@ namespace DevExpress.XtraEditors
         }
 
         public virtual void Reset() { EditValue = null; IsModified = false; }
-
-        /// <summary>Ctrl+0 and Ctrl+Del, typed or sent and left unhandled by the KeyDown handlers, set the value to null unless AllowNullInput is False.</summary>
-        protected override void OnKeyDown(KeyEventArgs e)
-        {
-            base.OnKeyDown(e);
-            if (e.Handled || ReadOnly || e.Modifiers != Keys.Control || (e.KeyCode != Keys.D0 && e.KeyCode != Keys.Delete) || !(properties is RepositoryItemTextEdit t) || t.AllowNullInput == DefaultBoolean.False) return;
-            e.Handled = e.SuppressKeyPress = true;
-            if (SetEditValue(null, true)) UpdateDisplayText();
-        }
-
         public virtual void SendKey(KeyEventArgs e) => OnKeyDown(e);
         public virtual void SendKey(object message, KeyEventArgs e) => OnKeyDown(e);
         public virtual void SelectAll() { }
