@@ -102,6 +102,9 @@ namespace TelviTo.WinForms.MIS.Controls
                 // shows.
                 dirtyStateController.ShowPage(false);
 
+                // The pivot groups by the line's date of the selected kind, as the filter does.
+                fieldFibuBelegDatumYear.FieldName = fieldFibuBelegDatumQuater.FieldName = fieldFibuBelegDatumMonth.FieldName = GetUsedDateFieldName();
+
                 var invoiceLineItems = new List<InvoiceLineItem>();
 
                 var invoiceFilter = GetMasterFilter(Rechnungposition.Fields.Rechnung.Firma.Id);
@@ -257,6 +260,23 @@ namespace TelviTo.WinForms.MIS.Controls
             // "Rechnung" reference.
             result = string.Format("Rechnung.{0}", result);
             return result;
+        }
+
+        /// <summary>
+        /// The InvoiceLineItem date that matches the radio group value, with the same fallback to
+        /// the invoice date as GetUsedDateOperandProperty.
+        /// </summary>
+        private string GetUsedDateFieldName()
+        {
+            switch (Convert.ToInt32(barEditItemUsedDate.EditValue))
+            {
+                case 2:
+                    return nameof(InvoiceLineItem.FibuBelegDatum);
+                case 3:
+                    return nameof(InvoiceLineItem.ValutaDatum);
+                default:
+                    return nameof(InvoiceLineItem.RechnungDatum);
+            }
         }
 
         public override OperandProperty FirmenIdOperandProperty

@@ -287,6 +287,9 @@ namespace DevExpress.XtraPivotGrid
 
         private void Show(List<PivotGridField> rowFields, List<PivotGridField> colFields, List<PivotGridField> dataFields)
         {
+            // Mono's grid keeps its first shown column when its columns are cleared; going back to
+            // the first cell scrolls it home, so fewer columns (a shorter year span) can be shown.
+            if (grid.Rows.Count > 0) { grid.CurrentCell = null; grid.CurrentCell = grid[0, 0]; }
             grid.Columns.Clear();
             grid.Rows.Clear();
             foreach (var f in rowFields) grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = f.GetCaption(), SortMode = DataGridViewColumnSortMode.NotSortable });

@@ -409,7 +409,7 @@ namespace DevExpress.XtraBars.Ribbon
                 foreach (var page in pages)
                 {
                     var p = page;
-                    var tab = new ToolStripButton(page.Text) { Checked = page == shownPage, CheckOnClick = false };
+                    var tab = new ToolStripButton(page.Text?.Replace("&", "&&")) { Checked = page == shownPage, CheckOnClick = false };
                     if (page.Category != null && page.Category.Color != Color.Empty) tab.BackColor = page.Category.Color;
                     tab.Click += (s, e) => SelectedPage = p;
                     header.Items.Add(tab);
