@@ -319,7 +319,7 @@ namespace DevExpress.XtraBars
 
         private void Form_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.Handled) return;
+            if (e.Handled || Ribbon?.IsShown == false) return;
             var item = Items.FirstOrDefault(i => i.ItemShortcut.IsExist && i.ItemShortcut.Key == e.KeyData && i.Enabled && i.ShownAtRuntime);
             if (item == null) return;
             item.PerformClick();

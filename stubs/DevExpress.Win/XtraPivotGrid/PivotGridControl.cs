@@ -216,6 +216,8 @@ namespace DevExpress.XtraPivotGrid
                 SelectionMode = DataGridViewSelectionMode.CellSelect,
             };
             Controls.Add(grid);
+            // Mono's grid places its scroll bars only in a layout while they are shown: a size taken while hidden is laid out again when it shows.
+            grid.VisibleChanged += (s, e) => { if (grid.Visible) grid.PerformLayout(); };
         }
 
         public PivotGridFieldCollection Fields { get; }

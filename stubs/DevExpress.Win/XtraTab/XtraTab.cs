@@ -222,8 +222,11 @@ namespace DevExpress.XtraTab
             set
             {
                 if (value == null) return;
-                if (value.PageVisible && base.TabPages.Contains(value)) SelectedTab = value;
-                else pendingSelected = value;
+                if (!value.PageVisible || !base.TabPages.Contains(value)) { pendingSelected = value; return; }
+                // Mono's tab control takes the focus at each switch; a switch by code leaves the focus outside it where it is.
+                bool enabled = Enabled;
+                if (!ContainsFocus) Enabled = false;
+                try { SelectedTab = value; } finally { Enabled = enabled; }
             }
         }
 

@@ -469,10 +469,26 @@ namespace DevExpress.XtraBars.Ribbon
         protected override void OnParentChanged(EventArgs e)
         {
             base.OnParentChanged(e);
+            UseForm(this, e);
+        }
+
+        /// <summary>Gives the manager the ribbon's form; a ribbon in a control that is put on a form later waits for its topmost parent to be put there.</summary>
+        private void UseForm(object sender, EventArgs e)
+        {
             var form = FindForm();
-            if (form != null && Manager.Form != form) Manager.Form = form;
+            if (form == null)
+            {
+                var top = Parent;
+                while (top?.Parent != null) top = top.Parent;
+                if (top != null) { top.ParentChanged -= UseForm; top.ParentChanged += UseForm; }
+                return;
+            }
+            if (Manager.Form != form) Manager.Form = form;
             (form as RibbonForm)?.UpdateCaption();
         }
+
+        /// <summary>Whether the ribbon is shown: by itself, or through the ribbon it is merged into.</summary>
+        internal bool IsShown => mergeOwner?.IsShown ?? Visible;
 
         protected override void Dispose(bool disposing)
         {
