@@ -111,6 +111,7 @@ namespace DevExpress.XtraBars
         internal void PerformClick(BarItemLink link)
         {
             if (!enabled) return;
+            DevExpress.XtraEditors.TextEdit.FocusedEdit?.OnTextLeave();
             OnClick(link);
         }
 

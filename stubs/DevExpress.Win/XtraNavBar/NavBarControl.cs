@@ -415,6 +415,8 @@ namespace DevExpress.XtraNavBar
             var group = (NavBarGroup)((Control)sender).Tag;
             if (IsNavigationPane) ActiveGroup = group;
             else group.Expanded = !group.Expanded;
+            // The clicked header is built again: its new one keeps the focus, so the form's keys still work.
+            ownControls.FirstOrDefault(c => c.Tag == group)?.Focus();
         }
     }
 }

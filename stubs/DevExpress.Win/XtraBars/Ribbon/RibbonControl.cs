@@ -376,6 +376,7 @@ namespace DevExpress.XtraBars.Ribbon
         {
             if (initializing > 0 || header == null) return;
             if (mergeOwner != null) { mergeOwner.RefreshView(); return; }
+            bool hadFocus = ContainsFocus;
             // A merged page whose caption matches a shown page adds its groups to that page.
             var pages = new List<RibbonPage>();
             var groupsOf = new Dictionary<RibbonPage, List<RibbonPageGroup>>();
@@ -448,6 +449,8 @@ namespace DevExpress.XtraBars.Ribbon
             body.ResumeLayout(true);
             body.Visible = !minimized;
             UpdateHeight();
+            // An editor that had the focus went with the old page: the ribbon keeps it, so the form's keys still work.
+            if (hadFocus && !ContainsFocus) Focus();
         }
 
         private static void Clear(ToolStrip strip)
