@@ -11,7 +11,7 @@ port="${SQLSERVER_PORT:-14330}"
 data="${SQLSERVER_DATA:-$HOME/.telvito/sqlserver-data}"
 
 dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q -clp:ErrorsOnly
-dotnet build 022_LorsanixInitialize/Lorsanix.Initialize.csproj -nologo -v q -clp:ErrorsOnly
+dotnet build Lorsanix.Initialize/Lorsanix.Initialize.csproj -nologo -v q -clp:ErrorsOnly
 
 if ! (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
   mkdir -p "$data"
@@ -19,7 +19,7 @@ if ! (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
   for _ in $(seq 1 50); do (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break; sleep 0.2; done
 fi
 
-cd 022_LorsanixInitialize/bin/Debug
+cd Lorsanix.Initialize/bin/Debug
 if [ -n "${DISPLAY:-}" ]; then
   exec mono Lorsanix.Initialize.exe "$@"
 else

@@ -1,4 +1,4 @@
-// Stand-in for WPF's System.Windows.Visibility, which the framework's visibility converter (019) returns.
+// Stand-in for WPF's System.Windows.Visibility, which the framework's visibility converter (Lorsanix.Framework) returns.
 namespace System.Windows
 {
     public enum Visibility : byte

@@ -1,4 +1,4 @@
-// Stand-in for WPF's System.Windows.Data.IValueConverter: the contract of the framework's binding converters (019 UI/Wpf/Converters).
+// Stand-in for WPF's System.Windows.Data.IValueConverter: the contract of the framework's binding converters (Lorsanix.Framework UI/Wpf/Converters).
 using System.Globalization;
 
 namespace System.Windows.Data

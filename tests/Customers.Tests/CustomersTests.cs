@@ -62,7 +62,7 @@ namespace Customers.Tests
                 }
             };
             dialogWatch.Start();
-            // What the program's start registers (022).
+            // What the program's start registers (Lorsanix.Initialize).
             Lorsanix.Initialize.UnityLoader.InitializeDependencies();
         }
 

@@ -10,8 +10,8 @@ namespace Data.Tests
 {
     /// <summary>
     /// Starts the SQL Server stand-in (SqlServer.Tests' fixture), makes a master and a tenant database with the
-    /// program's create scripts (the 015 resources) and connects the program's session stores and
-    /// repositories to them as its start does (022 UnityLoader, 018 boot states).
+    /// program's create scripts (the Lorsanix.Database.Migrations resources) and connects the program's session stores and
+    /// repositories to them as its start does (Lorsanix.Initialize UnityLoader, TelviTo.WinForms boot states).
     /// </summary>
     public sealed class ProgramDatabases : IDisposable
     {

@@ -83,7 +83,7 @@ namespace Database.Tests
             }
         }
 
-        /// <summary>The update wizard's check (018 DatabaseUpdateWizard): current databases leave nothing to update.</summary>
+        /// <summary>The update wizard's check (TelviTo.WinForms DatabaseUpdateWizard): current databases leave nothing to update.</summary>
         [Fact]
         public void UpgradeFindsTheInstalledDatabasesCurrent()
         {
@@ -155,7 +155,7 @@ namespace Database.Tests
             Assert.Equal(IoC.Resolve<ICustomerRepository>().GetEntities().Select(c => (c.Nr, c.Name)).OrderBy(c => c.Nr), copied.OrderBy(c => c.Nr));
         }
 
-        /// <summary>A demo tenant's file, detached beside the server, attached under a new name in the tenant manager's attach view (018 AttachDatabaseView).</summary>
+        /// <summary>A demo tenant's file, detached beside the server, attached under a new name in the tenant manager's attach view (TelviTo.WinForms AttachDatabaseView).</summary>
         [Fact]
         public void DetachedTenantFileAttachedUnderANewNameIsListedWithItsTypeAndVersion()
         {

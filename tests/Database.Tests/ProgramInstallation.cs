@@ -12,7 +12,7 @@ using SqlServer.Tests;
 namespace Database.Tests
 {
     /// <summary>
-    /// Starts the SQL Server stand-in and installs the databases as the install wizard does (018
+    /// Starts the SQL Server stand-in and installs the databases as the install wizard does (TelviTo.WinForms
     /// SqlDatabaseConnectionPageController, DatabaseInstallationProgressPageController): the application
     /// context as the start fills it, the creator from the shared database factory on a server connection,
     /// the task list for a master and an empty tenant run by a TaskListRunner. The program's session

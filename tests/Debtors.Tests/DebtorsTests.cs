@@ -37,7 +37,7 @@ namespace Debtors.Tests
         {
             // What the program's start registers; the repositories stay on the test databases.
             Lorsanix.Initialize.UnityLoader.InitializeDependencies();
-            // The orders part (026) hands in the service that refreshes open invoice windows; none is open here.
+            // The orders part (TelviTo.WinForms.OrderMgmt) hands in the service that refreshes open invoice windows; none is open here.
             IoC.RegisterInstance<IOrderMgmtDataSyncService>(new NoOpenInvoiceForms());
             RegisterViewsAndPrinting();
         }

@@ -43,9 +43,9 @@ namespace MainData.Tests
                 }
             };
             dialogWatch.Start();
-            // What the program's start registers besides the repositories (022 UnityLoader).
+            // What the program's start registers besides the repositories (Lorsanix.Initialize UnityLoader).
             IoC.RegisterType<IAddressFormatter, Lorsanix.Data.MasterDataMgmt.AddressFormatter>();
-            // The search controller of the edit views is internal to 018.
+            // The search controller of the edit views is internal to TelviTo.WinForms.
             var selection = System.Type.GetType("TelviTo.WinForms.TableMgmt.EditViewSelectionController, TelviTo.WinForms", true);
             typeof(IoC).GetMethod(nameof(IoC.RegisterType)).MakeGenericMethod(typeof(TelviTo.Contracts.Core.IEditViewSelectionController), selection).Invoke(null, null);
         }

@@ -56,7 +56,7 @@ namespace Orders.Tests
             dialogWatch.Start();
             // An exception in a window's event is reported as the program's start reports it, not by quitting.
             Application.ThreadException += ReportException;
-            // What the program's start registers: services, repositories, commands, business (022).
+            // What the program's start registers: services, repositories, commands, business (Lorsanix.Initialize).
             Lorsanix.Initialize.UnityLoader.InitializeDependencies();
             // The main window shows the views through the program's view manager.
             IoC.RegisterInstance<Lorsanix.Framework.UI.IShellView>(new Shell());

@@ -16,7 +16,7 @@ using Xunit;
 
 namespace Reports.Tests
 {
-    /// <summary>The generic list view (018 TableView) as the program's list command (016) opens it.</summary>
+    /// <summary>The generic list view (TelviTo.WinForms TableView) as the program's list command (TelviTo.WinForms.Commands) opens it.</summary>
     public class ListTests : IClassFixture<ProgramDatabases>, IDisposable
     {
         readonly ProgramDialogs dialogs = new ProgramDialogs();
@@ -24,10 +24,10 @@ namespace Reports.Tests
 
         public ListTests(ProgramDatabases databases)
         {
-            // As the program's start registers it (022 UnityLoader).
+            // As the program's start registers it (Lorsanix.Initialize UnityLoader).
             IoC.RegisterType<ITableBuilder, TelviTo.WinForms.TableMgmt.TableBuilder>();
             Directory.CreateDirectory(folder);
-            // As the program's start does (019 Bootstrapper): the lists refresh on saved-entity messages through it.
+            // As the program's start does (Lorsanix.Framework Bootstrapper): the lists refresh on saved-entity messages through it.
             GalaSoft.MvvmLight.Threading.DispatcherHelper.Initialize();
         }
 
@@ -106,7 +106,7 @@ namespace Reports.Tests
         [Fact]
         public void TheInvoiceListPreviewsAndLivePreviewsTheSelectedInvoice()
         {
-            // As the program's start registers them (022 UnityLoader); the 018 classes are internal.
+            // As the program's start registers them (Lorsanix.Initialize UnityLoader); the TelviTo.WinForms classes are internal.
             Register<TelviTo.Contracts.ReportMgmt.IPrintReportPageGroupExtender>("TelviTo.WinForms.ReportMgmt.PrintReportPageGroupExtender");
             Register<TelviTo.Contracts.ReportMgmt.IReportPrintPreviewService>("TelviTo.WinForms.ServiceImpl.ReportPrintPreviewService");
             Register<TelviTo.Contracts.ReportMgmt.IReportPrintService>("TelviTo.WinForms.ServiceImpl.ReportPrintService");
@@ -165,7 +165,7 @@ namespace Reports.Tests
         }
     }
 
-    /// <summary>The list designer (018 TableEditView2) as the program's command (016) opens it (own databases: it changes the invoice list's default layout and adds a layout to the customer list).</summary>
+    /// <summary>The list designer (TelviTo.WinForms TableEditView2) as the program's command (TelviTo.WinForms.Commands) opens it (own databases: it changes the invoice list's default layout and adds a layout to the customer list).</summary>
     public class ListDesignerTests : IClassFixture<ProgramDatabases>, IDisposable
     {
         readonly ProgramDialogs dialogs = new ProgramDialogs();
@@ -183,7 +183,7 @@ namespace Reports.Tests
         {
             ProgramReports.SaveInvoice("Designer Eins AG", "Beratung", 1m, 10m);
             ProgramReports.SaveInvoice("Designer Zwei AG", "Beratung", 1m, 200m);
-            // The invoice list as the backstage's list designer menu (018 ListDesignerMenuControl) lists it in its group.
+            // The invoice list as the backstage's list designer menu (TelviTo.WinForms ListDesignerMenuControl) lists it in its group.
             var menu = new TelviTo.WinForms.Shell.Controls.ListDesignerMenuControl();
             menu.LoadMenu();
             var groups = ProgramDialogs.Field<DevExpress.XtraTreeList.TreeList>(menu, "treeListMain").Nodes;

@@ -16,7 +16,7 @@ using Xunit;
 
 namespace Reports.Tests
 {
-    /// <summary>The report layouts of a report group (018 ReportLayoutView) as the program's command (016) opens them.</summary>
+    /// <summary>The report layouts of a report group (TelviTo.WinForms ReportLayoutView) as the program's command (TelviTo.WinForms.Commands) opens them.</summary>
     public class ReportLayoutTests : IClassFixture<ProgramDatabases>, IDisposable
     {
         readonly ProgramDialogs dialogs = new ProgramDialogs();

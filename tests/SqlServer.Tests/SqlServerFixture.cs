@@ -52,7 +52,7 @@ namespace SqlServer.Tests
          }
       }
 
-      /// <summary>The program's create scripts (the 015 resources) with the given name prefixes below its root namespace, in order, batch by batch.</summary>
+      /// <summary>The program's create scripts (the Lorsanix.Database.Migrations resources) with the given name prefixes below its root namespace, in order, batch by batch.</summary>
       public void RunScripts(string database, params string[] prefixes)
       {
          var assembly = System.Reflection.Assembly.Load("Lorsanix.Database.Migrations");

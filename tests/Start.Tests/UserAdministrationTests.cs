@@ -26,7 +26,7 @@ using static Reports.Tests.ProgramDialogs;
 namespace TelviTo.Start.Tests
 {
     /// <summary>
-    /// The administrator's user and role administration as a user does it (018 RoleEditView,
+    /// The administrator's user and role administration as a user does it (TelviTo.WinForms RoleEditView,
     /// UserEditView), then the new user's login (LoginView) and main menu (MenuControl).
     /// </summary>
     public class UserAdministrationTests : IClassFixture<ProgramDatabases>, IDisposable

@@ -1,5 +1,0 @@
-using System.Runtime.CompilerServices;
-
-// The login, about and change-password commands are internal; the program's start (022 UnityLoader)
-// registers them.
-[assembly: InternalsVisibleTo("Lorsanix.Initialize")]
