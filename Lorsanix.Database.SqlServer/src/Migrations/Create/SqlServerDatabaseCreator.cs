@@ -42,7 +42,7 @@ namespace Lorsanix.Database.SqlServer.Migrations.Create
 
             // Diese Task wird als erstes ausgeführt und legt einen neuen LogIn Benutzer vom Typ 'SQL LogIn' an.
             // Hier werden die Logindaten des zu verwendeten DB Benutzers im ersten Schritt erstellt.
-            var task1 = new CreateSqlLoginTask(serverInfo)
+            var createLoginTask = new CreateSqlLoginTask(serverInfo)
                 {
                     User = ApplContext.Instance.DefaultDatabaseUser, 
                     Password = ApplContext.Instance.DefaultDatabasePassword
@@ -50,7 +50,7 @@ namespace Lorsanix.Database.SqlServer.Migrations.Create
                     Roles = new List<string> { SysAdminRole }
                 };
 
-            taskList.Add(task1);
+            taskList.Add(createLoginTask);
 
             // Only when a master database is created is its name remembered, so the master
             // connection string later points at it; otherwise the original catalog is kept.
@@ -96,17 +96,17 @@ namespace Lorsanix.Database.SqlServer.Migrations.Create
 
             // Registration tasks come after all client creation tasks, so each client database
             // exists before it is entered into the master database.
-            foreach (var option2 in options.ClientDatabases)
+            foreach (var clientOption in options.ClientDatabases)
             {
                 var task = new RegisterClientTask(serverInfo)
                     {
                         ClientDatabaseVersion = clientMigration.Version,
                         RegisterClientScript = masterMaintenanceSettings.RegisterClientScript,
                         MasterDatabaseName = options.MasterDatabaseName,
-                        ClientDatabaseName = option2.DatabaseName,
-                        ClientDatabaseDescription = option2.DatabaseDescription,
+                        ClientDatabaseName = clientOption.DatabaseName,
+                        ClientDatabaseDescription = clientOption.DatabaseDescription,
                         ApplicationId = ApplContext.Instance.ApplicationId,
-                        ClientType = option2.InsertDemoData ? DatabaseType.DemoClient : DatabaseType.Client
+                        ClientType = clientOption.InsertDemoData ? DatabaseType.DemoClient : DatabaseType.Client
                     };
                 taskList.Add(task);
             }
