@@ -199,12 +199,12 @@ namespace Lorsanix.Business.Entities.DebtorsMgmt
                 {
                     // The first 26 characters are the payload and the 27th is the expected
                     // modulo-10 check digit, compared as a string.
-                    var ref1 = qr.Reference.Substring(0, 26);
-                    var ref2 = qr.Reference.Substring(26, 1);
-                    if (!ESRFunctions.TryGetModulo10(ref1, out var modulo10))
+                    var referenceWithoutCheckDigit = qr.Reference.Substring(0, 26);
+                    var checkDigit = qr.Reference.Substring(26, 1);
+                    if (!ESRFunctions.TryGetModulo10(referenceWithoutCheckDigit, out var modulo10))
                         yield return Error(29, "Referenz", $"Der Wert des Feldes 'Referenz' ist ungültig '{qr.Reference}'. Die Prüfziffer konnte nicht berechnet werden.");
-                    else if (ref2 != modulo10.ToString())
-                        yield return Error(29, "Referenz", $"Der Wert des Feldes 'Referenz' ist ungültig '{qr.Reference}'. Die Prüfziffer '{ref2}' ist falsch.");
+                    else if (checkDigit != modulo10.ToString())
+                        yield return Error(29, "Referenz", $"Der Wert des Feldes 'Referenz' ist ungültig '{qr.Reference}'. Die Prüfziffer '{checkDigit}' ist falsch.");
                 }
             }
             else if (qr.ReferenceType == "SCOR")
