@@ -678,9 +678,9 @@ namespace Lorsanix.Business.Entities.ProductMgmt
 		{
 			decimal result = 0;
 
-			var tmp = GetVerkaufsAnsatz(date);
-			if (tmp != null)
-				result = tmp.AnsatzExklusiv.GetValueOrDefault();
+			var verkaufsAnsatz = GetVerkaufsAnsatz(date);
+			if (verkaufsAnsatz != null)
+				result = verkaufsAnsatz.AnsatzExklusiv.GetValueOrDefault();
 
 			return result;
 		}
@@ -694,9 +694,9 @@ namespace Lorsanix.Business.Entities.ProductMgmt
 		{
 			decimal result = 0;
 
-			var tmp = GetVerkaufsAnsatz(date);
-			if (tmp != null)
-				result = tmp.AnsatzInklusiv.GetValueOrDefault();
+			var verkaufsAnsatz = GetVerkaufsAnsatz(date);
+			if (verkaufsAnsatz != null)
+				result = verkaufsAnsatz.AnsatzInklusiv.GetValueOrDefault();
 
 			return result;
 		}
@@ -747,9 +747,9 @@ namespace Lorsanix.Business.Entities.ProductMgmt
 		{
 			decimal result = 0;
 
-			var tmp = GetEinkaufsAnsatz(date);
-			if (tmp != null)
-				result = tmp.AnsatzExklusiv.GetValueOrDefault();
+			var einkaufsAnsatz = GetEinkaufsAnsatz(date);
+			if (einkaufsAnsatz != null)
+				result = einkaufsAnsatz.AnsatzExklusiv.GetValueOrDefault();
 
 			return result;
 		}
@@ -762,9 +762,9 @@ namespace Lorsanix.Business.Entities.ProductMgmt
 		{
 			decimal result = 0;
 
-			var tmp = GetEinkaufsAnsatz(date);
-			if (tmp != null)
-				result = tmp.AnsatzInklusiv.GetValueOrDefault();
+			var einkaufsAnsatz = GetEinkaufsAnsatz(date);
+			if (einkaufsAnsatz != null)
+				result = einkaufsAnsatz.AnsatzInklusiv.GetValueOrDefault();
 
 			return result;
 		}
@@ -802,23 +802,23 @@ namespace Lorsanix.Business.Entities.ProductMgmt
 		/// </summary>
 		public void AdjustPrices()
 		{
-			foreach (var tmp in this.Ansaetze)
+			foreach (var ansatz in this.Ansaetze)
 			{
 				if (this.AnsaetzeInklusiv)
 				{
 					// The inclusive amount must be computed before the exclusive one is cleared on
 					// the next line; swapping the two would convert 0. A missing exclusive amount
 					// is treated as 0.
-					tmp.AnsatzInklusiv = Produktansatz.GetAnsatzInklusive(tmp.AnsatzExklusiv.GetValueOrDefault(), this.MwstGruppe, tmp.GueltigAb);
-					tmp.AnsatzExklusiv = null;
+					ansatz.AnsatzInklusiv = Produktansatz.GetAnsatzInklusive(ansatz.AnsatzExklusiv.GetValueOrDefault(), this.MwstGruppe, ansatz.GueltigAb);
+					ansatz.AnsatzExklusiv = null;
 				}
 				else
 				{
 					// Reverse direction: the exclusive amount is derived from the current
 					// inclusive one before that is cleared. A missing inclusive amount is treated
 					// as 0.
-					tmp.AnsatzExklusiv = Produktansatz.GetAnsatzExklusiv(tmp.AnsatzInklusiv.GetValueOrDefault(), this.MwstGruppe, tmp.GueltigAb);
-					tmp.AnsatzInklusiv = null;
+					ansatz.AnsatzExklusiv = Produktansatz.GetAnsatzExklusiv(ansatz.AnsatzInklusiv.GetValueOrDefault(), this.MwstGruppe, ansatz.GueltigAb);
+					ansatz.AnsatzInklusiv = null;
 				}
 			}
 		}
