@@ -285,13 +285,13 @@ namespace Lorsanix.Business.Entities.OrderMgmt
         {
             get
             {
-                decimal tmp = Menge;
-                string sQty = tmp.ToString();
+                decimal quantity = Menge;
+                string sQty = quantity.ToString();
                 // Without a product unit, the plain decimal ToString is used, which follows the
                 // current culture.
                 if (Produkt is not null && Produkt.Einheit is not null)
                 {
-                    sQty = Produkt.Einheit.GetFormattedQuantity(tmp);
+                    sQty = Produkt.Einheit.GetFormattedQuantity(quantity);
                 }
                 return sQty;
             }
