@@ -36,42 +36,42 @@ namespace Lorsanix.Business.Entities.DebtorsMgmt
             // when joined.
             values = Enumerable.Repeat(string.Empty, LineNumberCount).ToArray();
 
-            Set(1, qrData.Header_QRType);
-            Set(2, qrData.Header_Version);
-            Set(3, qrData.Header_Coding);
+            Set(SwissPaymentQRCodeDataFields.Header_QRType, qrData.Header_QRType);
+            Set(SwissPaymentQRCodeDataFields.Header_Version, qrData.Header_Version);
+            Set(SwissPaymentQRCodeDataFields.Header_Coding, qrData.Header_Coding);
             // Spaces are stripped only for the output line; the validator checks the original
             // Creditor_QRIban with any spaces. A null IBAN throws here.
-            Set(4, qrData.Creditor_QRIban.Replace(" ", string.Empty));
-            Set(5, qrData.Creditor.AddressType);
-            Set(6, qrData.Creditor.Name);
-            Set(7, qrData.Creditor.AddressLine1);
-            Set(8, qrData.Creditor.AddressLine2);
-            Set(9, qrData.Creditor.PostalCode);
-            Set(10, qrData.Creditor.City);
-            Set(11, qrData.Creditor.Country);
-            Set(12, qrData.UltimateCreditor.AddressType);
-            Set(13, qrData.UltimateCreditor.Name);
-            Set(14, qrData.UltimateCreditor.AddressLine1);
-            Set(15, qrData.UltimateCreditor.AddressLine2);
-            Set(16, qrData.UltimateCreditor.PostalCode);
-            Set(17, qrData.UltimateCreditor.City);
-            Set(18, qrData.UltimateCreditor.Country);
-            Set(19, qrData.AmountFormatted);
-            Set(20, qrData.Currency);
-            Set(21, qrData.UltimateDebtor.AddressType);
-            Set(22, qrData.UltimateDebtor.Name);
-            Set(23, qrData.UltimateDebtor.AddressLine1);
-            Set(24, qrData.UltimateDebtor.AddressLine2);
-            Set(25, qrData.UltimateDebtor.PostalCode);
-            Set(26, qrData.UltimateDebtor.City);
-            Set(27, qrData.UltimateDebtor.Country);
-            Set(28, qrData.ReferenceType);
-            Set(29, qrData.Reference);
-            Set(30, qrData.AdditionalInformation_UnstructuredMessage);
-            Set(31, qrData.AdditionalInformation_Trailer);
-            Set(32, qrData.AdditionalInformation_BillInformation);
-            Set(33, qrData.AlternativeSchemes_Parameters1);
-            Set(34, qrData.AlternativeSchemes_Parameters2);
+            Set(SwissPaymentQRCodeDataFields.Creditor_QRIban, qrData.Creditor_QRIban.Replace(" ", string.Empty));
+            Set(SwissPaymentQRCodeDataFields.Creditor_AddressType, qrData.Creditor.AddressType);
+            Set(SwissPaymentQRCodeDataFields.Creditor_Name, qrData.Creditor.Name);
+            Set(SwissPaymentQRCodeDataFields.Creditor_StreeOrAddressline1, qrData.Creditor.AddressLine1);
+            Set(SwissPaymentQRCodeDataFields.Creditor_BuildingNumberOrAddressLine2, qrData.Creditor.AddressLine2);
+            Set(SwissPaymentQRCodeDataFields.Creditor_PostalCode, qrData.Creditor.PostalCode);
+            Set(SwissPaymentQRCodeDataFields.Creditor_City, qrData.Creditor.City);
+            Set(SwissPaymentQRCodeDataFields.Creditor_Country, qrData.Creditor.Country);
+            Set(SwissPaymentQRCodeDataFields.UltimateCreditor_AddressType, qrData.UltimateCreditor.AddressType);
+            Set(SwissPaymentQRCodeDataFields.UltimateCreditor_Name, qrData.UltimateCreditor.Name);
+            Set(SwissPaymentQRCodeDataFields.UltimateCreditor_StreeOrAddressline1, qrData.UltimateCreditor.AddressLine1);
+            Set(SwissPaymentQRCodeDataFields.UltimateCreditor_BuildingNumberOrAddressLine2, qrData.UltimateCreditor.AddressLine2);
+            Set(SwissPaymentQRCodeDataFields.UltimateCreditor_PostalCode, qrData.UltimateCreditor.PostalCode);
+            Set(SwissPaymentQRCodeDataFields.UltimateCreditor_City, qrData.UltimateCreditor.City);
+            Set(SwissPaymentQRCodeDataFields.UltimateCreditor_Country, qrData.UltimateCreditor.Country);
+            Set(SwissPaymentQRCodeDataFields.Amount, qrData.AmountFormatted);
+            Set(SwissPaymentQRCodeDataFields.Currency, qrData.Currency);
+            Set(SwissPaymentQRCodeDataFields.Debtor_AddressType, qrData.UltimateDebtor.AddressType);
+            Set(SwissPaymentQRCodeDataFields.Debtor_Name, qrData.UltimateDebtor.Name);
+            Set(SwissPaymentQRCodeDataFields.Debtor_StreeOrAddressline1, qrData.UltimateDebtor.AddressLine1);
+            Set(SwissPaymentQRCodeDataFields.Debtor_BuildingNumberOrAddressLine2, qrData.UltimateDebtor.AddressLine2);
+            Set(SwissPaymentQRCodeDataFields.Debtor_PostalCode, qrData.UltimateDebtor.PostalCode);
+            Set(SwissPaymentQRCodeDataFields.Debtor_City, qrData.UltimateDebtor.City);
+            Set(SwissPaymentQRCodeDataFields.Debtor_Country, qrData.UltimateDebtor.Country);
+            Set(SwissPaymentQRCodeDataFields.ReferenceType, qrData.ReferenceType);
+            Set(SwissPaymentQRCodeDataFields.ReferenceValue, qrData.Reference);
+            Set(SwissPaymentQRCodeDataFields.AdditionalInfo_UnstructuredMessage, qrData.AdditionalInformation_UnstructuredMessage);
+            Set(SwissPaymentQRCodeDataFields.AdditionalInfo_Trailer, qrData.AdditionalInformation_Trailer);
+            Set(SwissPaymentQRCodeDataFields.AdditionalInfo_BillInformation, qrData.AdditionalInformation_BillInformation);
+            Set(SwissPaymentQRCodeDataFields.AlternativeSchemes_Paramter1, qrData.AlternativeSchemes_Parameters1);
+            Set(SwissPaymentQRCodeDataFields.AlternativeSchemes_Paramter2, qrData.AlternativeSchemes_Parameters2);
 
             // Validation runs on the source data, not on the generated lines, so the result does
             // not reflect the space stripping above.
