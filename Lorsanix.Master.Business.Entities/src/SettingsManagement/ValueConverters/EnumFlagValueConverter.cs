@@ -45,7 +45,7 @@ namespace Lorsanix.Master.Business.Entities.SettingsManagement.ValueConverters
                     // because OR is idempotent.
                     if (longValues.Count > 1)
                     {
-                        long enumFlagValue = (long)longValues[0];
+                        long enumFlagValue = longValues[0];
                         for (int i = 1; i < longValues.Count; i++)
                         {
                             enumFlagValue = enumFlagValue | longValues[i];
@@ -53,7 +53,7 @@ namespace Lorsanix.Master.Business.Entities.SettingsManagement.ValueConverters
                         retVal = enumFlagValue;
                     }
                     else
-                        retVal = (long)longValues[0];
+                        retVal = longValues[0];
                 }
             }
             catch (Exception ex)
