@@ -187,8 +187,7 @@ namespace Lorsanix.Business.Entities.ReportMgmt.Helpers
             }
             list.Reverse();
 
-            string path = string.Join(" \\ ", list);
-            return path;
+            return string.Join(" \\ ", list);
         }
 
         /// <summary>

@@ -228,8 +228,7 @@ namespace Lorsanix.Database.SqlServer.Installers
             // BuildCommandLine runs before the argument is evaluated, so a password it has just
             // generated is already in SysadminPassword and gets masked. Without SQL security mode
             // there is no /SAPWD and nothing is replaced.
-            var commandLineInfo = BuildCommandLine().Replace("/SAPWD=\"" + SysadminPassword, "/SAPWD=\"*****");
-            return commandLineInfo;
+            return BuildCommandLine().Replace("/SAPWD=\"" + SysadminPassword, "/SAPWD=\"*****");
         }
 
         public bool IsExpressInstalled()

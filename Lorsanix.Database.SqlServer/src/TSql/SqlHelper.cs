@@ -768,8 +768,7 @@ SELECT value FROM fn_listextendedproperty(default, default, default, default, de
       public static IEnumerable<IClientDatabaseInfo> GetClientDatabases(IDbConnection connection,
          ServerInfo serverInfo)
       {
-         var masters = new List<SqlClientDatabaseInfo>();
-         return masters;
+         return new List<SqlClientDatabaseInfo>();
       }
 
       /// <summary>
