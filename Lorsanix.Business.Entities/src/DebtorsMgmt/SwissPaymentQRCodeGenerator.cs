@@ -75,15 +75,15 @@ namespace Lorsanix.Business.Entities.DebtorsMgmt
 
             // Validation runs on the source data, not on the generated lines, so the result does
             // not reflect the space stripping above.
-            var qrCodeIsValid = new SwissPaymentQRCodeValidator().Validate(qrData);
+            var validation = new SwissPaymentQRCodeValidator().Validate(qrData);
 
             // Lines are joined with Environment.NewLine (CRLF on .NET Framework). Only trailing
             // line breaks are trimmed, so empty trailing fields such as the last
             // alternative-scheme lines disappear from the output.
             return new QRCodeResult(
                 string.Join(Environment.NewLine, values).TrimEnd('\n', '\r'),
-                qrCodeIsValid.isValid,
-                qrCodeIsValid.validationErrorItems);
+                validation.isValid,
+                validation.validationErrorItems);
         }
 
         private void Set(int lineNumber, string value)
