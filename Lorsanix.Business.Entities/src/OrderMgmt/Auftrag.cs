@@ -672,7 +672,7 @@ namespace Lorsanix.Business.Entities.OrderMgmt
         internal void UpdateAuftragFakturaStatus()
         {
             int total = this.Positionen.Count();
-            int pc = 0, fc = 0;
+            int partiallyInvoicedCount = 0, fullyInvoicedCount = 0;
             // An order without positions is always treated as not invoiced.
             if (total <= 0)
             {
@@ -687,27 +687,27 @@ namespace Lorsanix.Business.Entities.OrderMgmt
             {
                 if (grp.Key == AuftragFakturaStatus.TeilweiseFakturiert)
                 {
-                    pc = grp.Count();
+                    partiallyInvoicedCount = grp.Count();
                 }
                 else if (grp.Key == AuftragFakturaStatus.VollstaendigFakturiert)
                 {
-                    fc = grp.Count();
+                    fullyInvoicedCount = grp.Count();
                 }
             }
 
-            AuftragFakturaStatus afs = AuftragFakturaStatus.NichtFakturiert;
+            AuftragFakturaStatus fakturaStatus = AuftragFakturaStatus.NichtFakturiert;
             // Every position is fully invoiced, so the order is fully invoiced. For example, 3 of
             // 3 positions fully invoiced gives VollstaendigFakturiert.
-            if (fc == total)
+            if (fullyInvoicedCount == total)
             {
-                afs = AuftragFakturaStatus.VollstaendigFakturiert;
+                fakturaStatus = AuftragFakturaStatus.VollstaendigFakturiert;
             }
-            else if (pc > 0 || (fc > 0 && fc < total))
+            else if (partiallyInvoicedCount > 0 || (fullyInvoicedCount > 0 && fullyInvoicedCount < total))
             {
-                afs = AuftragFakturaStatus.TeilweiseFakturiert;
+                fakturaStatus = AuftragFakturaStatus.TeilweiseFakturiert;
             }
 
-            this.AuftragFakturaStatus = afs;
+            this.AuftragFakturaStatus = fakturaStatus;
         }
 
         public void UpdateTotals()
