@@ -1357,9 +1357,9 @@ namespace Lorsanix.Business.Entities.OrderMgmt
             rechnung.MwstSummaries.Reload();
             Session.Delete(rechnung.MwstSummaries.ToList());
 
-            foreach (var x in rechnung.Positionen.Select(x => x.MwstSatz).Distinct())
+            foreach (var mwstSatz in rechnung.Positionen.Select(x => x.MwstSatz).Distinct())
             {
-                var item = new RechnungMwstZusammenfassung(rechnung.Session) { MwstSatz = x, Rechnung = rechnung };
+                var item = new RechnungMwstZusammenfassung(rechnung.Session) { MwstSatz = mwstSatz, Rechnung = rechnung };
                 rechnung.MwstSummaries.Add(item);
             }
 
