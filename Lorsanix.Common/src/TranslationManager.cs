@@ -149,17 +149,17 @@ namespace Lorsanix.Common
 
             try
             {
-                string bo = xpoEditable.Binding != null ? xpoEditable.Binding.BusinessObjectProperty : string.Empty;
+                string propertyName = xpoEditable.Binding != null ? xpoEditable.Binding.BusinessObjectProperty : string.Empty;
 
                 // Sprachnummer von letztem Wert abschneiden
-                char[] characters = bo.ToCharArray();
+                char[] characters = propertyName.ToCharArray();
                 // Scans from the end for the last non-digit. "Text12" gives "Text", and a name
                 // made only of digits gives "".
                 for (int i = 1; i <= characters.Length; i++)
                 {
                     if (!Char.IsDigit(characters[characters.Length - i]))
                     {
-                        returnValue = bo.Substring(0, characters.Length - i + 1);
+                        returnValue = propertyName.Substring(0, characters.Length - i + 1);
                         break;
                     }
                 }
