@@ -48,13 +48,13 @@ namespace Lorsanix.DataInterface.Contracts.ProductMgmt.DTO
         {
             get
             {
-                bool b = false;
+                bool inklusiv = false;
                 // Leading whitespace is not trimmed, so " I" gives false.
                 if (!String.IsNullOrWhiteSpace(Preiserfassung) && Preiserfassung.StartsWith("I", StringComparison.CurrentCultureIgnoreCase))
                 {
-                    b = true;
+                    inklusiv = true;
                 }
-                return b;
+                return inklusiv;
             }
         }
 

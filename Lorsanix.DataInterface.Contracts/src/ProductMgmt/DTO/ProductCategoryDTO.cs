@@ -31,16 +31,16 @@ namespace Lorsanix.DataInterface.Contracts.ProductMgmt.DTO
         {
             get
             {
-                bool b = false;
+                bool inklusiv = false;
                 if (String.IsNullOrWhiteSpace(Preiserfassung))
                 {
-                    b = false;
+                    inklusiv = false;
                 }
                 else if (Preiserfassung.StartsWith("I", StringComparison.CurrentCultureIgnoreCase))
                 {
-                    b = true;
+                    inklusiv = true;
                 }
-                return b;
+                return inklusiv;
             }
         }
 
