@@ -121,7 +121,7 @@ namespace Lorsanix.DataInterface.ProductMgmt
         /// <returns>Validate result</returns>
         public bool Validate(out string message)
         {
-            bool validate = true;
+            bool result = true;
             message = string.Empty;
 
             var file = this.defaultExcelImportControl.ExcelFile;
@@ -129,15 +129,15 @@ namespace Lorsanix.DataInterface.ProductMgmt
             if (string.IsNullOrWhiteSpace(file))
             {
                 message = string.Format("Wählen Sie eine Artikel Schnittstellen-Datei (Excel) aus.");
-                validate = false;
+                result = false;
             }
             else if (!File.Exists(file))
             {
                 message = string.Format("Die Datei '{0}' existiert nicht.", file);
-                validate = false;
+                result = false;
             }
 
-            return validate;
+            return result;
         }
     }
 }
