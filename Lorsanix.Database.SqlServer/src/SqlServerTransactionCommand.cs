@@ -146,8 +146,7 @@ ELSE
 
         internal void SetExtendedProperty_Version(int version)
         {
-            var v = VersionConverter.ToVersion(version);
-            this.SetExtendedProperty("SchemaVersion", v.ToString());
+            this.SetExtendedProperty("SchemaVersion", VersionConverter.ToVersion(version).ToString());
         }
 
         internal void SetExtendedProperty_LorsanixDbType(DatabaseType databaseType)
