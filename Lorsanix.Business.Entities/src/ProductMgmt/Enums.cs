@@ -328,17 +328,17 @@ namespace Lorsanix.Business.Entities.ProductMgmt
 			}
 		}
 
-		private TransportkostenBerechnungsmethode? trueransportKostenTyp;
+		private TransportkostenBerechnungsmethode? transportKostenTyp;
 		[Persistent("TransportKostenTyp")]
 		public TransportkostenBerechnungsmethode? TransportKostenTyp
 		{
 			get
 			{
-				return trueransportKostenTyp;
+				return transportKostenTyp;
 			}
 			set
 			{
-				SetPropertyValue<TransportkostenBerechnungsmethode?>("TransportKostenTyp", ref trueransportKostenTyp, value);
+				SetPropertyValue<TransportkostenBerechnungsmethode?>("TransportKostenTyp", ref transportKostenTyp, value);
 			}
 		}
 
