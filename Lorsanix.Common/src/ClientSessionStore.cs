@@ -26,14 +26,14 @@ namespace Lorsanix.Common
         /// Gives a persistent member the caption configured in a text brick definition. A null
         /// definition, a blank name or an unknown property leaves the member unchanged.
         /// </summary>
-        private void UpdateDisplayNameFromTextBrickDefinition(TextbausteinDefinition textBrickDefinition, XPClassInfo classInfo, OperandProperty fieldame)
+        private void UpdateDisplayNameFromTextBrickDefinition(TextbausteinDefinition textBrickDefinition, XPClassInfo classInfo, OperandProperty fieldProperty)
         {
             if (textBrickDefinition == null || string.IsNullOrWhiteSpace(textBrickDefinition.AnzeigeName))
             {
                 return;
             }
 
-            var field = classInfo.GetPersistentMember(fieldame.PropertyName);
+            var field = classInfo.GetPersistentMember(fieldProperty.PropertyName);
             if (field == null)
             {
                 return;
