@@ -169,11 +169,11 @@ namespace Lorsanix.Business.Entities.DebtorsMgmt.Journal
             return Convert.ToBase64String(ms.ToArray());
         }
 
-        public static string ConvertToJson(RechnungsJournal invoiceJournal, bool formatIntended)
+        public static string ConvertToJson(RechnungsJournal invoiceJournal, bool formatIndented)
         {
             var stornoJournal = LoadFrom(invoiceJournal);
 
-            return JsonConvert.SerializeObject(stornoJournal, formatIntended ? Formatting.Indented : Formatting.None);
+            return JsonConvert.SerializeObject(stornoJournal, formatIndented ? Formatting.Indented : Formatting.None);
         }
 
         #endregion
