@@ -100,9 +100,9 @@ namespace Lorsanix.DataInterface.CustomerMgmt
             // Contacts whose customer has no entity are skipped; that is the case when the
             // customer was not imported in this run or in an earlier one.
             int countImportContacts = contacts.Where(x => x.Import && x.Customer.KundeBO != null).Count();
-            int countNoPersistCustomer = contacts.Where(x => !x.Import || x.Customer.KundeBO == null).Count();
+            int countNoImportContacts = contacts.Where(x => !x.Import || x.Customer.KundeBO == null).Count();
             progressView.UpdateProgress($"Importiere {countImportContacts} Kontaktpersonen.");
-            progressView.UpdateProgress($"Anzahl Kontaktpersonen nicht importiert: {countNoPersistCustomer}");
+            progressView.UpdateProgress($"Anzahl Kontaktpersonen nicht importiert: {countNoImportContacts}");
 
             int contactSyncedCount = 0;
             var contactProgressInfo = progressView.UpdateProgress($"Verarbeitete Kontaktpersonen: {contactSyncedCount}/{countImportContacts}", ProgressStepStatus.InProgress);
