@@ -24,7 +24,7 @@ namespace Lorsanix.Business.Entities.OrderMgmt
 		/// </summary>
 		internal static IEnumerable<IHierachicalOrderMgmtPosition> GetDescendants(IHierachicalOrderMgmtPosition pos, bool forDeletion)
 		{
-			var idStack = new List<IHierachicalOrderMgmtPosition>();
+			var descendants = new List<IHierachicalOrderMgmtPosition>();
 
 			// Declared first and assigned afterwards so that the lambda can call itself
 			// recursively.
@@ -32,18 +32,18 @@ namespace Lorsanix.Business.Entities.OrderMgmt
 			process = item =>
 			{
 				if (!forDeletion)
-					idStack.Add(item);
+					descendants.Add(item);
 				// Children that do not implement the interface, and their subtrees, are skipped.
 				foreach (IHierachicalOrderMgmtPosition subItem in item.Childs.OfType<IHierachicalOrderMgmtPosition>())
 					process(subItem);
 				if (forDeletion)
-					idStack.Add(item);
+					descendants.Add(item);
 			};
 
 			foreach (IHierachicalOrderMgmtPosition item in pos.Childs.OfType<IHierachicalOrderMgmtPosition>())
 				process(item);
 
-			return idStack;
+			return descendants;
 		}
 	}
 }
