@@ -740,7 +740,7 @@ namespace Lorsanix.Business.Entities.OrderMgmt
                 }
                 else if (container is Rechnungtextposition)
                 {
-                    AppendRechnungsTextpositin(container as Rechnungtextposition);
+                    AppendRechnungsTextposition(container as Rechnungtextposition);
                 }
             }
 
@@ -839,7 +839,7 @@ namespace Lorsanix.Business.Entities.OrderMgmt
                     });
             }
 
-            private void AppendRechnungsTextpositin(Rechnungtextposition textposition)
+            private void AppendRechnungsTextposition(Rechnungtextposition textposition)
             {
                 printObjects.Add(
                     new RechnungPrintPositionObject(rechnung.Session)

@@ -171,7 +171,7 @@ namespace Lorsanix.DataInterface.Excel
         /// </summary>
         /// <param name="row">Excel row.</param>
         /// <returns>DTO from row.</returns>
-        protected TDataDTO CreateDTOFromFrow(Row row)
+        protected TDataDTO CreateDTOFromRow(Row row)
         {
             TDataDTO dto = new TDataDTO();
             // Only cells actually present in the XML are visited; empty cells Excel omits keep the
@@ -425,9 +425,9 @@ namespace Lorsanix.DataInterface.Excel
             this.ReportProgress("open", $"Öffne Arbeitsblatt: {worksheetName}", ProgressStepStatus.InProgress);
             // The file is opened read-only, and the using block releases it once the rows are
             // read.
-            using (SpreadsheetDocument spreadheetDocument = SpreadsheetDocument.Open(excelFile, false))
+            using (SpreadsheetDocument spreadsheetDocument = SpreadsheetDocument.Open(excelFile, false))
             {
-                Sheet sheet = spreadheetDocument.WorkbookPart.Workbook.Descendants<Sheet>().Where(s => (string)s.Name == worksheetName).FirstOrDefault();
+                Sheet sheet = spreadsheetDocument.WorkbookPart.Workbook.Descendants<Sheet>().Where(s => (string)s.Name == worksheetName).FirstOrDefault();
                 if (sheet == null)
                 {
                     this.ReportProgress($"Das Arbeitsblatt '{worksheetName}' existiert nicht. Bitte überprüfen Sie die Excel-Datei.", ProgressStepStatus.Error);
@@ -438,11 +438,11 @@ namespace Lorsanix.DataInterface.Excel
                 this.UpdateProgressState("open", ProgressStepStatus.Succeeded);
 
                 // Retrieve a reference to the worksheet part.
-                WorksheetPart wsPart = (WorksheetPart)spreadheetDocument.WorkbookPart.GetPartById(sheet.Id);
+                WorksheetPart wsPart = (WorksheetPart)spreadsheetDocument.WorkbookPart.GetPartById(sheet.Id);
                 Worksheet worksheet = wsPart.Worksheet;
 
                 // This throws when the workbook has no shared-string part.
-                SharedStringTable sharedStringTable = spreadheetDocument.WorkbookPart.SharedStringTablePart.SharedStringTable;
+                SharedStringTable sharedStringTable = spreadsheetDocument.WorkbookPart.SharedStringTablePart.SharedStringTable;
 
                 result = this.Read(worksheet, sharedStringTable, startLine);
             }
@@ -472,7 +472,7 @@ namespace Lorsanix.DataInterface.Excel
             // make no difference. The cancellation token is never checked in this loop.
             foreach (Row r in worksheet.Descendants<Row>().Where(r => r.RowIndex.Value >= startLine))
             {
-                TDataDTO dto = this.CreateDTOFromFrow(r);
+                TDataDTO dto = this.CreateDTOFromRow(r);
                 if (this.CanImport(dto))
                 {
                     dtoList.Add(dto);
