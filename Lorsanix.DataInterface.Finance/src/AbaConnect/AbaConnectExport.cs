@@ -51,22 +51,22 @@ namespace Lorsanix.DataInterface.Finance.AbaConnect
       // These filters are lazy and are enumerated several times below for Count and Sum. Each pass
       // rereads the journal and checks against excludedCompanies again. Exclusion matches
       // companies with Contains, which uses the default equality of Firma.
-      IEnumerable<Rechnung> source1 = rechnungsJournal.Rechnungen.Where<Rechnung>((Func<Rechnung, bool>) (x => !excludedCompanies.Contains<Firma>(x.Firma)));
+      IEnumerable<Rechnung> invoices = rechnungsJournal.Rechnungen.Where<Rechnung>(x => !excludedCompanies.Contains<Firma>(x.Firma));
       // A payment is excluded by the company of the invoice it belongs to, so every payment must
       // reference an invoice.
-      IEnumerable<ZahlungsPosition> source2 = rechnungsJournal.Zahlungen.Where<ZahlungsPosition>((Func<ZahlungsPosition, bool>) (x => !excludedCompanies.Contains<Firma>(x.Rechnung.Firma)));
+      IEnumerable<ZahlungsPosition> payments = rechnungsJournal.Zahlungen.Where<ZahlungsPosition>(x => !excludedCompanies.Contains<Firma>(x.Rechnung.Firma));
       this.AddSummaryHeader(rechnungsJournal, mwstMethode, 
-                              source1.Count<Rechnung>(), 
-                              source1.Sum<Rechnung>((Func<Rechnung, Decimal>) (x => x.TotalBrutto)),
-                              source2.Count<ZahlungsPosition>(), 
-                              source2.Sum<ZahlungsPosition>((Func<ZahlungsPosition, Decimal>) (x => x.Betrag)));
+                              invoices.Count<Rechnung>(), 
+                              invoices.Sum<Rechnung>(x => x.TotalBrutto),
+                              payments.Count<ZahlungsPosition>(), 
+                              payments.Sum<ZahlungsPosition>(x => x.Betrag));
       this.progressUpdateService.UpdateProgress("Exportiere Journal vom " + rechnungsJournal.Journaldatum.ToLongDateString(), ProgressStepStatus.InProgress);
-      this.progressUpdateService.UpdateProgress("Exportiere Rechnungen: " + (object) source1.Count<Rechnung>(), ProgressStepStatus.InProgress);
-      this.progressUpdateService.UpdateProgress("Exportiere Zahlungen: " + (object) source2.Count<ZahlungsPosition>(), ProgressStepStatus.InProgress);
+      this.progressUpdateService.UpdateProgress("Exportiere Rechnungen: " + invoices.Count<Rechnung>(), ProgressStepStatus.InProgress);
+      this.progressUpdateService.UpdateProgress("Exportiere Zahlungen: " + payments.Count<ZahlungsPosition>(), ProgressStepStatus.InProgress);
       if (mwstMethode == MwstMethode.Ohne)
         this.progressUpdateService.UpdateProgress("Mwst-Methode: keine Mwst (Brutto-Beträge)", ProgressStepStatus.InProgress);
       else
-        this.progressUpdateService.UpdateProgress("Mwst-Methode: " + (object) mwstMethode, ProgressStepStatus.InProgress);
+        this.progressUpdateService.UpdateProgress("Mwst-Methode: " + mwstMethode, ProgressStepStatus.InProgress);
       ProgressStepInfo progressStepInfo = this.progressUpdateService.UpdateProgress("Erstelle Buchungssätze...", ProgressStepStatus.InProgress);
       // With Ohne, amounts are passed on as gross amounts and no VAT lines are written.
       bool amountWithTax = mwstMethode == MwstMethode.Ohne;
@@ -85,43 +85,43 @@ namespace Lorsanix.DataInterface.Finance.AbaConnect
             CreateEntriesResponse entries = this.EntryBusiness.GetEntries(createEntriesRequest);
       // This counts the unpacked bookings, before compression and before zero amounts are filtered
       // out.
-      int num = entries.InvoiceEntries.Count<InvoiceEntry>() + entries.PaymentEntries.Count<PaymentEntry>();
-      progressStepInfo.Message = string.Format("{0} {1} erstellt", (object) num, num == 1 ? (object) "Buchungssatz" : (object) "Buchungssätze");
+      int entryCount = entries.InvoiceEntries.Count<InvoiceEntry>() + entries.PaymentEntries.Count<PaymentEntry>();
+      progressStepInfo.Message = string.Format("{0} {1} erstellt", entryCount, entryCount == 1 ? "Buchungssatz" : "Buchungssätze");
       this.FillInvoiceEntries(rechnungsJournal, xNodeList, entries, mwstMethode);
       this.FillPaymentEntries(rechnungsJournal, xNodeList, entries, mwstMethode);
       this.AddSummaryHeaderMetaInformation();
-       return (IEnumerable<XNode>) xNodeList;
+       return xNodeList;
         }
 
     private void FillInvoiceEntries(RechnungsJournal journal, List<XNode> entryList, CreateEntriesResponse response, MwstMethode mwstMethode)
     {
       // This is used only as a flag: 1 means compressed invoice bookings are written.
-      int num = this.abaConnectFibuFileExportControl.CompressInvoiceEntries ? 1 : 0;
+      int compressInvoiceEntries = this.abaConnectFibuFileExportControl.CompressInvoiceEntries ? 1 : 0;
       this.CheckForCancellation();
       IEnumerable<XNode> values = Enumerable.Empty<XNode>();
       IEnumerable<Entry> entries = Enumerable.Empty<Entry>();
       int count = response.InvoiceEntries.Count<InvoiceEntry>();
-      // The invoice total is reported even when it is 0, while the payment total on line 120 is
+      // The invoice total is reported even when it is 0, while the payment total in FillPaymentEntries is
       // only reported when payments exist.
-      this.progressUpdateService.UpdateProgress("Total Rechnungs-Buchungen: " + (object) count, ProgressStepStatus.InProgress);
+      this.progressUpdateService.UpdateProgress("Total Rechnungs-Buchungen: " + count, ProgressStepStatus.InProgress);
       if (count > 0)
       {
-        if (num != 0)
+        if (compressInvoiceEntries != 0)
         {
           entries = response.PackedInvoiceEntries;
-          int num1 = entries.Count<Entry>();
+          int packedCount = entries.Count<Entry>();
           // This is the share of bookings removed by compression. For example, 200 bookings packed
           // to 50 gives 100 - 50 * 100 / 200 = 75.00%. The count > 0 check above prevents division
           // by zero.
-          Decimal percent = 100M - (Decimal) num1 * 100M / (Decimal) count;
-          this.progressUpdateService.UpdateProgress(string.Format("Anzahl Rechnungs-Buchungen verdichtet : {0} ({1:0.00}%)", (object) num1, (object) percent), ProgressStepStatus.InProgress);
-          this.summaryComment.AppendLine(string.Format("Anzahl Rechnungs-Buchungen            : {0}", (object) count));
-          this.summaryComment.AppendLine(string.Format("Anzahl Rechnungs-Buchungen verdichtet : {0} ({1:0.00}%)", (object) num1, (object) percent));
+          Decimal percent = 100M - packedCount * 100M / count;
+          this.progressUpdateService.UpdateProgress(string.Format("Anzahl Rechnungs-Buchungen verdichtet : {0} ({1:0.00}%)", packedCount, percent), ProgressStepStatus.InProgress);
+          this.summaryComment.AppendLine(string.Format("Anzahl Rechnungs-Buchungen            : {0}", count));
+          this.summaryComment.AppendLine(string.Format("Anzahl Rechnungs-Buchungen verdichtet : {0} ({1:0.00}%)", packedCount, percent));
         }
         else
         {
           entries = response.InvoiceEntries;
-          this.summaryComment.AppendLine(string.Format("Anzahl Rechnungs-Buchungen            : {0}", (object) entries.Count<Entry>()));
+          this.summaryComment.AppendLine(string.Format("Anzahl Rechnungs-Buchungen            : {0}", entries.Count<Entry>()));
         }
         bool createMwst = mwstMethode != MwstMethode.Ohne;
         values = this.GetAbaConnectEntries(entries, createMwst, abaConnectFibuFileExportControl.OutputZeroAmountEntries);
@@ -138,22 +138,22 @@ namespace Lorsanix.DataInterface.Finance.AbaConnect
       int count = response.PaymentEntries.Count<PaymentEntry>();
       if (count > 0)
       {
-        this.progressUpdateService.UpdateProgress("Total Zahlungs-Buchungen: " + (object) count, ProgressStepStatus.InProgress);
+        this.progressUpdateService.UpdateProgress("Total Zahlungs-Buchungen: " + count, ProgressStepStatus.InProgress);
         if (paymentEntriesDaily)
         {
           entries = response.PackedPaymentEntries;
-          int num = entries.Count<Entry>();
+          int packedCount = entries.Count<Entry>();
           // This works the same way as the invoice figure: 40 payments packed daily into 10
           // bookings gives 75.00%. It is only reached when count > 0.
-          Decimal percent = 100M - (Decimal) num * 100M / (Decimal) count;
-          this.progressUpdateService.UpdateProgress(string.Format("Anzahl Zahlungs-Buchungen verdichtet täglich: {0} ({1:0.00}%)", (object) num, (object) percent), ProgressStepStatus.InProgress);
-          this.summaryComment.AppendLine(string.Format("Anzahl Zahlungs-Buchungen             : {0}", (object) count));
-          this.summaryComment.AppendLine(string.Format("Anzahl Zahlungs-Buchungen verdichtet  : {0} ({1:0.00}%)", (object) num, (object) percent));
+          Decimal percent = 100M - packedCount * 100M / count;
+          this.progressUpdateService.UpdateProgress(string.Format("Anzahl Zahlungs-Buchungen verdichtet täglich: {0} ({1:0.00}%)", packedCount, percent), ProgressStepStatus.InProgress);
+          this.summaryComment.AppendLine(string.Format("Anzahl Zahlungs-Buchungen             : {0}", count));
+          this.summaryComment.AppendLine(string.Format("Anzahl Zahlungs-Buchungen verdichtet  : {0} ({1:0.00}%)", packedCount, percent));
         }
         else
         {
           entries = response.PaymentEntries;
-          this.summaryComment.AppendLine(string.Format("Anzahl Zahlungs-Buchungen             : {0}", (object) entries.Count<Entry>()));
+          this.summaryComment.AppendLine(string.Format("Anzahl Zahlungs-Buchungen             : {0}", entries.Count<Entry>()));
         }
         // Payment bookings carry VAT only in the WieRechnung mode. Invoice bookings carry VAT in
         // every mode except Ohne.
@@ -169,24 +169,23 @@ namespace Lorsanix.DataInterface.Finance.AbaConnect
       List<XNode> xnodeList = new List<XNode>();
       IEnumerable<Entry> source = entries;
       if (!outputZeroAmountEntries)
-        source = entries.Where<Entry>((Func<Entry, bool>)(x =>
+        source = entries.Where<Entry>(x =>
         {
           // Only an amount of exactly zero is dropped. Amounts that are small but not zero are
           // still written.
           return x.Betrag != Decimal.Zero;
-        }));
+        });
       // Bookings are written in booking-date order. OrderBy is stable, so bookings with the same
       // date keep the order in which they were delivered.
-      foreach (Entry entry in source.OrderBy<Entry, DateTime>((Func<Entry, DateTime>)(x => x.BuchungsDatum)))
+      foreach (Entry entry in source.OrderBy<Entry, DateTime>(x => x.BuchungsDatum))
       {
         Entry e = entry;
-        XElement entry1 = AbaConnectXmlEntry.GetEntry(e.SollKonto, e.Habenkonto,
+        xnodeList.Add(AbaConnectXmlEntry.GetEntry(e.SollKonto, e.Habenkonto,
             e.Betrag, e.BuchungsDatum, e.Buchungstext1, e.Buchungstext2, e.Text,
             e.BelegNr.ToString(), createMwst, e.MwstTyp, e.Mwst,
-            e.MwstCode, "CHF", "CHF", "CHF", habenKontoKostenstelle: e.Kostenstelle);
-        xnodeList.Add((XNode)entry1);
+            e.MwstCode, "CHF", "CHF", "CHF", habenKontoKostenstelle: e.Kostenstelle));
       }
-      return (IEnumerable<XNode>)xnodeList;
+      return xnodeList;
     }
 
     /// <summary>
@@ -208,8 +207,8 @@ namespace Lorsanix.DataInterface.Finance.AbaConnect
     private void AddSummaryHeader(RechnungsJournal rechnungsJournal, MwstMethode mwstMethode, int invoiceCount, Decimal invoiceTotal, int paymentCount, Decimal paymentTotal)
     {
       // The pack level is only described when invoice compression is turned on.
-      string text1 = this.abaConnectFibuFileExportControl.CompressInvoiceEntries ? PackLevelText.GetText(this.abaConnectFibuFileExportControl.PackLevel) : "-";
-      string str = this.abaConnectFibuFileExportControl.PackPaymentEntriesDaily ? "täglich" : "-";
+      string invoicePacking = this.abaConnectFibuFileExportControl.CompressInvoiceEntries ? PackLevelText.GetText(this.abaConnectFibuFileExportControl.PackLevel) : "-";
+      string paymentPacking = this.abaConnectFibuFileExportControl.PackPaymentEntriesDaily ? "täglich" : "-";
       this.summaryComment.AppendLine();
       // Company, product and version come from the entry executable of the process, not from this
       // assembly.
@@ -218,27 +217,27 @@ namespace Lorsanix.DataInterface.Finance.AbaConnect
       this.summaryComment.AppendLine(versionInfo.ProductName);
       this.summaryComment.AppendLine(versionInfo.ProductVersion);
       this.summaryComment.AppendLine();
-      this.summaryComment.AppendLine(string.Format("Journal Nr                   : {0}", (object) rechnungsJournal.Nr));
-      this.summaryComment.AppendLine(string.Format("Journal Datum                : {0:dd.MM.yyyy}", (object) rechnungsJournal.Journaldatum));
-      this.summaryComment.AppendLine(string.Format("Journal erstellt am          : {0:dd.MM.yyyy HH:mm:ss}", (object) rechnungsJournal.Ausfuehrungsdatum));
-      this.summaryComment.AppendLine(string.Format("Anzahl Rechnungen            : {0}", (object) invoiceCount));
-      this.summaryComment.AppendLine(string.Format("Total Rechnungen             : {0:#,##0.00}", (object) invoiceTotal));
-      this.summaryComment.AppendLine(string.Format("Anzahl Zahlungen             : {0}", (object) paymentCount));
-      this.summaryComment.AppendLine(string.Format("Total Zahlungen              : {0:#,##0.00}", (object) paymentTotal));
+      this.summaryComment.AppendLine(string.Format("Journal Nr                   : {0}", rechnungsJournal.Nr));
+      this.summaryComment.AppendLine(string.Format("Journal Datum                : {0:dd.MM.yyyy}", rechnungsJournal.Journaldatum));
+      this.summaryComment.AppendLine(string.Format("Journal erstellt am          : {0:dd.MM.yyyy HH:mm:ss}", rechnungsJournal.Ausfuehrungsdatum));
+      this.summaryComment.AppendLine(string.Format("Anzahl Rechnungen            : {0}", invoiceCount));
+      this.summaryComment.AppendLine(string.Format("Total Rechnungen             : {0:#,##0.00}", invoiceTotal));
+      this.summaryComment.AppendLine(string.Format("Anzahl Zahlungen             : {0}", paymentCount));
+      this.summaryComment.AppendLine(string.Format("Total Zahlungen              : {0:#,##0.00}", paymentTotal));
       if (mwstMethode == MwstMethode.Ohne)
-        this.summaryComment.AppendLine(string.Format("Mwst-Methode                 : {0}", (object) "ohne Mwst (nur Bruttobeträge)"));
+        this.summaryComment.AppendLine(string.Format("Mwst-Methode                 : {0}", "ohne Mwst (nur Bruttobeträge)"));
       else
-        this.summaryComment.AppendLine(string.Format("Mwst-Methode                 : {0}", (object) mwstMethode));
-      this.summaryComment.AppendLine(string.Format("Verdichtung Rechnungen       : {0}", (object) text1));
-      this.summaryComment.AppendLine(string.Format("Verdichtung Zahlungen        : {0}", (object) str));
+        this.summaryComment.AppendLine(string.Format("Mwst-Methode                 : {0}", mwstMethode));
+      this.summaryComment.AppendLine(string.Format("Verdichtung Rechnungen       : {0}", invoicePacking));
+      this.summaryComment.AppendLine(string.Format("Verdichtung Zahlungen        : {0}", paymentPacking));
     }
 
 
     private void AddSummaryHeaderMetaInformation()
     {
       this.summaryComment.AppendLine();
-      this.summaryComment.AppendLine(string.Format("Export-PC                   : {0}", (object) Environment.MachineName));
-      this.summaryComment.AppendLine(string.Format("Exportiert durch            : {0}\\{1}", (object) Environment.UserDomainName, (object) Environment.UserName));
+      this.summaryComment.AppendLine(string.Format("Export-PC                   : {0}", Environment.MachineName));
+      this.summaryComment.AppendLine(string.Format("Exportiert durch            : {0}\\{1}", Environment.UserDomainName, Environment.UserName));
     }
 
     /// <summary>
@@ -267,7 +266,7 @@ namespace Lorsanix.DataInterface.Finance.AbaConnect
     /// <summary>
     ///   <para>Voller Titel</para>
     /// </summary>
-    public string FullTitle => string.Format("{0} - {1}", (object) this.Title, (object) this.SubTitle);
+    public string FullTitle => string.Format("{0} - {1}", this.Title, this.SubTitle);
 
     /// <summary>
     ///   <para>Einstellungen Control</para>
@@ -281,7 +280,7 @@ namespace Lorsanix.DataInterface.Finance.AbaConnect
         // called.
         if (this.abaConnectFibuFileExportControl == null)
           this.abaConnectFibuFileExportControl = new AbaConnectFibuFileExportControl();
-        return (Control) this.abaConnectFibuFileExportControl;
+        return this.abaConnectFibuFileExportControl;
       }
     }
 
@@ -319,39 +318,39 @@ namespace Lorsanix.DataInterface.Finance.AbaConnect
       // A null exclusion list becomes an empty list, so the Contains filters further down always
       // have a sequence to test against.
       if (excludedCompanies == null)
-        excludedCompanies = (IEnumerable<Firma>) new List<Firma>();
+        excludedCompanies = new List<Firma>();
       ProgressStepInfo progressStepInfo = this.progressUpdateService.UpdateProgress("Starte Export", ProgressStepStatus.InProgress);
-      string str1 = "FIBU";
+      string application = "FIBU";
       // FibuLight selects the VORE application in the task parameter instead of FIBU.
       if (this.abaConnectFibuFileExportControl.UseFibuLight)
-        str1 = "VORE";
-      // The root element is built before the summary comment is added on line 301, because
+        application = "VORE";
+      // The root element is built before the summary comment is added below, because
       // building it runs GetAbaConnectEntries, which appends the invoice and payment counts to
       // summaryComment. If the comment were created first, it would hold only the text written up
       // to that point.
       XDocument xdoc = new XDocument(new object[1]
       {
-        (object) new XProcessingInstruction("xml-stylesheet", string.Format("type=\"text/xsl\" href=\"{0}\"", (object) AbaConnectExport.XsltUri))
+        new XProcessingInstruction("xml-stylesheet", string.Format("type=\"text/xsl\" href=\"{0}\"", AbaConnectExport.XsltUri))
       });
-      XElement xelement = new XElement((XName) "AbaConnectContainer", new object[2]
+      XElement xelement = new XElement("AbaConnectContainer", new object[2]
       {
-        (object) new XElement((XName) "TaskCount", (object) 1),
-        (object) new XElement((XName) "Task", new object[2]
+        new XElement("TaskCount", 1),
+        new XElement("Task", new object[2]
         {
-          (object) new XElement((XName) "Parameter", new object[4]
+          new XElement("Parameter", new object[4]
           {
-            (object) new XElement((XName) "Application", (object) str1),
-            (object) new XElement((XName) "Id", (object) "XML Buchungen"),
-            (object) new XElement((XName) "MapId", (object) "AbaDefault"),
-            (object) new XElement((XName) "Version", (object) "2008.00")
+            new XElement("Application", application),
+            new XElement("Id", "XML Buchungen"),
+            new XElement("MapId", "AbaDefault"),
+            new XElement("Version", "2008.00")
           }),
-          (object) new XElement((XName) "Transaction", (object) this.GetAbaConnectEntries(rechnungsJournal, mwstMethode, excludedCompanies))
+          new XElement("Transaction", this.GetAbaConnectEntries(rechnungsJournal, mwstMethode, excludedCompanies))
         })
       });
       // The summary is placed as an XML comment before the root element, so the importing package
       // ignores it and it stays readable in the file.
-      xdoc.Add((object) this.GetSummaryComment());
-      xdoc.Add((object) xelement);
+      xdoc.Add(this.GetSummaryComment());
+      xdoc.Add(xelement);
       this.CheckForCancellation();
       ProgressStepInfo progress = this.progressUpdateService.UpdateProgress("Generiere Xml-Datei: " + this.abaConnectFibuFileExportControl.ExportFile, ProgressStepStatus.InProgress);
       // An existing file at this path is overwritten.
@@ -359,7 +358,7 @@ namespace Lorsanix.DataInterface.Finance.AbaConnect
       this.CheckForCancellation();
       // This attaches an action that opens the saved file with the program associated with its
       // extension.
-      progress.Action = (Delegate) new Action(() => Process.Start(this.abaConnectFibuFileExportControl.ExportFile));
+      progress.Action = new Action(() => Process.Start(this.abaConnectFibuFileExportControl.ExportFile));
       progress.ActionMessage = "Datei anzeigen";
       this.progressUpdateService.UpdateProgress(progress);
       // The start step is reported again once the file has been written.
@@ -367,7 +366,7 @@ namespace Lorsanix.DataInterface.Finance.AbaConnect
       this.progressUpdateService.UpdateProgress(progressStepInfo);
       stopwatch.Stop();
       // Only the minutes, seconds and milliseconds parts of the elapsed time are shown.
-      this.progressUpdateService.UpdateProgress(string.Format("Export beendet, Dauer = {0} min {1} s {2} ms", (object) stopwatch.Elapsed.Minutes, (object) stopwatch.Elapsed.Seconds, (object) stopwatch.Elapsed.Milliseconds), ProgressStepStatus.Succeeded);
+      this.progressUpdateService.UpdateProgress(string.Format("Export beendet, Dauer = {0} min {1} s {2} ms", stopwatch.Elapsed.Minutes, stopwatch.Elapsed.Seconds, stopwatch.Elapsed.Milliseconds), ProgressStepStatus.Succeeded);
       financeExportResult.ExportFile = this.abaConnectFibuFileExportControl.ExportFile;
       financeExportResult.ExportAbacusFibuLight = new bool?(this.abaConnectFibuFileExportControl.UseFibuLight);
       financeExportResult.ExportTaxMethod = this.abaConnectFibuFileExportControl.MwstMethode.ToString();
@@ -389,16 +388,16 @@ namespace Lorsanix.DataInterface.Finance.AbaConnect
     /// <returns>True -> Export ausführen</returns>
     public bool Validate(out string message)
     {
-      bool flag = true;
+      bool isValid = true;
       message = string.Empty;
       // Only the export path is checked here. Whether the file can be written is found out only
       // when the export saves it.
       if (string.IsNullOrWhiteSpace(this.abaConnectFibuFileExportControl.ExportFile))
       {
-        flag = false;
+        isValid = false;
         message = "Geben Sie eine gültige Export-Datei (xml) an.";
       }
-      return flag;
+      return isValid;
     }
   }
 }
