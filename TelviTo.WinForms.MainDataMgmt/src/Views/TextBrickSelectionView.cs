@@ -529,9 +529,9 @@ namespace TelviTo.WinForms.MainDataMgmt.Views
             {
                 this.BusinessTextBrickDefinition.Save(this.TextbausteinDefinition);
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                ExceptionDialog.ShowException(ex2);
+                ExceptionDialog.ShowException(ex);
             }
         }
 

@@ -527,9 +527,9 @@ public class DunningRunMasterControl : XtraUserControl, IMasterControl
             // Show print preview
             reportPrintPreviewService.ShowPreview(createdReport, report);
         }
-        catch (Exception ex1)
+        catch (Exception ex)
         {
-            ExceptionDialog.ShowException(ex1);
+            ExceptionDialog.ShowException(ex);
         }
         finally
         {
