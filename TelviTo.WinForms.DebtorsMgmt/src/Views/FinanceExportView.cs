@@ -546,9 +546,9 @@ namespace TelviTo.WinForms.DebtorsMgmt.Views
         {
             checkedListBoxCompanies.Items.Clear();
 
-            int h = 177;
+            int fullHeight = 177;
             // The layout is 177 pixels high with the company list and 55 less, 122, without it.
-            layoutControlMain.Height = h - 55;
+            layoutControlMain.Height = fullHeight - 55;
 
             if (RechnungsJournal == null)
                 layoutControlItemCompanySelection.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
@@ -570,7 +570,7 @@ namespace TelviTo.WinForms.DebtorsMgmt.Views
                         checkedListBoxCompanies.Items.Add(f, f.Name, CheckState.Checked, true);
                     }
                     layoutControlItemCompanySelection.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
-                    layoutControlMain.Height = h;
+                    layoutControlMain.Height = fullHeight;
                 }
                 else
                     layoutControlItemCompanySelection.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;

@@ -73,19 +73,19 @@ namespace TelviTo.WinForms.MIS.Controls
             CriteriaOperator positionFilter = CriteriaOperator.And(this.GetMasterFilter(Rechnungposition.Fields.Rechnung.Firma.Id), this.GetDateFilter(Rechnungposition.Fields.Rechnung.RechnungsDatum));
             // Invoice items, invoice order items and delivery note items are merged into one list
             // so each product's revenue covers every kind of invoice line.
-            IEnumerable<InvoiceLineItem> result1 = this.blRechnungposition.GetEntities(positionFilter).Select(p => new InvoiceLineItem() { Menge = p.Menge, Produkt = p.Produkt, Rechnung = p.Rechnung, TotalPosition = p.Total });
-            rechnungEnties.AddRange(result1);
+            IEnumerable<InvoiceLineItem> invoiceItems = this.blRechnungposition.GetEntities(positionFilter).Select(p => new InvoiceLineItem() { Menge = p.Menge, Produkt = p.Produkt, Rechnung = p.Rechnung, TotalPosition = p.Total });
+            rechnungEnties.AddRange(invoiceItems);
             
             CriteriaOperator rechnungAuftragspositionFilter = CriteriaOperator.And(this.GetMasterFilter(Rechnungposition.Fields.Rechnung.Firma.Id), this.GetDateFilter(Rechnungposition.Fields.Rechnung.RechnungsDatum));
             // Rows without an order item are dropped because they have no product to chart.
-            IEnumerable<InvoiceLineItem> result2 = this.blRechnungAuftragsposition.GetEntities(rechnungAuftragspositionFilter).Where(p => p.Auftragsposition != null).Select(p => new InvoiceLineItem() { Menge = p.Menge, Produkt = p.Auftragsposition.Produkt, Rechnung = p.Rechnung, TotalPosition = p.Total });
-            rechnungEnties.AddRange(result2);
+            IEnumerable<InvoiceLineItem> invoiceOrderItems = this.blRechnungAuftragsposition.GetEntities(rechnungAuftragspositionFilter).Where(p => p.Auftragsposition != null).Select(p => new InvoiceLineItem() { Menge = p.Menge, Produkt = p.Auftragsposition.Produkt, Rechnung = p.Rechnung, TotalPosition = p.Total });
+            rechnungEnties.AddRange(invoiceOrderItems);
 
             CriteriaOperator rechnungAuftragverarbeitungspositionFilter = CriteriaOperator.And(this.GetMasterFilter(Rechnungposition.Fields.Rechnung.Firma.Id), this.GetDateFilter(Rechnungposition.Fields.Rechnung.RechnungsDatum));
             // Both links in the chain must be present to reach the product; rows missing either
             // one are skipped.
-            IEnumerable<InvoiceLineItem> result3 = this.blRechnungAuftragverabeitungsPosition.GetEntities(rechnungAuftragverarbeitungspositionFilter).Where(p => p.AuftragverarbeitungsPosition != null && p.AuftragverarbeitungsPosition.Auftragposition != null).Select(p => new InvoiceLineItem() { Menge = p.Menge, Produkt = p.AuftragverarbeitungsPosition.Auftragposition.Produkt, Rechnung = p.Rechnung, TotalPosition = p.Total });
-            rechnungEnties.AddRange(result3);
+            IEnumerable<InvoiceLineItem> orderProcessingItems = this.blRechnungAuftragverabeitungsPosition.GetEntities(rechnungAuftragverarbeitungspositionFilter).Where(p => p.AuftragverarbeitungsPosition != null && p.AuftragverarbeitungsPosition.Auftragposition != null).Select(p => new InvoiceLineItem() { Menge = p.Menge, Produkt = p.AuftragverarbeitungsPosition.Auftragposition.Produkt, Rechnung = p.Rechnung, TotalPosition = p.Total });
+            rechnungEnties.AddRange(orderProcessingItems);
 
             // The cast assumes the check box always holds a bool; the designer starts it at true.
             this.chartControl1.Series[0].TopNOptions.ShowOthers = (bool)this.barEditItemShowOthers.EditValue;

@@ -222,12 +222,12 @@ namespace TelviTo.WinForms.MainDataMgmt.Views
 		private void UpdateEditState()
 		{
 			// Without a definition everything stays read-only, whatever ReadOnly is set to.
-			var flag = this.TextbausteinDefinition == null ? true : this.ReadOnly;
+			var editorsReadOnly = this.TextbausteinDefinition == null ? true : this.ReadOnly;
 
-			this.memoEditMultilineEdit.ReadOnly = flag;
-			this.rtfEdit.ReadOnly = flag;
-			this.memoEditSinglelineEdit.ReadOnly = flag;
-			this.gridViewTextBrickValue.OptionsBehavior.Editable = !flag;
+			this.memoEditMultilineEdit.ReadOnly = editorsReadOnly;
+			this.rtfEdit.ReadOnly = editorsReadOnly;
+			this.memoEditSinglelineEdit.ReadOnly = editorsReadOnly;
+			this.gridViewTextBrickValue.OptionsBehavior.Editable = !editorsReadOnly;
 		}
 
 		internal void DoAddTextBrickValue()
