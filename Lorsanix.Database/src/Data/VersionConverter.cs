@@ -15,11 +15,11 @@ namespace Lorsanix.Database.Data
         /// <returns>version instance converted from integer</returns>
         public static Version ToVersion(int version)
         {
-            // The names are swapped: "minor" holds all but the last digit and becomes Major. For
+            // All but the last digit become Major and the last digit Minor. For
             // example 42 gives 4.2, and 123 gives 12.3.
-            int minor = version / 10;
-            int major = version % 10;
-            return new Version(minor, major, 0, 0);
+            int major = version / 10;
+            int minor = version % 10;
+            return new Version(major, minor, 0, 0);
         }
 
         /// <summary>
