@@ -78,12 +78,12 @@ namespace Lorsanix.DataInterface.Finance.AbaConnect {
 
                 // The tax block goes on the credit side, directly after its Text2 element, so it
                 // sits between Text2 and NoteData.
-                var sollBookingText2 = entry.XPathSelectElement("./SingleInformation/Text2");
+                var habenBookingText2 = entry.XPathSelectElement("./SingleInformation/Text2");
 
                 // SingleInformation always contains Text2 here, so this check never skips the
                 // insert.
-                if (sollBookingText2 != null) {
-                    sollBookingText2.AddAfterSelf(mwstElement);
+                if (habenBookingText2 != null) {
+                    habenBookingText2.AddAfterSelf(mwstElement);
                 }
             }
 

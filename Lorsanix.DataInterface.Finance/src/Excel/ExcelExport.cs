@@ -322,10 +322,10 @@ namespace Lorsanix.DataInterface.Finance.Excel
             // action after the save below.
             var progressStep = this.progressUpdateService.UpdateProgress("Generiere Excel-Datei: " + excelFibuFileExportControl.ExportFile, ProgressStepStatus.Succeeded);
 
-            var excalFile = excelFibuFileExportControl.ExportFile;
+            var chosenFile = excelFibuFileExportControl.ExportFile;
             // Forces the .xlsx extension but keeps the chosen directory and base name, e.g.
             // "C:\Exp\fibu.csv" becomes "C:\Exp\fibu.xlsx".
-            var excelFile = PathHelper.Combine(PathHelper.GetDirectoryName(excalFile), $"{PathHelper.GetFileNameWithoutExtension(excalFile)}.xlsx");
+            var excelFile = PathHelper.Combine(PathHelper.GetDirectoryName(chosenFile), $"{PathHelper.GetFileNameWithoutExtension(chosenFile)}.xlsx");
 
             // Removes an older file first. If it is locked, File.Delete throws and nothing is
             // written.
