@@ -37,25 +37,25 @@ namespace TelviTo.WinForms.DebtorsMgmt.Commands {
                     Tuple<BaseReport, Report> data_inner = null;
 
                     System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
-                    IReportRepository rr = IoC.Resolve<IReportRepository>();
-                    rr.CreateSession();
-                    Report r = rr.Get(Report.ReportReminderListId);
-                    IInvoiceRepository ir = IoC.Resolve<IInvoiceRepository>();
-                    ir.CreateSession();
+                    IReportRepository reportRepository = IoC.Resolve<IReportRepository>();
+                    reportRepository.CreateSession();
+                    Report report = reportRepository.Get(Report.ReportReminderListId);
+                    IInvoiceRepository invoiceRepository = IoC.Resolve<IInvoiceRepository>();
+                    invoiceRepository.CreateSession();
                     
                     // Select invoices with current open reminder runs and where sum of payments at or before
                     // duedate is less than total amount, so that invoices, which are already fully paid 
                     // before reminder stichday, are not included in the list;
                     // there might by the case, where someone pays some money in cash, for instance,
                     // and the left-over amount was paid per bank transfer at a later date
-                    var pq = ir.Query;
+                    var invoiceQuery = invoiceRepository.Query;
                     DateTime duedateEndOfDay = new DateTime(duedate.Year, duedate.Month, duedate.Day, 
                                                             23, 59, 59, 900);
                     // An invoice qualifies while any of its dunning items sits in a run with
                     // status offen and it either has no payment before the cutoff or the payments
                     // before the cutoff sum to less than TotalBrutto, e.g. 100 total with 60 paid
                     // leaves 40 open.
-                    var rechnungen = pq.Where(i => i.Mahnpositionen.Any(x => x.Mahnung.Mahnlauf.Status == MahnlaufStatus.Provisorisch))
+                    var rechnungen = invoiceQuery.Where(i => i.Mahnpositionen.Any(x => x.Mahnung.Mahnlauf.Status == MahnlaufStatus.Provisorisch))
                                        .Where(i => !i.Zahlungen.Any(x => x.Datum < duedateEndOfDay) 
                                                    || i.TotalBrutto - i.Zahlungen.Where(x => x.Datum < duedateEndOfDay)
                                                                     .Sum(x => x.Betrag) > 0m);
@@ -64,16 +64,16 @@ namespace TelviTo.WinForms.DebtorsMgmt.Commands {
                     if (rechnungen.Count() > 0) {
                         // The collection is bound to the query's own session so the report reads
                         // the invoices in the session that loaded them.
-                        var XpoRechnungen = new XPCollection<Rechnung>(pq.Session, rechnungen.ToList());
-                        ReminderList rl = rr.CreateReportForDatasource(r, XpoRechnungen) as ReminderList;
+                        var XpoRechnungen = new XPCollection<Rechnung>(invoiceQuery.Session, rechnungen.ToList());
+                        ReminderList reminderList = reportRepository.CreateReportForDatasource(report, XpoRechnungen) as ReminderList;
                         // The report shows the end-of-day cutoff as its reference date, matching
                         // the filter.
-                        rl.Stichdatum = duedateEndOfDay;
-                        rl.AssignDatasource(XpoRechnungen);
-                        data_inner = new Tuple<BaseReport, Report>(rl, r);
+                        reminderList.Stichdatum = duedateEndOfDay;
+                        reminderList.AssignDatasource(XpoRechnungen);
+                        data_inner = new Tuple<BaseReport, Report>(reminderList, report);
                         // The document is built inside the background task so the UI thread stays
                         // free while the preview is prepared.
-                        rl.CreateDocument();
+                        reminderList.CreateDocument();
                     }
                     return data_inner;
                 });
