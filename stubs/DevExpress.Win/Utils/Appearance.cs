@@ -138,7 +138,7 @@ namespace DevExpress.Utils
         public void DrawBackground(Graphics g, Rectangle bounds)
         {
             if (backColor.IsEmpty || bounds.Width <= 0 || bounds.Height <= 0) return;
-            using (Brush b = backColor2.IsEmpty ? (Brush)new SolidBrush(backColor) : new LinearGradientBrush(bounds, backColor, backColor2, GradientMode))
+            using (Brush b = backColor2.IsEmpty ? new SolidBrush(backColor) : new LinearGradientBrush(bounds, backColor, backColor2, GradientMode))
                 g.FillRectangle(b, bounds);
         }
 

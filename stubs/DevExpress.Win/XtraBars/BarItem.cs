@@ -127,7 +127,7 @@ namespace DevExpress.XtraBars
         /// <summary>The ToolStrip item that shows one link of this item.</summary>
         internal virtual ToolStripItem CreateView(BarItemLink link, bool inMenu)
         {
-            ToolStripItem view = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
+            ToolStripItem view = inMenu ? new ToolStripMenuItem() : new ToolStripButton();
             view.Click += (s, e) => PerformClick(link);
             if (view is ToolStripMenuItem mi && ItemShortcut.IsExist)
             {

@@ -186,7 +186,7 @@ namespace DevExpress.XtraBars
 
         internal override ToolStripItem CreateView(BarItemLink link, bool inMenu)
         {
-            ToolStripDropDownItem view = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
+            ToolStripDropDownItem view = inMenu ? new ToolStripMenuItem() : new ToolStripDropDownButton();
             view.DropDownItems.Add(new ToolStripMenuItem());
             view.DropDownOpening += (s, e) =>
             {
@@ -328,7 +328,7 @@ namespace DevExpress.XtraBars
 
         internal override ToolStripItem CreateView(BarItemLink link, bool inMenu)
         {
-            ToolStripDropDownItem view = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
+            ToolStripDropDownItem view = inMenu ? new ToolStripMenuItem() : new ToolStripDropDownButton();
             view.DropDownItems.Add(new ToolStripMenuItem());
             view.DropDownOpening += (s, e) =>
             {

@@ -160,7 +160,7 @@ namespace DevExpress.XtraCharts
                 {
                     var view = Series.FirstOrDefault()?.View ?? SeriesTemplate.View;
                     if (view.IsPie) diagram = view.Is3D ? (Diagram)new SimpleDiagram3D() : new SimpleDiagram3D();
-                    else diagram = view.Is3D ? (Diagram)new XYDiagram3D() : new XYDiagram();
+                    else diagram = view.Is3D ? new XYDiagram3D() : new XYDiagram();
                 }
                 return diagram;
             }
@@ -322,7 +322,7 @@ namespace DevExpress.XtraCharts
                 var pts = new List<PointF>();
                 foreach (var point in s.Points)
                 {
-                    DrawOptions options = s.View.IsBar ? (DrawOptions)new BarDrawOptions() : new LineDrawOptions();
+                    DrawOptions options = s.View.IsBar ? new BarDrawOptions() : new LineDrawOptions();
                     options.Color = point.Color.IsEmpty ? baseColor : point.Color;
                     string legendText = s.Name;
                     var color = Raise(s, point, options, ref legendText);

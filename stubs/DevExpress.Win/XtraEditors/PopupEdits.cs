@@ -350,7 +350,7 @@ namespace DevExpress.XtraEditors
 
         /// <summary>The date (DateTime.MinValue while empty).</summary>
         [Browsable(false)]
-        public DateTime DateTime { get => EditValue is DateTime d ? d : DateTime.MinValue; set => EditValue = value == DateTime.MinValue ? (object)null : value; }
+        public DateTime DateTime { get => EditValue is DateTime d ? d : DateTime.MinValue; set => EditValue = value == DateTime.MinValue ? null : value; }
         public event EventHandler DateTimeChanged;
 
         protected override void OnEditValueChanged()
@@ -380,7 +380,7 @@ namespace DevExpress.XtraEditors
         protected override object ParseText(string text, out bool ok)
         {
             object v = base.ParseText(text, out ok);
-            if (v is string s) { if (s.Trim().Length == 0) return null; ok = System.DateTime.TryParse(s, out var d); return ok ? (object)d : null; }
+            if (v is string s) { if (s.Trim().Length == 0) return null; ok = System.DateTime.TryParse(s, out var d); return ok ? d : null; }
             return v;
         }
     }

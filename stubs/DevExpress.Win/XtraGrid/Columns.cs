@@ -35,7 +35,7 @@ namespace DevExpress.XtraGrid
             {
                 case SummaryItemType.Count: return all.Count;
                 case SummaryItemType.Sum: return list.Where(ListDataAccess.IsNumber).Sum(v => Convert.ToDecimal(v));
-                case SummaryItemType.Average: var n = list.Where(ListDataAccess.IsNumber).ToList(); return n.Count == 0 ? (object)null : n.Average(v => Convert.ToDecimal(v));
+                case SummaryItemType.Average: var n = list.Where(ListDataAccess.IsNumber).ToList(); return n.Count == 0 ? null : n.Average(v => Convert.ToDecimal(v));
                 case SummaryItemType.Min: return list.Count == 0 ? null : list.Aggregate((a, b) => ListDataAccess.CompareValues(a, b) <= 0 ? a : b);
                 case SummaryItemType.Max: return list.Count == 0 ? null : list.Aggregate((a, b) => ListDataAccess.CompareValues(a, b) >= 0 ? a : b);
                 default: return null;

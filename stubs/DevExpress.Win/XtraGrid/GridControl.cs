@@ -477,7 +477,7 @@ namespace DevExpress.XtraGrid
                 {
                     var type = view.GetColumnType(column);
                     bool isCheck = type == typeof(bool) || type == typeof(bool?) || column.ColumnEdit is RepositoryItemCheckEdit;
-                    DataGridViewColumn dc = isCheck ? (DataGridViewColumn)new DataGridViewCheckBoxColumn { ThreeState = type == typeof(bool?) } : new DataGridViewTextBoxColumn();
+                    DataGridViewColumn dc = isCheck ? new DataGridViewCheckBoxColumn { ThreeState = type == typeof(bool?) } : new DataGridViewTextBoxColumn();
                     dc.HeaderText = column.GetCaption();
                     dc.Name = string.IsNullOrEmpty(column.Name) ? column.FieldName : column.Name;
                     dc.Width = Math.Max(column.Width, 5);
@@ -545,7 +545,7 @@ namespace DevExpress.XtraGrid
             if (grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
             {
                 var v = view.GetListSourceValue(listIndex, column);
-                e.Value = v is bool || v == null ? v : (object)Convert.ToBoolean(v);
+                e.Value = v is bool || v == null ? v : Convert.ToBoolean(v);
             }
             else e.Value = view.GetDisplayText(listIndex, column);
         }

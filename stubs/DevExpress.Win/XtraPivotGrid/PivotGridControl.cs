@@ -405,7 +405,7 @@ namespace DevExpress.XtraPivotGrid
         public object GetValue(PivotKey rowKey, PivotKey columnKey, PivotGridField dataField)
         {
             var key = Tuple.Create(rowKey ?? All, columnKey ?? All, dataField);
-            return present.Contains(key) ? (object)sums[key] : null;
+            return present.Contains(key) ? sums[key] : null;
         }
     }
 }

@@ -687,7 +687,7 @@ namespace DevExpress.XtraTreeList
             ShowingEditor?.Invoke(this, e);
             if (e.Cancel) return;
             var type = GetColumnType(column);
-            var item = column.ColumnEdit ?? (type == typeof(bool) || type == typeof(bool?) ? new RepositoryItemCheckEdit() : (RepositoryItem)new RepositoryItemTextEdit());
+            var item = column.ColumnEdit ?? (type == typeof(bool) || type == typeof(bool?) ? new RepositoryItemCheckEdit() : new RepositoryItemTextEdit());
             if (CustomNodeCellEdit != null) { var ce = new GetCustomNodeCellEditEventArgs(column, node, item); CustomNodeCellEdit(this, ce); item = ce.RepositoryItem ?? item; }
             if (item.ReadOnly) return;
             var editor = item.CreateEditor();
