@@ -472,7 +472,6 @@ namespace DevExpress.XtraGrid
                 grid.RowCount = 0;
                 grid.Columns.Clear();
                 shownColumns = view.VisibleColumns;
-                var gv = view as GridView;
                 foreach (var column in shownColumns)
                 {
                     var type = view.GetColumnType(column);
@@ -586,8 +585,7 @@ namespace DevExpress.XtraGrid
             try
             {
                 int col = grid.CurrentCell.ColumnIndex;
-                var focusedColumn = col >= 0 && col < shownColumns.Count ? shownColumns[col] : null;
-                view.FocusedColumn = focusedColumn;
+                view.FocusedColumn = col >= 0 && col < shownColumns.Count ? shownColumns[col] : null;
                 view.SetFocusedRowHandle(grid.CurrentCell.RowIndex, true);
             }
             finally { syncing = false; }

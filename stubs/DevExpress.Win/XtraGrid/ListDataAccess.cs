@@ -102,7 +102,7 @@ namespace DevExpress.XtraGrid
         {
             if (row == null || string.IsNullOrEmpty(fieldName)) return null;
             int bang = fieldName.IndexOf('!');
-            if (bang > 0) { var refPath = FindPath(row, fieldName.Substring(0, bang)); return refPath; }
+            if (bang > 0) return FindPath(row, fieldName.Substring(0, bang));
             var result = new List<PropertyDescriptor>();
             Type type = null;
             object current = row;

@@ -295,9 +295,8 @@ namespace DevExpress.XtraPivotGrid
             grid.Columns.Clear();
             grid.Rows.Clear();
             foreach (var f in rowFields) grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = f.GetCaption(), SortMode = DataGridViewColumnSortMode.NotSortable });
-            var colKeys = Table.ColumnKeys;
             var columns = new List<Tuple<PivotKey, PivotGridField>>();
-            foreach (var ck in colKeys)
+            foreach (var ck in Table.ColumnKeys)
                 foreach (var df in dataFields)
                 {
                     string header = KeyText(ck, colFields);

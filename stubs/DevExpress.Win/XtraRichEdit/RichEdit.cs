@@ -100,10 +100,9 @@ namespace DevExpress.XtraRichEdit
                 var strip = new ContextMenuStrip();
                 foreach (var item in args.Menu.Items)
                 {
-                    var menuItem = item;
-                    if (menuItem.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
-                    var view = new ToolStripMenuItem(menuItem.Caption, menuItem.Image) { Enabled = menuItem.Enabled, Visible = menuItem.Visible };
-                    view.Click += (s, a) => menuItem.GenerateClickEvent();
+                    if (item.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
+                    var view = new ToolStripMenuItem(item.Caption, item.Image) { Enabled = item.Enabled, Visible = item.Visible };
+                    view.Click += (s, a) => item.GenerateClickEvent();
                     strip.Items.Add(view);
                 }
                 strip.Show(this, e.Location);

@@ -409,10 +409,9 @@ namespace DevExpress.XtraBars.Ribbon
             {
                 foreach (var page in pages)
                 {
-                    var p = page;
                     var tab = new ToolStripButton(page.Text?.Replace("&", "&&")) { Checked = page == shownPage, CheckOnClick = false };
                     if (page.Category != null && page.Category.Color != Color.Empty) tab.BackColor = page.Category.Color;
-                    tab.Click += (s, e) => SelectedPage = p;
+                    tab.Click += (s, e) => SelectedPage = page;
                     header.Items.Add(tab);
                 }
             }

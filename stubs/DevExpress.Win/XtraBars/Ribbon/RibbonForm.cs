@@ -225,7 +225,6 @@ namespace DevExpress.XtraBars.Ribbon
             set
             {
                 if (selectedTab == value) return;
-                var old = selectedTab;
                 selectedTab = value;
                 UpdateContent();
                 RefreshItems();

@@ -159,8 +159,7 @@ namespace DevExpress.XtraReports.UI {
 
         XRControlStyle FindStyle() {
             if(string.IsNullOrEmpty(StyleName)) return null;
-            var root = RootReport;
-            return root?.StyleSheet[StyleName];
+            return RootReport?.StyleSheet[StyleName];
         }
 
         [Browsable(false)]
