@@ -463,8 +463,8 @@ namespace DevExpress.XtraBars.Ribbon
         {
             // Visible of a child reads false until the form shows, so the own flags count here.
             // The body's rows end under its lowest item (the preferred size of a flowing strip counts one row).
-            int rows = body.Items.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Bounds.Bottom + i.Margin.Bottom).DefaultIfEmpty(0).Max() + body.Padding.Vertical;
-            int h = (headerShown ? header.PreferredSize.Height : 0) + (!minimized ? Math.Max(body.PreferredSize.Height, rows) : 0);
+            int rowsHeight = body.Items.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Bounds.Bottom + i.Margin.Bottom).DefaultIfEmpty(0).Max() + body.Padding.Vertical;
+            int h = (headerShown ? header.PreferredSize.Height : 0) + (!minimized ? Math.Max(body.PreferredSize.Height, rowsHeight) : 0);
             if (Height != h && Dock != DockStyle.Fill) Height = h;
         }
 

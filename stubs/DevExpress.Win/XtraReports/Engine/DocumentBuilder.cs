@@ -581,14 +581,14 @@ namespace DevExpress.XtraReports.UI {
         float EmitTable(XRTable table, float x, float top, List<Brick> bricks, List<Snapshot> snapshots) {
             var allRows = table.Rows.ToList();
             double totalWeight = allRows.Sum(r => r.Weight > 0 ? r.Weight : 1d);
-            float yy = 0;
+            float rowTop = 0;
             foreach(var row in allRows) {
                 float designHeight = (float)(table.HeightF * (row.Weight > 0 ? row.Weight : 1d) / totalWeight);
                 if(!Prepare(row, RowOf(row), snapshots)) continue;
                 var cells = row.Cells.ToList();
                 double cellWeight = cells.Sum(c => c.Weight > 0 ? c.Weight : 1d);
                 var prepared = new List<KeyValuePair<XRTableCell, string>>();
-                float xx = 0, rowHeight = 0;
+                float cellLeft = 0, rowHeight = 0;
                 bool anyCell = false;
                 var widths = new Dictionary<XRTableCell, float>();
                 foreach(var cell in cells) {
@@ -604,12 +604,12 @@ namespace DevExpress.XtraReports.UI {
                 if(!anyCell) rowHeight = designHeight;
                 foreach(var kv in prepared) {
                     float w = widths[kv.Key];
-                    if(kv.Value != null) bricks.Add(MakeTextBrick(kv.Key, kv.Value, new RectangleF(x + xx, top + yy, w, rowHeight)));
-                    xx += w;
+                    if(kv.Value != null) bricks.Add(MakeTextBrick(kv.Key, kv.Value, new RectangleF(x + cellLeft, top + rowTop, w, rowHeight)));
+                    cellLeft += w;
                 }
-                yy += rowHeight;
+                rowTop += rowHeight;
             }
-            return yy;
+            return rowTop;
         }
     }
 }

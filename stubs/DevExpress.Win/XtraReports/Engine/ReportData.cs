@@ -148,8 +148,8 @@ namespace DevExpress.XtraReports.UI {
             if(s.Length == 0) return Color.Empty;
             if(s.StartsWith("#")) return ColorTranslator.FromHtml(s);
             var parts = s.Split(',');
-            if(parts.Length >= 3 && int.TryParse(parts[0], out int r) && int.TryParse(parts[1], out int g) && int.TryParse(parts[2], out int b2))
-                return parts.Length == 4 && int.TryParse(parts[3], out int b3) ? Color.FromArgb(r, g, b2, b3) : Color.FromArgb(r, g, b2);
+            if(parts.Length >= 3 && int.TryParse(parts[0], out int first) && int.TryParse(parts[1], out int second) && int.TryParse(parts[2], out int third))
+                return parts.Length == 4 && int.TryParse(parts[3], out int fourth) ? Color.FromArgb(first, second, third, fourth) : Color.FromArgb(first, second, third);
             var named = Color.FromName(s);
             return named.IsKnownColor || named.IsNamedColor && named.A > 0 ? named : Color.Empty;
         }
