@@ -123,7 +123,7 @@ namespace DevExpress.XtraGrid
         {
             if (type == null || type == typeof(object)) return value;
             var target = Nullable.GetUnderlyingType(type) ?? type;
-            if (value == null || value is DBNull || (value is string s0 && s0.Length == 0 && target != typeof(string)))
+            if (value == null || value is DBNull || (value is string text && text.Length == 0 && target != typeof(string)))
                 return type.IsValueType && Nullable.GetUnderlyingType(type) == null ? Activator.CreateInstance(type) : null;
             if (target.IsInstanceOfType(value)) return value;
             try
