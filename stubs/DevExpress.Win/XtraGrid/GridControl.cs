@@ -472,12 +472,11 @@ namespace DevExpress.XtraGrid
                 grid.RowCount = 0;
                 grid.Columns.Clear();
                 shownColumns = view.VisibleColumns;
-                var gv = view as GridView;
                 foreach (var column in shownColumns)
                 {
                     var type = view.GetColumnType(column);
                     bool isCheck = type == typeof(bool) || type == typeof(bool?) || column.ColumnEdit is RepositoryItemCheckEdit;
-                    DataGridViewColumn dc = isCheck ? (DataGridViewColumn)new DataGridViewCheckBoxColumn { ThreeState = type == typeof(bool?) } : new DataGridViewTextBoxColumn();
+                    DataGridViewColumn dc = isCheck ? new DataGridViewCheckBoxColumn { ThreeState = type == typeof(bool?) } : new DataGridViewTextBoxColumn();
                     dc.HeaderText = column.GetCaption();
                     dc.Name = string.IsNullOrEmpty(column.Name) ? column.FieldName : column.Name;
                     dc.Width = Math.Max(column.Width, 5);
@@ -545,7 +544,7 @@ namespace DevExpress.XtraGrid
             if (grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
             {
                 var v = view.GetListSourceValue(listIndex, column);
-                e.Value = v is bool || v == null ? v : (object)Convert.ToBoolean(v);
+                e.Value = v is bool || v == null ? v : Convert.ToBoolean(v);
             }
             else e.Value = view.GetDisplayText(listIndex, column);
         }
@@ -586,8 +585,7 @@ namespace DevExpress.XtraGrid
             try
             {
                 int col = grid.CurrentCell.ColumnIndex;
-                var focusedColumn = col >= 0 && col < shownColumns.Count ? shownColumns[col] : null;
-                view.FocusedColumn = focusedColumn;
+                view.FocusedColumn = col >= 0 && col < shownColumns.Count ? shownColumns[col] : null;
                 view.SetFocusedRowHandle(grid.CurrentCell.RowIndex, true);
             }
             finally { syncing = false; }

@@ -295,9 +295,8 @@ namespace DevExpress.XtraPivotGrid
             grid.Columns.Clear();
             grid.Rows.Clear();
             foreach (var f in rowFields) grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = f.GetCaption(), SortMode = DataGridViewColumnSortMode.NotSortable });
-            var colKeys = Table.ColumnKeys;
             var columns = new List<Tuple<PivotKey, PivotGridField>>();
-            foreach (var ck in colKeys)
+            foreach (var ck in Table.ColumnKeys)
                 foreach (var df in dataFields)
                 {
                     string header = KeyText(ck, colFields);
@@ -405,7 +404,7 @@ namespace DevExpress.XtraPivotGrid
         public object GetValue(PivotKey rowKey, PivotKey columnKey, PivotGridField dataField)
         {
             var key = Tuple.Create(rowKey ?? All, columnKey ?? All, dataField);
-            return present.Contains(key) ? (object)sums[key] : null;
+            return present.Contains(key) ? sums[key] : null;
         }
     }
 }
