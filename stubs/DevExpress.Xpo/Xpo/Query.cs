@@ -275,7 +275,7 @@ namespace DevExpress.Xpo
                 if (path.Count == 1 && path[0] == "Count" && typeof(IEnumerable).IsAssignableFrom(m.Expression?.Type ?? typeof(object)) && m.Expression is ParameterExpression)
                     return new AggregateOperand((OperandProperty)null, null, Aggregate.Count, null);
                 // "x.Coll.Count" on a collection is an aggregate.
-                if (path.Count > 1 && path[path.Count - 1] == "Count" && typeof(XPBaseCollection).IsAssignableFrom(((MemberExpression)m).Expression.Type))
+                if (path.Count > 1 && path[path.Count - 1] == "Count" && typeof(XPBaseCollection).IsAssignableFrom(m.Expression.Type))
                     return new AggregateOperand(new OperandProperty(Prefix(p, scopes) + string.Join(".", path.Take(path.Count - 1))), null, Aggregate.Count, null);
                 return new OperandProperty(Prefix(p, scopes) + string.Join(".", path));
             }
