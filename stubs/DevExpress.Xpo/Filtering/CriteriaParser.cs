@@ -586,7 +586,7 @@ namespace DevExpress.Data.Filtering
                         condition = ParseExpression();
                     Expect("]");
                     var collection = new OperandProperty(path.ToString());
-                    if (IsSymbol(".") && PeekAggregateAfterDot(out var aggName))
+                    if (IsSymbol(".") && PeekAggregateAfterDot(out _))
                         return ParseAggregateCall(collection, condition);
                     return new AggregateOperand(collection, null, Aggregate.Exists, condition);
                 }
