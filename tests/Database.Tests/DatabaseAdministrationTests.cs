@@ -144,7 +144,7 @@ namespace Database.Tests
             customers.Save(customer);
 
             var source = LoadStore().ClientDatabases.Single(c => c.Name == ProgramInstallation.ClientDatabase);
-            ((IClientDatabaseInfo)source).CopyDatabaseTo("Mandant1_Copy", "Mandant Eins Kopie", ClientCopyOption.None);
+            source.CopyDatabaseTo("Mandant1_Copy", "Mandant Eins Kopie", ClientCopyOption.None);
 
             var copy = Assert.Single(LoadStore().ClientDatabases, c => c.Name == "Mandant1_Copy");
             Assert.Equal(18, copy.Version);
@@ -194,7 +194,7 @@ namespace Database.Tests
         {
             CreateTenant("Mandant4", "Mandant Vier", demoData: true);
             var source = LoadStore().ClientDatabases.Single(c => c.Name == "Mandant4");
-            ((IClientDatabaseInfo)source).CopyDatabaseTo("Mandant4_Copy", "Mandant Vier Kopie", ClientCopyOption.DeleteDocumentsAndCustomersInTarget);
+            source.CopyDatabaseTo("Mandant4_Copy", "Mandant Vier Kopie", ClientCopyOption.DeleteDocumentsAndCustomersInTarget);
 
             Assert.Equal(1, DemoCustomers("Mandant4"));
             using (var connection = new SqlConnection(installation.ClientConnectionString("Mandant4_Copy")))

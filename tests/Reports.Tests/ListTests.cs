@@ -207,7 +207,7 @@ namespace Reports.Tests
                 Type(view, "textEditLayoutBezeichnung", "Grosse Rechnungen");
                 ProgramDialogs.Field<DevExpress.XtraTab.XtraTabControl>(view, "xtraTabControlMain").SelectedTabPage = ProgramDialogs.Field<DevExpress.XtraTab.XtraTabPage>(view, "xtraTabPage3");
                 ProgramDialogs.Field<DevExpress.XtraEditors.FilterControl>(view, "filterEditorControl").FilterString = "StartsWith([Kunde.Name], 'Designer') And [TotalBrutto] > 100";
-                var added = (TableLayout)view.ListLayout;
+                var added = view.ListLayout;
                 Type(view, "lookUpEditDefaultLayout", added);
                 ProgramDialogs.Click(view, "barButtonItemSave");
                 view.Close();
@@ -285,7 +285,7 @@ namespace Reports.Tests
                     dialog.AcceptButton.PerformClick();
                 });
                 ProgramDialogs.Click(view, "barButtonItemAddLayout");
-                var layout = (TableLayout)view.ListLayout;
+                var layout = view.ListLayout;
                 foreach (var name in new[] { "Einmal gespeichert", "Zweimal gespeichert" })
                 {
                     Type(view, "textEditLayoutBezeichnung", name);

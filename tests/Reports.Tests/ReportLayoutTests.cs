@@ -54,7 +54,7 @@ namespace Reports.Tests
                 {
                     ProgramDialogs.Field<LookUpEdit>(dialog, "lookUpEditBasisReport").EditValue = Report.ReportInvoiceId;
                     ProgramDialogs.Field<TextEdit>(dialog, "textEditBezeichnung").EditValue = "Rechnung Kopie";
-                    ((Form)dialog).AcceptButton.PerformClick();
+                    dialog.AcceptButton.PerformClick();
                 });
                 ProgramDialogs.Click(view, "barButtonItemNewUserreport");
                 Assert.Equal("Rechnung Kopie", view.Report.Name);
