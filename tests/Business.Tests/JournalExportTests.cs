@@ -25,7 +25,7 @@ namespace Business.Tests
    /// </summary>
    public partial class JournalExportTests : IDisposable
    {
-      static readonly Guid MwstCodeExklusiv = new Guid("96a94968-05ab-4cc7-9a58-b518d2551b36");
+      static readonly Guid MwstCodeExklusiv = MwstCode.TaxCodeExclusiveId;
 
       readonly Session session = new Session(new ReflectionDictionary());
       readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "journal-tests-" + Guid.NewGuid().ToString("N"))).FullName;

@@ -17,7 +17,7 @@ namespace Business.Tests
    /// <summary>The journal wizard: the paid invoices of a company are found and put into a saved invoice journal.</summary>
    public class JournalTests : IClassFixture<ClientDatabaseFixture>
    {
-      static readonly Guid MwstCodeExklusiv = new Guid("96a94968-05ab-4cc7-9a58-b518d2551b36");
+      static readonly Guid MwstCodeExklusiv = MwstCode.TaxCodeExclusiveId;
       readonly ClientDatabaseFixture database;
 
       public JournalTests(ClientDatabaseFixture database) => this.database = database;

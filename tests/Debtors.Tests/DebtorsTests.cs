@@ -30,8 +30,8 @@ namespace Debtors.Tests
     /// </summary>
     public partial class DebtorsTests : IClassFixture<ProgramDatabases>
     {
-        static readonly Guid MwstCodeExklusiv = new Guid("96a94968-05ab-4cc7-9a58-b518d2551b36");
-        static readonly Guid StandardMahnverfahren = new Guid("cd77a2b3-4475-45d8-bd7c-beecc6dfd60f");
+        static readonly Guid MwstCodeExklusiv = MwstCode.TaxCodeExclusiveId;
+        static readonly Guid StandardMahnverfahren = Mahnverfahren.DefaultReminderProcedureId;
 
         public DebtorsTests(ProgramDatabases databases)
         {

@@ -193,7 +193,7 @@ namespace MainData.Tests
             using (var view = new TaxEditView())
             {
                 view.Show();
-                view.LoadBusinessEntity(new Guid("71da284e-4eda-4892-a7c4-d3dbc9c3785c"));   // the seeded "Normalsatz"
+                view.LoadBusinessEntity(MwstGruppe.NormalMwstGruppeId);   // the seeded "Normalsatz"
                 Application.DoEvents();
                 Assert.Equal(DataState.Empty, Field<XpoDetailDataManager>(view, "xpoDetailDataManager").DataState);
                 Assert.False(Field<BarItem>(view, "barButtonDetailDelete").Enabled);
