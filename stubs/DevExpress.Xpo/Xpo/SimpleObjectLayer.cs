@@ -873,8 +873,7 @@ namespace DevExpress.Xpo
         {
             complete = true;
             if (ReferenceEquals(criteria, null)) return null;
-            var sql = Part(root, criteria, parameters, ref complete);
-            return sql;
+            return Part(root, criteria, parameters, ref complete);
         }
 
         private static string Part(XPClassInfo root, CriteriaOperator op, List<object> ps, ref bool complete)
