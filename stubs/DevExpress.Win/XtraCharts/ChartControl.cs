@@ -159,7 +159,7 @@ namespace DevExpress.XtraCharts
                 if (diagram == null)
                 {
                     var view = Series.FirstOrDefault()?.View ?? SeriesTemplate.View;
-                    if (view.IsPie) diagram = view.Is3D ? (Diagram)new SimpleDiagram3D() : new SimpleDiagram3D();
+                    if (view.IsPie) diagram = new SimpleDiagram3D();
                     else diagram = view.Is3D ? new XYDiagram3D() : new XYDiagram();
                 }
                 return diagram;
