@@ -7,7 +7,7 @@ namespace TelviTo.Reports.OrderMgmt {
         /// Required method for Designer support - do not modify 
         /// the contents of this method with the code editor.
         /// </summary>
-        private void InitializeComponentPart5() {
+        private void InitializeComponentExclusiveTotalsAndPositions() {
             DevExpress.XtraPrinting.BarCode.QRCodeGenerator qrCodeGenerator1 = new DevExpress.XtraPrinting.BarCode.QRCodeGenerator();
             this.cellTotalBruttoExklusivCHFWaehrung.Name = "cellTotalBruttoExklusivCHFWaehrung";
             this.cellTotalBruttoExklusivCHFWaehrung.StylePriority.UseTextAlignment = false;

@@ -723,12 +723,12 @@ namespace TelviTo.Reports.OrderMgmt {
             this.cellAkontoverrechnungspositionstext.Name = "cellAkontoverrechnungspositionstext";
             this.cellAkontoverrechnungspositionstext.ProcessNullValues = DevExpress.XtraReports.UI.ValueSuppressType.SuppressAndShrink;
             this.cellAkontoverrechnungspositionstext.Text = "cellAkontoverrechnungspositionstext";
-InitializeComponentPart2();
-InitializeComponentPart3();
-InitializeComponentPart4();
-InitializeComponentPart5();
-InitializeComponentPart6();
-InitializeComponentPart7();
+InitializeComponentPositionBands();
+InitializeComponentInclusiveTotalsAndAddress();
+InitializeComponentInfoTablesAndExclusiveTotals();
+InitializeComponentExclusiveTotalsAndPositions();
+InitializeComponentQRBillAndPayments();
+InitializeComponentStylesAndReport();
         }
     }
 }

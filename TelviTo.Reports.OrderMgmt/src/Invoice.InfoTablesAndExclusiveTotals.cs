@@ -3,7 +3,7 @@ namespace TelviTo.Reports.OrderMgmt {
         /// <summary>
         /// Units are 0.1 mm (Dpi 254); info rows hide when their field is empty.
         /// </summary>
-        private void InitializeComponentPart4() {
+        private void InitializeComponentInfoTablesAndExclusiveTotals() {
             this.xrTableCell74.Text = "xrTableCell4";
             this.xrTableCell74.TextFormatString = "{0:dd.MM.yyyy}";
             this.xrTableCell74.Weight = 1.2941176535500649D;

@@ -12,7 +12,7 @@ namespace TelviTo.Reports.OrderMgmt
         /// <summary>
         /// Layout units are 0.1 mm at Dpi 254, so 2100 is 210 mm.
         /// </summary>
-        private void InitializeComponentPart6()
+        private void InitializeComponentQRBillAndPayments()
         {
             // Payment part: payee, reference and payer
             this.xrTable4.LocationFloat = new DevExpress.Utils.PointFloat(1180F, 100.0005F);

@@ -17,7 +17,7 @@ namespace TelviTo.Reports.OrderMgmt
 		/// <summary>
 		/// VAT rate cells print transparent when the invoice has at most one VAT summary.
 		/// </summary>
-		private void InitializeComponentPart2()
+		private void InitializeComponentPositionBands()
 		{
             this.cellAkontoverrechnungspositionstext.Weight = 1.3714285936448294D;
             this.cellAkontoverrechnungspositionstextEmpty.CanShrink = true;

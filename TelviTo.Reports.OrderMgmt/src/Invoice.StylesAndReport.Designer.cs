@@ -4,7 +4,7 @@ namespace TelviTo.Reports.OrderMgmt {
     
     partial class Invoice {
         
-        private void InitializeComponentPart7() {
+        private void InitializeComponentStylesAndReport() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Invoice));
             this.tableMwstInfoInklusivLabels.Font = new System.Drawing.Font("Arial", 6.25F, System.Drawing.FontStyle.Underline);
             this.tableMwstInfoInklusivLabels.LocationFloat = new DevExpress.Utils.PointFloat(200F, 10F);

@@ -17,7 +17,7 @@ namespace TelviTo.Reports.OrderMgmt {
         /// Foreign-currency total row prints only for non-default currency; customer and billing
         /// rows hide when matching the delivery address.
         /// </summary>
-        private void InitializeComponentPart3() {
+        private void InitializeComponentInclusiveTotalsAndAddress() {
 			// DetailInklMwstTotalSummaries
 			//
 			this.DetailInklMwstTotalSummaries.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
