@@ -775,10 +775,10 @@ namespace TelviTo.Reports.OrderMgmt
                     "]  = True And [MwstSummaries][[MwstBetrag] > 0].Count() <= 0, False, True)")});
             this.DetailReportInklMwstMwstSummaries.Level = 2;
             this.DetailReportInklMwstMwstSummaries.Name = "DetailReportInklMwstMwstSummaries";
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
+            InitializeComponentVatTotals();
+            InitializeComponentExclusiveTotalsAndPositionGroups();
+            InitializeComponentPositionsAndHeader();
+            InitializeComponentInfoTablesAndReport();
         }
 
         #endregion

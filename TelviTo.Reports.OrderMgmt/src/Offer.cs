@@ -13,7 +13,7 @@ namespace TelviTo.Reports.OrderMgmt
     /// <summary>
     /// Layout units are 0.1 mm (Dpi 254), so width 1750 is 175 mm.
     /// </summary>
-    private void InitializeComponentPart5( )
+    private void InitializeComponentInfoTablesAndReport( )
     {
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Offer));
       this.rowInfos1UnserZeichen.Weight = 1.0249409633797402D;

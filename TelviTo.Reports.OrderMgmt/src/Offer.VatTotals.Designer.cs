@@ -4,7 +4,7 @@ namespace TelviTo.Reports.OrderMgmt {
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        private void InitializeComponentPart2() {
+        private void InitializeComponentVatTotals() {
             //
             // DetailInklMwstMwstSummaries
             //

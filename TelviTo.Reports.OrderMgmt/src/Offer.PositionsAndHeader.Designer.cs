@@ -1,7 +1,7 @@
 namespace TelviTo.Reports.OrderMgmt {
     public partial class Offer :Lorsanix.Framework.Reports.BaseReport
     {
-        private void InitializeComponentPart4()
+        private void InitializeComponentPositionsAndHeader()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TelviTo.Reports.OrderMgmt.Offer));
             this.cellGroupHeaderEmpty1.ProcessNullValues = DevExpress.XtraReports.UI.ValueSuppressType.SuppressAndShrink;

@@ -9,7 +9,7 @@ namespace TelviTo.Reports.OrderMgmt
 {
     public partial class Offer : Lorsanix.Framework.Reports.BaseReport
     {
-        private void InitializeComponentPart3()
+        private void InitializeComponentExclusiveTotalsAndPositionGroups()
         {
             this.cellZwischentotalNettoExklusivBezeichnung.Weight = 1.3714285936448294D;
             this.cellZwischentotalNettoExklusivEmpty1.Dpi = 254F;
