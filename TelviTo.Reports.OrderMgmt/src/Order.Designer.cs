@@ -666,10 +666,10 @@ namespace TelviTo.Reports.OrderMgmt
             // cellGroupHeaderAmount
             // 
             cellGroupHeaderAmount.Dpi = 254F;
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
+            InitializeComponentPositionsAndHeader();
+            InitializeComponentStylesAndExclusiveTotals();
+            InitializeComponentInclusiveTotals();
+            InitializeComponentVatInfoAndReport();
         }
     }
 }

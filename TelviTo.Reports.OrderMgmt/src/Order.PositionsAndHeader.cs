@@ -13,7 +13,7 @@ public partial class Order : BaseReport
 	/// <summary>
 	/// Rabatt and Mwst headings print transparent unless discounts or several VAT rates exist.
 	/// </summary>
-	private void InitializeComponentPart2()
+	private void InitializeComponentPositionsAndHeader()
 	{
 		// Resourcenmanager
 		var resources = new System.ComponentModel.ComponentResourceManager(typeof(Order));

@@ -8,7 +8,7 @@ namespace TelviTo.Reports.OrderMgmt
         /// The margins, the page footer, the styles, the address block and the totals for prices
         /// without VAT (subtotal, discounts, net total, VAT per rate and gross total).
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeComponentStylesAndExclusiveTotals()
         {
             // 
             // BottomMargin

@@ -10,7 +10,7 @@ namespace TelviTo.Reports.OrderMgmt
         /// <summary>
         /// Foreign-currency rows print only for non-default Waehrung; Dpi 254 makes units 0.1 mm.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeComponentInclusiveTotals()
         {
             // 
             // rowTotalBruttoExklusivFW

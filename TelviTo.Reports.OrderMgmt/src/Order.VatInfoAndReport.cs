@@ -19,7 +19,7 @@ namespace TelviTo.Reports.OrderMgmt {
         /// Label cell weights match the value cells so the VAT summary columns align; the EndInit
         /// calls must stay last.
         /// </summary>
-        private void InitializeComponentPart5() {
+        private void InitializeComponentVatInfoAndReport() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Order));
             // 
             // cellMwstInfoInklusivBruttoBetrag
