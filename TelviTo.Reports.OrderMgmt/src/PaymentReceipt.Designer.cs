@@ -710,12 +710,12 @@ namespace TelviTo.Reports.OrderMgmt
             // 
             this.tableLieferscheinposition.BackColor = System.Drawing.Color.Empty;
             this.tableLieferscheinposition.Dpi = 254F;
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
-            this.InitializeComponentPart6();
-            this.InitializeComponentPart7();
+            this.InitializeComponentPositionBands();
+            this.InitializeComponentInclusiveTotalsAndAddress();
+            this.InitializeComponentInfoTablesAndExclusiveTotals();
+            this.InitializeComponentExclusiveTotalsAndPositions();
+            this.InitializeComponentPaymentsAndVatInfo();
+            this.InitializeComponentStylesAndReport();
         }
     }
 }

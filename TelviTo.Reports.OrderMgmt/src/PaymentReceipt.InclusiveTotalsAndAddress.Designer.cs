@@ -2,7 +2,7 @@ namespace TelviTo.Reports.OrderMgmt
 {
     partial class PaymentReceipt
     {
-        private void InitializeComponentPart3()
+        private void InitializeComponentInclusiveTotalsAndAddress()
         {
             this.cellAkontoposEinheit.Name = "cellAkontoposEinheit";
             this.cellAkontoposEinheit.StylePriority.UseTextAlignment = false;

@@ -2,7 +2,7 @@ namespace TelviTo.Reports.OrderMgmt
 {
     partial class PaymentReceipt : Lorsanix.Framework.Reports.BaseReport
     {
-        private void InitializeComponentPart2()
+        private void InitializeComponentPositionBands()
         {
             this.tableLieferscheinposition.LocationFloat = new DevExpress.Utils.PointFloat(140.0002F, 0F);
             this.tableLieferscheinposition.Name = "tableLieferscheinposition";

@@ -5,7 +5,7 @@ namespace TelviTo.Reports.OrderMgmt {
         
         #region Designer
         
-        private void InitializeComponentPart4() {
+        private void InitializeComponentInfoTablesAndExclusiveTotals() {
             this.xrTableCell73.ProcessNullValues = DevExpress.XtraReports.UI.ValueSuppressType.SuppressAndShrink;
             this.xrTableCell73.StyleName = "InfoUeberschrift";
             this.xrTableCell73.StylePriority.UseBackColor = false;

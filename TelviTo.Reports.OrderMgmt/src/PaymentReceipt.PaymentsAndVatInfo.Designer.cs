@@ -11,7 +11,7 @@ namespace TelviTo.Reports.OrderMgmt
     
     public partial class PaymentReceipt
     {
-        private void InitializeComponentPart6()
+        private void InitializeComponentPaymentsAndVatInfo()
         {
             ((DevExpress.XtraReports.UI.XRControl)(this.cellAuftragspositionstextEmpty)).ProcessNullValues = DevExpress.XtraReports.UI.ValueSuppressType.SuppressAndShrink;
             this.cellAuftragspositionstextEmpty.Weight = 1.6285714063551706D;

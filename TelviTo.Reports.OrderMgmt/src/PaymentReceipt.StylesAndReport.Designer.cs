@@ -8,7 +8,7 @@ namespace TelviTo.Reports.OrderMgmt
         /// The last piece of the layout: the bottom margin and advertising footers, the styles, the
         /// page-break parameter, the bookmark and the report's own bands and settings.
         /// </summary>
-        private void InitializeComponentPart7()
+        private void InitializeComponentStylesAndReport()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PaymentReceipt));
             this.GroupFooterRandUnten.RepeatEveryPage = true;

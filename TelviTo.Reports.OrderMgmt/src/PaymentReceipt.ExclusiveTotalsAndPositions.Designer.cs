@@ -4,7 +4,7 @@ namespace TelviTo.Reports.OrderMgmt
     
     public partial class PaymentReceipt : Lorsanix.Framework.Reports.BaseReport
     {
-        private void InitializeComponentPart5()
+        private void InitializeComponentExclusiveTotalsAndPositions()
         {
             rowTotalBruttoExklusivCHF.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[]{
             cellTotalBruttoExklusivCHFBezeichnung,
