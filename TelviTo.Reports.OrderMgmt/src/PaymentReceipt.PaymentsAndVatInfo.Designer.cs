@@ -13,27 +13,27 @@ namespace TelviTo.Reports.OrderMgmt
     {
         private void InitializeComponentPaymentsAndVatInfo()
         {
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellAuftragspositionstextEmpty)).ProcessNullValues = DevExpress.XtraReports.UI.ValueSuppressType.SuppressAndShrink;
+            this.cellAuftragspositionstextEmpty.ProcessNullValues = DevExpress.XtraReports.UI.ValueSuppressType.SuppressAndShrink;
             this.cellAuftragspositionstextEmpty.Weight = 1.6285714063551706D;
-            ((DevExpress.XtraReports.UI.XtraReportBase)(this.DetailReportAkontoposition)).Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.DetailReportAkontoposition.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
             this.DetailAkontoposition});
-            ((DevExpress.XtraReports.UI.XtraReportBase)(this.DetailReportAkontoposition)).DataMember = "PrintRechnungspositionen.Akontoposition";
-            ((DevExpress.XtraReports.UI.XtraReportBase)(this.DetailReportAkontoposition)).DataSource = this.Rechnungen;
+            this.DetailReportAkontoposition.DataMember = "PrintRechnungspositionen.Akontoposition";
+            this.DetailReportAkontoposition.DataSource = this.Rechnungen;
             this.DetailReportAkontoposition.Dpi = 254F;
             this.DetailReportAkontoposition.Level = 6;
             this.DetailReportAkontoposition.Name = "DetailReportAkontoposition";
-            ((DevExpress.XtraReports.UI.XtraReportBase)(this.DetailReportAkontoposition)).ReportPrintOptions.DetailCountOnEmptyDataSource = 0;
-            ((DevExpress.XtraReports.UI.XtraReportBase)(this.DetailReportAkontoposition)).ReportPrintOptions.PrintOnEmptyDataSource = false;
-            ((DevExpress.XtraReports.UI.XtraReportBase)(this.DetailReportLieferscheinposition)).Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.DetailReportAkontoposition.ReportPrintOptions.DetailCountOnEmptyDataSource = 0;
+            this.DetailReportAkontoposition.ReportPrintOptions.PrintOnEmptyDataSource = false;
+            this.DetailReportLieferscheinposition.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
             this.DetailLieferscheinposition});
-            ((DevExpress.XtraReports.UI.XtraReportBase)(this.DetailReportLieferscheinposition)).DataMember = "PrintRechnungspositionen.Lieferscheinposition";
-            ((DevExpress.XtraReports.UI.XtraReportBase)(this.DetailReportLieferscheinposition)).DataSource = this.Rechnungen;
+            this.DetailReportLieferscheinposition.DataMember = "PrintRechnungspositionen.Lieferscheinposition";
+            this.DetailReportLieferscheinposition.DataSource = this.Rechnungen;
             this.DetailReportLieferscheinposition.Dpi = 254F;
             this.DetailReportLieferscheinposition.Level = 4;
             this.DetailReportLieferscheinposition.Name = "DetailReportLieferscheinposition";
-            ((DevExpress.XtraReports.UI.XtraReportBase)(this.DetailReportLieferscheinposition)).ReportPrintOptions.DetailCountOnEmptyDataSource = 0;
-            ((DevExpress.XtraReports.UI.XtraReportBase)(this.DetailReportLieferscheinposition)).ReportPrintOptions.PrintOnEmptyDataSource = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.GroupFooterEinzahlungsschein)).Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.DetailReportLieferscheinposition.ReportPrintOptions.DetailCountOnEmptyDataSource = 0;
+            this.DetailReportLieferscheinposition.ReportPrintOptions.PrintOnEmptyDataSource = false;
+            this.GroupFooterEinzahlungsschein.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
             this.labelTotalVK,
             this.labelESRFirmaAdresse,
             this.labelESRZahlstelle,
@@ -50,7 +50,7 @@ namespace TelviTo.Reports.OrderMgmt
             this.labelESRKundenAdresse,
             this.labelESRRefNr});
             this.GroupFooterEinzahlungsschein.Dpi = 254F;
-            ((DevExpress.XtraReports.Expressions.ExpressionBindingCollectionBase<DevExpress.XtraReports.UI.ExpressionBinding>)(this.GroupFooterEinzahlungsschein.ExpressionBindings)).AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
+            this.GroupFooterEinzahlungsschein.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
             new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Visible", "Iif([Parameters.paramDruckeEinzahlungsschein] = False, False, True)")});
             this.GroupFooterEinzahlungsschein.HeightF = 1060F;
             this.GroupFooterEinzahlungsschein.KeepTogether = true;
@@ -59,10 +59,10 @@ namespace TelviTo.Reports.OrderMgmt
             this.GroupFooterEinzahlungsschein.PageBreak = DevExpress.XtraReports.UI.PageBreak.BeforeBand;
             this.GroupFooterEinzahlungsschein.PrintAtBottom = true;
             this.GroupFooterEinzahlungsschein.StyleName = "Standard";
-            ((DevExpress.XtraReports.UI.XRControl)(this.labelESRFirmaAdresse)).AnchorVertical = DevExpress.XtraReports.UI.VerticalAnchorStyles.Top;
+            this.labelESRFirmaAdresse.AnchorVertical = DevExpress.XtraReports.UI.VerticalAnchorStyles.Top;
             this.labelESRFirmaAdresse.CanGrow = false;
             this.labelESRFirmaAdresse.Dpi = 254F;
-            ((DevExpress.XtraReports.Expressions.ExpressionBindingCollectionBase<DevExpress.XtraReports.UI.ExpressionBinding>)(this.labelESRFirmaAdresse.ExpressionBindings)).AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
+            this.labelESRFirmaAdresse.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
             new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Text", "[Firma.FirmenAdresse]")});
             this.labelESRFirmaAdresse.Font = new System.Drawing.Font("Arial", 8.25F);
             this.labelESRFirmaAdresse.LocationFloat = new DevExpress.Utils.PointFloat(590F, 325F);
@@ -74,10 +74,10 @@ namespace TelviTo.Reports.OrderMgmt
             this.labelESRFirmaAdresse.StylePriority.UseTextAlignment = false;
             this.labelESRFirmaAdresse.Text = "labelESRFirmaAdresse";
             this.labelESRFirmaAdresse.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
-            ((DevExpress.XtraReports.UI.XRControl)(this.labelTotalNKBeleg)).AnchorVertical = DevExpress.XtraReports.UI.VerticalAnchorStyles.Top;
+            this.labelTotalNKBeleg.AnchorVertical = DevExpress.XtraReports.UI.VerticalAnchorStyles.Top;
             this.labelTotalNKBeleg.CanGrow = false;
             this.labelTotalNKBeleg.Dpi = 254F;
-            ((DevExpress.XtraReports.Expressions.ExpressionBindingCollectionBase<DevExpress.XtraReports.UI.ExpressionBinding>)(this.labelTotalNKBeleg.ExpressionBindings)).AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
+            this.labelTotalNKBeleg.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
             new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Text", "[Einzahlungsschein.ESRBetragNachkomma]")});
             this.labelTotalNKBeleg.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.labelTotalNKBeleg.LocationFloat = new DevExpress.Utils.PointFloat(440F, 602F);
@@ -88,10 +88,10 @@ namespace TelviTo.Reports.OrderMgmt
             this.labelTotalNKBeleg.StylePriority.UseTextAlignment = false;
             this.labelTotalNKBeleg.Text = "labelTotalNKBeleg";
             this.labelTotalNKBeleg.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((DevExpress.XtraReports.UI.XRControl)(this.labelESRKontoBeleg)).AnchorVertical = DevExpress.XtraReports.UI.VerticalAnchorStyles.Top;
+            this.labelESRKontoBeleg.AnchorVertical = DevExpress.XtraReports.UI.VerticalAnchorStyles.Top;
             this.labelESRKontoBeleg.CanGrow = false;
             this.labelESRKontoBeleg.Dpi = 254F;
-            ((DevExpress.XtraReports.Expressions.ExpressionBindingCollectionBase<DevExpress.XtraReports.UI.ExpressionBinding>)(this.labelESRKontoBeleg.ExpressionBindings)).AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
+            this.labelESRKontoBeleg.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
             new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Text", "[Einzahlungsschein.ESRTeilnehmerNummerKurz]")});
             this.labelESRKontoBeleg.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.labelESRKontoBeleg.LocationFloat = new DevExpress.Utils.PointFloat(200F, 524F);
@@ -102,10 +102,10 @@ namespace TelviTo.Reports.OrderMgmt
             this.labelESRKontoBeleg.StylePriority.UseTextAlignment = false;
             this.labelESRKontoBeleg.Text = "labelESRKontoBeleg";
             this.labelESRKontoBeleg.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            ((DevExpress.XtraReports.UI.XRControl)(this.labelESRReferenzBeleg)).AnchorVertical = DevExpress.XtraReports.UI.VerticalAnchorStyles.Top;
+            this.labelESRReferenzBeleg.AnchorVertical = DevExpress.XtraReports.UI.VerticalAnchorStyles.Top;
             this.labelESRReferenzBeleg.CanGrow = false;
             this.labelESRReferenzBeleg.Dpi = 254F;
-            ((DevExpress.XtraReports.Expressions.ExpressionBindingCollectionBase<DevExpress.XtraReports.UI.ExpressionBinding>)(this.labelESRReferenzBeleg.ExpressionBindings)).AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
+            this.labelESRReferenzBeleg.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
             new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Text", "[Einzahlungsschein.ESRReferenzNummer]")});
             this.labelESRReferenzBeleg.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.labelESRReferenzBeleg.LocationFloat = new DevExpress.Utils.PointFloat(0F, 700F);
@@ -117,10 +117,10 @@ namespace TelviTo.Reports.OrderMgmt
             this.labelESRReferenzBeleg.Text = "labelESRReferenzBeleg";
             this.labelESRReferenzBeleg.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
             this.labelESRReferenzBeleg.WordWrap = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.labelESRKundenAdresse)).AnchorVertical = DevExpress.XtraReports.UI.VerticalAnchorStyles.Top;
+            this.labelESRKundenAdresse.AnchorVertical = DevExpress.XtraReports.UI.VerticalAnchorStyles.Top;
             this.labelESRKundenAdresse.CanGrow = false;
             this.labelESRKundenAdresse.Dpi = 254F;
-            ((DevExpress.XtraReports.Expressions.ExpressionBindingCollectionBase<DevExpress.XtraReports.UI.ExpressionBinding>)(this.labelESRKundenAdresse.ExpressionBindings)).AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
+            this.labelESRKundenAdresse.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
             new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Text", "[ESRAdresseFormatiert]")});
             this.labelESRKundenAdresse.LocationFloat = new DevExpress.Utils.PointFloat(1190F, 580.0001F);
             this.labelESRKundenAdresse.Multiline = true;
@@ -138,7 +138,7 @@ namespace TelviTo.Reports.OrderMgmt
             this.PageFooter.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
             this.PageFooter.StyleName = "Standard";
             this.PageFooter.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
-            ((DevExpress.XtraReports.UI.XRControl)(this.lineTotalBezahltBottom2)).Borders = DevExpress.XtraPrinting.BorderSide.None;
+            this.lineTotalBezahltBottom2.Borders = DevExpress.XtraPrinting.BorderSide.None;
             this.lineTotalBezahltBottom2.Dpi = 254F;
             this.lineTotalBezahltBottom2.LocationFloat = new DevExpress.Utils.PointFloat(140F, 52F);
             this.lineTotalBezahltBottom2.Name = "lineTotalBezahltBottom2";
@@ -161,19 +161,19 @@ namespace TelviTo.Reports.OrderMgmt
             this.lineTotalBezahltTop.StyleName = "StandardLinie";
             this.lineTotalBezahltTop.StylePriority.UseBorderColor = false;
             this.lineTotalBezahltTop.StylePriority.UseForeColor = false;
-            ((DevExpress.XtraReports.UI.XtraReportBase)(this.DetailReportZahlungen)).Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.DetailReportZahlungen.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
             this.DetailZahlungen,
             this.GroupFooterZahlungen});
-            ((DevExpress.XtraReports.UI.XtraReportBase)(this.DetailReportZahlungen)).DataMember = "Zahlungen";
-            ((DevExpress.XtraReports.UI.XtraReportBase)(this.DetailReportZahlungen)).DataSource = this.Rechnungen;
+            this.DetailReportZahlungen.DataMember = "Zahlungen";
+            this.DetailReportZahlungen.DataSource = this.Rechnungen;
             this.DetailReportZahlungen.Dpi = 254F;
-            ((DevExpress.XtraReports.Expressions.ExpressionBindingCollectionBase<DevExpress.XtraReports.UI.ExpressionBinding>)(this.DetailReportZahlungen.ExpressionBindings)).AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
+            this.DetailReportZahlungen.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
             new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Visible", "Iif([Parameters.paramDruckeAnzahlungen] = False, False, True)")});
             this.DetailReportZahlungen.Font = new System.Drawing.Font("Arial", 8F);
             this.DetailReportZahlungen.Level = 3;
             this.DetailReportZahlungen.Name = "DetailReportZahlungen";
-            ((DevExpress.XtraReports.UI.XtraReportBase)(this.DetailReportZahlungen)).ReportPrintOptions.PrintOnEmptyDataSource = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.DetailZahlungen)).Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.DetailReportZahlungen.ReportPrintOptions.PrintOnEmptyDataSource = false;
+            this.DetailZahlungen.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
             this.tableZahlungen});
             this.DetailZahlungen.Dpi = 254F;
             this.DetailZahlungen.HeightF = 42F;
@@ -182,8 +182,8 @@ namespace TelviTo.Reports.OrderMgmt
             this.DetailZahlungen.SortFields.AddRange(new DevExpress.XtraReports.UI.GroupField[] {
             new DevExpress.XtraReports.UI.GroupField("Datum", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending)});
             this.DetailZahlungen.StyleName = "Standard";
-            ((DevExpress.XtraReports.UI.XRControl)(this.tableZahlungen)).BackColor = System.Drawing.Color.Empty;
-            ((DevExpress.XtraReports.UI.XRControl)(this.tableZahlungen)).BorderColor = System.Drawing.Color.Empty;
+            this.tableZahlungen.BackColor = System.Drawing.Color.Empty;
+            this.tableZahlungen.BorderColor = System.Drawing.Color.Empty;
             this.tableZahlungen.Dpi = 254F;
             this.tableZahlungen.ForeColor = System.Drawing.Color.Black;
             this.tableZahlungen.LocationFloat = new DevExpress.Utils.PointFloat(140F, 0F);
@@ -220,7 +220,7 @@ namespace TelviTo.Reports.OrderMgmt
             this.cellZahlungBezeichnung.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
             this.cellZahlungBezeichnung.Weight = 1.3714285936448294D;
             this.cellZahlungEmpty1.Dpi = 254F;
-            ((DevExpress.XtraReports.Expressions.ExpressionBindingCollectionBase<DevExpress.XtraReports.UI.ExpressionBinding>)(this.cellZahlungEmpty1.ExpressionBindings)).AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
+            this.cellZahlungEmpty1.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
             new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Text", "[Datum]")});
             this.cellZahlungEmpty1.Name = "cellZahlungEmpty1";
             this.cellZahlungEmpty1.StylePriority.UseTextAlignment = false;
@@ -237,7 +237,7 @@ namespace TelviTo.Reports.OrderMgmt
             this.cellZahlungEmpty2.StylePriority.UseTextAlignment = false;
             this.cellZahlungEmpty2.Weight = 0.17142835030673595D;
             this.cellZahlungBetrag.Dpi = 254F;
-            ((DevExpress.XtraReports.Expressions.ExpressionBindingCollectionBase<DevExpress.XtraReports.UI.ExpressionBinding>)(this.cellZahlungBetrag.ExpressionBindings)).AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
+            this.cellZahlungBetrag.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
             new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Text", "[calculatedField1]")});
             this.cellZahlungBetrag.Name = "cellZahlungBetrag";
             this.cellZahlungBetrag.StyleName = "StandardPositionsbetrag";
@@ -246,7 +246,7 @@ namespace TelviTo.Reports.OrderMgmt
             this.cellZahlungBetrag.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             this.cellZahlungBetrag.TextFormatString = "{0:n2}";
             this.cellZahlungBetrag.Weight = 0.5657135729701431D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.GroupFooterZahlungen)).Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.GroupFooterZahlungen.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
             this.lineTotalBezahltTop,
             this.lineTotalBezahltBottom1,
             this.lineTotalBezahltBottom2,
@@ -257,7 +257,7 @@ namespace TelviTo.Reports.OrderMgmt
             this.GroupFooterZahlungen.KeepTogether = true;
             this.GroupFooterZahlungen.Name = "GroupFooterZahlungen";
             this.GroupFooterZahlungen.StyleName = "Standard";
-            ((DevExpress.XtraReports.UI.XRControl)(this.tableZahlungenTotal)).BackColor = System.Drawing.Color.Empty;
+            this.tableZahlungenTotal.BackColor = System.Drawing.Color.Empty;
             this.tableZahlungenTotal.Dpi = 254F;
             this.tableZahlungenTotal.LocationFloat = new DevExpress.Utils.PointFloat(139.9998F, 5F);
             this.tableZahlungenTotal.Name = "tableZahlungenTotal";
@@ -288,7 +288,7 @@ namespace TelviTo.Reports.OrderMgmt
             this.cellTotalZahlungenEmpty1.Name = "cellTotalZahlungenEmpty1";
             this.cellTotalZahlungenEmpty1.Weight = 0.3599999955412046D;
             this.cellTotalZahlungenEmpty2.Dpi = 254F;
-            ((DevExpress.XtraReports.Expressions.ExpressionBindingCollectionBase<DevExpress.XtraReports.UI.ExpressionBinding>)(this.cellTotalZahlungenEmpty2.ExpressionBindings)).AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
+            this.cellTotalZahlungenEmpty2.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
             new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Text", "[Waehrung.Default.Drucktext]")});
             this.cellTotalZahlungenEmpty2.Name = "cellTotalZahlungenEmpty2";
             this.cellTotalZahlungenEmpty2.StylePriority.UseTextAlignment = false;
@@ -301,7 +301,7 @@ namespace TelviTo.Reports.OrderMgmt
             this.cellTotalZahlungenWaehrung.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             this.cellTotalZahlungenWaehrung.Weight = 0.17142974907283828D;
             this.cellTotalZahlungenBetrag.Dpi = 254F;
-            ((DevExpress.XtraReports.Expressions.ExpressionBindingCollectionBase<DevExpress.XtraReports.UI.ExpressionBinding>)(this.cellTotalZahlungenBetrag.ExpressionBindings)).AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
+            this.cellTotalZahlungenBetrag.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
             new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Text", "[BetragOffen]")});
             this.cellTotalZahlungenBetrag.Name = "cellTotalZahlungenBetrag";
             this.cellTotalZahlungenBetrag.StylePriority.UseFont = false;
@@ -323,18 +323,18 @@ namespace TelviTo.Reports.OrderMgmt
             this.paramDruckeAnzahlungen.Name = "paramDruckeAnzahlungen";
             this.paramDruckeAnzahlungen.Type = typeof(bool);
             this.paramDruckeAnzahlungen.ValueInfo = "True";
-            ((DevExpress.XtraReports.UI.XtraReportBase)(this.DetailReportMwstInfoInklusiv)).Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.DetailReportMwstInfoInklusiv.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
             this.DetailMwstInfoInklusiv,
             this.GroupHeaderMwstInfoInklusiv});
-            ((DevExpress.XtraReports.UI.XtraReportBase)(this.DetailReportMwstInfoInklusiv)).DataMember = "MwstSummaries";
-            ((DevExpress.XtraReports.UI.XtraReportBase)(this.DetailReportMwstInfoInklusiv)).DataSource = this.Rechnungen;
+            this.DetailReportMwstInfoInklusiv.DataMember = "MwstSummaries";
+            this.DetailReportMwstInfoInklusiv.DataSource = this.Rechnungen;
             this.DetailReportMwstInfoInklusiv.Dpi = 254F;
-            ((DevExpress.XtraReports.Expressions.ExpressionBindingCollectionBase<DevExpress.XtraReports.UI.ExpressionBinding>)(this.DetailReportMwstInfoInklusiv.ExpressionBindings)).AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
+            this.DetailReportMwstInfoInklusiv.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
             new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Visible", "Iif([MwstCode.IsInklusiv] = False Or [MwstCode.IsInklusiv] = True And [MwstSummaries][[MwstBetrag] > 0].Count() <= 0, False, True)")});
             this.DetailReportMwstInfoInklusiv.Font = new System.Drawing.Font("Arial", 8F);
             this.DetailReportMwstInfoInklusiv.Level = 4;
             this.DetailReportMwstInfoInklusiv.Name = "DetailReportMwstInfoInklusiv";
-            ((DevExpress.XtraReports.UI.XRControl)(this.DetailMwstInfoInklusiv)).Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.DetailMwstInfoInklusiv.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
             this.tableMwstInfoInklusiv});
             this.DetailMwstInfoInklusiv.Dpi = 254F;
             this.DetailMwstInfoInklusiv.HeightF = 42F;
@@ -343,7 +343,7 @@ namespace TelviTo.Reports.OrderMgmt
             this.DetailMwstInfoInklusiv.SortFields.AddRange(new DevExpress.XtraReports.UI.GroupField[] {
             new DevExpress.XtraReports.UI.GroupField("MwstSatz.Satz", DevExpress.XtraReports.UI.XRColumnSortOrder.Descending)});
             this.DetailMwstInfoInklusiv.StyleName = "Standard";
-            ((DevExpress.XtraReports.UI.XRControl)(this.tableMwstInfoInklusiv)).BackColor = System.Drawing.Color.Empty;
+            this.tableMwstInfoInklusiv.BackColor = System.Drawing.Color.Empty;
             this.tableMwstInfoInklusiv.Dpi = 254F;
             this.tableMwstInfoInklusiv.LocationFloat = new DevExpress.Utils.PointFloat(140F, 0F);
             this.tableMwstInfoInklusiv.Name = "tableMwstInfoInklusiv";
@@ -373,7 +373,7 @@ namespace TelviTo.Reports.OrderMgmt
             this.cellMwstInfoInklusivBezeichnung.Text = "Mehrwertsteuer";
             this.cellMwstInfoInklusivBezeichnung.Weight = 1.1142857253938432D;
             this.cellMwstInfoInklusivMwstSatz.Dpi = 254F;
-            ((DevExpress.XtraReports.Expressions.ExpressionBindingCollectionBase<DevExpress.XtraReports.UI.ExpressionBinding>)(this.cellMwstInfoInklusivMwstSatz.ExpressionBindings)).AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
+            this.cellMwstInfoInklusivMwstSatz.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
             new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Text", "[MwstSatz.Satz]")});
             this.cellMwstInfoInklusivMwstSatz.Name = "cellMwstInfoInklusivMwstSatz";
             this.cellMwstInfoInklusivMwstSatz.StyleName = "StandardPositionsbetrag";
@@ -382,7 +382,7 @@ namespace TelviTo.Reports.OrderMgmt
             this.cellMwstInfoInklusivMwstSatz.TextFormatString = "{0:0.0#}";
             this.cellMwstInfoInklusivMwstSatz.Weight = 0.2571432867777719D;
             this.cellMwstInfoInklusivMwstBetrag.Dpi = 254F;
-            ((DevExpress.XtraReports.Expressions.ExpressionBindingCollectionBase<DevExpress.XtraReports.UI.ExpressionBinding>)(this.cellMwstInfoInklusivMwstBetrag.ExpressionBindings)).AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
+            this.cellMwstInfoInklusivMwstBetrag.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
             new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Text", "[MwstBetrag]")});
             this.cellMwstInfoInklusivMwstBetrag.Name = "cellMwstInfoInklusivMwstBetrag";
             this.cellMwstInfoInklusivMwstBetrag.StyleName = "StandardPositionsbetrag";
@@ -391,7 +391,7 @@ namespace TelviTo.Reports.OrderMgmt
             this.cellMwstInfoInklusivMwstBetrag.TextFormatString = "{0:n2}";
             this.cellMwstInfoInklusivMwstBetrag.Weight = 0.36000041406799027D;
             this.cellMwstInfoInklusivBruttoBetrag.Dpi = 254F;
-            ((DevExpress.XtraReports.Expressions.ExpressionBindingCollectionBase<DevExpress.XtraReports.UI.ExpressionBinding>)(this.cellMwstInfoInklusivBruttoBetrag.ExpressionBindings)).AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
+            this.cellMwstInfoInklusivBruttoBetrag.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] {
             new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Text", "[NettoBetrag]")});
             this.cellMwstInfoInklusivBruttoBetrag.Name = "cellMwstInfoInklusivBruttoBetrag";
             this.cellMwstInfoInklusivBruttoBetrag.StyleName = "StandardPositionsbetrag";
@@ -411,7 +411,7 @@ namespace TelviTo.Reports.OrderMgmt
             this.cellMwstInfoInklusivEmpty2.StylePriority.UseFont = false;
             this.cellMwstInfoInklusivEmpty2.StylePriority.UseTextAlignment = false;
             this.cellMwstInfoInklusivEmpty2.Weight = 0.5203315211509804D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.GroupHeaderMwstInfoInklusiv)).Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.GroupHeaderMwstInfoInklusiv.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
             this.tableMwstInfoInklusivLabels});
             this.GroupHeaderMwstInfoInklusiv.Dpi = 254F;
             this.GroupHeaderMwstInfoInklusiv.GroupUnion = DevExpress.XtraReports.UI.GroupUnion.WithFirstDetail;
@@ -419,7 +419,7 @@ namespace TelviTo.Reports.OrderMgmt
             this.GroupHeaderMwstInfoInklusiv.KeepTogether = true;
             this.GroupHeaderMwstInfoInklusiv.Name = "GroupHeaderMwstInfoInklusiv";
             this.GroupHeaderMwstInfoInklusiv.StyleName = "Standard";
-            ((DevExpress.XtraReports.UI.XRControl)(this.tableMwstInfoInklusivLabels)).BackColor = System.Drawing.Color.Empty;
+            this.tableMwstInfoInklusivLabels.BackColor = System.Drawing.Color.Empty;
             this.tableMwstInfoInklusivLabels.Dpi = 254F;
             this.tableMwstInfoInklusivLabels.Font = new System.Drawing.Font("Arial", 6.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.tableMwstInfoInklusivLabels.LocationFloat = new DevExpress.Utils.PointFloat(140F, 10F);
@@ -483,7 +483,7 @@ namespace TelviTo.Reports.OrderMgmt
             this.Standard.BorderColor = System.Drawing.Color.Gray;
             this.Standard.Font = new System.Drawing.Font("Arial", 8.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Standard.Name = "Standard";
-            ((DevExpress.XtraReports.UI.XRControl)(this.GroupFooterSchlusstext)).Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.GroupFooterSchlusstext.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
             this.labelSchlusstext});
             this.GroupFooterSchlusstext.Dpi = 254F;
             this.GroupFooterSchlusstext.HeightF = 82F;
@@ -491,7 +491,7 @@ namespace TelviTo.Reports.OrderMgmt
             this.GroupFooterSchlusstext.Name = "GroupFooterSchlusstext";
             this.GroupFooterSchlusstext.StyleName = "Standard";
             this.GroupFooterRandUnten.BackColor = System.Drawing.Color.White;
-            ((DevExpress.XtraReports.UI.XRControl)(this.GroupFooterRandUnten)).Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.GroupFooterRandUnten.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
             this.labelHeightPageFooter,
             this.infoSeitenabstandUnten});
             this.GroupFooterRandUnten.Dpi = 254F;
