@@ -32,16 +32,16 @@ namespace Lorsanix.Business.DebtorsMgmt
             var paymentOffices = paymentDataFile.GetPaymentOfficeList();
             // Only the reference-number placeholder of each payment office pattern is kept. It
             // tells where the invoice number sits inside the reference line.
-            var inpatientPaymentReferenceNrPatternByPaymentOfficeId = new System.Collections.Generic.Dictionary<Guid, PaymentReferenceNrItem>();
+            var invoiceNrPatternItemByPaymentOfficeId = new System.Collections.Generic.Dictionary<Guid, PaymentReferenceNrItem>();
 
             foreach (var paymentOffice in paymentOffices)
             {
                 // When the pattern holds several reference-number placeholders, only the first one
                 // is used.
-                var inpatientPaymentReferenceNrPattern = PaymentReferenceNrItem.CreateList(paymentOffice.ReferenzNrPattern, PaymentDataFile.Session).Where(x => x.PaymentReferenceNrPlaceholder == PaymentReferenceNrPlaceholder.RechnungsNr).FirstOrDefault();
-                if (inpatientPaymentReferenceNrPattern != null)
+                var invoiceNrPatternItem = PaymentReferenceNrItem.CreateList(paymentOffice.ReferenzNrPattern, PaymentDataFile.Session).Where(x => x.PaymentReferenceNrPlaceholder == PaymentReferenceNrPlaceholder.RechnungsNr).FirstOrDefault();
+                if (invoiceNrPatternItem != null)
                 {
-                    inpatientPaymentReferenceNrPatternByPaymentOfficeId[paymentOffice.Id] = inpatientPaymentReferenceNrPattern;
+                    invoiceNrPatternItemByPaymentOfficeId[paymentOffice.Id] = invoiceNrPatternItem;
                 }
             }
 
@@ -68,14 +68,14 @@ namespace Lorsanix.Business.DebtorsMgmt
                     creditRecord.Info = String.Format("Auf der Zahlstelle '{0} (Postkonto: {1})' ist keine Zahlungsart hinterlegt.", paymentOffice.Bezeichnung, paymentOffice.PostkontoNr);
                     creditRecord.ErrorCode = PaymentErrorCode.ZahlungsartAufZahlstelleNichtDefiniert;
                 }
-                else if (!inpatientPaymentReferenceNrPatternByPaymentOfficeId.ContainsKey(paymentOffice.Id))
+                else if (!invoiceNrPatternItemByPaymentOfficeId.ContainsKey(paymentOffice.Id))
                 {
                     creditRecord.Info = String.Format("Zahlstelle für Teilnehmer-Nr '{0}' wurde nicht gefunden.", creditRecord.TeilnehmerNr);
                     creditRecord.ErrorCode = PaymentErrorCode.ZahlstelleFuerTeilnehmerNrNichtDefiniert;
                 }
                 else
                 {
-                    var invoiceNumberFromReferenceNumber = GetInvoiceNumberFromPaymentReferenceNumber(inpatientPaymentReferenceNrPatternByPaymentOfficeId[paymentOffice.Id], creditRecord);
+                    var invoiceNumberFromReferenceNumber = GetInvoiceNumberFromPaymentReferenceNumber(invoiceNrPatternItemByPaymentOfficeId[paymentOffice.Id], creditRecord);
 
                     if (!invoiceNumberFromReferenceNumber.HasValue)
                     {

@@ -964,7 +964,7 @@ namespace Lorsanix.Data.OrderMgmt
                                                                                                         && pos.RechnungAuftragverarbeitungsPosition == null)
                                                                                                         .Where(pos => pos.Auftragposition.Auftrag.Kunde == customer);
 
-            var orderIds1 = verarbeitungsPositionen.GroupBy(pos => (AuftragLieferschein)pos.Lieferscheinposition.Lieferschein)
+            var ordersWithBillableDeliveries = verarbeitungsPositionen.GroupBy(pos => (AuftragLieferschein)pos.Lieferscheinposition.Lieferschein)
                                                 .Select(g => g.Key.Auftrag).Distinct().ToList();
 
             var orderItemRepo = IoC.Resolve<IOrderItemRepository>();
@@ -972,13 +972,13 @@ namespace Lorsanix.Data.OrderMgmt
 
             // Positions whose product does not go on a delivery note are billable directly, as
             // long as they are not invoiced.
-            var orderPositions = orderItemRepo.Query.Where(a => a.Auftrag.Kunde == customer)
+            var ordersWithDirectlyBillablePositions = orderItemRepo.Query.Where(a => a.Auftrag.Kunde == customer)
                                                                                     .Where(a => a.RechnungAuftragsposition == null)
                                                                                     .Where(a => a.ProduktAufLieferschein == false)
                                                                                     .Select(a => a.Auftrag).Distinct().ToList();
 
             // Union removes orders found by both queries, so each order appears once.
-            return orderIds1.Union(orderPositions);
+            return ordersWithBillableDeliveries.Union(ordersWithDirectlyBillablePositions);
         }
 
         public IEnumerable<Auftrag> GetBillableOrders(Kunde customer, MwstCode mwstcode,Firma firma)
