@@ -92,7 +92,7 @@ namespace Lorsanix.Business.OrderMgmt
                         shippingCostPosition.Produkt = artikel;
                         // Only top-level positions count for the order, so the new line is
                         // appended after the last root position.
-                        var position = (IEnumerable<IHierachicalOrderMgmtPosition>)request.OrderMgmtHeader.Positions.Where(x => x.Parent == null);
+                        var position = request.OrderMgmtHeader.Positions.Where(x => x.Parent == null);
                         // An order without root positions starts the order at 1.
                         shippingCostPosition.Reihenfolge = (position.Any())
                             ? position.Max(x => x.Reihenfolge) + 1

@@ -677,7 +677,7 @@ namespace Lorsanix.Data.OrderMgmt
 							customerRepository.SyncSession(this);
 
 							rechnung.Versandadresse = null;
-							rechnung.VersandadresseRef = (Kunde)customerRepository.Get(rechnung.Rechnungskunde.VersandAdresse.Id);
+							rechnung.VersandadresseRef = customerRepository.Get(rechnung.Rechnungskunde.VersandAdresse.Id);
 							rechnung.VersandadresseRefKontakt = null;
 						}
 					}
