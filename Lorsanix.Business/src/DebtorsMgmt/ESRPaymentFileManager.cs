@@ -148,12 +148,12 @@ namespace Lorsanix.Business.DebtorsMgmt {
       try {
         // Amounts are in cents, e.g. "0000012345" / 100 gives 123.45.
         var esrPosition = new PaymentDataFilePosition(paymentFileRepository.Session) {
-          Transaktionsart = line.Substring(0, 3),
-          TeilnehmerNr = line.Substring(3, 9),
+          Transaktionsart = line.Substring(0, TransactionCodeLength),
+          TeilnehmerNr = line.Substring(3, SubscriberNumberLength),
           ReferenzNr = line.Substring(12, ReferenceNumberLength),
-          Betrag = Decimal.Parse(line.Substring(39, 10)) / 100m,
-          Einzahlungstaxen = Decimal.Parse(line.Substring(96, 4)) / 100m,
-          Gutschriftsdatum = ParseESRDate(line.Substring(71, 6)),
+          Betrag = Decimal.Parse(line.Substring(39, AmountLength)) / 100m,
+          Einzahlungstaxen = Decimal.Parse(line.Substring(96, TaxesLength)) / 100m,
+          Gutschriftsdatum = ParseESRDate(line.Substring(71, CreditDateLength)),
           IBAN = String.Empty
         };
         // Both sides of the association are set so the position is linked from the file and the
