@@ -39,7 +39,7 @@ namespace Lorsanix.Data.OrderMgmt
             listContainerMain.ForEach(x => x.Reihenfolge = reihenfolge++);
 
             var list = container.Childs.Where(c => c.GetType() == typeof(Rechnungstrukturposition)).OrderBy(c => c.Reihenfolge).ToList();
-            var listLists = container.Childs.Where(c => c.GetType() != typeof(Rechnungstrukturposition)).OrderBy(c => c.Reihenfolge).ToList();
+            var children = container.Childs.Where(c => c.GetType() != typeof(Rechnungstrukturposition)).OrderBy(c => c.Reihenfolge).ToList();
 
             foreach (Rechnungstrukturposition rechnunggroup in list)
             {
@@ -56,34 +56,34 @@ namespace Lorsanix.Data.OrderMgmt
                 }
             }
 
-            foreach (RechnungAuftragverarbeitungsPosition auftragsVerarbeitung in listLists.OfType<RechnungAuftragverarbeitungsPosition>())
+            foreach (RechnungAuftragverarbeitungsPosition auftragsVerarbeitung in children.OfType<RechnungAuftragverarbeitungsPosition>())
             {
                 // Processing lines take the sequence number of the order position behind them, so
                 // invoice lines end up in order sequence.
                 auftragsVerarbeitung.Reihenfolge = auftragsVerarbeitung.AuftragverarbeitungsPosition.Auftragposition.Reihenfolge;
             }
 
-            foreach (RechnungAuftragsposition auftragspostion in listLists.OfType<RechnungAuftragsposition>())
+            foreach (RechnungAuftragsposition auftragspostion in children.OfType<RechnungAuftragsposition>())
             {
                 auftragspostion.Reihenfolge = auftragspostion.Auftragsposition.Reihenfolge;
             }
 
-            listLists = container.Childs.OrderBy(o => o.Reihenfolge).ToList();
+            children = container.Childs.OrderBy(o => o.Reihenfolge).ToList();
             // Walks adjacent pairs after sorting; when the next item(s) do not lie strictly above
             // the current one, the next item is pushed to current + 1. Example: 3, 3, 5 becomes 3,
             // 4, 5.
-            for (int i = 0, j = 1;  i < listLists.Count && j < listLists.Count; i++, j++)
+            for (int i = 0, j = 1;  i < children.Count && j < children.Count; i++, j++)
             {
-                var currentContainer = listLists[i];
-                var nextContainer = listLists[j];
+                var currentContainer = children[i];
+                var nextContainer = children[j];
 
                 int count = 0;
-                var container2 = nextContainer;
-                while (container2 != null && currentContainer.Reihenfolge >= container2.Reihenfolge)
+                var followingContainer = nextContainer;
+                while (followingContainer != null && currentContainer.Reihenfolge >= followingContainer.Reihenfolge)
                 {
                     count++;
 
-                    container2 = j + count < listLists.Count ? listLists[j + count] : null;
+                    followingContainer = j + count < children.Count ? children[j + count] : null;
                 }
 
                 if (count > 0)
@@ -94,9 +94,9 @@ namespace Lorsanix.Data.OrderMgmt
 
             // Final renumbering makes the sequence gapless again, 1..n, after the copied order
             // numbers may have left gaps or jumps.
-            listLists = listLists.OrderBy(x => x.Reihenfolge).ToList();
+            children = children.OrderBy(x => x.Reihenfolge).ToList();
             reihenfolge = 1;
-            listLists.ForEach(x => x.Reihenfolge = reihenfolge++);
+            children.ForEach(x => x.Reihenfolge = reihenfolge++);
 
             // Only exact Rechnungstrukturposition children are recursed into; subclasses are not
             // matched by the type equality test.
