@@ -1,118 +1,16 @@
 #pragma warning disable 1591
 
-namespace TelviTo.Reports.OrderMgmt {
-    
-    partial class Invoice {
-        
-        private void InitializeComponentPart7() {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Invoice));
-            this.tableMwstInfoInklusivLabels.Font = new System.Drawing.Font("Arial", 6.25F, System.Drawing.FontStyle.Underline);
-            this.tableMwstInfoInklusivLabels.LocationFloat = new DevExpress.Utils.PointFloat(200F, 10F);
-            this.tableMwstInfoInklusivLabels.Name = "tableMwstInfoInklusivLabels";
-            this.tableMwstInfoInklusivLabels.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
-            this.tableMwstInfoInklusivLabels.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
-            this.rowMwstInfoInklusivLabels});
-            this.tableMwstInfoInklusivLabels.SizeF = new System.Drawing.SizeF(1750F, 35F);
-            this.tableMwstInfoInklusivLabels.StylePriority.UseBackColor = false;
-            this.tableMwstInfoInklusivLabels.StylePriority.UseFont = false;
-            this.tableMwstInfoInklusivLabels.StylePriority.UsePadding = false;
-            this.tableMwstInfoInklusivLabels.StylePriority.UseTextAlignment = false;
-            this.tableMwstInfoInklusivLabels.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            // 
-            // rowMwstInfoInklusivLabels
-            // 
-            this.rowMwstInfoInklusivLabels.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
-            this.cellMwstInfoInklusivLabelsEmpty1,
-            this.cellMwstInfoInklusivLabelsMwstSatz,
-            this.cellMwstInfoInklusivLabelsMwstBetrag,
-            this.cellMwstInfoInklusivLabelsBruttoBetrag,
-            this.cellMwstInfoInklusivLabelsEmpty2,
-            this.cellMwstInfoInklusivLabelsEmpty3});
-            this.rowMwstInfoInklusivLabels.Dpi = 254F;
-            this.rowMwstInfoInklusivLabels.Name = "rowMwstInfoInklusivLabels";
-            this.rowMwstInfoInklusivLabels.Weight = 1D;
-            // 
-            // cellMwstInfoInklusivLabelsEmpty1
-            // 
-            this.cellMwstInfoInklusivLabelsEmpty1.Dpi = 254F;
-            this.cellMwstInfoInklusivLabelsEmpty1.Name = "cellMwstInfoInklusivLabelsEmpty1";
-            this.cellMwstInfoInklusivLabelsEmpty1.StylePriority.UseTextAlignment = false;
-            this.cellMwstInfoInklusivLabelsEmpty1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            this.cellMwstInfoInklusivLabelsEmpty1.Weight = 1.1142857253938432D;
-            // 
-            // cellMwstInfoInklusivLabelsMwstSatz
-            // 
-            this.cellMwstInfoInklusivLabelsMwstSatz.Dpi = 254F;
-            this.cellMwstInfoInklusivLabelsMwstSatz.Name = "cellMwstInfoInklusivLabelsMwstSatz";
-            this.cellMwstInfoInklusivLabelsMwstSatz.StylePriority.UseTextAlignment = false;
-            this.cellMwstInfoInklusivLabelsMwstSatz.Text = "Mwst-Satz";
-            this.cellMwstInfoInklusivLabelsMwstSatz.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-            this.cellMwstInfoInklusivLabelsMwstSatz.Weight = 0.2571432867777719D;
-            // 
-            // cellMwstInfoInklusivLabelsMwstBetrag
-            // 
-            this.cellMwstInfoInklusivLabelsMwstBetrag.Dpi = 254F;
-            this.cellMwstInfoInklusivLabelsMwstBetrag.Name = "cellMwstInfoInklusivLabelsMwstBetrag";
-            this.cellMwstInfoInklusivLabelsMwstBetrag.StylePriority.UseTextAlignment = false;
-            this.cellMwstInfoInklusivLabelsMwstBetrag.Text = "MwSt-Betrag CHF";
-            this.cellMwstInfoInklusivLabelsMwstBetrag.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-            this.cellMwstInfoInklusivLabelsMwstBetrag.Weight = 0.36000041406799027D;
-            // 
-            // cellMwstInfoInklusivLabelsBruttoBetrag
-            // 
-            this.cellMwstInfoInklusivLabelsBruttoBetrag.Dpi = 254F;
-            this.cellMwstInfoInklusivLabelsBruttoBetrag.Name = "cellMwstInfoInklusivLabelsBruttoBetrag";
-            this.cellMwstInfoInklusivLabelsBruttoBetrag.StylePriority.UseTextAlignment = false;
-            this.cellMwstInfoInklusivLabelsBruttoBetrag.Text = "Basis-Betrag CHF";
-            this.cellMwstInfoInklusivLabelsBruttoBetrag.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-            this.cellMwstInfoInklusivLabelsBruttoBetrag.Weight = 0.5250249813986939D;
-            // 
-            // cellMwstInfoInklusivLabelsEmpty2
-            // 
-            this.cellMwstInfoInklusivLabelsEmpty2.Dpi = 254F;
-            this.cellMwstInfoInklusivLabelsEmpty2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
-            this.cellMwstInfoInklusivLabelsEmpty2.Name = "cellMwstInfoInklusivLabelsEmpty2";
-            this.cellMwstInfoInklusivLabelsEmpty2.StylePriority.UseFont = false;
-            this.cellMwstInfoInklusivLabelsEmpty2.StylePriority.UseTextAlignment = false;
-            this.cellMwstInfoInklusivLabelsEmpty2.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-            this.cellMwstInfoInklusivLabelsEmpty2.Weight = 0.22321407121072018D;
-            // 
-            // cellMwstInfoInklusivLabelsEmpty3
-            // 
-            this.cellMwstInfoInklusivLabelsEmpty3.Dpi = 254F;
-            this.cellMwstInfoInklusivLabelsEmpty3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
-            this.cellMwstInfoInklusivLabelsEmpty3.Name = "cellMwstInfoInklusivLabelsEmpty3";
-            this.cellMwstInfoInklusivLabelsEmpty3.StylePriority.UseFont = false;
-            this.cellMwstInfoInklusivLabelsEmpty3.StylePriority.UseTextAlignment = false;
-            this.cellMwstInfoInklusivLabelsEmpty3.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-            this.cellMwstInfoInklusivLabelsEmpty3.Weight = 0.5203315211509804D;
-            // 
-            // Standard
-            // 
-            this.Standard.BorderColor = System.Drawing.Color.Gray;
-            this.Standard.Font = new System.Drawing.Font("Arial", 8.75F);
-            this.Standard.Name = "Standard";
-            // 
-            // GroupFooterSchlusstext
-            // 
-            this.GroupFooterSchlusstext.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
-            this.labelSchlusstext});
-            this.GroupFooterSchlusstext.Dpi = 254F;
-            this.GroupFooterSchlusstext.HeightF = 82F;
-            this.GroupFooterSchlusstext.KeepTogether = true;
-            this.GroupFooterSchlusstext.Name = "GroupFooterSchlusstext";
-            this.GroupFooterSchlusstext.StyleName = "Standard";
-            // 
-            // GroupFooterRandUnten
-            // 
-            this.GroupFooterRandUnten.BackColor = System.Drawing.Color.White;
-            this.GroupFooterRandUnten.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
-            this.labelHeightPageFooter,
-            this.infoSeitenabstandUnten});
-            this.GroupFooterRandUnten.Dpi = 254F;
-            this.GroupFooterRandUnten.Level = 1;
-            this.GroupFooterRandUnten.Name = "GroupFooterRandUnten";
-            this.GroupFooterRandUnten.PrintAtBottom = true;
+namespace TelviTo.Reports.OrderMgmt
+{
+    public partial class PaymentReceipt
+    {
+        /// <summary>
+        /// The last piece of the layout: the bottom margin and advertising footers, the styles, the
+        /// page-break parameter, the bookmark and the report's own bands and settings.
+        /// </summary>
+        private void InitializeComponentStylesAndReport()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PaymentReceipt));
             this.GroupFooterRandUnten.RepeatEveryPage = true;
             this.GroupFooterRandUnten.StyleName = "Standard";
             this.GroupFooterRandUnten.StylePriority.UseBackColor = false;
@@ -134,7 +32,7 @@ namespace TelviTo.Reports.OrderMgmt {
             this.infoSeitenabstandUnten.Dpi = 254F;
             this.infoSeitenabstandUnten.Font = new System.Drawing.Font("Arial", 8F);
             this.infoSeitenabstandUnten.ForeColor = System.Drawing.SystemColors.InfoText;
-            this.infoSeitenabstandUnten.LocationFloat = new DevExpress.Utils.PointFloat(200F, 0F);
+            this.infoSeitenabstandUnten.LocationFloat = new DevExpress.Utils.PointFloat(140F, 0F);
             this.infoSeitenabstandUnten.Name = "infoSeitenabstandUnten";
             this.infoSeitenabstandUnten.SerializableRtfString = resources.GetString("infoSeitenabstandUnten.SerializableRtfString");
             this.infoSeitenabstandUnten.SizeF = new System.Drawing.SizeF(1749.998F, 100F);
@@ -167,7 +65,7 @@ namespace TelviTo.Reports.OrderMgmt {
             this.infoWerbung.Dpi = 254F;
             this.infoWerbung.Font = new System.Drawing.Font("Arial", 8.75F);
             this.infoWerbung.ForeColor = System.Drawing.SystemColors.InfoText;
-            this.infoWerbung.LocationFloat = new DevExpress.Utils.PointFloat(200F, 0F);
+            this.infoWerbung.LocationFloat = new DevExpress.Utils.PointFloat(140F, 0F);
             this.infoWerbung.Name = "infoWerbung";
             this.infoWerbung.SerializableRtfString = resources.GetString("infoWerbung.SerializableRtfString");
             this.infoWerbung.SizeF = new System.Drawing.SizeF(1750F, 400F);
@@ -256,41 +154,6 @@ namespace TelviTo.Reports.OrderMgmt {
             this.bookmark.Expression = "Concat(ToStr([Nr]), \', \', [Kunde.Name_Vorname])";
             this.bookmark.Name = "bookmark";
             // 
-            // QRCodeTitle
-            // 
-            this.QRCodeTitle.Font = new System.Drawing.Font("Arial", 11F, System.Drawing.FontStyle.Bold);
-            this.QRCodeTitle.Name = "QRCodeTitle";
-            // 
-            // QRCodeReceiptTitle
-            // 
-            this.QRCodeReceiptTitle.Font = new System.Drawing.Font("Arial", 6F, System.Drawing.FontStyle.Bold);
-            this.QRCodeReceiptTitle.Name = "QRCodeReceiptTitle";
-            // 
-            // QRCodeReceiptValue
-            // 
-            this.QRCodeReceiptValue.Font = new System.Drawing.Font("Arial", 8F);
-            this.QRCodeReceiptValue.Name = "QRCodeReceiptValue";
-            // 
-            // QRCodeReceiptAmount
-            // 
-            this.QRCodeReceiptAmount.Font = new System.Drawing.Font("Arial", 8F);
-            this.QRCodeReceiptAmount.Name = "QRCodeReceiptAmount";
-            // 
-            // QRCodePaymentTitle
-            // 
-            this.QRCodePaymentTitle.Font = new System.Drawing.Font("Arial", 8F, System.Drawing.FontStyle.Bold);
-            this.QRCodePaymentTitle.Name = "QRCodePaymentTitle";
-            // 
-            // QRCodePaymentValue
-            // 
-            this.QRCodePaymentValue.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.QRCodePaymentValue.Name = "QRCodePaymentValue";
-            // 
-            // QRCodePaymentAmount
-            // 
-            this.QRCodePaymentAmount.Font = new System.Drawing.Font("Arial", 10F);
-            this.QRCodePaymentAmount.Name = "QRCodePaymentAmount";
-            // 
             // Invoice
             // 
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
@@ -301,7 +164,7 @@ namespace TelviTo.Reports.OrderMgmt {
             this.GroupHeader,
             this.BottomMargin,
             this.PageHeader,
-            this.GroupFooterQRCode,
+            this.GroupFooterEinzahlungsschein,
             this.DetailReportExklMwstTotalSummaries,
             this.DetailReportInklMwstTotalSummaries,
             this.DetailReportZahlungen,
@@ -314,7 +177,7 @@ namespace TelviTo.Reports.OrderMgmt {
             this.calculatedField1,
             this.bookmark});
             this.DataSource = this.Rechnungen;
-            this.DisplayName = "Rechnung";
+            this.DisplayName = "Quittung";
             this.Font = new System.Drawing.Font("Arial", 9.75F);
             this.Margins = new System.Drawing.Printing.Margins(0, 0, 150, 0);
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] {
@@ -338,14 +201,7 @@ namespace TelviTo.Reports.OrderMgmt {
             this.StandardLinie,
             this.StandardPositionsGruppenkopf,
             this.StandardPositionsGruppentext,
-            this.StandardPositionsGruppenTotal,
-            this.QRCodeTitle,
-            this.QRCodeReceiptTitle,
-            this.QRCodeReceiptValue,
-            this.QRCodeReceiptAmount,
-            this.QRCodePaymentTitle,
-            this.QRCodePaymentValue,
-            this.QRCodePaymentAmount});
+            this.StandardPositionsGruppenTotal});
             this.Version = "20.1";
             ((System.ComponentModel.ISupportInitialize)(this.tableGroupHeader)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.Rechnungen)).EndInit();
@@ -369,10 +225,6 @@ namespace TelviTo.Reports.OrderMgmt {
             ((System.ComponentModel.ISupportInitialize)(this.tableTotalNettoExklusiv)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tableBezeichnungen)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tableAuftragsposition)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.xrTable4)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.xrTable3)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.xrTable2)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.xrTable1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tableZahlungen)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tableZahlungenTotal)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tableMwstInfoInklusiv)).EndInit();
