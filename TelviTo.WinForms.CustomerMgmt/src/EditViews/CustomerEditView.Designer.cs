@@ -518,11 +518,11 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
             // 
             // CustomerEditView
             // 
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
-            this.InitializeComponentPart6();
+            this.InitializeComponentEditors();
+            this.InitializeComponentMainPage();
+            this.InitializeComponentTabPages();
+            this.InitializeComponentMiscellaneousTabAndPanels();
+            this.InitializeComponentEndInit();
         }
     }
 }

@@ -8,7 +8,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
         /// Required method for Designer support - do not modify 
         /// the contents of this method with the code editor.
         /// </summary>
-        private void InitializeComponentPart5()
+        private void InitializeComponentMiscellaneousTabAndPanels()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomerEditView));
             this.layoutControlGroup9.Size = new System.Drawing.Size(645, 517);

@@ -5,7 +5,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
 
     public partial class CustomerEditView : Lorsanix.Framework.UI.WinForms.Forms.FormXpoRibbonData
     {
-        private void InitializeComponentPart4()
+        private void InitializeComponentTabPages()
         {
             this.layoutControlItem15.TextVisible = false;
             this.layoutControlItem17.Control = this.checkEditMainInactive;

@@ -2,7 +2,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
 {
 	public partial class CustomerEditView : Lorsanix.Framework.UI.WinForms.Forms.FormXpoRibbonData
 	{
-		private void InitializeComponentPart2()
+		private void InitializeComponentEditors()
 		{
 			DevExpress.XtraEditors.Controls.EditorButtonImageOptions nullImageOptions3 = new DevExpress.XtraEditors.Controls.EditorButtonImageOptions();
 			DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject1 = new DevExpress.Utils.SerializableAppearanceObject();

@@ -34,7 +34,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
         /// control's property assignment below these calls would apply it after initialization
         /// ends, which can trigger extra layout passes and repaints.
         /// </summary>
-        private void InitializeComponentPart6()
+        private void InitializeComponentEndInit()
         {
             ((System.ComponentModel.ISupportInitialize)(this.textEditInvoiceVATNrEU.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEditInvoiceVATNrCH.Properties)).EndInit();

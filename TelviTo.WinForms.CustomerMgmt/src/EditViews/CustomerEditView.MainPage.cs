@@ -11,7 +11,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews
         /// <summary>
         /// Sets up a read-only contact grid, always sorted by Name, and the contact toolbar.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeComponentMainPage()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomerEditView));
             // 
