@@ -15,15 +15,14 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews{
             /// only rows whose Id matches the selected customer. The report argument is ignored.
             /// </summary>
             internal object GetReportDataSource(Lorsanix.Business.Entities.ReportMgmt.Report report){
-                Lorsanix.Business.Entities.CustomerMgmt.Kunde e = owner.SelectedCustomer;
-                if ((object)e == null) {
-                    return (object)null;
+                Lorsanix.Business.Entities.CustomerMgmt.Kunde customer = owner.SelectedCustomer;
+                if (customer == null) {
+                    return null;
                 }
-                // The collection uses the session of the form's current object. That object must
-                // be a PersistentBase, or the cast throws.
-                DevExpress.Xpo.XPCollection<Lorsanix.Business.Entities.CustomerMgmt.Kunde> g = new DevExpress.Xpo.XPCollection<Lorsanix.Business.Entities.CustomerMgmt.Kunde>(((DevExpress.Xpo.PersistentBase)owner.DataManager.CurrentObject).Session);
-                ((DevExpress.Xpo.XPBaseCollection)g).Filter = (DevExpress.Data.Filtering.CriteriaOperator)(Lorsanix.Business.Entities.CustomerMgmt.Kunde.Fields.Id == (DevExpress.Data.Filtering.CriteriaOperator)((Lorsanix.Business.Entities.MasterDataMgmt.Adresse)e).Id);
-                return (object)g;
+                // The collection uses the session of the form's current object.
+                DevExpress.Xpo.XPCollection<Lorsanix.Business.Entities.CustomerMgmt.Kunde> customers = new DevExpress.Xpo.XPCollection<Lorsanix.Business.Entities.CustomerMgmt.Kunde>(owner.DataManager.CurrentObject.Session);
+                customers.Filter = Lorsanix.Business.Entities.CustomerMgmt.Kunde.Fields.Id == (DevExpress.Data.Filtering.CriteriaOperator)customer.Id;
+                return customers;
             }
             /// <summary>
             /// Passes the call straight to the repository. blList must be assigned first, or this
@@ -37,19 +36,19 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews{
             /// label. The caption is passed through unchanged.
             /// </summary>
             internal void SetFreeText1Caption(string caption){
-                ((DevExpress.XtraLayout.BaseLayoutItem)owner.layoutControlItemFreeText1).Text = caption;
+                owner.layoutControlItemFreeText1.Text = caption;
             }
             internal void SetFreeText2Caption(string caption){
-                ((DevExpress.XtraLayout.BaseLayoutItem)owner.layoutControlItemFreeText2).Text = caption;
+                owner.layoutControlItemFreeText2.Text = caption;
             }
             internal void SetFreeText3Caption(string caption){
-                ((DevExpress.XtraLayout.BaseLayoutItem)owner.layoutControlItemFreeText3).Text = caption;
+                owner.layoutControlItemFreeText3.Text = caption;
             }
             internal void SetFreeText4Caption(string caption){
-                ((DevExpress.XtraLayout.BaseLayoutItem)owner.layoutControlItemFreeText4).Text = caption;
+                owner.layoutControlItemFreeText4.Text = caption;
             }
             internal void SetFreeText5Caption(string caption){
-                ((DevExpress.XtraLayout.BaseLayoutItem)owner.layoutControlItemFreeText5).Text = caption;
+                owner.layoutControlItemFreeText5.Text = caption;
             }
             /// <summary>
             /// Both selection filters return the form's customer selection filter. It is rebuilt on
@@ -92,70 +91,70 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews{
             /// Creates a new filter control on every call, so two callers never share one control.
             /// </summary>
             internal TelviTo.Contracts.TableMgmt.ITableFilter CreateTableFilter(){
-                return (TelviTo.Contracts.TableMgmt.ITableFilter)new TelviTo.WinForms.CustomerMgmt.Views.CustomerTableFilterControl();
+                return new TelviTo.WinForms.CustomerMgmt.Views.CustomerTableFilterControl();
             }
             /// <summary>
             /// Every resolver passes a null session to IoC.Resolve. The result is returned through
             /// the slot's base interface.
             /// </summary>
             internal TelviTo.Contracts.TableMgmt.IShowTableView ResolveCountryTableView(){
-                return (TelviTo.Contracts.TableMgmt.IShowTableView)Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowCountryTableView>((DevExpress.Xpo.Session)null);
+                return Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowCountryTableView>((DevExpress.Xpo.Session)null);
             }
             internal Lorsanix.Framework.UI.IShowEditViewCommand ResolveCountryEditView(){
-                return (Lorsanix.Framework.UI.IShowEditViewCommand)Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowCountryEditView>((DevExpress.Xpo.Session)null);
+                return Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowCountryEditView>((DevExpress.Xpo.Session)null);
             }
             internal Lorsanix.Framework.UI.IShowEditViewCommand ResolveLanguageEditView(){
-                return (Lorsanix.Framework.UI.IShowEditViewCommand)Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowLanguageEditView>((DevExpress.Xpo.Session)null);
+                return Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowLanguageEditView>((DevExpress.Xpo.Session)null);
             }
             internal Lorsanix.Framework.UI.IShowEditViewCommand ResolveSalutationEditView(){
-                return (Lorsanix.Framework.UI.IShowEditViewCommand)Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowSalutationEditView>((DevExpress.Xpo.Session)null);
+                return Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowSalutationEditView>((DevExpress.Xpo.Session)null);
             }
             internal Lorsanix.Framework.UI.IShowEditViewCommand ResolvePaymentConditionEditView(){
-                return (Lorsanix.Framework.UI.IShowEditViewCommand)Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowPaymentConditionEditView>((DevExpress.Xpo.Session)null);
+                return Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowPaymentConditionEditView>((DevExpress.Xpo.Session)null);
             }
             internal Lorsanix.Framework.UI.IShowEditViewCommand ResolveDunningProcedureEditView() {
-                return (Lorsanix.Framework.UI.IShowEditViewCommand)Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowDunningProcedureEditView>((DevExpress.Xpo.Session)null);
+                return Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowDunningProcedureEditView>((DevExpress.Xpo.Session)null);
             }
             /// <summary>
             /// The seven lookup resolvers are identical. Each call resolves
             /// IShowLookupTableValueEditView again.
             /// </summary>
             internal TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView ResolveLookupEditView1() {
-                return (TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView)Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView>((DevExpress.Xpo.Session)null);
+                return Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView>((DevExpress.Xpo.Session)null);
             }
             internal TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView ResolveLookupEditView2() {
-                return (TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView)Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView>((DevExpress.Xpo.Session)null);
+                return Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView>((DevExpress.Xpo.Session)null);
             }
             internal TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView ResolveLookupEditView3() {
-                return (TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView)Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView>((DevExpress.Xpo.Session)null);
+                return Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView>((DevExpress.Xpo.Session)null);
             }
             internal TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView ResolveLookupEditView4() {
-                return (TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView)Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView>((DevExpress.Xpo.Session)null);
+                return Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView>((DevExpress.Xpo.Session)null);
             }
             internal TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView ResolveLookupEditView5() {
-                return (TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView)Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView>((DevExpress.Xpo.Session)null);
+                return Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView>((DevExpress.Xpo.Session)null);
             }
             internal TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView ResolveLookupEditView6() {
-                return (TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView)Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView>((DevExpress.Xpo.Session)null);
+                return Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView>((DevExpress.Xpo.Session)null);
             }
             internal TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView ResolveLookupEditView7(){
-                return (TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView)Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView>((DevExpress.Xpo.Session)null);
+                return Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.MainDataMgmt.IShowLookupTableValueEditView>((DevExpress.Xpo.Session)null);
             }
             /// <summary>
             /// Always returns null, for a slot that opens no edit view.
             /// </summary>
             internal Lorsanix.Framework.UI.IShowEditViewCommand NoEditView() {
-                return (Lorsanix.Framework.UI.IShowEditViewCommand)null;
+                return null;
             }
             /// <summary>
             /// Both customer table resolvers are identical and resolve IShowCustomerTableView with
             /// a null session.
             /// </summary>
             internal TelviTo.Contracts.TableMgmt.IShowTableView ResolveCustomerTableView1() {
-                return (TelviTo.Contracts.TableMgmt.IShowTableView)Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.CustomerMgmt.IShowCustomerTableView>((DevExpress.Xpo.Session)null);
+                return Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.CustomerMgmt.IShowCustomerTableView>((DevExpress.Xpo.Session)null);
             }
             internal TelviTo.Contracts.TableMgmt.IShowTableView ResolveCustomerTableView2() {
-                return (TelviTo.Contracts.TableMgmt.IShowTableView)Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.CustomerMgmt.IShowCustomerTableView>((DevExpress.Xpo.Session)null);
+                return Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.CustomerMgmt.IShowCustomerTableView>((DevExpress.Xpo.Session)null);
             }
         }
     }
