@@ -173,18 +173,18 @@ namespace TelviTo.WinForms.ReportMgmt {
             // observed.
             if (observable == null && dataForm != null) {
                 IXpoDataManager dataManager = dataForm.DataManager;
-                IObservable<LivePreviewActionTypeEvent> observable1 = Observable.FromEventPattern<EventArgs>(dataManager, "CurrentObjectChanged").Select(x => LivePreviewActionTypeEvent.CurrentObjectChanged);
-                IObservable<LivePreviewActionTypeEvent> observable2 = Observable.FromEventPattern<EventArgs>(dataManager, "Saved").Select(x => LivePreviewActionTypeEvent.Saved);
-                IObservable<LivePreviewActionTypeEvent> observable3 = Observable.FromEventPattern<EventArgs>(dataManager, "Deleted").Select(x => LivePreviewActionTypeEvent.Deleted);
-                IObservable<LivePreviewActionTypeEvent> observables = observable1.Merge(observable2).Merge(observable3);
+                IObservable<LivePreviewActionTypeEvent> currentObjectChanged = Observable.FromEventPattern<EventArgs>(dataManager, "CurrentObjectChanged").Select(x => LivePreviewActionTypeEvent.CurrentObjectChanged);
+                IObservable<LivePreviewActionTypeEvent> saved = Observable.FromEventPattern<EventArgs>(dataManager, "Saved").Select(x => LivePreviewActionTypeEvent.Saved);
+                IObservable<LivePreviewActionTypeEvent> deleted = Observable.FromEventPattern<EventArgs>(dataManager, "Deleted").Select(x => LivePreviewActionTypeEvent.Deleted);
+                IObservable<LivePreviewActionTypeEvent> observables = currentObjectChanged.Merge(saved).Merge(deleted);
 
                 var masterDataManager = dataManager as XpoMasterDetailDataManager;
                 if (masterDataManager != null) {
                     // Deleting a detail row also clears the preview, while detail changes and
                     // saves are not listened to.
                     foreach (var detailDataManager in masterDataManager.DetailManagers) {
-                        var detailObservable3 = Observable.FromEventPattern<EventArgs>(detailDataManager, "Deleted").Select(x => LivePreviewActionTypeEvent.Deleted);
-                        observables = observables.Merge(detailObservable3);
+                        var detailDeleted = Observable.FromEventPattern<EventArgs>(detailDataManager, "Deleted").Select(x => LivePreviewActionTypeEvent.Deleted);
+                        observables = observables.Merge(detailDeleted);
                     }
                 }
 
