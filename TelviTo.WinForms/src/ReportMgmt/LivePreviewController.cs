@@ -105,8 +105,7 @@ namespace TelviTo.WinForms.ReportMgmt
         livePreviewControl.UpdateReportList(reportGroups);
         // Defaults to the first report of the first group that has any; the saved choice loaded
         // next overrides it when present.
-        Report report1 = reportGroups.SelectMany(x => x.Reports).FirstOrDefault();
-        livePreviewControl.SelectedReport = report1;
+        livePreviewControl.SelectedReport = reportGroups.SelectMany(x => x.Reports).FirstOrDefault();
         livePreviewControl.BarEditItemThrottlingTime.EditValueChanged += BarEditItemThrottlingTime_EditValueChanged;
         livePreviewControl.PrintControl.ExecCommand(PrintingSystemCommand.ZoomToPageWidth);
 
