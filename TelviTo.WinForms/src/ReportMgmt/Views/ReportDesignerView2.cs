@@ -232,8 +232,7 @@ namespace TelviTo.WinForms.ReportMgmt.Views
 
                     // The compressed layout is what the wrapper and repository keep. The export in
                     // SaveAs writes plain XML instead.
-                    var temp = current.GetLayoutXmlCompressed();
-                    LayoutWrapper.UpdateLayout(temp);
+                    LayoutWrapper.UpdateLayout(current.GetLayoutXmlCompressed());
 
                     // The wrapper's layout may already belong to the report. The check keeps it
                     // from being added twice.
