@@ -669,30 +669,30 @@ namespace TelviTo.WinForms.Shell.Controls
 
         private void treeList_MouseUp(object sender, MouseEventArgs e)
         {
-            TreeList kist = sender as TreeList;
+            TreeList treeList = sender as TreeList;
 
             // The context menu opens only on a plain right click while the tree is not in the
             // middle of another operation, such as dragging.
             if (e.Button == System.Windows.Forms.MouseButtons.Right
                 && ModifierKeys == Keys.None
-                && kist.State == TreeListState.Regular)
+                && treeList.State == TreeListState.Regular)
             {
 
-                Point p = kist.PointToClient(MousePosition);
-                TreeListHitInfo info = kist.CalcHitInfo(p);
+                Point p = treeList.PointToClient(MousePosition);
+                TreeListHitInfo info = treeList.CalcHitInfo(p);
 
                 if (info.HitInfoType == HitInfoType.Cell)
                 {
                     // Focusing the hit node is what lets barButtonItemStartNewInstanz_ItemClick
                     // find it later through FocusedNode.
-                    kist.FocusedNode = info.Node;
-                    if (kist.FocusedNode.Tag is MenuItemInfo == false)
+                    treeList.FocusedNode = info.Node;
+                    if (treeList.FocusedNode.Tag is MenuItemInfo == false)
                     {
                         return;
                     }
 
                     // Capture the Tree List for ContextMenu Click handler
-                    usedTreeList = kist;
+                    usedTreeList = treeList;
                     popupMenuNodes.ShowPopup(MousePosition);
                 }
             }
