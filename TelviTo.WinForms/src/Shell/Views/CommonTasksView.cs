@@ -457,13 +457,13 @@ namespace TelviTo.WinForms.Shell.Views
             else
             {
                 // Update labels.
-                linkLabelOpenProposals.Text = string.Format(OpenProposalsLinkLabelText, (object)data.OpenOffers);
-                linkLabelOpenOrders.Text = string.Format(OpenOrdersLinkLabelText, (object)data.OpenOrders);
-                linkLabelOpenInvoices.Text = string.Format(OpenInvoicesLinkLabelText, (object)data.OpenInvoices);
-                linkLabelOrdersInEditMode.Text = string.Format(OrdersInEditModeLinkLabelText, (object)data.OrdersInEditMode);
-                linkLabelInvoicesInEditMode.Text = string.Format(InvoicesInEditModeLinkLabelText, (object)data.InvoicesInEditMode);
-                this.linkLabelDueInvoices.Text = string.Format(DueInvoicesLinkLabelText, (object)data.DueInvoices);
-                this.linkLabelRemindedInvoices.Text = string.Format(RemindedInvoicesLinkLabelText, (object)data.RemindedInvoices);
+                linkLabelOpenProposals.Text = string.Format(OpenProposalsLinkLabelText, data.OpenOffers);
+                linkLabelOpenOrders.Text = string.Format(OpenOrdersLinkLabelText, data.OpenOrders);
+                linkLabelOpenInvoices.Text = string.Format(OpenInvoicesLinkLabelText, data.OpenInvoices);
+                linkLabelOrdersInEditMode.Text = string.Format(OrdersInEditModeLinkLabelText, data.OrdersInEditMode);
+                linkLabelInvoicesInEditMode.Text = string.Format(InvoicesInEditModeLinkLabelText, data.InvoicesInEditMode);
+                this.linkLabelDueInvoices.Text = string.Format(DueInvoicesLinkLabelText, data.DueInvoices);
+                this.linkLabelRemindedInvoices.Text = string.Format(RemindedInvoicesLinkLabelText, data.RemindedInvoices);
 
                 // Update visibility.
                 UpdateControlVisibility();
