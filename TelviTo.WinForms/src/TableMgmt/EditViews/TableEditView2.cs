@@ -351,7 +351,7 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
                 if (this.bgColumnEditor.IsEditing)
                 {
                     this.bgColumnEditor.PostEditor();
-                    ((BandedGridView)this.bgColumnEditor).UpdateCurrentRow();
+                    this.bgColumnEditor.UpdateCurrentRow();
                 }
 
                 if (this.list != null)
@@ -399,15 +399,15 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
                     // The repository is resolved from the table's contract type in the table's
                     // session. Its collection only serves as the field source for the editor.
                     var repo = IoC.Resolve(this.list.BusinessContractType, list.Session) as Lorsanix.Framework.Xpo.IRepository;
-                    using (var ppolCollection = repo.GetCollection())
+                    using (var collection = repo.GetCollection())
                     {
                         // Loading is switched off so the editor can read the fields without
                         // fetching rows.
-                        ppolCollection.TopReturnedObjects = 0;
-                        ppolCollection.LoadingEnabled = false;
+                        collection.TopReturnedObjects = 0;
+                        collection.LoadingEnabled = false;
 
                         f.Expression = this.ListLayout.ComplexFilter;
-                        f.SourceControl = ppolCollection;
+                        f.SourceControl = collection;
                         // The filter changes only when the user confirms with OK.
                         if (f.ShowDialog() == DialogResult.OK)
                         {
@@ -496,20 +496,20 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
             if (this.bgColumnEditor.IsEditing)
             {
                 this.bgColumnEditor.PostEditor();
-                ((BandedGridView)this.bgColumnEditor).UpdateCurrentRow();
+                this.bgColumnEditor.UpdateCurrentRow();
             }
 
             if (this.list != null)
             {
                 bool isDirty = false;
-                isDirty = ((BusinessEntity)this.list).State == BusinessEntityState.Changed;
+                isDirty = this.list.State == BusinessEntityState.Changed;
                 if (!isDirty)
                 {
                     // Layouts and their columns count as unsaved when they are changed or new. The
                     // loops stop at the first one found.
-                    foreach (Lorsanix.Business.Entities.TableMgmt.TableLayout list in this.list.Layouts)
+                    foreach (Lorsanix.Business.Entities.TableMgmt.TableLayout layout in this.list.Layouts)
                     {
-                        if (((BusinessEntity)list).State == BusinessEntityState.Changed || ((BusinessEntity)list).State == BusinessEntityState.New)
+                        if (layout.State == BusinessEntityState.Changed || layout.State == BusinessEntityState.New)
                         {
                             isDirty = true;
                             break;
@@ -517,9 +517,9 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
 
                         if (!isDirty)
                         {
-                            foreach (Lorsanix.Business.Entities.TableMgmt.TableColumn column in list.Columns)
+                            foreach (Lorsanix.Business.Entities.TableMgmt.TableColumn column in layout.Columns)
                             {
-                                if (((BusinessEntity)column).State == BusinessEntityState.Changed || ((BusinessEntity)column).State == BusinessEntityState.New)
+                                if (column.State == BusinessEntityState.Changed || column.State == BusinessEntityState.New)
                                 {
                                     isDirty = true;
                                     break;
