@@ -1018,7 +1018,7 @@ namespace TelviTo.WinForms.TableMgmt.Views
                     // dialog closes.
                     EventHandler createDocument = (s, e) => pcl.CreateDocument();
 
-                    formTableListPrintView.ApplicationDocumentCaption = ((RibbonForm)this).Ribbon.ApplicationDocumentCaption;
+                    formTableListPrintView.ApplicationDocumentCaption = this.Ribbon.ApplicationDocumentCaption;
                     formTableListPrintView.Load += createDocument;
                     formTableListPrintView.PrintingControl.PrintingSystem = pcl.PrintingSystem;
 
