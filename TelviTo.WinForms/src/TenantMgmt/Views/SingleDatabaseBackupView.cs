@@ -133,8 +133,7 @@ namespace TelviTo.WinForms.TenantMgmt.Views
         {
             // Path.Combine joins the folder with the file name. If the file name is a rooted path,
             // the folder part is dropped.
-            var backupFile = Path.Combine(this.popupEditBackupPath.Text, this.textEditBackupFileName.Text);
-            return backupFile;
+            return Path.Combine(this.popupEditBackupPath.Text, this.textEditBackupFileName.Text);
         }
 
         /// <summary>
