@@ -598,7 +598,7 @@ namespace TelviTo.WinForms.ReportMgmt.Views
 			{
 				this.Cursor = Cursors.WaitCursor;
 				// Server root nodes have no tag, so focusing them falls back to the info page.
-				ReportPrinterSetting bo = e.Node != null ? e.Node.Tag as ReportPrinterSetting : (ReportPrinterSetting)null;
+				ReportPrinterSetting bo = e.Node != null ? e.Node.Tag as ReportPrinterSetting : null;
 				SetBusinessObject(bo);
 			}
 			catch (Exception ex)
