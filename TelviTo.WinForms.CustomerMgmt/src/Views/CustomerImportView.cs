@@ -80,7 +80,7 @@ namespace TelviTo.WinForms.CustomerMgmt.Views
             // and the save, so the entities picked in the combo boxes belong to the same session
             // as the imported data.
             businessCustomer = IoC.Resolve<ICustomerRepository>();
-			((IXpoSessionProvider)businessCustomer).CreateSession();
+			businessCustomer.CreateSession();
 
 			FillLookupEditors();
 
@@ -123,7 +123,7 @@ namespace TelviTo.WinForms.CustomerMgmt.Views
             // below are not reset by a later initialization.
             gridControlCustomers.ForceInitialize();
 
-			var session = ((IXpoSessionProvider)businessCustomer).Session;
+			var session = businessCustomer.Session;
 			var repositoryItemAnrede    = IoC.Resolve<ISalutationRepository>(session);
             // The empty first entry with a null value lets the user clear a salutation.
             repositoryItemAnreden.Items.Add(new ImageComboBoxItem(string.Empty, null));
@@ -238,7 +238,7 @@ namespace TelviTo.WinForms.CustomerMgmt.Views
 
                 // Import runs on a worker thread with the shared session. The grid is bound only
                 // after the await, back on the UI thread.
-                var task = Task.Run(() => CustomerMgmtDTO = CustomerInterfaceImport.Import(((IXpoSessionProvider)businessCustomer).Session, progressViewService, cancellationToken), cancellationToken);
+                var task = Task.Run(() => CustomerMgmtDTO = CustomerInterfaceImport.Import(businessCustomer.Session, progressViewService, cancellationToken), cancellationToken);
                 await task;
                 progressViewService.NotifyFinished();
 
@@ -303,11 +303,11 @@ namespace TelviTo.WinForms.CustomerMgmt.Views
                     // data interface stores it.
                     if (customerImportInterface.HasCustomSaveImplementation)
                     {
-                        customerImportInterface.Save(CustomerMgmtDTO, ((IXpoSessionProvider)businessCustomer).Session, progressViewService);
+                        customerImportInterface.Save(CustomerMgmtDTO, businessCustomer.Session, progressViewService);
                     }
                     else
                     {
-                        customerDataInterface.Save(CustomerMgmtDTO, ((IXpoSessionProvider)businessCustomer).Session, progressViewService);
+                        customerDataInterface.Save(CustomerMgmtDTO, businessCustomer.Session, progressViewService);
                     }
                 }, cancellationToken);
 
