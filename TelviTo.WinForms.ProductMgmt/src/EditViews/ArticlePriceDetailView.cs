@@ -68,7 +68,7 @@ namespace TelviTo.WinForms.ProductMgmt.EditViews
             // detail edits within the same session as its parent; this requires DataManager.Parent
             // to be an XpoDataManager whose Repository implements IXpoSessionProvider, otherwise
             // the casts throw.
-            this.business = IoC.Resolve<IProductRateRepository>(((IXpoSessionProvider)((XpoDataManager)this.DataManager.Parent).Repository).Session);
+            this.business = IoC.Resolve<IProductRateRepository>(((XpoDataManager)this.DataManager.Parent).Repository.Session);
             this.DataManager.Repository = this.business;
 
             AttachControlsToDataManager();
