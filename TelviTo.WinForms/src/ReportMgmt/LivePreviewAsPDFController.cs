@@ -213,7 +213,7 @@ namespace TelviTo.WinForms.ReportMgmt {
                 // The record is reloaded by key through a freshly resolved repository, so the
                 // report reads its own session's copy and not the object being edited on screen.
                 // That session is disposed when the block ends.
-                using (((IXpoSessionProvider)dataRepository).Session) {
+                using (dataRepository.Session) {
                     BusinessEntity copy = dataRepository.Get(businessEntity.GetKeyValue());
                     XPCollection xpCollection = new XPCollection(copy.Session, copy.ClassInfo, new BusinessEntity[] { copy });
                     // LoadingEnabled is off so the collection holds exactly the one reloaded
