@@ -13,10 +13,10 @@ namespace TelviTo.WinForms.CustomerMgmt.Commands{
             base.TableId = Lorsanix.Business.Entities.TableMgmt.Table.TableCustomerId;
             // Resolved in the constructor, so IShowCustomerEditView must be resolvable before this
             // command is constructed. The session passed is null.
-            base.ShowEditViewCommand = (Lorsanix.Framework.UI.IShowEditViewCommand)Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.CustomerMgmt.IShowCustomerEditView>((DevExpress.Xpo.Session)null);
+            base.ShowEditViewCommand = Lorsanix.Framework.IoC.Resolve<TelviTo.Contracts.CustomerMgmt.IShowCustomerEditView>((DevExpress.Xpo.Session)null);
             base.ReportGroupId = Lorsanix.Business.Entities.ReportMgmt.ReportGroup.ReportGroupCustomerId;
             // Each command instance gets its own new filter control.
-            base.TableFilterControl = (TelviTo.Contracts.TableMgmt.ITableFilter)new TelviTo.WinForms.CustomerMgmt.Views.CustomerTableFilterControl();
+            base.TableFilterControl = new TelviTo.WinForms.CustomerMgmt.Views.CustomerTableFilterControl();
         }
     }
 }
