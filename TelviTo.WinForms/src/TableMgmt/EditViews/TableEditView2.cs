@@ -281,7 +281,7 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
                     {
                         // The table is reloaded after the delete, so its Layouts collection no
                         // longer holds the removed layout before the tree is rebuilt.
-                        this.blListLayout.Delete((Lorsanix.Business.Entities.TableMgmt.TableLayout)this.listLayout);
+                        this.blListLayout.Delete(this.listLayout);
                         this.blList.Reload(this.list);
                         this.UpdateList();
                     }
