@@ -272,7 +272,7 @@ namespace TelviTo.WinForms.TableMgmt.Views
             this.ListLayoutController = new TableController();
             this.ListLayoutController.SetDefaultAppearanceAndBehavior(this.gridViewSelection, null);
             // The controller is registered with the form, so it is disposed together with it.
-            this.RegisterDisposable((IDisposable)this.ListLayoutController);
+            this.RegisterDisposable(this.ListLayoutController);
 
             this.checkEditRepositoryItem = new RepositoryItemCheckEdit();
             this.gridControlSelection.RepositoryItems.Add(this.checkEditRepositoryItem);
