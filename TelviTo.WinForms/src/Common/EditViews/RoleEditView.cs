@@ -101,7 +101,7 @@ namespace TelviTo.WinForms.Common.EditViews
 
             FillTreeListMenu();
             #endregion
-            xpoDataManager.AddRequestTitleRefreshControl((IXpoEditable)textEditMainBezeichnung);
+            xpoDataManager.AddRequestTitleRefreshControl(textEditMainBezeichnung);
 
         }
         private void AttachControlsToDataManager()
