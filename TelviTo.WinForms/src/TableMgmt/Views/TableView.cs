@@ -272,7 +272,7 @@ namespace TelviTo.WinForms.TableMgmt.Views
             this.ListLayoutController = new TableController();
             this.ListLayoutController.SetDefaultAppearanceAndBehavior(this.gridViewSelection, null);
             // The controller is registered with the form, so it is disposed together with it.
-            this.RegisterDisposable((IDisposable)this.ListLayoutController);
+            this.RegisterDisposable(this.ListLayoutController);
 
             this.checkEditRepositoryItem = new RepositoryItemCheckEdit();
             this.gridControlSelection.RepositoryItems.Add(this.checkEditRepositoryItem);
@@ -1018,7 +1018,7 @@ namespace TelviTo.WinForms.TableMgmt.Views
                     // dialog closes.
                     EventHandler createDocument = (s, e) => pcl.CreateDocument();
 
-                    formTableListPrintView.ApplicationDocumentCaption = ((RibbonForm)this).Ribbon.ApplicationDocumentCaption;
+                    formTableListPrintView.ApplicationDocumentCaption = this.Ribbon.ApplicationDocumentCaption;
                     formTableListPrintView.Load += createDocument;
                     formTableListPrintView.PrintingControl.PrintingSystem = pcl.PrintingSystem;
 
