@@ -12,8 +12,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.GaugeStyleLinearVertical", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.GaugeStyleLinearVertical", resourceCulture);
             }
         }
 
@@ -21,8 +20,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.GaugeStyleRightQuarterCircular", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.GaugeStyleRightQuarterCircular", resourceCulture);
             }
         }
 
@@ -30,8 +28,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.GaugeStyleThreeForthCircular", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.GaugeStyleThreeForthCircular", resourceCulture);
             }
         }
 
@@ -39,8 +36,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.GroupFooter", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.GroupFooter", resourceCulture);
             }
         }
 
@@ -48,8 +44,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.GroupHeader", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.GroupHeader", resourceCulture);
             }
         }
 
@@ -57,8 +52,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.ImageAnnotation", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.ImageAnnotation", resourceCulture);
             }
         }
 
@@ -66,8 +60,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.LoadChart", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.LoadChart", resourceCulture);
             }
         }
 
@@ -75,8 +68,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.MergeCells", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.MergeCells", resourceCulture);
             }
         }
 
@@ -84,8 +76,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.PivotGridDesigner", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.PivotGridDesigner", resourceCulture);
             }
         }
 
@@ -93,8 +84,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.Preview", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.Preview", resourceCulture);
             }
         }
 
@@ -102,8 +92,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.PrintAllPages", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.PrintAllPages", resourceCulture);
             }
         }
 
@@ -111,8 +100,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.PrintCollated", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.PrintCollated", resourceCulture);
             }
         }
 
@@ -120,8 +108,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.PrintCurrentPage", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.PrintCurrentPage", resourceCulture);
             }
         }
 
@@ -129,8 +116,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.PrintNotCollated", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.PrintNotCollated", resourceCulture);
             }
         }
 
@@ -138,8 +124,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.PrintPageRange", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.PrintPageRange", resourceCulture);
             }
         }
 
@@ -147,8 +132,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.RepeatColumnHeadersOnEveryPage", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.RepeatColumnHeadersOnEveryPage", resourceCulture);
             }
         }
 
@@ -156,8 +140,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.RepeatRowHeadersOnEveryPage", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.RepeatRowHeadersOnEveryPage", resourceCulture);
             }
         }
 
@@ -165,8 +148,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.ShowExportWarnings", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.ShowExportWarnings", resourceCulture);
             }
         }
 
@@ -174,8 +156,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.ShowGridlines", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.ShowGridlines", resourceCulture);
             }
         }
 
@@ -183,8 +164,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.ShowHorizontalLines", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.ShowHorizontalLines", resourceCulture);
             }
         }
 
@@ -192,8 +172,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.ShowPrintingWarnings", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.ShowPrintingWarnings", resourceCulture);
             }
         }
 
@@ -201,8 +180,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.ShowVerticalLines", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.ShowVerticalLines", resourceCulture);
             }
         }
 
@@ -210,8 +188,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.SparklineArea", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.SparklineArea", resourceCulture);
             }
         }
 
@@ -219,8 +196,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.SparklineBar", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.SparklineBar", resourceCulture);
             }
         }
 
@@ -228,8 +204,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.SparklineLine", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.SparklineLine", resourceCulture);
             }
         }
 
@@ -237,8 +212,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.SparklineWinLoss", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.SparklineWinLoss", resourceCulture);
             }
         }
 
@@ -246,8 +220,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.SplitCells", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.SplitCells", resourceCulture);
             }
         }
 
@@ -255,8 +228,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.TextAnnotation", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.Reports.TextAnnotation", resourceCulture);
             }
         }
 
@@ -264,8 +236,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AddParagraphToTableOfContents", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AddParagraphToTableOfContents", resourceCulture);
             }
         }
 
@@ -273,8 +244,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignBottomCenter", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignBottomCenter", resourceCulture);
             }
         }
 
@@ -282,8 +252,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignBottomLeft", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignBottomLeft", resourceCulture);
             }
         }
 
@@ -291,8 +260,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignBottomRight", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignBottomRight", resourceCulture);
             }
         }
 
@@ -300,8 +268,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignFloatingObjectBottomCenter", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignFloatingObjectBottomCenter", resourceCulture);
             }
         }
 
@@ -309,8 +276,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignFloatingObjectBottomLeft", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignFloatingObjectBottomLeft", resourceCulture);
             }
         }
 
@@ -318,8 +284,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignFloatingObjectBottomRight", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignFloatingObjectBottomRight", resourceCulture);
             }
         }
 
@@ -327,8 +292,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignFloatingObjectMiddleCenter", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignFloatingObjectMiddleCenter", resourceCulture);
             }
         }
 
@@ -336,8 +300,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignFloatingObjectMiddleLeft", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignFloatingObjectMiddleLeft", resourceCulture);
             }
         }
 
@@ -345,8 +308,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignFloatingObjectMiddleRight", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignFloatingObjectMiddleRight", resourceCulture);
             }
         }
 
@@ -354,8 +316,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignFloatingObjectTopCenter", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignFloatingObjectTopCenter", resourceCulture);
             }
         }
 
@@ -363,8 +324,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignFloatingObjectTopLeft", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignFloatingObjectTopLeft", resourceCulture);
             }
         }
 
@@ -372,8 +332,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignFloatingObjectTopRight", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignFloatingObjectTopRight", resourceCulture);
             }
         }
 
@@ -381,8 +340,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignMiddleCenter", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignMiddleCenter", resourceCulture);
             }
         }
 
@@ -390,8 +348,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignMiddleLeft", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignMiddleLeft", resourceCulture);
             }
         }
 
@@ -399,8 +356,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignMiddleRight", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignMiddleRight", resourceCulture);
             }
         }
 
@@ -408,8 +364,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignRight", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignRight", resourceCulture);
             }
         }
 
@@ -417,8 +372,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignTopCenter", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignTopCenter", resourceCulture);
             }
         }
 
@@ -426,8 +380,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignTopLeft", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignTopLeft", resourceCulture);
             }
         }
 
@@ -435,8 +388,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignTopRight", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.AlignTopRight", resourceCulture);
             }
         }
 
@@ -444,8 +396,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.Bold", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.Bold", resourceCulture);
             }
         }
 
@@ -453,8 +404,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BorderBottom", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BorderBottom", resourceCulture);
             }
         }
 
@@ -462,8 +412,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BorderInsideHorizontal", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BorderInsideHorizontal", resourceCulture);
             }
         }
 
@@ -471,8 +420,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BorderInsideVertical", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BorderInsideVertical", resourceCulture);
             }
         }
 
@@ -480,8 +428,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BorderLeft", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BorderLeft", resourceCulture);
             }
         }
 
@@ -489,8 +436,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BorderNone", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BorderNone", resourceCulture);
             }
         }
 
@@ -498,8 +444,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BorderRight", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BorderRight", resourceCulture);
             }
         }
 
@@ -507,8 +452,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BordersAll", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BordersAll", resourceCulture);
             }
         }
 
@@ -516,8 +460,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BordersAndShading", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BordersAndShading", resourceCulture);
             }
         }
 
@@ -525,8 +468,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BordersInside", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BordersInside", resourceCulture);
             }
         }
 
@@ -534,8 +476,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BordersOutside", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BordersOutside", resourceCulture);
             }
         }
 
@@ -543,8 +484,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BorderTop", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BorderTop", resourceCulture);
             }
         }
 
@@ -552,8 +492,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BringToFrontOfText", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.BringToFrontOfText", resourceCulture);
             }
         }
 
@@ -561,8 +500,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.ChangeFontStyle", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.ChangeFontStyle", resourceCulture);
             }
         }
 
@@ -570,8 +508,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.ChangeTextCase", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.ChangeTextCase", resourceCulture);
             }
         }
 
@@ -579,8 +516,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.ClearHeaderAndFooter", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.ClearHeaderAndFooter", resourceCulture);
             }
         }
 
@@ -588,8 +524,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.CloseHeaderAndFooter", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.CloseHeaderAndFooter", resourceCulture);
             }
         }
 
@@ -597,8 +532,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.Columns", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.Columns", resourceCulture);
             }
         }
 
@@ -606,8 +540,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.ColumnsOne", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.ColumnsOne", resourceCulture);
             }
         }
 
@@ -615,8 +548,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.ColumnsThree", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.ColumnsThree", resourceCulture);
             }
         }
 
@@ -624,8 +556,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.ColumnsTwo", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.ColumnsTwo", resourceCulture);
             }
         }
 
@@ -633,8 +564,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.Copy", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.Copy", resourceCulture);
             }
         }
 
@@ -642,8 +572,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.CustomizeMergeField", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.CustomizeMergeField", resourceCulture);
             }
         }
 
@@ -651,8 +580,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.Cut", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.Cut", resourceCulture);
             }
         }
 
@@ -660,8 +588,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.DeleteComment", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.DeleteComment", resourceCulture);
             }
         }
 
@@ -669,8 +596,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.DeleteTable", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.DeleteTable", resourceCulture);
             }
         }
 
@@ -678,8 +604,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.DeleteTableCells", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.DeleteTableCells", resourceCulture);
             }
         }
 
@@ -687,8 +612,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.DeleteTableColumns", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.DeleteTableColumns", resourceCulture);
             }
         }
 
@@ -696,8 +620,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.DeleteTableRows", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.DeleteTableRows", resourceCulture);
             }
         }
 
@@ -705,8 +628,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.DifferentFirstPage", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.DifferentFirstPage", resourceCulture);
             }
         }
 
@@ -714,8 +636,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.DifferentOddEvenPages", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.DifferentOddEvenPages", resourceCulture);
             }
         }
 
@@ -723,8 +644,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.Distributed", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.Distributed", resourceCulture);
             }
         }
 
@@ -732,8 +652,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.DocumentProperties", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.DocumentProperties", resourceCulture);
             }
         }
 
@@ -741,8 +660,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.DocumentStatistics", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.DocumentStatistics", resourceCulture);
             }
         }
 
@@ -750,8 +668,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.DraftView", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.DraftView", resourceCulture);
             }
         }
 
@@ -759,8 +676,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.EditRangePermission", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.EditRangePermission", resourceCulture);
             }
         }
 
@@ -768,8 +684,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.EditWrapPoints", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.EditWrapPoints", resourceCulture);
             }
         }
 
@@ -777,8 +692,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.EncryptDocument", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.EncryptDocument", resourceCulture);
             }
         }
 
@@ -786,8 +700,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.First", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.First", resourceCulture);
             }
         }
 
@@ -795,8 +708,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FloatingObjectAlignment", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FloatingObjectAlignment", resourceCulture);
             }
         }
 
@@ -804,8 +716,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FloatingObjectBringForward", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FloatingObjectBringForward", resourceCulture);
             }
         }
 
@@ -813,8 +724,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FloatingObjectBringInFrontOfText", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FloatingObjectBringInFrontOfText", resourceCulture);
             }
         }
 
@@ -822,8 +732,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FloatingObjectBringToFront", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FloatingObjectBringToFront", resourceCulture);
             }
         }
 
@@ -831,8 +740,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FloatingObjectFillColor", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FloatingObjectFillColor", resourceCulture);
             }
         }
 
@@ -840,8 +748,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FloatingObjectLayoutOptions", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FloatingObjectLayoutOptions", resourceCulture);
             }
         }
 
@@ -849,8 +756,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FloatingObjectOutlineColor", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FloatingObjectOutlineColor", resourceCulture);
             }
         }
 
@@ -858,8 +764,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FloatingObjectSendBackward", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FloatingObjectSendBackward", resourceCulture);
             }
         }
 
@@ -867,8 +772,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FloatingObjectSendBehindText", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FloatingObjectSendBehindText", resourceCulture);
             }
         }
 
@@ -876,8 +780,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FloatingObjectSendToBack", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FloatingObjectSendToBack", resourceCulture);
             }
         }
 
@@ -885,8 +788,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FloatingObjectTextWrapType", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FloatingObjectTextWrapType", resourceCulture);
             }
         }
 
@@ -894,8 +796,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.Font", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.Font", resourceCulture);
             }
         }
 
@@ -903,8 +804,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FontColor", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FontColor", resourceCulture);
             }
         }
 
@@ -912,8 +812,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FontSize", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FontSize", resourceCulture);
             }
         }
 
@@ -921,8 +820,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FontSizeDecrease", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FontSizeDecrease", resourceCulture);
             }
         }
 
@@ -930,8 +828,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FontSizeIncrease", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.FontSizeIncrease", resourceCulture);
             }
         }
 
@@ -939,8 +836,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.Footer", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.Footer", resourceCulture);
             }
         }
 
@@ -948,8 +844,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.GoToFooter", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.GoToFooter", resourceCulture);
             }
         }
 
@@ -957,8 +852,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.GoToHeader", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.GoToHeader", resourceCulture);
             }
         }
 
@@ -966,8 +860,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.GoToNextHeaderFooter", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.GoToNextHeaderFooter", resourceCulture);
             }
         }
 
@@ -975,8 +868,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.GoToPreviousHeaderFooter", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.GoToPreviousHeaderFooter", resourceCulture);
             }
         }
 
@@ -984,8 +876,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.Header", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.Header", resourceCulture);
             }
         }
 
@@ -993,8 +884,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.Highlight", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.Highlight", resourceCulture);
             }
         }
 
@@ -1002,8 +892,7 @@ namespace Core.Images {
         {
             get
             {
-                var icons = (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.Hyperlink", resourceCulture);
-                return icons;
+                return (global::DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("DevExpress.RichEdit.Hyperlink", resourceCulture);
             }
         }
     }
