@@ -1099,7 +1099,7 @@ namespace Lorsanix.Framework.Xpo
                 long normalizedValue = 0;
 
                 var row = (object[])setProcedure.ResultSet[0].Rows[0].Values;
-                object normResult = (object)row[0];
+                object normResult = row[0];
 
                 if (normResult != null)
                 {
@@ -1207,7 +1207,7 @@ namespace Lorsanix.Framework.Xpo
                     // the value stays null.
                     string [] workProperties = workPropertyName.Split('.');
                     object anonymousObject = null;
-                    XPBaseObject baseObject = (XPBaseObject)(object)businessObject;
+                    XPBaseObject baseObject = businessObject;
 
                     foreach (var workProperty in workProperties)
                     {
@@ -1273,7 +1273,7 @@ namespace Lorsanix.Framework.Xpo
                     // below passes on. This line must stay before that call.
                     string[] workProperties = this.DefaultOrderProperty.Split('.');
                     object anonymousObject = null;
-                    XPBaseObject baseObject = (XPBaseObject)(object)businessObject;
+                    XPBaseObject baseObject = businessObject;
 
                     foreach (var workProperty in workProperties)
                     {

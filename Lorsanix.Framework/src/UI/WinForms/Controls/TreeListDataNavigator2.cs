@@ -954,7 +954,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
             {
                 this.UnregisterEvents();
 
-                var businessObject = (BusinessEntity)this.DataManager.CurrentObject;
+                var businessObject = this.DataManager.CurrentObject;
                 if (businessObject != null)
                 {
                     var key = businessObject.GetKeyValue();
