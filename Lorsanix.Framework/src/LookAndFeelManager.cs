@@ -17,12 +17,12 @@ namespace Lorsanix.Framework
         {
             var defaultSkin = CommonSkins.GetSkin(UserLookAndFeel.Default);
             var palette = defaultSkin.SvgPalettes[ObjectState.Normal];
-            SvgColor youngestYellow = palette.Colors.FirstOrDefault(x => x.Name == colorName);
-            if (youngestYellow != null)
+            SvgColor existingColor = palette.Colors.FirstOrDefault(x => x.Name == colorName);
+            if (existingColor != null)
             {
                 // The old entry is removed before the new one is added, so a second call replaces
                 // the colour instead of adding a duplicate name.
-                palette.Colors.Remove(youngestYellow);
+                palette.Colors.Remove(existingColor);
             }
             defaultSkin.SvgPalettes[ObjectState.Normal].Colors.Add(new SvgColor(colorName, color));
         }

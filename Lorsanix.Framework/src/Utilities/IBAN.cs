@@ -49,25 +49,25 @@ namespace Lorsanix.Framework.Utilities
                 string newIban = sb.ToString();
 
                 //Get first number with a length of 1
-                int temp1 = int.Parse(newIban.Substring(0, 1));
+                int remainder = int.Parse(newIban.Substring(0, 1));
                 // The expanded number is too long for any integer type, so the remainder mod 97 is
-                // built one digit at a time. temp1 stays below 97, so temp1 * 10 + 9 cannot
+                // built one digit at a time. remainder stays below 97, so remainder * 10 + 9 cannot
                 // overflow.
                 for (int i = 1; i < newIban.Length; i++)
                 {
                     //Get other digits from a string one by one
-                    int var = int.Parse(newIban.Substring(i, 1));
+                    int digit = int.Parse(newIban.Substring(i, 1));
 
                     //Make mod operation on a temp number after every multiply by 10 and add a new digit
 
-                    temp1 *= 10;
-                    temp1 += var;
-                    temp1 %= 97;
+                    remainder *= 10;
+                    remainder += digit;
+                    remainder %= 97;
                     //Repeat it until it goes through all string
                 }
 
-                //If temp1 equals to 1, then iban is valid
-                return (temp1 == 1);
+                //If remainder equals to 1, then iban is valid
+                return (remainder == 1);
             }
 
             // A null input throws in Regex.IsMatch instead of reaching this return.

@@ -5,7 +5,7 @@ namespace Lorsanix.Framework.Utilities
     public static class Math
     {
         /// <summary>
-        /// rundung is the rounding step. Example: step 0.05 gives temp1 = 20, and 1.234 * 20 =
+        /// rundung is the rounding step. Example: step 0.05 gives stepsPerUnit = 20, and 1.234 * 20 =
         /// 24.68 rounds to 25, so the result is 1.25. Midpoints round away from zero. A step of 0
         /// returns the value unchanged. Values beyond the Int64 range overflow the cast.
         /// </summary>
@@ -13,13 +13,13 @@ namespace Lorsanix.Framework.Utilities
         {
             decimal result = value;
 
-            decimal temp1;
-            temp1 = 0;
+            decimal stepsPerUnit;
+            stepsPerUnit = 0;
 
             if (rundung != 0)
             {
-                temp1 = 1 / rundung;
-                result = ((Int64)(System.Math.Round(result * temp1, MidpointRounding.AwayFromZero))) / temp1;
+                stepsPerUnit = 1 / rundung;
+                result = ((Int64)(System.Math.Round(result * stepsPerUnit, MidpointRounding.AwayFromZero))) / stepsPerUnit;
             }
 
             return result;

@@ -345,9 +345,9 @@ namespace Lorsanix.Framework.Win32
 
                 if (EnumPrinters(flags, string.Empty, level, pAddr, needed, ref needed, ref returned))
                 {
-                    var tmpPrinterList = CreatePrinterInfo<PRINTER_INFO_1>(pAddr, returned).ToList();
+                    var printerList = CreatePrinterInfo<PRINTER_INFO_1>(pAddr, returned).ToList();
 
-                    foreach (var printer in tmpPrinterList)
+                    foreach (var printer in printerList)
                     {
                         if ((printer.Flags & (uint)PrinterEnumFlags.PRINTER_ENUM_CONTAINER) == (uint)PrinterEnumFlags.PRINTER_ENUM_CONTAINER)
                         {

@@ -1138,11 +1138,11 @@ namespace Lorsanix.Framework.Xpo
                 // attribute when present, otherwise the key property name.
                 if (string.IsNullOrWhiteSpace(this.defaultOrderProperty))
                 {
-                    var daoa = this.ClassInfo.FindAttributeInfo(typeof(DefaultOrderPropertyAttribute)) as DefaultOrderPropertyAttribute;
+                    var defaultOrderAttribute = this.ClassInfo.FindAttributeInfo(typeof(DefaultOrderPropertyAttribute)) as DefaultOrderPropertyAttribute;
 
-                    if (daoa != null)
+                    if (defaultOrderAttribute != null)
                     {
-                        this.defaultOrderProperty = daoa.DefaultOrderProperty;
+                        this.defaultOrderProperty = defaultOrderAttribute.DefaultOrderProperty;
                     }
                     else
                     {

@@ -136,10 +136,10 @@ namespace Lorsanix.Framework.UI.WinForms
             // a link on the way is null, the value is dropped.
             if (BusinessObjectProperty.Contains("."))
             {
-                BusinessEntity nbo = GetNestedBusinessObject();
-                if (nbo != null)
+                BusinessEntity nestedBusinessObject = GetNestedBusinessObject();
+                if (nestedBusinessObject != null)
                 {
-                    businessObjectPropertyInfo.SetValue(nbo, value);
+                    businessObjectPropertyInfo.SetValue(nestedBusinessObject, value);
                 }
             }
             else
@@ -175,11 +175,11 @@ namespace Lorsanix.Framework.UI.WinForms
                 // C. A path without a dot returns BusinessObject itself. A null link, or a value
                 // that is not a BusinessEntity, ends the walk with null. An exception is logged,
                 // and the object reached so far is returned.
-                var ptn = BusinessObjectProperty.Replace("!", string.Empty).Split('.');
-                for (int i = 0; i < ptn.Length - 1 && r != null; i++)
+                var pathParts = BusinessObjectProperty.Replace("!", string.Empty).Split('.');
+                for (int i = 0; i < pathParts.Length - 1 && r != null; i++)
                 {
                     // traverse to the last object before the property
-                    r = r.GetMemberValue(ptn[i]) as BusinessEntity;
+                    r = r.GetMemberValue(pathParts[i]) as BusinessEntity;
                 }
             }
             catch (Exception e)
@@ -425,10 +425,10 @@ namespace Lorsanix.Framework.UI.WinForms
             // a link on the way is null, the value is dropped.
             if (BusinessObjectProperty.Contains("."))
             {
-                BusinessEntity nbo = GetNestedBusinessObject();
-                if (nbo != null)
+                BusinessEntity nestedBusinessObject = GetNestedBusinessObject();
+                if (nestedBusinessObject != null)
                 {
-                    BusinessObjectPropertyInfo.SetValue(nbo, value, null);
+                    BusinessObjectPropertyInfo.SetValue(nestedBusinessObject, value, null);
                 }
             }
             else
@@ -444,11 +444,11 @@ namespace Lorsanix.Framework.UI.WinForms
             try
             {
                 // Same walk as in Binding2, except that exceptions are swallowed without logging.
-                var ptn = BusinessObjectProperty.Replace("!", string.Empty).Split('.');
-                for (int i = 0; i < ptn.Length - 1 && r != null; i++)
+                var pathParts = BusinessObjectProperty.Replace("!", string.Empty).Split('.');
+                for (int i = 0; i < pathParts.Length - 1 && r != null; i++)
                 {
                     // traverse to the last object before the property
-                    r = r.GetMemberValue(ptn[i]) as BusinessEntity;
+                    r = r.GetMemberValue(pathParts[i]) as BusinessEntity;
                 }
             }
             catch (Exception) { }
@@ -475,20 +475,20 @@ namespace Lorsanix.Framework.UI.WinForms
                 return;
 
             // if property path exists and is valid, assign property info and refresh binding
-            string pn = BusinessObjectProperty;
-            pn = pn.Replace("!", string.Empty);
+            string propertyPath = BusinessObjectProperty;
+            propertyPath = propertyPath.Replace("!", string.Empty);
 
             // A single name is resolved on the object's runtime type. A dotted path follows each
             // declared PropertyType and ends at the PropertyInfo of the last segment; a missing
             // later segment leaves null, which throws below.
-            if (!pn.Contains("."))
+            if (!propertyPath.Contains("."))
             {
-                BusinessObjectPropertyInfo = bo.GetType().GetProperty(pn);
+                BusinessObjectPropertyInfo = bo.GetType().GetProperty(propertyPath);
             }
             else
             {
                 evaluateBusinessObjectValue = true;
-                var p = pn.Split('.');
+                var p = propertyPath.Split('.');
                 var prop = bo.GetType().GetProperty(p[0]);
 
                 for (int i = 1; i < p.Length; i++)

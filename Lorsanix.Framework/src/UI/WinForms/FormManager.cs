@@ -70,13 +70,13 @@ namespace Lorsanix.Framework.UI.WinForms
         public static void ShowForm(Form form, bool showExistingForm)
         {
             bool hasForm = false;
-            Form tmpForm = null;
+            Form existingForm = null;
 
             foreach (Form frm in openedForms)
             {
                 if (frm == form)
                 {
-                    tmpForm = frm;
+                    existingForm = frm;
                     hasForm = true;
                     break;
                 }
@@ -86,9 +86,9 @@ namespace Lorsanix.Framework.UI.WinForms
             {
                 if (hasForm)
                 {
-                    tmpForm.Show();
-                    tmpForm.Activate();
-                    tmpForm.BringToFront();
+                    existingForm.Show();
+                    existingForm.Activate();
+                    existingForm.BringToFront();
                     return;
                 }
                 else

@@ -29,17 +29,17 @@ namespace Lorsanix.Framework.UI.WinForms
                 return;
             }
 
-            TForm tmpResult;
+            TForm shownForm;
 
             if (this.ShowFormAsDialog)
             {
-                FormManager.ShowDialog(out tmpResult);
-                base.Form = tmpResult;
+                FormManager.ShowDialog(out shownForm);
+                base.Form = shownForm;
             }
             else
             {
-                FormManager.ShowForm(this.ShowExistingForm, out tmpResult);
-                base.Form = tmpResult;
+                FormManager.ShowForm(this.ShowExistingForm, out shownForm);
+                base.Form = shownForm;
             }
         }
         #endregion

@@ -120,9 +120,9 @@ namespace Lorsanix.Framework.UI.WinForms.Components
         private bool HasTranslateButton(ButtonEdit buttonEdit)
         {
             bool flag = false;
-            foreach (EditorButton tmpEditorButton in buttonEdit.Properties.Buttons)
+            foreach (EditorButton editorButton in buttonEdit.Properties.Buttons)
             {
-                if (tmpEditorButton.Tag is TranslateButtonTag)
+                if (editorButton.Tag is TranslateButtonTag)
                 {
                     flag = true;
                     break;
@@ -146,21 +146,21 @@ namespace Lorsanix.Framework.UI.WinForms.Components
             ButtonEdit be = control as ButtonEdit;
             if (be != null)
             {
-                EditorButton tmpButton = null;
+                EditorButton translateButton = null;
 
                 foreach (EditorButton eb in be.Properties.Buttons)
                 {
                     if (eb.Tag is TranslateButtonTag)
                     {
-                        tmpButton = eb;
+                        translateButton = eb;
                         break;
                     }
                 }
 
-                if (tmpButton != null)
+                if (translateButton != null)
                 {
                     // Only the first tagged button is removed.
-                    be.Properties.Buttons.RemoveAt(be.Properties.Buttons.IndexOf(tmpButton));
+                    be.Properties.Buttons.RemoveAt(be.Properties.Buttons.IndexOf(translateButton));
                 }
             }
             else
@@ -243,9 +243,9 @@ namespace Lorsanix.Framework.UI.WinForms.Components
         {
             TranslateButtonTag translateTag = null;
 
-            foreach (EditorButton tmpEditorButton in buttonEdit.Properties.Buttons)
+            foreach (EditorButton editorButton in buttonEdit.Properties.Buttons)
             {
-                translateTag = tmpEditorButton.Tag as TranslateButtonTag;
+                translateTag = editorButton.Tag as TranslateButtonTag;
                 if (translateTag != null)
                 {
                     break;

@@ -296,8 +296,8 @@ namespace Lorsanix.Framework.UI.WinForms.Components
                             if( Repository != null && currentObject.IsNew() )
                                 _newDataState = DataState.Empty;
                         }
-                        catch (Exception e3) {
-                            this.Log().Warn("!!! Unspecified Warning !!!", e3);
+                        catch (Exception ex) {
+                            this.Log().Warn("!!! Unspecified Warning !!!", ex);
                         }
                         // The field is written directly, not through the property, so
                         // DataStateChanged fires only once, below, after CurrentObjectChanged.

@@ -180,10 +180,10 @@ namespace Lorsanix.Framework.UI.WinForms.Forms
 						// Splitter keys append the container's Name to the screen key with no
 						// separator, so containers on one form need distinct names to keep
 						// separate positions.
-						var pp = currentScreenRes + c.Name;
-						if (Settings.Default.SplitterPositions.ContainsKey(pp))
+						var splitterPositionKey = currentScreenRes + c.Name;
+						if (Settings.Default.SplitterPositions.ContainsKey(splitterPositionKey))
 						{
-							c.SplitterPosition = Settings.Default.SplitterPositions[pp];
+							c.SplitterPosition = Settings.Default.SplitterPositions[splitterPositionKey];
 						}
 					}
 				}
@@ -234,8 +234,8 @@ namespace Lorsanix.Framework.UI.WinForms.Forms
 				{
 					foreach (var c in this.registeredSplitContainers)
 					{
-						var pp = currentScreenRes + c.Name;
-						Settings.Default.SplitterPositions[pp] = c.SplitterPosition;
+						var splitterPositionKey = currentScreenRes + c.Name;
+						Settings.Default.SplitterPositions[splitterPositionKey] = c.SplitterPosition;
 					}
 				}
 			}
