@@ -29,11 +29,11 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
             this.Properties.TextEditStyle = TextEditStyles.Standard;
             this.Validation = new Validation();
 
-            this.EditValueChanged += new EventHandler(TextEdit_EditValueChanged);
-            this.KeyDown += new KeyEventHandler(TextEdit_KeyDown);
+            this.EditValueChanged += new EventHandler(HyperlinkEdit_EditValueChanged);
+            this.KeyDown += new KeyEventHandler(HyperlinkEdit_KeyDown);
             this.Validation.MandatoryChanged += new EventHandler(this.Validation_MandatoryChanged);
-            this.GotFocus += new EventHandler(this.TextEdit_GotFocus);
-            this.PropertiesChanged += new EventHandler(this.TextEdit_PropertiesChanged);
+            this.GotFocus += new EventHandler(this.HyperlinkEdit_GotFocus);
+            this.PropertiesChanged += new EventHandler(this.HyperlinkEdit_PropertiesChanged);
             this.PropertiesChanged += new EventHandler(this.UpdateTabStop);
             this.OpenLink += new OpenLinkEventHandler(this.HyperlinkEdit_OpenLink);
             this.Click += new EventHandler(this.HyperlinkEdit_Click);
@@ -150,12 +150,12 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
         // Control überschreibt Standardverhalten
         protected override bool DoSpin(bool isUp) => false;
 
-        private void TextEdit_EditValueChanged(object sender, EventArgs e)
+        private void HyperlinkEdit_EditValueChanged(object sender, EventArgs e)
         {
             this.OnAnyChange(e);
         }
 
-        private void TextEdit_KeyDown(object sender, KeyEventArgs e)
+        private void HyperlinkEdit_KeyDown(object sender, KeyEventArgs e)
         {
             // Alt+F4 is left alone so it can still close the window.
             if (e.KeyCode == Keys.F4 && !e.Alt)
@@ -164,7 +164,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
             }
         }
 
-        private void TextEdit_GotFocus(object sender, EventArgs e)
+        private void HyperlinkEdit_GotFocus(object sender, EventArgs e)
         {
             // Selecting everything on focus lets the user overwrite the whole link by typing.
             this.SelectAll();
@@ -173,7 +173,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
         /// <summary>
         /// Runs on every property change, so the button state follows ReadOnly.
         /// </summary>
-        private void TextEdit_PropertiesChanged(object sender, EventArgs e)
+        private void HyperlinkEdit_PropertiesChanged(object sender, EventArgs e)
         {
             // Buttons sind abhängig von der readonly-Eigenschaft nicht selektierbar
             foreach (object button in this.Properties.Buttons)

@@ -31,7 +31,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
 
         public LabelControl()
         {
-            this.Paint += new System.Windows.Forms.PaintEventHandler(PanelControl_Paint);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(LabelControl_Paint);
             // The handler on the global look-and-feel is never removed, so the application-wide
             // default keeps a reference to every label created.
             UserLookAndFeel.Default.StyleChanged += Default_StyleChanged;
@@ -136,7 +136,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
         /// The skin background is drawn in the Paint event, which is raised after the control has
         /// painted its text.
         /// </summary>
-        private void PanelControl_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
+        private void LabelControl_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
             GraphicsCache cache = new GraphicsCache(e.Graphics);
             this.DrawBackground(cache);

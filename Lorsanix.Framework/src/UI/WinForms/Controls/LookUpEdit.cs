@@ -63,9 +63,9 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
             this.RaiseAnyChangeEvent                   = true;
             this.Validation                            = new Validation();
             this.Validation.MandatoryChanged          += Validation_MandatoryChanged;
-            this.CustomDisplayText                    += GridLookUpEdit_CustomDisplayText;
-            this.EditValueChanging                    += GridLookUpEdit_EditValueChanging;
-            this.ButtonClick                          += GridLookUpEdit_ButtonClick;
+            this.CustomDisplayText                    += LookUpEdit_CustomDisplayText;
+            this.EditValueChanging                    += LookUpEdit_EditValueChanging;
+            this.ButtonClick                          += LookUpEdit_ButtonClick;
             this.PropertiesChanged                    += (sender, e) => this.TabStop = !this.ReadOnly; 
         }
         #endregion
@@ -345,7 +345,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
 
         #region private methods
 
-        private void GridLookUpEdit_EditValueChanging(object sender, ChangingEventArgs e)
+        private void LookUpEdit_EditValueChanging(object sender, ChangingEventArgs e)
         {
             this.OnAnyChange(e);
         }
@@ -354,7 +354,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
         /// Unlike the grid variant, the display text is not reset. A non-entity value keeps the
         /// editor's default text, and the label copies that text.
         /// </summary>
-        private void GridLookUpEdit_CustomDisplayText(object sender, CustomDisplayTextEventArgs e)
+        private void LookUpEdit_CustomDisplayText(object sender, CustomDisplayTextEventArgs e)
         {
             var recInterpretation = this.EditValue as BusinessEntity;
             if (recInterpretation != null)
@@ -375,7 +375,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
             }
         }   
 
-        private void GridLookUpEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        private void LookUpEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             if (e.Button == this.clearButton)
             {

@@ -22,7 +22,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
             this.Validation = new Validation();
 
             // Eventhändler für die Default-Events der Edit-Controls
-            this.EditValueChanged += new EventHandler(this.MemoEdit_EditValueChanged);
+            this.EditValueChanged += new EventHandler(this.PictureEdit_EditValueChanged);
 
             // Update Style when Mandatory changes
             this.Validation.MandatoryChanged += Validation_MandatoryChanged;
@@ -141,7 +141,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
 			return ret;
 		}
 
-        private void MemoEdit_EditValueChanged(object sender, EventArgs e)
+        private void PictureEdit_EditValueChanged(object sender, EventArgs e)
         {
             OnAnyChange(e);
         }

@@ -42,8 +42,8 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
       this.UseGlobalStyleController = true;
       this.RaiseAnyChangeEvent = true;
       this.Validation = new Validation();
-      this.TextChanged += new System.EventHandler(this.SpinEditDataSelector_TextChanged);
-      this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SpinEditDataSelector_KeyDown);
+      this.TextChanged += new System.EventHandler(this.SpinEditDataSupport_TextChanged);
+      this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SpinEditDataSupport_KeyDown);
       this.Validation.MandatoryChanged += new System.EventHandler(this.Validation_MandatoryChanged);
       this.PropertiesChanged += (sender, e) => this.TabStop = !this.ReadOnly;
     }
@@ -409,7 +409,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
     /// Alt combinations are ignored, leaving them to the form. Return loads the exact key, F3 the
     /// first key greater or equal, and PageUp and PageDown move like the spin buttons.
     /// </summary>
-    private void SpinEditDataSelector_KeyDown(object sender, KeyEventArgs e)
+    private void SpinEditDataSupport_KeyDown(object sender, KeyEventArgs e)
     {
       if (!e.Alt)
       {
@@ -436,7 +436,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
     /// Keeps Value in step with typed text without a lookup. Blank text becomes null; any other
     /// text is stored as the raw string.
     /// </summary>
-    private void SpinEditDataSelector_TextChanged(object sender, EventArgs e)
+    private void SpinEditDataSupport_TextChanged(object sender, EventArgs e)
     {
       if (!isSynchronizeValue)
       {
