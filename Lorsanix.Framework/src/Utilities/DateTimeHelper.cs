@@ -82,8 +82,8 @@ namespace Lorsanix.Framework.Utilities
         public static int GetWeekDay(DateTime dt)
         {
             // Returns 1 for Monday through 7 for Sunday.
-            int tmpG;            // Temporary Dominical Letter
-            int tmpS;            // Temporary Storage #1
+            int dominicalLetter;  // Temporary Dominical Letter
+            int yearOfCentury;    // Last two digits of the previous year
 
             // Get year, month, and day as proper integers from a DateTime value
             int year = dt.Year;
@@ -102,12 +102,12 @@ namespace Lorsanix.Framework.Utilities
             }
 
             // Get Day of Week (i.e. 1st day of week to 7th day of week)
-            tmpS = (year - 1) % 100;
-            tmpG = tmpS + (tmpS / 4);
+            yearOfCentury = (year - 1) % 100;
+            dominicalLetter = yearOfCentury + (yearOfCentury / 4);
 
-            // Weekday of January 1 from the Gregorian 400-year cycle. Example: 2024 gives tmpS =
-            // 23, tmpG = 28, century term 0, so wday = 1 (Monday).
-            int wday = 1 + (((((((year - 1) - tmpS) / 100) % 4) * 5) + tmpG) % 7);
+            // Weekday of January 1 from the Gregorian 400-year cycle. Example: 2024 gives yearOfCentury =
+            // 23, dominicalLetter = 28, century term 0, so wday = 1 (Monday).
+            int wday = 1 + (((((((year - 1) - yearOfCentury) / 100) % 4) * 5) + dominicalLetter) % 7);
 
             // Get Weekday (i.e. day of week where sunday is 7th day)
             int wkday = dayOfYear + (wday - 1);

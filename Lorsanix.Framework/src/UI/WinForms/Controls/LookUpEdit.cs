@@ -159,13 +159,13 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
                         // Example: for the format "[Code!!x] - [Name]", the text inside the first
                         // brackets is "Code!!x". It is cut at the first '!' to give "Code", which
                         // sorts ascending.
-                        int i0 = interpreter.DisplayFormat.IndexOf("[");
-                        int i1 = i0 >= 0 ? interpreter.DisplayFormat.IndexOf("]", i0) : -1;
+                        int indexOfLeftBracket = interpreter.DisplayFormat.IndexOf("[");
+                        int indexOfRightBracket = indexOfLeftBracket >= 0 ? interpreter.DisplayFormat.IndexOf("]", indexOfLeftBracket) : -1;
                         // Without a complete bracket pair, the sort string stays empty and no sort
                         // is added.
-                        if (i0 >= 0 && i1 > i0)
+                        if (indexOfLeftBracket >= 0 && indexOfRightBracket > indexOfLeftBracket)
                         {
-                            sortString = interpreter.DisplayFormat.Substring(i0 + 1, i1 - i0 - 1);
+                            sortString = interpreter.DisplayFormat.Substring(indexOfLeftBracket + 1, indexOfRightBracket - indexOfLeftBracket - 1);
 
                             // Ungültige Zeichen aus der Sortierpropertiy entfernen
                             if (sortString.Contains('!'))
