@@ -158,8 +158,7 @@ namespace Lorsanix.Bootstrapper.Telemetry
       /// <param name="view"></param>
       public void TrackView(string view)
       {
-         var pvt = new PageViewTelemetry(view);
-         client.TrackPageView(pvt);
+         client.TrackPageView(new PageViewTelemetry(view));
       }
 
       /// <summary>

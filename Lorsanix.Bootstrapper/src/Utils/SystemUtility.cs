@@ -126,8 +126,7 @@ namespace Lorsanix.Bootstrapper.Utils
       {
          // Reads the machine-wide environment variable from the registry, which reports the OS
          // architecture rather than that of this process.
-         string result = RegistryUtility.GetStringValue(Registry.LocalMachine, @"SYSTEM\CurrentControlSet\Control\Session Manager\Environment", "PROCESSOR_ARCHITECTURE", string.Empty);
-         return result;
+         return RegistryUtility.GetStringValue(Registry.LocalMachine, @"SYSTEM\CurrentControlSet\Control\Session Manager\Environment", "PROCESSOR_ARCHITECTURE", string.Empty);
       }
 
       /// <summary>

@@ -112,8 +112,7 @@ namespace Lorsanix.Framework.Utilities
             // Get Weekday (i.e. day of week where sunday is 7th day)
             int wkday = dayOfYear + (wday - 1);
 
-            int result = 1 + ((wkday - 1) % 7);
-            return result;
+            return 1 + ((wkday - 1) % 7);
         }
 
         /// <summary>

@@ -66,8 +66,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
       string strElementName = string.Empty;
       DevExpress.Skins.Skin skin = GetSkin();
       strElementName = GetElementName();
-      SkinElementInfo infoelement = new SkinElementInfo(skin[strElementName], bounds);
-      return infoelement;
+      return new SkinElementInfo(skin[strElementName], bounds);
     }
 
     /// <summary>

@@ -375,8 +375,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
     public bool Validate(ValidationSummaryEventArgs summary)
     {
       // No mandatory check here; this editor always reports valid.
-      bool result = true;
-      return result;
+      return true;
     }
 
     #endregion
