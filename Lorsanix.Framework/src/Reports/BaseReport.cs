@@ -369,10 +369,10 @@ namespace Lorsanix.Framework.Reports {
             compileAssemblies.Add(Assembly.GetAssembly(typeof(Helpers)));
             compileAssemblies.Add(Assembly.GetAssembly(typeof(PrintingSystem)));
 
-            IEnumerable<Assembly> refAssemblyNames = GetScriptReferencingAssembliesCore();
+            IEnumerable<Assembly> referencingAssemblies = GetScriptReferencingAssembliesCore();
             // Null assemblies are dropped and duplicates removed before their locations become
             // script references.
-            List<Assembly> allAssemblies = compileAssemblies.Union(refAssemblyNames).Where(x => x != null).ToList();
+            List<Assembly> allAssemblies = compileAssemblies.Union(referencingAssemblies).Where(x => x != null).ToList();
             this.ScriptReferences = allAssemblies.Select(a => a.Location).ToArray();
             base.InitializeScripts();
         }

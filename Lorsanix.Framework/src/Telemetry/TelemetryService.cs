@@ -68,11 +68,11 @@ namespace Lorsanix.Framework.Telemetry
 
         public void TrackFatalException(Exception exception)
         {
-            var exeptionTele = new ExceptionTelemetry(exception);
+            var exceptionTelemetry = new ExceptionTelemetry(exception);
             // The HandledAt property marks these exceptions as unhandled, which separates them
             // from exceptions reported through TrackException.
-            exeptionTele.Properties.Add("HandledAt", "Unhandled");
-            this.client.TrackException(exeptionTele);
+            exceptionTelemetry.Properties.Add("HandledAt", "Unhandled");
+            this.client.TrackException(exceptionTelemetry);
         }
 
         /// <summary>

@@ -49,17 +49,17 @@ namespace Lorsanix.Framework.Utilities
         {
             var result = DateTime.MinValue;
             GregorianCalendar gCalendar = new GregorianCalendar(GregorianCalendarTypes.Localized);
-            var date1 = GetFirstDayOfYear(year);
+            var firstDayOfYear = GetFirstDayOfYear(year);
 
             // If January 1 does not fall in week 1 under the culture's rule, week 1 is taken to
             // begin one week later.
-            if (GetISOWeekNumber(date1) != 1)
+            if (GetISOWeekNumber(firstDayOfYear) != 1)
             {
-                result = date1.AddDays(7);
+                result = firstDayOfYear.AddDays(7);
             }
             else
             {
-                result = date1;
+                result = firstDayOfYear;
             }
 
             result = gCalendar.AddWeeks(result, weekNumber - 1);

@@ -22,19 +22,19 @@ namespace Lorsanix.Framework.Utilities
             // Builds the path one segment at a time and creates each level that is missing. Only
             // DirectorySeparatorChar is split on, so a forward slash stays inside a segment.
             var parts = path.Split(new char[] { Path.DirectorySeparatorChar });
-            StringBuilder worker = new StringBuilder();
+            StringBuilder pathSoFar = new StringBuilder();
 
             foreach (var part in parts)
             {
-                if (!string.IsNullOrWhiteSpace(worker.ToString()))
+                if (!string.IsNullOrWhiteSpace(pathSoFar.ToString()))
                 {
-                    worker.Append(Path.DirectorySeparatorChar);
+                    pathSoFar.Append(Path.DirectorySeparatorChar);
                 }
 
-                worker.Append(part);
-                if (!Directory.Exists(worker.ToString()))
+                pathSoFar.Append(part);
+                if (!Directory.Exists(pathSoFar.ToString()))
                 {
-                    Directory.CreateDirectory(worker.ToString());
+                    Directory.CreateDirectory(pathSoFar.ToString());
                 }
             }
         }

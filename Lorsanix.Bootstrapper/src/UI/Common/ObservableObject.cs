@@ -11,7 +11,7 @@ namespace Lorsanix.Bootstrapper.UI.Common
         [DebuggerStepThrough]
         private void VerifyPropertyName(string propertyName)
         {
-            var type = TypeDescriptor.GetProperties(this)[propertyName];
+            var property = TypeDescriptor.GetProperties(this)[propertyName];
         }
 
         protected ObservableObject () { }

@@ -165,14 +165,14 @@ namespace Lorsanix.Framework.Windows.Forms
         private void RemoveSortProperty()
         {
 
-            var path = this.gridViewSorting.GetRow(this.gridViewSorting.FocusedRowHandle) as SortProperty;
-            if (path == null)
+            var sortProperty = this.gridViewSorting.GetRow(this.gridViewSorting.FocusedRowHandle) as SortProperty;
+            if (sortProperty == null)
                 return;
 
             // Focus moves to the previous row before the removal, so it lands next to the removed
             // row rather than on a stale handle.
             this.gridViewSorting.MovePrev();
-            ((IList)this.SortingCollection).Remove(path);
+            ((IList)this.SortingCollection).Remove(sortProperty);
             this.gridControlSorting.RefreshDataSource();
         }
 
@@ -180,8 +180,8 @@ namespace Lorsanix.Framework.Windows.Forms
         {
             this.gridViewSorting.BeginUpdate();
             
-            var path = this.gridViewSorting.GetRow(this.gridViewSorting.FocusedRowHandle) as SortProperty;
-            if (path == null)
+            var sortProperty = this.gridViewSorting.GetRow(this.gridViewSorting.FocusedRowHandle) as SortProperty;
+            if (sortProperty == null)
             {
                 this.gridViewSorting.EndUpdate();
                 return;
@@ -194,7 +194,7 @@ namespace Lorsanix.Framework.Windows.Forms
             // The list is rebuilt through a linked list to swap the focused entry with its
             // neighbour; on the first row nothing moves, but the collection is still rebuilt.
             var linkedList = new LinkedList<SortProperty>(this.SortingCollection.Cast<SortProperty>().ToList());
-            var node = linkedList.Find(path);
+            var node = linkedList.Find(sortProperty);
             var previousNode = node.Previous;
             if (previousNode != null)
             {
@@ -208,7 +208,7 @@ namespace Lorsanix.Framework.Windows.Forms
             this.gridControlSorting.DataSource = this.SortingCollection;
 
             // Focus is found again by property name, because row handles change after rebinding.
-            this.SetFocusedRow(path.PropertyName);
+            this.SetFocusedRow(sortProperty.PropertyName);
             this.gridViewSorting.EndUpdate();
         }
 
@@ -216,8 +216,8 @@ namespace Lorsanix.Framework.Windows.Forms
         {
             this.gridViewSorting.BeginUpdate();
 
-            var path = this.gridViewSorting.GetRow(this.gridViewSorting.FocusedRowHandle) as SortProperty;
-            if (path == null)
+            var sortProperty = this.gridViewSorting.GetRow(this.gridViewSorting.FocusedRowHandle) as SortProperty;
+            if (sortProperty == null)
             {
                 this.gridViewSorting.EndUpdate();
                 return;
@@ -227,7 +227,7 @@ namespace Lorsanix.Framework.Windows.Forms
 
             // Same rebuild as moving up; on the last row the order stays as it is.
             var linkedList = new LinkedList<SortProperty>(this.SortingCollection.Cast<SortProperty>().ToList());
-            var node = linkedList.Find(path);
+            var node = linkedList.Find(sortProperty);
             var nextNode = node.Next;
             if (nextNode != null)
             {
@@ -240,7 +240,7 @@ namespace Lorsanix.Framework.Windows.Forms
 
             this.gridControlSorting.DataSource = this.SortingCollection;
 
-            this.SetFocusedRow(path.PropertyName);
+            this.SetFocusedRow(sortProperty.PropertyName);
             this.gridViewSorting.EndUpdate();
         }
 
