@@ -214,7 +214,7 @@ namespace Lorsanix.Framework.Reports {
 			return CreateReportSafe(decompressedString);
 		}
 		public static BaseReport FromType(Type reportClassType) {
-			return IoC.Resolve(reportClassType, (Session)null) as BaseReport;
+			return IoC.Resolve(reportClassType, null) as BaseReport;
 		}
 		public void AssignDatasource(object datasource) {
 			AssignDatasourceCore(datasource);

@@ -40,7 +40,7 @@ namespace Lorsanix.Framework.UI
 
 			ConcreteView = IoC.Resolve<TView>();
 
-			View = (IView)ConcreteView;
+			View = ConcreteView;
 		}
 
 		protected virtual void InitializeView()
@@ -75,7 +75,7 @@ namespace Lorsanix.Framework.UI
                 concreteView = value;      
                 
                 // Keeps View and ConcreteView pointing at the same object.
-                if (View != (IView)concreteView)
+                if (View != concreteView)
                 {
                     View = concreteView;
                 }

@@ -1098,7 +1098,7 @@ namespace Lorsanix.Framework.Xpo
 
                 long normalizedValue = 0;
 
-                var row = (object[])setProcedure.ResultSet[0].Rows[0].Values;
+                var row = setProcedure.ResultSet[0].Rows[0].Values;
                 object normResult = row[0];
 
                 if (normResult != null)

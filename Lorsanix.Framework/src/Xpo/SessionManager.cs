@@ -56,7 +56,7 @@ namespace Lorsanix.Framework.Xpo
             }
 
             // A fresh instance is resolved each time because a store can be initialized only once.
-            MasterSessionStore = IoC.Resolve<IMasterSessionStore>((Session)null);
+            MasterSessionStore = IoC.Resolve<IMasterSessionStore>(null);
             MasterSessionStore.Initialize(connection);
         }
 
@@ -70,7 +70,7 @@ namespace Lorsanix.Framework.Xpo
                 ClientSessionStore.Dispose();
             }
 
-            ClientSessionStore = IoC.Resolve<IClientSessionStore>((Session)null);
+            ClientSessionStore = IoC.Resolve<IClientSessionStore>(null);
             ClientSessionStore.Initialize(connection);
         }
     }

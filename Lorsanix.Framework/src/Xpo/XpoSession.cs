@@ -120,7 +120,7 @@ namespace Lorsanix.Framework.Xpo
                     }
                 }
 
-                foreach (KeyValuePair<string, object> changedProperty in (Dictionary<string, object>)businessObject.ChangedProperties)
+                foreach (KeyValuePair<string, object> changedProperty in businessObject.ChangedProperties)
                 {
                     // Changed properties that the base list left out are added, so every recorded
                     // change is written.

@@ -23,7 +23,7 @@ namespace Lorsanix.Framework.Data.Sql
                 Langauge = SqlServerLanguage.English,
                 Architecture = SqlServerArchitecture.x64,
                 Version = SqlServerVersion.Express2019,
-                FileSize = (decimal)249,
+                FileSize = 249,
                 FileName = "SQLEXPR_x64_ENU.exe",
                 Url = "https://download.microsoft.com/download/7/c/1/7c14e92e-bdcb-4f89-b7cf-93543e7112d1/SQLEXPR_x64_ENU.exe"
             };
