@@ -116,11 +116,11 @@ namespace Lorsanix.Framework.UI.WinForms
             }
 
             // if property path exists and is valid, assign property info and refresh binding
-            string _businessObjectProperty = BusinessObjectProperty;
+            string propertyPath = BusinessObjectProperty;
             // Every '!' is removed before lookup, so "Customer.Name!" resolves the same member as
             // "Customer.Name".
-            _businessObjectProperty = _businessObjectProperty.Replace("!", string.Empty);
-            businessObjectPropertyInfo = BusinessObject.ClassInfo.FindMemberByPropertyPath(_businessObjectProperty);
+            propertyPath = propertyPath.Replace("!", string.Empty);
+            businessObjectPropertyInfo = BusinessObject.ClassInfo.FindMemberByPropertyPath(propertyPath);
             if (businessObjectPropertyInfo == null)
                 throw new ArgumentException("Wrong business object property for DataBinding!", "businessObjectProperty=" + BusinessObjectProperty);
 

@@ -289,19 +289,19 @@ namespace Lorsanix.Framework.UI.WinForms.Components
                         // to reload from.
                         if (Settings.Default.AllwaysReloadObjects && currentObject != null && !currentObject.IsNew())
                             Repository.Reload(currentObject);
-                        DataState _newDataState = DataState.Exists;
+                        DataState newDataState = DataState.Exists;
                         // currentObject may be null here. The resulting exception is caught and
                         // logged, and the state stays Exists.
                         try {
                             if( Repository != null && currentObject.IsNew() )
-                                _newDataState = DataState.Empty;
+                                newDataState = DataState.Empty;
                         }
                         catch (Exception ex) {
                             this.Log().Warn("!!! Unspecified Warning !!!", ex);
                         }
                         // The field is written directly, not through the property, so
                         // DataStateChanged fires only once, below, after CurrentObjectChanged.
-                        dataState = _newDataState;
+                        dataState = newDataState;
                         OnCurrentObjectChanged(new BusinessEntityEventArgs(currentObject));
                         // Undefined is passed as the old state, so listeners treat every object
                         // switch as a full state reset instead of comparing it with the previous
@@ -822,7 +822,7 @@ namespace Lorsanix.Framework.UI.WinForms.Components
             var result = true;
             // The previous object is kept so a failed copy puts back the original reference. The
             // field is written directly to avoid another save prompt and more events.
-            BusinessEntity _old = CurrentObject;
+            BusinessEntity previousObject = CurrentObject;
             try
             {
                 SuppressAnyChange();
@@ -833,7 +833,7 @@ namespace Lorsanix.Framework.UI.WinForms.Components
             }
             catch
             {
-                currentObject = _old;
+                currentObject = previousObject;
                 throw;
             }
             finally
