@@ -49,17 +49,17 @@ namespace Lorsanix.Framework.Utilities
         {
             var result = DateTime.MinValue;
             GregorianCalendar gCalendar = new GregorianCalendar(GregorianCalendarTypes.Localized);
-            var date1 = GetFirstDayOfYear(year);
+            var firstDayOfYear = GetFirstDayOfYear(year);
 
             // If January 1 does not fall in week 1 under the culture's rule, week 1 is taken to
             // begin one week later.
-            if (GetISOWeekNumber(date1) != 1)
+            if (GetISOWeekNumber(firstDayOfYear) != 1)
             {
-                result = date1.AddDays(7);
+                result = firstDayOfYear.AddDays(7);
             }
             else
             {
-                result = date1;
+                result = firstDayOfYear;
             }
 
             result = gCalendar.AddWeeks(result, weekNumber - 1);
@@ -82,8 +82,8 @@ namespace Lorsanix.Framework.Utilities
         public static int GetWeekDay(DateTime dt)
         {
             // Returns 1 for Monday through 7 for Sunday.
-            int tmpG;            // Temporary Dominical Letter
-            int tmpS;            // Temporary Storage #1
+            int dominicalLetter;  // Temporary Dominical Letter
+            int yearOfCentury;    // Last two digits of the previous year
 
             // Get year, month, and day as proper integers from a DateTime value
             int year = dt.Year;
@@ -102,18 +102,17 @@ namespace Lorsanix.Framework.Utilities
             }
 
             // Get Day of Week (i.e. 1st day of week to 7th day of week)
-            tmpS = (year - 1) % 100;
-            tmpG = tmpS + (tmpS / 4);
+            yearOfCentury = (year - 1) % 100;
+            dominicalLetter = yearOfCentury + (yearOfCentury / 4);
 
-            // Weekday of January 1 from the Gregorian 400-year cycle. Example: 2024 gives tmpS =
-            // 23, tmpG = 28, century term 0, so wday = 1 (Monday).
-            int wday = 1 + (((((((year - 1) - tmpS) / 100) % 4) * 5) + tmpG) % 7);
+            // Weekday of January 1 from the Gregorian 400-year cycle. Example: 2024 gives yearOfCentury =
+            // 23, dominicalLetter = 28, century term 0, so wday = 1 (Monday).
+            int wday = 1 + (((((((year - 1) - yearOfCentury) / 100) % 4) * 5) + dominicalLetter) % 7);
 
             // Get Weekday (i.e. day of week where sunday is 7th day)
             int wkday = dayOfYear + (wday - 1);
 
-            int result = 1 + ((wkday - 1) % 7);
-            return result;
+            return 1 + ((wkday - 1) % 7);
         }
 
         /// <summary>

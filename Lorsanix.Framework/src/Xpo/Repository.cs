@@ -1098,8 +1098,8 @@ namespace Lorsanix.Framework.Xpo
 
                 long normalizedValue = 0;
 
-                var row = (object[])setProcedure.ResultSet[0].Rows[0].Values;
-                object normResult = (object)row[0];
+                var row = setProcedure.ResultSet[0].Rows[0].Values;
+                object normResult = row[0];
 
                 if (normResult != null)
                 {
@@ -1138,11 +1138,11 @@ namespace Lorsanix.Framework.Xpo
                 // attribute when present, otherwise the key property name.
                 if (string.IsNullOrWhiteSpace(this.defaultOrderProperty))
                 {
-                    var daoa = this.ClassInfo.FindAttributeInfo(typeof(DefaultOrderPropertyAttribute)) as DefaultOrderPropertyAttribute;
+                    var defaultOrderAttribute = this.ClassInfo.FindAttributeInfo(typeof(DefaultOrderPropertyAttribute)) as DefaultOrderPropertyAttribute;
 
-                    if (daoa != null)
+                    if (defaultOrderAttribute != null)
                     {
-                        this.defaultOrderProperty = daoa.DefaultOrderProperty;
+                        this.defaultOrderProperty = defaultOrderAttribute.DefaultOrderProperty;
                     }
                     else
                     {
@@ -1207,7 +1207,7 @@ namespace Lorsanix.Framework.Xpo
                     // the value stays null.
                     string [] workProperties = workPropertyName.Split('.');
                     object anonymousObject = null;
-                    XPBaseObject baseObject = (XPBaseObject)(object)businessObject;
+                    XPBaseObject baseObject = businessObject;
 
                     foreach (var workProperty in workProperties)
                     {
@@ -1273,7 +1273,7 @@ namespace Lorsanix.Framework.Xpo
                     // below passes on. This line must stay before that call.
                     string[] workProperties = this.DefaultOrderProperty.Split('.');
                     object anonymousObject = null;
-                    XPBaseObject baseObject = (XPBaseObject)(object)businessObject;
+                    XPBaseObject baseObject = businessObject;
 
                     foreach (var workProperty in workProperties)
                     {

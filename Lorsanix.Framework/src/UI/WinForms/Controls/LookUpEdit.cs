@@ -63,9 +63,9 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
             this.RaiseAnyChangeEvent                   = true;
             this.Validation                            = new Validation();
             this.Validation.MandatoryChanged          += Validation_MandatoryChanged;
-            this.CustomDisplayText                    += GridLookUpEdit_CustomDisplayText;
-            this.EditValueChanging                    += GridLookUpEdit_EditValueChanging;
-            this.ButtonClick                          += GridLookUpEdit_ButtonClick;
+            this.CustomDisplayText                    += LookUpEdit_CustomDisplayText;
+            this.EditValueChanging                    += LookUpEdit_EditValueChanging;
+            this.ButtonClick                          += LookUpEdit_ButtonClick;
             this.PropertiesChanged                    += (sender, e) => this.TabStop = !this.ReadOnly; 
         }
         #endregion
@@ -159,13 +159,13 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
                         // Example: for the format "[Code!!x] - [Name]", the text inside the first
                         // brackets is "Code!!x". It is cut at the first '!' to give "Code", which
                         // sorts ascending.
-                        int i0 = interpreter.DisplayFormat.IndexOf("[");
-                        int i1 = i0 >= 0 ? interpreter.DisplayFormat.IndexOf("]", i0) : -1;
+                        int indexOfLeftBracket = interpreter.DisplayFormat.IndexOf("[");
+                        int indexOfRightBracket = indexOfLeftBracket >= 0 ? interpreter.DisplayFormat.IndexOf("]", indexOfLeftBracket) : -1;
                         // Without a complete bracket pair, the sort string stays empty and no sort
                         // is added.
-                        if (i0 >= 0 && i1 > i0)
+                        if (indexOfLeftBracket >= 0 && indexOfRightBracket > indexOfLeftBracket)
                         {
-                            sortString = interpreter.DisplayFormat.Substring(i0 + 1, i1 - i0 - 1);
+                            sortString = interpreter.DisplayFormat.Substring(indexOfLeftBracket + 1, indexOfRightBracket - indexOfLeftBracket - 1);
 
                             // Ungültige Zeichen aus der Sortierpropertiy entfernen
                             if (sortString.Contains('!'))
@@ -345,7 +345,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
 
         #region private methods
 
-        private void GridLookUpEdit_EditValueChanging(object sender, ChangingEventArgs e)
+        private void LookUpEdit_EditValueChanging(object sender, ChangingEventArgs e)
         {
             this.OnAnyChange(e);
         }
@@ -354,7 +354,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
         /// Unlike the grid variant, the display text is not reset. A non-entity value keeps the
         /// editor's default text, and the label copies that text.
         /// </summary>
-        private void GridLookUpEdit_CustomDisplayText(object sender, CustomDisplayTextEventArgs e)
+        private void LookUpEdit_CustomDisplayText(object sender, CustomDisplayTextEventArgs e)
         {
             var recInterpretation = this.EditValue as BusinessEntity;
             if (recInterpretation != null)
@@ -375,7 +375,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
             }
         }   
 
-        private void GridLookUpEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        private void LookUpEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             if (e.Button == this.clearButton)
             {
