@@ -4,7 +4,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice {
         /// SetChildIndex order matters: splitContainerContent ends frontmost, so it docks last and
         /// fills the remaining space.
         /// </summary>
-        private void InitializeComponentPart5() {
+        private void InitializeComponentFormAndEndInit() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InvoiceEditView));
             this.Controls.Add((System.Windows.Forms.Control)barDockControl3);
             this.Controls.Add((System.Windows.Forms.Control)barDockControl4);

@@ -10,13 +10,13 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
     partial class InvoiceEditView
     {
         //////////////////////////////////////////////////////////////////////////////////////////////////////
-        #region private void InitializeComponentPart2
+        #region private void InitializeComponentInvoiceDataAndCustomer
 
         /// <summary>
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeComponentInvoiceDataAndCustomer()
         {
             this.comboBoxEditMainZahlungskondition.Properties.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(252)))), ((int)(((byte)(224)))));
             this.comboBoxEditMainZahlungskondition.Properties.Appearance.Options.UseBackColor = true;

@@ -693,10 +693,10 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             this.comboBoxEditMainZahlungskondition.LinkedLabel = this.labelMainZahlungskondition;
             this.comboBoxEditMainZahlungskondition.Location = new System.Drawing.Point(116, 131);
             this.comboBoxEditMainZahlungskondition.Name = "comboBoxEditMainZahlungskondition";
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
+            InitializeComponentInvoiceDataAndCustomer();
+            InitializeComponentPositionsTab();
+            InitializeComponentTabsAndNavigation();
+            InitializeComponentFormAndEndInit();
         }
 
         #endregion

@@ -2,7 +2,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 {
     partial class InvoiceEditView
     {
-        private void InitializeComponentPart4()
+        private void InitializeComponentTabsAndNavigation()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InvoiceEditView));
             this.groupControl4.TabIndex = 2;
