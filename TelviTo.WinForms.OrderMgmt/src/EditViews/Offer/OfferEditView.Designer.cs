@@ -38,7 +38,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeComponentOfferDataAndProspect()
         {
             this.comboBoxEditMainZahlungskondition.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
             this.comboBoxEditMainZahlungskondition.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });

@@ -52,7 +52,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
     partial class OfferEditView
     {
         /// <summary>
-        /// The first piece of the designer code (InitializeComponentPart2 to 4 hold the rest):
+        /// The first piece of the designer code (InitializeComponentOfferDataAndProspect,
+        /// InitializeComponentPositionsTab and InitializeComponentPositionDetailTabs hold the rest):
         /// creates the controls and lays out the containers the other pieces do not, in the
         /// layout of the sister view OrderEditView.
         /// </summary>
@@ -929,9 +930,9 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             this.ribbon.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
                         this.barButtonItemNewFromInvoice,
                         this.barButtonItemNewFromOrder});
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
+            InitializeComponentOfferDataAndProspect();
+            InitializeComponentPositionsTab();
+            InitializeComponentPositionDetailTabs();
             // 
             // the search boxes, as in the order view
             // 

@@ -6,7 +6,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
         /// Erforderliche Methode für die Designerunterstützung.
         /// Der Inhalt der Methode darf nicht mit dem Code-Editor geändert werden.
         /// </summary>
-        void InitializeComponentPart4()
+        void InitializeComponentPositionDetailTabs()
         { 
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OfferEditView));
             DevExpress.Utils.SuperToolTip superToolTip1 = new DevExpress.Utils.SuperToolTip();

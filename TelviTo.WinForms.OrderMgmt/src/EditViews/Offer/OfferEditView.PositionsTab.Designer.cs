@@ -2,7 +2,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
 {
     partial class OfferEditView
     {
-        private void InitializeComponentPart3()
+        private void InitializeComponentPositionsTab()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OfferEditView));
             this.labelControl9.TabIndex = 45;
