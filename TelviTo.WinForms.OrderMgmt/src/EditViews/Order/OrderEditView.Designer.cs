@@ -2,7 +2,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
 {
     public partial class OrderEditView : Lorsanix.Framework.UI.WinForms.Forms.FormXpoRibbonData
     {
-        private void InitializeComponentPart2()
+        private void InitializeComponentOrderDataAndCustomer()
         {
             DevExpress.XtraTreeList.StyleFormatConditions.StyleFormatCondition styleFormatCondition1 = new DevExpress.XtraTreeList.StyleFormatConditions.StyleFormatCondition();
             this.comboBoxEditMainFirma.UseGlobalStyleController = false;

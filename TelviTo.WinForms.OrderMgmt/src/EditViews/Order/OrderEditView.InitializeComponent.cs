@@ -5,8 +5,9 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
     public partial class OrderEditView : FormXpoRibbonData
     {
         /// <summary>
-        /// Suspends layout and starts component init; setup continues in InitializeComponentPart2
-        /// through Part5.
+        /// Suspends layout and starts component init; setup continues in
+        /// InitializeComponentOrderDataAndCustomer, InitializeComponentPositionEditor,
+        /// InitializeComponentDetailTabs and InitializeComponentNavigationAndEndInit.
         /// </summary>
         private void InitializeComponent()
         {
@@ -705,10 +706,10 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
             this.comboBoxEditMainFirma.Repository = null;
             this.comboBoxEditMainFirma.Size = new System.Drawing.Size(231, 20);
             this.comboBoxEditMainFirma.TabIndex = 9;
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
+            InitializeComponentOrderDataAndCustomer();
+            InitializeComponentPositionEditor();
+            InitializeComponentDetailTabs();
+            InitializeComponentNavigationAndEndInit();
         }
     }
 }

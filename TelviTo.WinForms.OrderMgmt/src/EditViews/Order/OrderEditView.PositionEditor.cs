@@ -39,7 +39,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
         /// values. Article number, print text, VAT rate, quantity and total are mandatory. The
         /// total tree column stays fixed at the right edge.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeComponentPositionEditor()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OrderEditView));
             DevExpress.Utils.SuperToolTip superToolTipCheckEditOrderPosDokumentenRabattAktiv = new DevExpress.Utils.SuperToolTip();

@@ -11,7 +11,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
         /// Required method for Designer support - do not modify 
         /// the contents of this method with the code editor.
         /// </summary>
-        private void InitializeComponentPart5()
+        private void InitializeComponentNavigationAndEndInit()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OrderEditView));
             // 

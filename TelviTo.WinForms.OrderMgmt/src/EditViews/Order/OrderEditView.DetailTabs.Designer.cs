@@ -27,7 +27,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
 {
     public partial class OrderEditView : FormXpoRibbonData
     {
-        private void InitializeComponentPart4()
+        private void InitializeComponentDetailTabs()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OrderEditView));
             DevExpress.XtraEditors.Controls.EditorButtonImageOptions buttonEditOR000Preis_ButtonEditStua = new DevExpress.XtraEditors.Controls.EditorButtonImageOptions();
