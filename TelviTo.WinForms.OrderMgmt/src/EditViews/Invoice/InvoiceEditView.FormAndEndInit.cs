@@ -6,24 +6,24 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice {
         /// </summary>
         private void InitializeComponentFormAndEndInit() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InvoiceEditView));
-            this.Controls.Add((System.Windows.Forms.Control)barDockControl3);
-            this.Controls.Add((System.Windows.Forms.Control)barDockControl4);
-            this.Controls.Add((System.Windows.Forms.Control)barDockControl2);
-            this.Controls.Add((System.Windows.Forms.Control)barDockControl1);
-            DataManager = (Lorsanix.Framework.UI.WinForms.Forms.IXpoDataManager)DatamanagerRechnung;
+            this.Controls.Add(barDockControl3);
+            this.Controls.Add(barDockControl4);
+            this.Controls.Add(barDockControl2);
+            this.Controls.Add(barDockControl1);
+            DataManager = DatamanagerRechnung;
             IconOptions.Icon = (System.Drawing.Icon)resources.GetObject("InvoiceEditView.IconOptions.Icon");
             Name = "InvoiceEditView";
             Text = "Rechnung - Auftragsverwaltung";
             WindowTitle = "Rechnung - Auftragsverwaltung";
-            this.Controls.SetChildIndex((System.Windows.Forms.Control)barDockControl1, 0);
-            this.Controls.SetChildIndex((System.Windows.Forms.Control)barDockControl2, 0);
-            this.Controls.SetChildIndex((System.Windows.Forms.Control)barDockControl4, 0);
-            this.Controls.SetChildIndex((System.Windows.Forms.Control)barDockControl3, 0);
-            this.Controls.SetChildIndex((System.Windows.Forms.Control)ribbon, 0);
-            this.Controls.SetChildIndex((System.Windows.Forms.Control)ribbonStatusBar, 0);
-            this.Controls.SetChildIndex((System.Windows.Forms.Control)panelHeader, 0);
-            this.Controls.SetChildIndex((System.Windows.Forms.Control)panelNavigation, 0);
-            this.Controls.SetChildIndex((System.Windows.Forms.Control)splitContainerContent, 0);
+            this.Controls.SetChildIndex(barDockControl1, 0);
+            this.Controls.SetChildIndex(barDockControl2, 0);
+            this.Controls.SetChildIndex(barDockControl4, 0);
+            this.Controls.SetChildIndex(barDockControl3, 0);
+            this.Controls.SetChildIndex(ribbon, 0);
+            this.Controls.SetChildIndex(ribbonStatusBar, 0);
+            this.Controls.SetChildIndex(panelHeader, 0);
+            this.Controls.SetChildIndex(panelNavigation, 0);
+            this.Controls.SetChildIndex(splitContainerContent, 0);
             ((System.ComponentModel.ISupportInitialize)panelSearch).EndInit();
             panelSearch.ResumeLayout(false);
             panelSearch.PerformLayout();
@@ -138,7 +138,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice {
             ((System.ComponentModel.ISupportInitialize)panelControlInvoiceRun).EndInit();
             panelControlInvoiceRun.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)tablePanelTotals).EndInit();
-            ((DevExpress.Utils.Layout.XtraLayoutPanelBase)tablePanelTotals).ResumeLayout(false);
+            tablePanelTotals.ResumeLayout(false);
             tablePanelTotals.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)panelControlMain).EndInit();
             panelControlMain.ResumeLayout(false);

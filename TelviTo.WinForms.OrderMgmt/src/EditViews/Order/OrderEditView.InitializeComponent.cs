@@ -379,8 +379,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
             // 
             // spinEditDataNavigator1
             // 
-            this.spinEditDataNavigator1.DataManager = this.AuftragsDatamanager as Lorsanix.Framework.UI.WinForms.Forms.IXpoDataManager;
-            this.spinEditDataNavigator1.LinkedEditField = this.textEditMainNr as Lorsanix.Framework.UI.WinForms.Controls.IXpoEditable;
+            this.spinEditDataNavigator1.DataManager = this.AuftragsDatamanager;
+            this.spinEditDataNavigator1.LinkedEditField = this.textEditMainNr;
             this.spinEditDataNavigator1.LinkedLabel = this.linkLabelSearch1;
             this.spinEditDataNavigator1.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             this.spinEditDataNavigator1.Properties.Mask.EditMask = "d";
@@ -393,8 +393,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
             // 
             // spinEditDataNavigator2
             // 
-            this.spinEditDataNavigator2.DataManager = this.AuftragsDatamanager as Lorsanix.Framework.UI.WinForms.Forms.IXpoDataManager;
-            this.spinEditDataNavigator2.LinkedEditField = this.textEditMainBezeichnung as Lorsanix.Framework.UI.WinForms.Controls.IXpoEditable;
+            this.spinEditDataNavigator2.DataManager = this.AuftragsDatamanager;
+            this.spinEditDataNavigator2.LinkedEditField = this.textEditMainBezeichnung;
             this.spinEditDataNavigator2.LinkedLabel = this.linkLabelSearch2;
             this.spinEditDataNavigator2.Location = new System.Drawing.Point(332, 4);
             this.spinEditDataNavigator2.Size = new System.Drawing.Size(455, 20);
