@@ -15,9 +15,8 @@ namespace TelviTo.WinForms.OrderMgmt.Commands
         public ShowInvoiceRunTableView()
         {
             TableId = Table.TableInvoiceRunId;
-            // Rows opened from this list use the invoice run edit command resolved from IoC. The
-            // cast requires that registration to implement IShowEditViewCommand.
-            ShowEditViewCommand = (IShowEditViewCommand)Framework.IoC.Resolve<IShowInvoiceRunEditView>(); 
+            // Rows opened from this list use the invoice run edit command resolved from IoC.
+            ShowEditViewCommand = Framework.IoC.Resolve<IShowInvoiceRunEditView>(); 
         }
     }
 }

@@ -15,7 +15,7 @@ namespace TelviTo.WinForms.OrderMgmt.Commands
         public ShowInvoiceTableView()
         {
             TableId = Table.TableInvoiceId;
-            ShowEditViewCommand = (IShowEditViewCommand)Framework.IoC.Resolve<IShowInvoiceEditView>();
+            ShowEditViewCommand = Framework.IoC.Resolve<IShowInvoiceEditView>();
             ReportGroupId = ReportGroup.ReportGroupInvoiceId;
             // These related collections are loaded ahead of the invoice reports. Only invoices
             // also prefetch Zahlungen, which the order and quote lists leave out.

@@ -15,9 +15,8 @@ namespace TelviTo.WinForms.OrderMgmt.Commands
         public ShowInvoiceseriesTableView()
         {
             TableId = Table.TableInvoiceseriesId;
-            // Rows opened from this list use the number series edit command from IoC. The cast
-            // needs that registration to implement IShowEditViewCommand.
-            ShowEditViewCommand = (IShowEditViewCommand)Framework.IoC.Resolve<IShowInvoiceseriesEditView>();
+            // Rows opened from this list use the invoice series edit command from IoC.
+            ShowEditViewCommand = Framework.IoC.Resolve<IShowInvoiceseriesEditView>();
         }
     }
 }

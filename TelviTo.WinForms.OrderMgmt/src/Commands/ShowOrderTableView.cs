@@ -20,7 +20,7 @@ namespace TelviTo.WinForms.OrderMgmt.Commands
         public ShowOrderTableView()
         {
             TableId = Table.TableOrderId;
-            ShowEditViewCommand = (IShowEditViewCommand)Framework.IoC.Resolve<IShowOrderEditView>();
+            ShowEditViewCommand = Framework.IoC.Resolve<IShowOrderEditView>();
             ReportGroupId = ReportGroup.ReportGroupOrderId;
             // These collections are prefetched for order reports. Zahlungen is not among them.
             PrefetchReportDatasource = new string[] { "Containerpositionen", "MwstSummaries", "RabattPositionen" };

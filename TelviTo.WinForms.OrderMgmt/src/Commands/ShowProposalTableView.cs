@@ -18,7 +18,7 @@ namespace TelviTo.WinForms.OrderMgmt.Commands
         public ShowProposalTableView()
         {
             TableId = Table.TableOfferId;
-            ShowEditViewCommand =(IShowEditViewCommand)Framework.IoC.Resolve<IShowProposalEditView>(); 
+            ShowEditViewCommand =Framework.IoC.Resolve<IShowProposalEditView>(); 
             ReportGroupId = ReportGroup.ReportGroupProposalId;
             // These collections are prefetched for quote reports, the same set the order list
             // uses.

@@ -40,7 +40,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
                     _journalRepository = IoC.Resolve<IInvoiceJournalRepository>(null);
                     // The journal repository works in the data manager's session, so entries it
                     // loads or creates belong to the same unit of work as the invoice.
-                    _journalRepository.SyncSession((IXpoSessionProvider)DataManager.Repository);
+                    _journalRepository.SyncSession(DataManager.Repository);
 
                     _createJournal = IoC.Resolve<ICreateJournal>(null);
                     // The journal creator must share that session, or its temporary entries would

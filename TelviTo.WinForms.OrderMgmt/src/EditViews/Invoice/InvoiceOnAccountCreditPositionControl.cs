@@ -149,7 +149,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 		internal void Init()
 		{
 			this.gridLookUpEditMwst.Repository = IoC.Resolve<ITaxRateRepository>();
-			((IXpoSessionProvider)this.gridLookUpEditMwst.Repository).SyncSession((IXpoSessionProvider)this.Datamanager.Repository);
+			this.gridLookUpEditMwst.Repository.SyncSession(this.Datamanager.Repository);
 
 			// Filled before controls are attached and bound, so the lookup already holds its rows
 			// when the first value arrives.

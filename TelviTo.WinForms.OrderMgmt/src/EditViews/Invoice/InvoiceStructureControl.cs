@@ -132,7 +132,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 		internal void UpdateControlsEditableState()
 		{
 			// Eingabesteuerelemente NUR aktivieren, wenn die Rechnung in Bearbeitung ist.
-			Status status = InvoiceEditView.GetState((((AdvUiWinforms.Components.XpoDataManager)this.Datamanager.Parent).CurrentObject) as Rechnung);
+			Status status = InvoiceEditView.GetState(this.Datamanager.Parent.CurrentObject as Rechnung);
 			// Editable only while the status is InBearbeitung or InBearbeitungUndJournalisiert;
 			// every other status, including whatever GetState returns when the parent's current
 			// object is not a Rechnung, locks the editors.

@@ -63,7 +63,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 		/// </summary>
 		private void AttachControlsToDataManager()
 		{
-			Datamanager.Attach((IXpoEditable)rtfEdit1);
+			Datamanager.Attach(rtfEdit1);
 		}
 
 		/// <summary>

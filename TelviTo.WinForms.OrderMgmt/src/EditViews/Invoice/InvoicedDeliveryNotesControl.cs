@@ -162,7 +162,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
                 IShowOrderEditView showEditView = IoC.Resolve<IShowOrderEditView>();
                 showEditView.ShowExistingView = false;
                 showEditView.InitialBusinessEntityId = order.Id;
-                ((ICommand)showEditView).Execute();
+                showEditView.Execute();
             }
              
             catch (Exception ex)
@@ -178,7 +178,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
                 IShowDeliveryReceiptEditView showEditView = IoC.Resolve<IShowDeliveryReceiptEditView>();
                 showEditView.ShowExistingView = false;
                 showEditView.InitialBusinessEntityId = deliveryNote.Id;
-                ((ICommand)showEditView).Execute();
+                showEditView.Execute();
             }
 
             catch (Exception ex)

@@ -211,7 +211,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             AssignBusinessLogic();
             // The selectors list their repository's entries only once filled; a bound value
             // finds its entry among them.
-            foreach (var selector in new Lorsanix.Framework.UI.WinForms.Controls.ComboBoxEditDataSelector[] { comboBoxEditMainFirma, comboBoxEditMainMwstCode, comboBoxEditMainZahlungskondition, comboBoxEditMainInteressentSprache, comboBoxCurrency, (Lorsanix.Framework.UI.WinForms.Controls.ComboBoxEditDataSelector)comboBoxEditMainLieferart })
+            foreach (var selector in new Lorsanix.Framework.UI.WinForms.Controls.ComboBoxEditDataSelector[] { comboBoxEditMainFirma, comboBoxEditMainMwstCode, comboBoxEditMainZahlungskondition, comboBoxEditMainInteressentSprache, comboBoxCurrency, comboBoxEditMainLieferart })
             {
                 selector.Fill();
             }

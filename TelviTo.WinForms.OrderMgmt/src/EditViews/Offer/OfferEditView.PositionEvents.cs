@@ -666,7 +666,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
 
             // The report gets a collection filtered to the current offer's Id in the same session,
             // rather than the object itself.
-            var mainObjs = new XPCollection<Offerte>(((IXpoSessionProvider)DataManager.Repository).Session);
+            var mainObjs = new XPCollection<Offerte>(DataManager.Repository.Session);
             mainObjs.Filter = Offerte.Fields.Id == mainObj.Id;
 
             return mainObjs;

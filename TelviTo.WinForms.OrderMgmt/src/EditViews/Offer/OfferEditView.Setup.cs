@@ -138,9 +138,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer {
             // line above, so both controls show one product reference and a change in either one
             // rewrites that shared value.
             bindingContextDetailPosition.Add(spinEditOfferPosArtikelBez, "Value", OrderMgmtEntities.Offertposition.Fields.Produkt);
-            // Offertposition.Fields is cast to the container field class to reach Text, a field
-            // that this code only reaches through OffertContainerposition.FieldsClass.
-            bindingContextDetailPosition.Add(memoEditOfferPosDrucktext, "EditValue", ((OrderMgmtEntities.OffertContainerposition.FieldsClass)OrderMgmtEntities.Offertposition.Fields).Text);
+            bindingContextDetailPosition.Add(memoEditOfferPosDrucktext, "EditValue", OrderMgmtEntities.Offertposition.Fields.Text);
             bindingContextDetailPosition.Add(dateEditOfferPosLieferdatum, "EditValue", OrderMgmtEntities.Offertposition.Fields.Lieferdatum);
             bindingContextDetailPosition.Add(memoEditOfferPosText, "EditValue", OrderMgmtEntities.Offertposition.Fields.PositionsText);
             bindingContextDetailPosition.Add(textEditOfferPosMenge, "EditValue", OrderMgmtEntities.Offertposition.Fields.Menge);
@@ -164,9 +162,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer {
             bindingContextDetailStructure.Add(memoEditOfferStructSchlusstext, "EditValue", OrderMgmtEntities.Offertstrukturposition.Fields.SchlussText);
             bindingContextDetailStructure.Add(checkEditOfferStructTotalisiert, "EditValue", OrderMgmtEntities.Offertstrukturposition.Fields.Totalisiert);
             bindingContextDetailStructure.Add(checkEditOfferStructVariante, "EditValue", OrderMgmtEntities.Offertstrukturposition.Fields.Variante);
-            // Seitenumbruch is reached through the container field class, as Text is for
-            // positions, so structure lines bind the page break through the same cast.
-            bindingContextDetailStructure.Add(checkEditSeitenUmbruch, "EditValue", ((OrderMgmtEntities.OffertContainerposition.FieldsClass)OrderMgmtEntities.Offertstrukturposition.Fields).Seitenumbruch);
+            bindingContextDetailStructure.Add(checkEditSeitenUmbruch, "EditValue", OrderMgmtEntities.Offertstrukturposition.Fields.Seitenumbruch);
             //Binding Detail Textposition
             bindingContextDetailTextposittion.Add(rtfEditTextposition, "Value", OrderMgmtEntities.Offerttextposition.Fields.RtfText);
         }

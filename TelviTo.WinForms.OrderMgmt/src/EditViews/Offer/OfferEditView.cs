@@ -448,7 +448,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer {
       // by either field resolves the same article.
       spinEditOfferPosArtikelBez.BusinessLogic = spinEditOfferPosArtikelNr.BusinessLogic;
 
-      ((ComboBoxEditDataSelector)comboBoxEditMainLieferart).Repository = IoC.Resolve<ILookupTableValueRepository>(Session);
+      comboBoxEditMainLieferart.Repository = IoC.Resolve<ILookupTableValueRepository>(Session);
 
       // Customer, delivery address and mail address selectors all share one customer repository
       // instance; the chained assignment evaluates the resolve once and hands that same object to

@@ -497,7 +497,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
 
 					// Delivery notes and invoices are refreshed only when a line is given, so with
 					// null the grids keep showing the previous line's documents.
-					bindingContextDetailPosition.BusinessObject = orderPosition as BusinessEntity;
+					bindingContextDetailPosition.BusinessObject = orderPosition;
 					UpdateDeliveryNotesForPosition(orderPosition);
 					UpdateInvoicesForPosition(orderPosition);
 				}
@@ -542,7 +542,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
 				// resumed in the finally block.
 				if (orderStructure != null)
 				{
-					bindingContextDetailStructure.BusinessObject = orderStructure as BusinessEntity;
+					bindingContextDetailStructure.BusinessObject = orderStructure;
 				}
 			}
 			finally
@@ -564,7 +564,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
 
 				if (textposition != null)
 				{
-					bindingContextDetailTextposition.BusinessObject = textposition as BusinessEntity;
+					bindingContextDetailTextposition.BusinessObject = textposition;
 				}
 			}
 			finally

@@ -260,11 +260,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
 
             // A collection is built instead of returning the order itself, and the filter keeps it
             // to exactly this one order.
-            var xpcOrder =
-                new XPCollection<Auftrag>(((PersistentBase)DataManager.CurrentObject).Session)
+            return new XPCollection<Auftrag>(DataManager.CurrentObject.Session)
                 { Filter = Auftrag.Fields.Id == order.Id };
-
-            return xpcOrder;
         }
 
         private void SetTextAuftragsbezeichnung(string text)

@@ -106,7 +106,7 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
                             // the same ones isInvoiceable counted.
                             foreach (var verarbeitungsPosition in pos.Verarbeitungspositionen.Where(p => p.RechnungAuftragverarbeitungsPosition == null))
                             {
-                                var lieferScheinNode = this.WizardForm.checkedTreeListPositions.AppendNode(new[] { string.Format("Lieferschein Nr. {0}", ((AuftragLieferscheinposition)verarbeitungsPosition.Lieferscheinposition).Lieferschein.Nr) }, node);
+                                var lieferScheinNode = this.WizardForm.checkedTreeListPositions.AppendNode(new[] { string.Format("Lieferschein Nr. {0}", verarbeitungsPosition.Lieferscheinposition.Lieferschein.Nr) }, node);
 
                                 lieferScheinNode.Tag = verarbeitungsPosition;
                                 lieferScheinNode.ImageIndex = lieferScheinNode.SelectImageIndex = 3;
@@ -115,8 +115,8 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
                                 // AfterCheckNode relies on it to toggle all items of one note
                                 // together. It is cleared and rebuilt on each fill, so it never
                                 // holds nodes of an earlier tree.
-                                if (deliveryNoteToNodes.ContainsKey(((AuftragLieferscheinposition)verarbeitungsPosition.Lieferscheinposition).Lieferschein)) deliveryNoteToNodes[((AuftragLieferscheinposition)verarbeitungsPosition.Lieferscheinposition).Lieferschein].Add(lieferScheinNode);
-                                else deliveryNoteToNodes[((AuftragLieferscheinposition)verarbeitungsPosition.Lieferscheinposition).Lieferschein] = new List<TreeListNode> { lieferScheinNode };
+                                if (deliveryNoteToNodes.ContainsKey(verarbeitungsPosition.Lieferscheinposition.Lieferschein)) deliveryNoteToNodes[verarbeitungsPosition.Lieferscheinposition.Lieferschein].Add(lieferScheinNode);
+                                else deliveryNoteToNodes[verarbeitungsPosition.Lieferscheinposition.Lieferschein] = new List<TreeListNode> { lieferScheinNode };
                             }
                         }
                     }
@@ -322,7 +322,7 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
             var allCheckedNodes = this.treeListCheckedNodeController.GetCheckedNodes();
 
             //Lieferscheinpositionen
-            var deliveryNotes = allCheckedNodes.Where(node => node.Tag != null && node.Tag.GetType() == typeof(AuftragverarbeitungsPosition)).Select(node => new { node = node, auftragverarbeitungsPosition = node.Tag as AuftragverarbeitungsPosition }).Select(a => ((AuftragLieferscheinposition)(a.auftragverarbeitungsPosition.Lieferscheinposition)).Lieferschein as AuftragLieferschein).Distinct().ToList();
+            var deliveryNotes = allCheckedNodes.Where(node => node.Tag != null && node.Tag.GetType() == typeof(AuftragverarbeitungsPosition)).Select(node => new { node = node, auftragverarbeitungsPosition = node.Tag as AuftragverarbeitungsPosition }).Select(a => a.auftragverarbeitungsPosition.Lieferscheinposition.Lieferschein as AuftragLieferschein).Distinct().ToList();
 
             //Auftragspositionen inkl. Container
             var checkedContainerPositions = allCheckedNodes.Where(node => node.Tag != null && typeof(AuftragContainerposition).IsAssignableFrom(node.Tag.GetType())).Select(node => node.Tag as AuftragContainerposition).ToList();
@@ -399,9 +399,9 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
 
 
                 //Verarbeitungspositionen des Lieferscheins markieren oder entfernen
-                if (deliveryNoteToNodes.ContainsKey(((AuftragLieferscheinposition)verarbeitungsPosition.Lieferscheinposition).Lieferschein))
+                if (deliveryNoteToNodes.ContainsKey(verarbeitungsPosition.Lieferscheinposition.Lieferschein))
                 {
-                    deliveryNoteToNodes[((AuftragLieferscheinposition)verarbeitungsPosition.Lieferscheinposition).Lieferschein].ForEach(node =>
+                    deliveryNoteToNodes[verarbeitungsPosition.Lieferscheinposition.Lieferschein].ForEach(node =>
                     {
                         node.Checked = isChecked;
 
