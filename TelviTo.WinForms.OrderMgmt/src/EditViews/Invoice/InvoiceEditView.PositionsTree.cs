@@ -564,7 +564,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             var struktur = e.Node.Tag as Rechnungstrukturposition;
             if (struktur != null && struktur.Seitenumbruch)
             {
-                e.NodeImageIndex = 6;
+                e.NodeImageIndex = ImageIndex_FolderClosedPageBreak;
             }
         }
 

@@ -381,10 +381,9 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
 
             if (pos != null && pos.Seitenumbruch)
             {
-                // Page breaks get image 5 for variants and image 4 otherwise.
-                int index = pos.Variante ? 5 : 4;
-
-                e.NodeImageIndex = index;
+                // Page breaks get the notebook page-break image for variants and the folder one
+                // otherwise.
+                e.NodeImageIndex = pos.Variante ? ImageIndex_NotebookBluePageBreak : ImageIndex_FolderClosedPageBreak;
             }
         }
 

@@ -51,7 +51,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer {
   public partial class OfferEditView : FormXpoRibbonData, Lorsanix.Framework.UI.IEditView {
     /// <summary>
     /// Image indexes into the position image collection, used to mark lines that carry a page
-    /// break; a group line uses the closed folder image and a position line the notebook image.
+    /// break; a group line uses the closed folder image and a variant group line the notebook image.
     /// </summary>
     const int ImageIndex_NotebookBluePageBreak = 5;
     const int ImageIndex_FolderClosedPageBreak = 4;
