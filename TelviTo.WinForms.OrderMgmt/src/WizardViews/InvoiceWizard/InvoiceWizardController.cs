@@ -72,7 +72,7 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
             var akontoBuchungen = BusinessInvoice.GetBillableOnAccountPositions(this.Customer);
             // Each billable down-payment position is wrapped in a new credit position created in
             // the invoice session, copying text, VAT code, rate and total.
-            var akontoXXX = new List<RechnungAkontoverrechnungsposition>();
+            var akontoverrechnungspositionen = new List<RechnungAkontoverrechnungsposition>();
             foreach (var pos in akontoBuchungen)
             {
                 var posToInvoice = new RechnungAkontoverrechnungsposition(BusinessInvoice.Session);
@@ -82,9 +82,9 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
                 posToInvoice.MwstSatz = pos.MwstSatz;
                 posToInvoice.PositionsText = pos.PositionsText;
                 posToInvoice.Total = pos.Total;
-                akontoXXX.Add(posToInvoice);
+                akontoverrechnungspositionen.Add(posToInvoice);
             }
-            this.BillableOnAccountCreditPositions = akontoXXX;
+            this.BillableOnAccountCreditPositions = akontoverrechnungspositionen;
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
             
             //entnehmen
             var akontoBuchungen = BusinessInvoice.GetBillableOnAccountPositions(this.Customer,this.SelectedVATCode,this.SelectedCompany,this.Invoice);
-            var akontoXXX = new List<RechnungAkontoverrechnungsposition>();
+            var akontoverrechnungspositionen = new List<RechnungAkontoverrechnungsposition>();
             foreach (var pos in akontoBuchungen)
             {
                 var posToInvoice = new RechnungAkontoverrechnungsposition(BusinessInvoice.Session);
@@ -128,9 +128,9 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
                 posToInvoice.MwstSatz = pos.MwstSatz;
                 posToInvoice.PositionsText = pos.PositionsText;
                 posToInvoice.Total = pos.Total;
-                akontoXXX.Add(posToInvoice);
+                akontoverrechnungspositionen.Add(posToInvoice);
             }
-            this.BillableOnAccountCreditPositions = akontoXXX;
+            this.BillableOnAccountCreditPositions = akontoverrechnungspositionen;
 
             //filter only by specified order
             if(this.OrderFilter != null)
@@ -155,13 +155,13 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
 
         internal bool BillableOrdersHaveDifferentCompanies()
         {
-            var mwstCodesOrder = BillableOrders.Select(l => l.Firma);
+            var firmaOrder = BillableOrders.Select(l => l.Firma);
             // Credits without an invoice are left out of the company check.
-            var mwstCodesBill = BillableOnAccountCreditPositions.Where(l => l.Rechnung != null).Select(l => l.Rechnung.Firma);
+            var firmaBill = BillableOnAccountCreditPositions.Where(l => l.Rechnung != null).Select(l => l.Rechnung.Firma);
 
-            var mwstCodes = mwstCodesOrder.Union(mwstCodesBill).Distinct().ToList();
+            var firmen = firmaOrder.Union(firmaBill).Distinct().ToList();
 
-            return mwstCodes.Count > 1;
+            return firmen.Count > 1;
         }
 
         /// <summary>
@@ -173,19 +173,15 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
             var mwstCodesOrder = BillableOrders.Select(l => l.MwstCode);
             var mwstCodesBill = BillableOnAccountCreditPositions.Select(l => l.MwstCode);
 
-            var mwstCode = mwstCodesOrder.Union(mwstCodesBill).Distinct().FirstOrDefault();
-
-            return mwstCode;
+            return mwstCodesOrder.Union(mwstCodesBill).Distinct().FirstOrDefault();
         }
 
         internal Firma GetCompany()
         {
             var firmaOrder = BillableOrders.Select(l => l.Firma);
-            var mwstCodesBill = BillableOnAccountCreditPositions.Where(l=>l.Rechnung != null).Select(l => l.Rechnung.Firma);
+            var firmaBill = BillableOnAccountCreditPositions.Where(l=>l.Rechnung != null).Select(l => l.Rechnung.Firma);
 
-            var firma = firmaOrder.Union(mwstCodesBill).Distinct().FirstOrDefault();
-
-            return firma;
+            return firmaOrder.Union(firmaBill).Distinct().FirstOrDefault();
         }
 
 
