@@ -641,8 +641,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         /// </summary>
         private void GetMwstCode(object sender, DataEventArgs<MwstCode> e)
         {
-            var codeMwSt = comboBoxEditMainMwstCode.Value as MwstCode;
-            e.Data = codeMwSt;
+            e.Data = comboBoxEditMainMwstCode.Value as MwstCode;
         }
 
         #endregion

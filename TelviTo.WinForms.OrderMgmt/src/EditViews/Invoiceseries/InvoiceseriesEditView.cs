@@ -233,8 +233,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
                 return;
             }
 
-            DateTime date = DateTime.Now;
-            textEditInvoiceCurrencyRate.EditValue = waehrung.GetRate(date);
+            textEditInvoiceCurrencyRate.EditValue = waehrung.GetRate(DateTime.Now);
         }
 
         /// <summary>

@@ -289,15 +289,13 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
                     if (mwstRepos != null)
                     {
                         var exportCode = mwstRepos.GetTaxCodeExport();
-                        var newfilter = MwstCode.Fields.MwstGruppe.Id != exportCode.MwstGruppe.Id;
-                        gridLookUpEditOfferPosMwstSatz.Filter = newfilter;
+                        gridLookUpEditOfferPosMwstSatz.Filter = MwstCode.Fields.MwstGruppe.Id != exportCode.MwstGruppe.Id;
                     }
                 }
                 else if (mwstCode.IsExport || mwstCode.IsFrei)
                 {
                     // Export and tax-free codes limit position rates to their own VAT group.
-                    var newfilter = MwstCode.Fields.MwstGruppe.Id == mwstCode.MwstGruppe.Id;
-                    gridLookUpEditOfferPosMwstSatz.Filter = newfilter;
+                    gridLookUpEditOfferPosMwstSatz.Filter = MwstCode.Fields.MwstGruppe.Id == mwstCode.MwstGruppe.Id;
                 }
             }
             else
@@ -323,8 +321,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
                 // Only the dates are compared, so times of day are ignored. For example, a quote
                 // date of 1st and valid-until of 31st give 30 days. An end before the start gives
                 // a negative count.
-                var tsp = endDate.Date.Subtract(startDate.Date);
-                textEditMainGueltigkeitTage.EditValue = tsp.Days;
+                textEditMainGueltigkeitTage.EditValue = endDate.Date.Subtract(startDate.Date).Days;
             }
             finally
             {

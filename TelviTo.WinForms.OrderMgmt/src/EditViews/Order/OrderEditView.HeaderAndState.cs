@@ -376,14 +376,12 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
                     if (repos != null)
                     {
                         var taxcode = repos.GetTaxCodeExport();
-                        var filter = new BinaryOperator("MwstGruppe.Id", taxcode.MwstGruppe.Id, BinaryOperatorType.NotEqual);
-                        this.gridLookUpEditAuftragPosMwstSatz.Filter = filter;
+                        this.gridLookUpEditAuftragPosMwstSatz.Filter = new BinaryOperator("MwstGruppe.Id", taxcode.MwstGruppe.Id, BinaryOperatorType.NotEqual);
                     }
                 }
                 else if (mwstCode.IsExport || mwstCode.IsFrei)
                 {
-                    var filter = new BinaryOperator("MwstGruppe.Id", mwstCode.MwstGruppe.Id, BinaryOperatorType.Equal);
-                    this.gridLookUpEditAuftragPosMwstSatz.Filter = filter;
+                    this.gridLookUpEditAuftragPosMwstSatz.Filter = new BinaryOperator("MwstGruppe.Id", mwstCode.MwstGruppe.Id, BinaryOperatorType.Equal);
                 }
             }
             else

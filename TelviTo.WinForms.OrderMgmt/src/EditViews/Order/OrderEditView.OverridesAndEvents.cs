@@ -567,14 +567,12 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
 
         private void NavbarItemLinkLieferschein_ItemClicked(object sender, NavBarLinkEventArgs e)
         {
-            var auftragLieferschein = e.Link.Item.Tag as AuftragLieferschein;
-            ShowDeliveryNote(auftragLieferschein);
+            ShowDeliveryNote(e.Link.Item.Tag as AuftragLieferschein);
         }
 
         private void NavbarItemLinkRechnung_ItemClicked(object sender, NavBarLinkEventArgs e)
         {
-            var reschnung = e.Link.Item.Tag as Rechnung;
-            ShowInvoice(reschnung);
+            ShowInvoice(e.Link.Item.Tag as Rechnung);
         }
 
         /// <summary>

@@ -414,8 +414,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
         {
           // The selected invoice is reloaded by Id in this view's session, so the objects used for
           // copying belong to the same session as the order.
-          var invoice1 = this.Session.GetObjectByKey<Rechnung>(invoice.Id);
-          this.ImportDataFromInvoice(invoice1);
+          this.ImportDataFromInvoice(this.Session.GetObjectByKey<Rechnung>(invoice.Id));
         }
       }
     }
