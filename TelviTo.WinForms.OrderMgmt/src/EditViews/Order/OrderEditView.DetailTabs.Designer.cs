@@ -30,14 +30,14 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
         private void InitializeComponentDetailTabs()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OrderEditView));
-            DevExpress.XtraEditors.Controls.EditorButtonImageOptions buttonEditOR000Preis_ButtonEditStua = new DevExpress.XtraEditors.Controls.EditorButtonImageOptions();
-            DevExpress.Utils.SerializableAppearanceObject buttonEditAuftragPosPreis_SerializableAppearanceObjectStua = new DevExpress.Utils.SerializableAppearanceObject();
-            DevExpress.Utils.SerializableAppearanceObject buttonEditAuftragPosPreis_SerializableAppearanceObject2Stua = new DevExpress.Utils.SerializableAppearanceObject();
-            DevExpress.Utils.SerializableAppearanceObject buttonEditAuftragPosPreis_SerializableAppearanceObject3Stua = new DevExpress.Utils.SerializableAppearanceObject();
-            DevExpress.Utils.SerializableAppearanceObject buttonEditAuftragPosPreis_SerializableAppearanceObject4Stua = new DevExpress.Utils.SerializableAppearanceObject();
-            DevExpress.Utils.SuperToolTip buttonEditAuftragPosPreis_SuperToolTipStua = new DevExpress.Utils.SuperToolTip();
-            DevExpress.Utils.ToolTipTitleItem buttonEditAuftragPosPreis_ToolTipTitleItemStua = new DevExpress.Utils.ToolTipTitleItem();
-            DevExpress.Utils.ToolTipItem buttonEditAuftragPosPreis_ToolTipItemStua = new DevExpress.Utils.ToolTipItem();
+            DevExpress.XtraEditors.Controls.EditorButtonImageOptions editorButtonImageOptions1 = new DevExpress.XtraEditors.Controls.EditorButtonImageOptions();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject1 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject2 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject3 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject4 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SuperToolTip superToolTip1 = new DevExpress.Utils.SuperToolTip();
+            DevExpress.Utils.ToolTipTitleItem toolTipTitleItem1 = new DevExpress.Utils.ToolTipTitleItem();
+            DevExpress.Utils.ToolTipItem toolTipItem1 = new DevExpress.Utils.ToolTipItem();
             //
             // textEditAuftragPosRabatt
             //
@@ -103,10 +103,10 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
             this.textEditAuftragPosPreis.Properties.Appearance.Options.UseTextOptions = true;
             this.textEditAuftragPosPreis.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.textEditAuftragPosPreis.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
-            buttonEditOR000Preis_ButtonEditStua.EnableTransparency = false;
-            buttonEditAuftragPosPreis_ToolTipItemStua.LeftIndent = 6;
-            buttonEditAuftragPosPreis_ToolTipItemStua.Text = "Übernimmt den aktuellen Preis des Artikels.";
-            buttonEditAuftragPosPreis_ToolTipTitleItemStua.Text = "Preis aktualisieren";
+            editorButtonImageOptions1.EnableTransparency = false;
+            toolTipItem1.LeftIndent = 6;
+            toolTipItem1.Text = "Übernimmt den aktuellen Preis des Artikels.";
+            toolTipTitleItem1.Text = "Preis aktualisieren";
 
             this.textEditAuftragPosPreis.Properties.Buttons.AddRange(
                 new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -117,13 +117,13 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
                         true,
                         true,
                         false,
-                        buttonEditOR000Preis_ButtonEditStua,
+                        editorButtonImageOptions1,
                         new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None),
-                        buttonEditAuftragPosPreis_SerializableAppearanceObjectStua, buttonEditAuftragPosPreis_SerializableAppearanceObject2Stua, buttonEditAuftragPosPreis_SerializableAppearanceObject3Stua, buttonEditAuftragPosPreis_SerializableAppearanceObject4Stua, "", "__PREIS__",
-                        buttonEditAuftragPosPreis_SuperToolTipStua, DevExpress.Utils.ToolTipAnchor.Default)
+                        serializableAppearanceObject1, serializableAppearanceObject2, serializableAppearanceObject3, serializableAppearanceObject4, "", "__PREIS__",
+                        superToolTip1, DevExpress.Utils.ToolTipAnchor.Default)
                 });
-            buttonEditAuftragPosPreis_SuperToolTipStua.Items.Add(buttonEditAuftragPosPreis_ToolTipTitleItemStua);
-            buttonEditAuftragPosPreis_SuperToolTipStua.Items.Add(buttonEditAuftragPosPreis_ToolTipItemStua);
+            superToolTip1.Items.Add(toolTipTitleItem1);
+            superToolTip1.Items.Add(toolTipItem1);
             this.textEditAuftragPosPreis.Properties.DisplayFormat.FormatString = "#,##0.00##";
             this.textEditAuftragPosPreis.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.textEditAuftragPosPreis.Properties.Mask.EditMask = "n4";
