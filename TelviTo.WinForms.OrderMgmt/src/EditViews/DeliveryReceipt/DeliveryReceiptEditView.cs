@@ -1402,11 +1402,11 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.DeliveryReceipt
 
                     // Only root containers start a walk. Children are reached recursively in their
                     // own Reihenfolge order.
-                    foreach (var node in deliveryNote.Auftrag.Containerpositionen.OrderBy(x => x.Reihenfolge))
+                    foreach (var containerposition in deliveryNote.Auftrag.Containerpositionen.OrderBy(x => x.Reihenfolge))
                     {
-                        if (node.Parent == null)
+                        if (containerposition.Parent == null)
                         {
-                            this.ProcessContainer(deliveryNote, node, null);
+                            this.ProcessContainer(deliveryNote, containerposition, null);
                         }
                     }
 
@@ -1420,20 +1420,20 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.DeliveryReceipt
                     this.detailTreeListDetail.ExpandAll();
                     // Refocuses the position that was current before the rebuild. If that position
                     // is no longer shown, the tree's own focused node is kept.
-                    var node0 = this.focusedNode ?? this.detailTreeListDetail.FocusedNode;
-                    if (this.detailTreeListDetail.FocusedNode != node0)
+                    var nodeToFocus = this.focusedNode ?? this.detailTreeListDetail.FocusedNode;
+                    if (this.detailTreeListDetail.FocusedNode != nodeToFocus)
                     {
-                        this.detailTreeListDetail.FocusedNode = node0;
+                        this.detailTreeListDetail.FocusedNode = nodeToFocus;
                     }
 
-                    if (node0 != null && node0.Tag != null)
+                    if (nodeToFocus != null && nodeToFocus.Tag != null)
                     {
-                        var children = node0.Tag as AuftragLieferscheinposition;
-                        if (children != null)
+                        var deliveryNotePosition = nodeToFocus.Tag as AuftragLieferscheinposition;
+                        if (deliveryNotePosition != null)
                         {
                             // Only a position node updates the detail object. A focused structure
                             // node leaves the detail object unchanged.
-                            this.xpoDetailDataManager.CurrentObject = children;
+                            this.xpoDetailDataManager.CurrentObject = deliveryNotePosition;
                         }
                     }
                 }
@@ -1588,15 +1588,14 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.DeliveryReceipt
                         // Walks upward and deletes each node that has no children left, stopping
                         // at the first ancestor that still has any. Example: heading A holds only
                         // heading B, and B has no positions, so B is removed and then A.
-                        for (var node2 = node; node2 != null; node2 = node2.ParentNode)
+                        for (var current = node; current != null; current = current.ParentNode)
                         {
-                            if (node2.Nodes.Count > 0)
+                            if (current.Nodes.Count > 0)
                             {
                                 break;
                             }
 
-                            DevExpress.XtraTreeList.Nodes.TreeListNode node3 = node2;
-                            node3.TreeList.DeleteNode(node3);
+                            current.TreeList.DeleteNode(current);
                         }
                     }
                     catch (Exception ex)
@@ -1642,27 +1641,27 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.DeliveryReceipt
         private DevExpress.XtraTreeList.Nodes.TreeListNode AppendOrderPosition(AuftragLieferschein deliveryNote, DevExpress.XtraTreeList.Nodes.TreeListNode parentNode, Auftragposition orderPosition)
         {
             DevExpress.XtraTreeList.Nodes.TreeListNode missingPartsNode = null;
-            AuftragLieferscheinposition children = null;
+            AuftragLieferscheinposition deliveryNotePosition = null;
             // Picks the first processing position whose note position belongs to this note. Order
             // positions not delivered on this note get no node.
             foreach (var item in orderPosition.Verarbeitungspositionen)
             {
-                var children0 = item.Lieferscheinposition;
-                if (children0 != null)
+                var lieferscheinposition = item.Lieferscheinposition;
+                if (lieferscheinposition != null)
                 {
-                    if (children0.Lieferschein.Id.Equals(deliveryNote.Id))
+                    if (lieferscheinposition.Lieferschein.Id.Equals(deliveryNote.Id))
                     {
-                        children = children0;
+                        deliveryNotePosition = lieferscheinposition;
                         break;
                     }
                 }
             }
 
-            if (children != null)
+            if (deliveryNotePosition != null)
             {
                 decimal bestellMenge = orderPosition.Menge;
-                decimal mengeOffen = children.MengeOffen;
-                decimal mengeGeliefert = children.MengeGeliefert;
+                decimal mengeOffen = deliveryNotePosition.MengeOffen;
+                decimal mengeGeliefert = deliveryNotePosition.MengeGeliefert;
                 decimal lieferabweichung = orderPosition.Lieferabweichung;
                 string einheit = orderPosition.Produkt != null && orderPosition.Produkt.Einheit != null
                            ? orderPosition.Produkt.Einheit.Kurzbezeichnung1
@@ -1673,10 +1672,9 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.DeliveryReceipt
                 missingPartsNode = this.detailTreeListDetail.AppendNode(data, parentNode);
                 // The tag holds the note position, not the order position. The focus, display and
                 // delete handlers depend on this type.
-                missingPartsNode.Tag = children;
+                missingPartsNode.Tag = deliveryNotePosition;
 
-                var imageIndex0 = GetImageIndexPosition(orderPosition);
-                missingPartsNode.ImageIndex = missingPartsNode.SelectImageIndex = imageIndex0;
+                missingPartsNode.ImageIndex = missingPartsNode.SelectImageIndex = GetImageIndexPosition(orderPosition);
             }
 
             return missingPartsNode;
