@@ -135,8 +135,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
 
         private void SetDetailPositionPrice()
         {
-            var code = spinEditOfferPosArtikelNr.Value as Artikel;
-            if (code == null)
+            var artikel = spinEditOfferPosArtikelNr.Value as Artikel;
+            if (artikel == null)
             {
                 return;
             }
@@ -149,7 +149,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
                 return;
             }
 
-            var price2 = 0.0M;
+            var articlePrice = 0.0M;
 
             // The price lookup date is the position delivery date, or today when none is set.
             var currentDate = (dateEditOfferPosLieferdatum.EditValue != null) 
@@ -161,13 +161,13 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             // any other code, the net price is used.
             if (taxcode != null && taxcode.IsInklusiv)
             {
-                price2 = code.GetVerkaufsPreisInklusiv(currentDate);
+                articlePrice = artikel.GetVerkaufsPreisInklusiv(currentDate);
             }
             else
             {
-                price2 = code.GetVerkaufsPreisExklusiv(currentDate);
+                articlePrice = artikel.GetVerkaufsPreisExklusiv(currentDate);
             }
-            textEditOfferPosVerkaufspreis.EditValue = price2;
+            textEditOfferPosVerkaufspreis.EditValue = articlePrice;
         }
 
         private void ShowPositionCalculationDialog()
@@ -525,10 +525,10 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
                     DateTime currentDate = (dateEditOfferPosLieferdatum.EditValue != null) ? dateEditOfferPosLieferdatum.DateTime
                                             : ((dateEditMainLieferdatum.EditValue != null) ? dateEditMainLieferdatum.DateTime : ((dateEditMainOffertDatum != null) ? dateEditMainOffertDatum.DateTime : DateTime.Now));
                     decimal price = artikelObj.GetVerkaufspreis(currentDate, custGross);
-                    decimal price2 = artikelObj.GetEinkaufspreis(currentDate, custGross);
+                    decimal purchasePrice = artikelObj.GetEinkaufspreis(currentDate, custGross);
 
                     ProposalPositionObj.Preis = price;
-                    ProposalPositionObj.Einstandspreis = price2;
+                    ProposalPositionObj.Einstandspreis = purchasePrice;
                     ProposalPositionObj.Text = artikelObj.Drucktext1;
                     ProposalPositionObj.PositionsText = artikelObj.Positionstext1;
                     // When the article does not say whether the document discount applies, the
@@ -632,8 +632,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
                 return;
             }
 
-            var code = spinEditOfferPosArtikelNr.Value as Artikel;
-            if (code == null)
+            var artikel = spinEditOfferPosArtikelNr.Value as Artikel;
+            if (artikel == null)
             {
                 return;
             }
@@ -643,11 +643,11 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             var mwstCode = comboBoxEditMainMwstCode.Value as MwstCode;
             if (mwstCode != null && mwstCode.IsInklusiv)
             {
-                price = code.GetVerkaufsPreisInklusiv(date);
+                price = artikel.GetVerkaufsPreisInklusiv(date);
             }
             else
             {
-                price = code.GetVerkaufsPreisExklusiv(date);
+                price = artikel.GetVerkaufsPreisExklusiv(date);
             }
             textEditOfferPosVerkaufspreis.EditValue = price;
         }

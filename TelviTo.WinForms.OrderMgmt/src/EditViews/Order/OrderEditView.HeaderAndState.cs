@@ -154,14 +154,14 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
         {
             // Guid.Empty matches no linked address, so the contact list is empty until a customer
             // is chosen.
-            CriteriaOperator criteria1 = Kontaktperson.Fields.LinkedAddress.Id == System.Guid.Empty;
+            CriteriaOperator contactFilter = Kontaktperson.Fields.LinkedAddress.Id == System.Guid.Empty;
 
             var customer = this.spinEditCustomerNr.Value as Kunde;
             if (customer != null)
             {
-                criteria1 = Kontaktperson.Fields.LinkedAddress.Id  == customer.Id;
+                contactFilter = Kontaktperson.Fields.LinkedAddress.Id  == customer.Id;
             }
-            this.comboBoxEditCustomerContact.Filter = criteria1;
+            this.comboBoxEditCustomerContact.Filter = contactFilter;
 
             // The list is filled before the stored contact is assigned, so that contact is present
             // among the items when it is selected.
@@ -209,17 +209,17 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
         private void FillShippingAddressContacts()
         {
             // With no customer selected, this filter leaves the shipping contact list empty.
-            CriteriaOperator criteria1 = Kontaktperson.Fields.LinkedAddress.Id == System.Guid.Empty;
+            CriteriaOperator contactFilter = Kontaktperson.Fields.LinkedAddress.Id == System.Guid.Empty;
 
             var customer = this.spinEditShippingAddressNr.Value as Kunde;
             if (customer != null)
             {
-                criteria1 = Kontaktperson.Fields.LinkedAddress.Id == customer.Id;
+                contactFilter = Kontaktperson.Fields.LinkedAddress.Id == customer.Id;
             }
 
 
 
-            this.comboBoxShippingAddressContact.Filter = criteria1;
+            this.comboBoxShippingAddressContact.Filter = contactFilter;
 
             this.comboBoxShippingAddressContact.Fill();
             var auftrag = this.DataManager.CurrentObject as Auftrag;
@@ -260,17 +260,17 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
         private void FillMailAddressContacts()
         {
             // With no customer selected, this filter leaves the mail contact list empty.
-            CriteriaOperator criteria1 = Kontaktperson.Fields.LinkedAddress.Id == System.Guid.Empty;
+            CriteriaOperator contactFilter = Kontaktperson.Fields.LinkedAddress.Id == System.Guid.Empty;
 
             var customer = this.spinEditMailAddressNr.Value as Kunde;
             if (customer != null)
             {
-                criteria1 = Kontaktperson.Fields.LinkedAddress.Id == customer.Id;
+                contactFilter = Kontaktperson.Fields.LinkedAddress.Id == customer.Id;
             }
 
 
 
-            this.comboBoxMailAddressContact.Filter = criteria1;
+            this.comboBoxMailAddressContact.Filter = contactFilter;
 
             this.comboBoxMailAddressContact.Fill();
             var auftrag = this.DataManager.CurrentObject as Auftrag;

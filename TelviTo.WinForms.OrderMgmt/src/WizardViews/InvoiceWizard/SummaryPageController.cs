@@ -151,14 +151,14 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.InvoiceWizard
             // by invoice number, then by the position itself.
             foreach (var akontopositionenPerRechnung in akontoverrechnungspositionen.GroupBy(a => a.RechnungAkontoposition.Rechnung).OrderBy(f => f.Key.Nr))
             {
-                TreeListNode akRenodeRechnung = treeListSummary.AppendNode(new object[] { $"Akontopositionen für Rechnung Nr. {akontopositionenPerRechnung.Key.Nr}" }, customerNode);
-                akRenodeRechnung.ImageIndex = akRenodeRechnung.SelectImageIndex = 3;
+                TreeListNode akontoRechnungNode = treeListSummary.AppendNode(new object[] { $"Akontopositionen für Rechnung Nr. {akontopositionenPerRechnung.Key.Nr}" }, customerNode);
+                akontoRechnungNode.ImageIndex = akontoRechnungNode.SelectImageIndex = 3;
                 foreach (var akontopositionen in akontopositionenPerRechnung.GroupBy(a => a.RechnungAkontoposition).Select(akontopositionen => akontopositionen))
                 {
                     // Amounts use thousands grouping and two decimals, e.g. 1234.5 as "1,234.50"
                     // depending on culture.
                     string akontoPositionText = $"{akontopositionen.Key.Text} (offener Betrag: {akontopositionen.Key.BetragOffen:#,##0.00})";
-                    TreeListNode akontoPositionenNode = treeListSummary.AppendNode(new object[] { akontoPositionText }, akRenodeRechnung);
+                    TreeListNode akontoPositionenNode = treeListSummary.AppendNode(new object[] { akontoPositionText }, akontoRechnungNode);
                     akontoPositionenNode.ImageIndex = akontoPositionenNode.SelectImageIndex = 0;
 
                     foreach (var akontoverrechnung in akontopositionen)
