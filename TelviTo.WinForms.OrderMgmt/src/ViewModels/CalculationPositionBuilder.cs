@@ -51,12 +51,12 @@ namespace TelviTo.WinForms.OrderMgmt.ViewModels
             var lookupDirectory = list.ToDictionary ( x => x.Position );
             foreach ( var item in list )
             {
-                //Childs Boeps
-                var childBops = item.Position.Childs.OfType<IHierachicalOrderMgmtPosition> ( );
+                //Child positions
+                var childPositions = item.Position.Childs.OfType<IHierachicalOrderMgmtPosition> ( );
 
-                if ( childBops.Any ( ) )
+                if ( childPositions.Any ( ) )
                 {
-                    var items = childBops.Select ( x =>
+                    var items = childPositions.Select ( x =>
                                                    {
                                                        // Children whose view model was not built are
                                                        // skipped rather than causing an exception.

@@ -592,16 +592,16 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
                 return parentNode;
             }
 
-            var customerClassificationLinzkQuery = customer.KlassierungsLinks.Where(x => x.Klassierung.Id == this.SelectedKundenKlassierung.Id);
+            var classificationLinks = customer.KlassierungsLinks.Where(x => x.Klassierung.Id == this.SelectedKundenKlassierung.Id);
 
-            if (!customerClassificationLinzkQuery.Any())
+            if (!classificationLinks.Any())
             {
                 return this.unclassifiedCustomersTreeNode;
             }
 
             // If a customer has several links to the same classification, only the first one
             // decides its group.
-            var customerClassificationElement = customerClassificationLinzkQuery.First().KlassierungsElement;
+            var customerClassificationElement = classificationLinks.First().KlassierungsElement;
             var classificationElements = new Stack<KundenKlassierungsElement>();
 
             // The element chain is pushed leaf first, so popping yields the root first and each
