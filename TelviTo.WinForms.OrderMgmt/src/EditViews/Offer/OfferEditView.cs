@@ -51,7 +51,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer {
   public partial class OfferEditView : FormXpoRibbonData, Lorsanix.Framework.UI.IEditView {
     /// <summary>
     /// Image indexes into the position image collection, used to mark lines that carry a page
-    /// break; a group line uses the closed folder image and a position line the notebook image.
+    /// break; a group line uses the closed folder image and a variant group line the notebook image.
     /// </summary>
     const int ImageIndex_NotebookBluePageBreak = 5;
     const int ImageIndex_FolderClosedPageBreak = 4;
@@ -448,7 +448,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer {
       // by either field resolves the same article.
       spinEditOfferPosArtikelBez.BusinessLogic = spinEditOfferPosArtikelNr.BusinessLogic;
 
-      ((ComboBoxEditDataSelector)comboBoxEditMainLieferart).Repository = IoC.Resolve<ILookupTableValueRepository>(Session);
+      comboBoxEditMainLieferart.Repository = IoC.Resolve<ILookupTableValueRepository>(Session);
 
       // Customer, delivery address and mail address selectors all share one customer repository
       // instance; the chained assignment evaluates the resolve once and hands that same object to

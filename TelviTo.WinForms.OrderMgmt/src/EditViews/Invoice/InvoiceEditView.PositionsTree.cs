@@ -564,7 +564,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             var struktur = e.Node.Tag as Rechnungstrukturposition;
             if (struktur != null && struktur.Seitenumbruch)
             {
-                e.NodeImageIndex = 6;
+                e.NodeImageIndex = ImageIndex_FolderClosedPageBreak;
             }
         }
 
@@ -641,8 +641,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         /// </summary>
         private void GetMwstCode(object sender, DataEventArgs<MwstCode> e)
         {
-            var codeMwSt = comboBoxEditMainMwstCode.Value as MwstCode;
-            e.Data = codeMwSt;
+            e.Data = comboBoxEditMainMwstCode.Value as MwstCode;
         }
 
         #endregion

@@ -135,8 +135,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
 
         private void SetDetailPositionPrice()
         {
-            var code = spinEditOfferPosArtikelNr.Value as Artikel;
-            if (code == null)
+            var artikel = spinEditOfferPosArtikelNr.Value as Artikel;
+            if (artikel == null)
             {
                 return;
             }
@@ -149,7 +149,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
                 return;
             }
 
-            var price2 = 0.0M;
+            var articlePrice = 0.0M;
 
             // The price lookup date is the position delivery date, or today when none is set.
             var currentDate = (dateEditOfferPosLieferdatum.EditValue != null) 
@@ -161,13 +161,13 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             // any other code, the net price is used.
             if (taxcode != null && taxcode.IsInklusiv)
             {
-                price2 = code.GetVerkaufsPreisInklusiv(currentDate);
+                articlePrice = artikel.GetVerkaufsPreisInklusiv(currentDate);
             }
             else
             {
-                price2 = code.GetVerkaufsPreisExklusiv(currentDate);
+                articlePrice = artikel.GetVerkaufsPreisExklusiv(currentDate);
             }
-            textEditOfferPosVerkaufspreis.EditValue = price2;
+            textEditOfferPosVerkaufspreis.EditValue = articlePrice;
         }
 
         private void ShowPositionCalculationDialog()
@@ -381,10 +381,9 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
 
             if (pos != null && pos.Seitenumbruch)
             {
-                // Page breaks get image 5 for variants and image 4 otherwise.
-                int index = pos.Variante ? 5 : 4;
-
-                e.NodeImageIndex = index;
+                // Page breaks get the notebook page-break image for variants and the folder one
+                // otherwise.
+                e.NodeImageIndex = pos.Variante ? ImageIndex_NotebookBluePageBreak : ImageIndex_FolderClosedPageBreak;
             }
         }
 
@@ -526,10 +525,10 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
                     DateTime currentDate = (dateEditOfferPosLieferdatum.EditValue != null) ? dateEditOfferPosLieferdatum.DateTime
                                             : ((dateEditMainLieferdatum.EditValue != null) ? dateEditMainLieferdatum.DateTime : ((dateEditMainOffertDatum != null) ? dateEditMainOffertDatum.DateTime : DateTime.Now));
                     decimal price = artikelObj.GetVerkaufspreis(currentDate, custGross);
-                    decimal price2 = artikelObj.GetEinkaufspreis(currentDate, custGross);
+                    decimal purchasePrice = artikelObj.GetEinkaufspreis(currentDate, custGross);
 
                     ProposalPositionObj.Preis = price;
-                    ProposalPositionObj.Einstandspreis = price2;
+                    ProposalPositionObj.Einstandspreis = purchasePrice;
                     ProposalPositionObj.Text = artikelObj.Drucktext1;
                     ProposalPositionObj.PositionsText = artikelObj.Positionstext1;
                     // When the article does not say whether the document discount applies, the
@@ -633,8 +632,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
                 return;
             }
 
-            var code = spinEditOfferPosArtikelNr.Value as Artikel;
-            if (code == null)
+            var artikel = spinEditOfferPosArtikelNr.Value as Artikel;
+            if (artikel == null)
             {
                 return;
             }
@@ -644,11 +643,11 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             var mwstCode = comboBoxEditMainMwstCode.Value as MwstCode;
             if (mwstCode != null && mwstCode.IsInklusiv)
             {
-                price = code.GetVerkaufsPreisInklusiv(date);
+                price = artikel.GetVerkaufsPreisInklusiv(date);
             }
             else
             {
-                price = code.GetVerkaufsPreisExklusiv(date);
+                price = artikel.GetVerkaufsPreisExklusiv(date);
             }
             textEditOfferPosVerkaufspreis.EditValue = price;
         }
@@ -666,7 +665,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
 
             // The report gets a collection filtered to the current offer's Id in the same session,
             // rather than the object itself.
-            var mainObjs = new XPCollection<Offerte>(((IXpoSessionProvider)DataManager.Repository).Session);
+            var mainObjs = new XPCollection<Offerte>(DataManager.Repository.Session);
             mainObjs.Filter = Offerte.Fields.Id == mainObj.Id;
 
             return mainObjs;
