@@ -106,6 +106,11 @@ namespace Lorsanix.Common.Controllers
                 spinEditCity.Properties.Buttons.Add(searchButton);
                 spinEditCity.ButtonClick += spinEditCity_ButtonClick;
             }
+
+            if (spinEditCountry != null)
+            {
+                spinEditCountry.ValueChanged += spinEditCountry_ValueChanged;
+            }
         }
 
         /// <summary>
@@ -151,10 +156,14 @@ namespace Lorsanix.Common.Controllers
                                 spinEditPostalCode.Text = postalCodeCity.Plz;
                                 spinEditPostalCode.BusinessObject = postalCodeCity;
 
-                                spinEditCity.Text = postalCodeCity.Ort;
-                                spinEditCity.BusinessObject = postalCodeCity;
+                                if (spinEditCity != null)
+                                {
+                                    spinEditCity.Text = postalCodeCity.Ort;
+                                    spinEditCity.BusinessObject = postalCodeCity;
+                                }
 
-                                textEditStaat.EditValue = postalCodeCity.Kanton;
+                                if (textEditStaat != null)
+                                    textEditStaat.EditValue = postalCodeCity.Kanton;
                             }
                         }
                     }
@@ -202,7 +211,8 @@ namespace Lorsanix.Common.Controllers
                             spinEditCity.Text = postalCodeCity.Ort;
                             spinEditCity.BusinessObject = postalCodeCity;
 
-                            textEditStaat.EditValue = postalCodeCity.Kanton;
+                            if (textEditStaat != null)
+                                textEditStaat.EditValue = postalCodeCity.Kanton;
                         }
                     }
                 });
@@ -221,7 +231,7 @@ namespace Lorsanix.Common.Controllers
         {
             CriteriaOperator filter = null;
 
-            var value = spinEditCountry.Value as Land;
+            var value = spinEditCountry != null ? spinEditCountry.Value as Land : null;
 
             if (value != null)
             {
@@ -304,10 +314,14 @@ namespace Lorsanix.Common.Controllers
 
                     if (postalCodeCity != null)
                     {
-                        spinEditCity.Text = postalCodeCity.Ort;
-                        spinEditCity.BusinessObject = postalCodeCity;
+                        if (spinEditCity != null)
+                        {
+                            spinEditCity.Text = postalCodeCity.Ort;
+                            spinEditCity.BusinessObject = postalCodeCity;
+                        }
 
-                        textEditStaat.EditValue = postalCodeCity.Kanton;
+                        if (textEditStaat != null)
+                            textEditStaat.EditValue = postalCodeCity.Kanton;
                     }
                 }
                 finally
@@ -339,10 +353,14 @@ namespace Lorsanix.Common.Controllers
 
                     if (postalCodeCity != null)
                     {
-                        spinEditCity.Text = postalCodeCity.Ort;
-                        spinEditCity.BusinessObject = postalCodeCity;
+                        if (spinEditCity != null)
+                        {
+                            spinEditCity.Text = postalCodeCity.Ort;
+                            spinEditCity.BusinessObject = postalCodeCity;
+                        }
 
-                        textEditStaat.EditValue = postalCodeCity.Kanton;
+                        if (textEditStaat != null)
+                            textEditStaat.EditValue = postalCodeCity.Kanton;
                     }
                 }
                 finally
@@ -410,7 +428,8 @@ namespace Lorsanix.Common.Controllers
                         spinEditPostalCode.Text = postalCodeCity.Plz;
                         spinEditPostalCode.BusinessObject = postalCodeCity;
 
-                        textEditStaat.EditValue = postalCodeCity.Kanton;
+                        if (textEditStaat != null)
+                            textEditStaat.EditValue = postalCodeCity.Kanton;
                     }
                 }
                 finally
@@ -444,7 +463,8 @@ namespace Lorsanix.Common.Controllers
                         spinEditPostalCode.Text = postalCodeCity.Plz;
                         spinEditPostalCode.BusinessObject = postalCodeCity;
 
-                        textEditStaat.EditValue = postalCodeCity.Kanton;
+                        if (textEditStaat != null)
+                            textEditStaat.EditValue = postalCodeCity.Kanton;
                     }
                 }
                 finally
@@ -490,8 +510,8 @@ namespace Lorsanix.Common.Controllers
         /// </summary>
         private void spinEditCountry_ValueChanged(object sender, EventArgs e)
         {
-            spinEditPostalCode.Filter = GetCountryFilter();
-            spinEditCity.Filter = GetCountryFilter();
+            if (spinEditPostalCode != null) spinEditPostalCode.Filter = GetCountryFilter();
+            if (spinEditCity != null) spinEditCity.Filter = GetCountryFilter();
         }
 
         #endregion
