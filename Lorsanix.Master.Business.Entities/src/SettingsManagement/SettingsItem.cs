@@ -405,9 +405,8 @@ namespace Lorsanix.Master.Business.Entities.SettingsManagement
 					settingsValue.BlobValue = byteValue;
 					break;
 				case SettingsItemType.Guid:
-					// Non-nullable unboxing, so a null value throws NullReferenceException and
-					// clearing is impossible here.
-					settingsValue.GuidValue = (Guid)value;
+					// A null value clears the stored Guid to Guid.Empty, as GuidValue is not nullable.
+					settingsValue.GuidValue = value == null ? Guid.Empty : (Guid)value;
 					break;
 				case SettingsItemType.Color:
 					// Value is first converted back to the Int32 storage form, mirroring the read
