@@ -76,9 +76,10 @@ namespace Lorsanix.Master.Business.Entities.SettingsManagement.ValueConverters
 
             try
             {
-
+                XmlXtraSerializer serializer = new XmlXtraSerializer();
                 using (MemoryStream ms = new MemoryStream())
                 {
+                    serializer.SerializeObject(value, ms, STR_MyApp);
                     using (StreamReader sr = new StreamReader(ms))
                     {
                         ms.Seek(0, SeekOrigin.Begin);
