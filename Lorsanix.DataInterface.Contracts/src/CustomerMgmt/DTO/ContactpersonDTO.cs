@@ -84,10 +84,10 @@ namespace Lorsanix.DataInterface.Contracts.CustomerMgmt.DTO
         {
             if (Customer != null && Customer.KundeBO != null)
             {
-                // Equals is called on the stored names, so a stored contact with a null Name or
-                // Vorname would throw here.
-                KontaktpersonBO = Customer.KundeBO.Kontaktpersonen.Where(x => x.Name.Equals(this.Name, StringComparison.CurrentCultureIgnoreCase)
-                   && x.Vorname.Equals(this.Vorname, StringComparison.CurrentCultureIgnoreCase)).FirstOrDefault();
+                // The static string.Equals is used, so a stored contact with a null Name or
+                // Vorname does not throw here.
+                KontaktpersonBO = Customer.KundeBO.Kontaktpersonen.Where(x => string.Equals(x.Name, this.Name, StringComparison.CurrentCultureIgnoreCase)
+                   && string.Equals(x.Vorname, this.Vorname, StringComparison.CurrentCultureIgnoreCase)).FirstOrDefault();
             }
         }
     }
