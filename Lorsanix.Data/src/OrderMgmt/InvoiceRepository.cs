@@ -30,7 +30,7 @@ namespace Lorsanix.Data.OrderMgmt
 		/// </summary>
 		private long GetNextRechnungNr(Rechnung rechnung)
 		{
-			// Stays 0 when the company row is not found or the read fails, because SelectValue and
+			// Stays 0 when the company row is not found, because SelectValue and
 			// UpdateValue match on the company id only.
 			var nr = 0L;
 
@@ -45,9 +45,9 @@ namespace Lorsanix.Data.OrderMgmt
 			}
 			catch (Exception ex)
 			{
-				// Failures are only logged, so the caller gets 0 as the invoice number and
-				// continues; the save then goes ahead with that value.
+				// Failures are logged and rethrown, so the caller's transaction is rolled back.
 				this.Log().Error("Can't get next invoice number.", ex);
+				throw;
 			}
 
 			return nr;
@@ -94,9 +94,9 @@ namespace Lorsanix.Data.OrderMgmt
 						Text = position.Text,
 						RabattProzent = position.RabattProzent,
 						Total = position.Total,
-						Kostenstelle = position.Produkt.Kostenstelle2,
-						ErtragsKonto = position.Produkt.ErtragsKonto2,
-						ErtragminderungsKonto = position.Produkt.ErtragminderungsKonto2,
+						Kostenstelle = position.Produkt?.Kostenstelle2,
+						ErtragsKonto = position.Produkt?.ErtragsKonto2,
+						ErtragminderungsKonto = position.Produkt?.ErtragminderungsKonto2,
 						DokumentenRabattAktiv = position.DokumentenRabattAktiv,
 					};
 			}
