@@ -24,7 +24,7 @@ namespace Lorsanix.Data.OrderMgmt
     {
         /// <summary>
         /// Returns the company's current next offer number and stores that value plus one. On any
-        /// failure the error is only logged and 0 is returned, so the offer is saved with number 0.
+        /// failure the error is logged and rethrown, so the offer is not saved.
         /// </summary>
         private long GetNextOfferNr(Offerte offer)
         {
@@ -50,6 +50,7 @@ namespace Lorsanix.Data.OrderMgmt
             catch (Exception ex)
             {
                 this.Log().Error("Can't get next offer number.", ex);
+                throw;
             }
 
             return nextNr;
