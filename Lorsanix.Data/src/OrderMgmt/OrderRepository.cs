@@ -37,6 +37,7 @@ namespace Lorsanix.Data.OrderMgmt
             catch (Exception ex)
             {
                 this.Log().Error("Can't get next order number.", ex);
+                throw;
             }
 
             return nextOrderNr;
@@ -60,6 +61,7 @@ namespace Lorsanix.Data.OrderMgmt
             catch (Exception ex)
             {
                 this.Log().Error($"Can't get next order delivery note number '{auftrag?.Id}', number '{auftrag?.Nr}'.", ex);
+                throw;
             }
             return nextDeliveryNoteNr;
         }
