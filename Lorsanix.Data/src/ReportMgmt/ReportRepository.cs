@@ -141,7 +141,7 @@ namespace Lorsanix.Data.ReportMgmt
                 return resultLayout;
             }
 
-            var standardLayout = report.Layouts.OfType<ReportLayout>().FirstOrDefault(l => l.Inactive == false);
+            var standardLayout = report.Layouts.OfType<ReportLayout>().FirstOrDefault(l => l.GetType() == typeof(ReportLayout) && l.Inactive == false);
 
             if (xPBaseCollection == null)
             {
