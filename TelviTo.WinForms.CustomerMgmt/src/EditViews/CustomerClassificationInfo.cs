@@ -152,6 +152,7 @@ namespace TelviTo.WinForms.CustomerMgmt.EditViews {
                         klassierungsElement = currentElementStack.Pop();
                         if (kundenKlassierungsElementeLookupTable.ContainsKey(klassierungsElement)) {
                             parentNode = kundenKlassierungsElementeLookupTable[klassierungsElement];
+                            continue;
                         }
                         parentNode = treeList1.AppendNode(new object[] { string.Format("{0} - {1}", klassierungsElement.Nr, klassierungsElement.Bezeichnung), klassierungsElement.Nr }, parentNode);
                         // Image indices follow svgImageCollectionMain: 0 is Classification, 1 is
