@@ -261,16 +261,16 @@ namespace TelviTo.WinForms.CustomerMgmt.Views
             }
             catch (TaskCanceledException)
             {
-                progressViewService.NotifyCanceled();
+                progressViewService?.NotifyCanceled();
             }
             catch (OperationCanceledException)
             {
-                progressViewService.NotifyCanceled();
+                progressViewService?.NotifyCanceled();
             }
             catch (Exception ex)
             {
                 ExceptionDialog.ShowException(ex);
-                progressViewService.NotifyFinishedWithErrors(new[] { ex });
+                progressViewService?.NotifyFinishedWithErrors(new[] { ex });
             }
             finally
             {
