@@ -263,7 +263,8 @@ namespace TelviTo.WinForms.ProductMgmt.Views
 			catch (Exception ex)
 			{
 				Lorsanix.Framework.ExceptionDialog.ShowException(ex);
-                progressViewService.NotifyFinishedWithErrors(new Exception[] { ex });
+                if (progressViewService != null)
+                    progressViewService.NotifyFinishedWithErrors(new Exception[] { ex });
             }
             finally
             {
