@@ -228,8 +228,8 @@ namespace Lorsanix.DataInterface.CustomerMgmt
 
         /// <summary>
         /// Runs only after a successful commit. It marks every DTO as imported and no longer new,
-        /// so saving the same result again updates the rows instead of creating them. Each customer
-        /// must have a KundeBO by then.
+        /// so saving the same result again updates the rows instead of creating them. A new customer
+        /// not selected for import has no KundeBO and is left as it is.
         /// </summary>
         private void ApplyEntityInfoToDTO(IEnumerable<CustomerDTO> customers)
         {
@@ -240,7 +240,7 @@ namespace Lorsanix.DataInterface.CustomerMgmt
 
             // Each iteration writes only to its own DTO, so the items are independent of one
             // another.
-            foreach (var customer in customers.AsParallel())
+            foreach (var customer in customers.Where(x => x.KundeBO != null).AsParallel())
             {
                 customer.Nr = customer.KundeBO.Nr;
                 customer.Import = true;
