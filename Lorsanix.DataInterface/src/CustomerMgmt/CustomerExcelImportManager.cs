@@ -161,7 +161,7 @@ namespace Lorsanix.DataInterface.CustomerMgmt
             defaultMahnverfahren = mahnverfahrenRepository.Get(Mahnverfahren.DefaultReminderProcedureId);
 
             // AnredeFunktionen.
-            var lookupTable = IoC.Resolve<ILookupTableRepository>(null).Find((LookupTable.Fields.Nr == 5));
+            var lookupTable = IoC.Resolve<ILookupTableRepository>(Session).Find((LookupTable.Fields.Nr == 5));
             // When the table is missing, functionsLookup stays null and contact functions are
             // looked up against null.
             if (lookupTable != null)
