@@ -101,12 +101,13 @@ namespace Lorsanix.DataInterface.ProductMgmt {
 				}
 			}
 
-			// The default category is the existing catalogue category with the lowest Nr. First
-			// throws when the catalogue has no categories, even if the workbook supplies some,
+			// The default category is the existing catalogue category with the lowest Nr. When the
+			// catalogue has no categories, the workbook category with the lowest Nr is used instead,
 			// because spreadsheet-only entries have no EntityValue.
 			var firstCategoryWithBusinessObject = this.CategoryLookup.Values.Where(x => x.EntityValue != null)
 												  .OrderBy(x => x.EntityValue.Nr)
-												  .First();
+												  .FirstOrDefault()
+												  ?? this.CategoryLookup.OrderBy(x => x.Key).Select(x => x.Value).FirstOrDefault();
 			this.defaultCategory = firstCategoryWithBusinessObject;
 			var unitRepository = IoC.Resolve<Data.Contracts.MasterDataMgmt.IUnitRepository>(Session);
 			this.unitLookup = unitRepository.GetEntities()
