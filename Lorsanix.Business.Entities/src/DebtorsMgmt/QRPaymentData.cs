@@ -117,7 +117,8 @@ namespace Lorsanix.Business.Entities.DebtorsMgmt
         /// </summary>
         public virtual void Update()
         {
-            referenzNummer = referenzNummerFormatiert = zahlungsEmpfaengerInfo = zahlerInfo = string.Empty;
+            referenzNummer = referenzNummerFormatiert = zahlungsEmpfaengerInfo = zahlerInfo = qrCodeData = qrCodeErrorMessage = string.Empty;
+            isQrCodeValid = false;
             // Must be reset before the steps below: they read ReferenzNummer through GetValue, and
             // a still-set flag would call Update again recursively.
             IsDirty = false;
