@@ -164,8 +164,8 @@ namespace Lorsanix.Business.Entities.MasterDataMgmt
         
         /// <summary>
         /// Adresse1 is the fallback text for languages 2 to 6 in GetAnredeAdresse. Its field starts
-        /// as an empty string and NullValue("") maps it to the column, so ValidateCore can trim it
-        /// without a null check.
+        /// as an empty string and NullValue("") maps it to the column; ValidateCore also accepts
+        /// null.
         /// </summary>
         [Persistent("Adresse$1")]
         [NullValue("")]
@@ -453,7 +453,7 @@ namespace Lorsanix.Business.Entities.MasterDataMgmt
         /// <summary>
         /// Same lookup as GetAnredeAdresse, but for the letter salutation. Here the value is read
         /// through the persistent member metadata. If no member matches the name,
-        /// GetPersistentMember returns nothing and the chained GetValue call throws.
+        /// GetPersistentMember returns nothing and the text falls back to Brief1.
         /// </summary>
         public string GetAnredeBrief(Sprache sprache)
         {
@@ -464,7 +464,7 @@ namespace Lorsanix.Business.Entities.MasterDataMgmt
                 nr = (int)sprache.Nr;
             }
 
-            var value = this.ClassInfo.GetPersistentMember(string.Format(format, nr)).GetValue(this);
+            var value = this.ClassInfo.GetPersistentMember(string.Format(format, nr))?.GetValue(this);
             var anredeBrief = value != null ? value.ToString() : string.Empty;
             // Empty or null text in a language other than 1 falls back to Brief1. For example,
             // with Brief4 null and Brief1 "Sehr geehrte Damen und Herren", language 4 returns
@@ -479,12 +479,11 @@ namespace Lorsanix.Business.Entities.MasterDataMgmt
 
         /// <summary>
         /// A salutation needs at least one non-blank language-1 text, either address or letter.
-        /// This check relies on adresse1 and brief1 never being null, because Trim would throw on
-        /// null.
+        /// A null adresse1 or brief1 counts as blank.
         /// </summary>
         protected override void ValidateCore(ValidationResults results)
         {
-            if (string.IsNullOrEmpty(this.adresse1.Trim()) && string.IsNullOrEmpty(this.brief1.Trim()))
+            if (string.IsNullOrEmpty(this.adresse1?.Trim()) && string.IsNullOrEmpty(this.brief1?.Trim()))
             {
                 // An empty key and tag attach the message to the whole object rather than to a
                 // single property.
