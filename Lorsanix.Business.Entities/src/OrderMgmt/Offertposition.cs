@@ -347,7 +347,7 @@ namespace Lorsanix.Business.Entities.OrderMgmt
 
 		/// <summary>
 		/// Recomputes Total from quantity, price and discount, and the margin figures from the
-		/// stored Total.
+		/// newly computed total.
 		/// </summary>
 		public void UpdateTotal()
 		{
@@ -363,9 +363,9 @@ namespace Lorsanix.Business.Entities.OrderMgmt
 			// Zero quantity would divide by zero below, so both margins are set to zero instead.
 			if(Menge != 0)
 			{
-				// This reads the Total property, which still holds the previously stored value,
-				// because the new total is assigned only below.
-				Deckungsbeitrag = Framework.Utilities.Math.Round(Total / Menge - Einstandspreis, roundingDeckungsbeitrag);
+				// This reads the newly computed total, not the Total property, which is assigned
+				// only below.
+				Deckungsbeitrag = Framework.Utilities.Math.Round(total / Menge - Einstandspreis, roundingDeckungsbeitrag);
 				TotalDeckungsbeitrag = Framework.Utilities.Math.Round(Menge * Deckungsbeitrag, roundingDeckungsbeitrag);
 			}
 			else
