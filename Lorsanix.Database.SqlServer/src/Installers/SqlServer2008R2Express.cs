@@ -254,10 +254,10 @@ namespace Lorsanix.Database.SqlServer.Installers
                     // handle sql express editions
                     foreach (var registrySubKey in registrySubkeys)
                     {
-                        // Only keys beginning with "MSSQL." are checked; "MSSQL10." and
-                        // "MSSQL10_50." do not match this prefix. The edition text must match
-                        // exactly, including case.
-                        if (registrySubKey.StartsWith("MSSQL."))
+                        // Keys beginning with "MSSQL.", "MSSQL10." or "MSSQL10_50." are checked.
+                        // The edition text must match exactly, including case.
+                        if (registrySubKey.StartsWith("MSSQL.") || registrySubKey.StartsWith("MSSQL10.") ||
+                            registrySubKey.StartsWith("MSSQL10_50."))
                         {
                             // get edition
                             using (
@@ -377,7 +377,8 @@ namespace Lorsanix.Database.SqlServer.Installers
                         // This test must stay identical to the one in the second loop below, so
                         // that the index never passes the array length and the returned count
                         // matches the number of filled entries.
-                        if (registrySubKey.StartsWith("MSSQL.") || registrySubKey.StartsWith("MSSQL10."))
+                        if (registrySubKey.StartsWith("MSSQL.") || registrySubKey.StartsWith("MSSQL10.") ||
+                            registrySubKey.StartsWith("MSSQL10_50."))
                         {
                             intSQLInstances += 1;
                         }
@@ -393,7 +394,8 @@ namespace Lorsanix.Database.SqlServer.Installers
                     int i = 0;
                     foreach (string registrySubKey in registrySubkeys)
                     {
-                        if (registrySubKey.StartsWith("MSSQL.") || registrySubKey.StartsWith("MSSQL10."))
+                        if (registrySubKey.StartsWith("MSSQL.") || registrySubKey.StartsWith("MSSQL10.") ||
+                            registrySubKey.StartsWith("MSSQL10_50."))
                         {
                             //Get Instance Name
                             using (RegistryKey instDir = registryKey.OpenSubKey(registrySubKey.ToString(), false))
