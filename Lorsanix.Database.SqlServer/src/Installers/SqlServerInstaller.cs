@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Security.Principal;
 using System.Text;
 using System.Threading.Tasks;
@@ -99,9 +100,10 @@ namespace Lorsanix.Database.SqlServer.Installers
                 if (!string.IsNullOrEmpty(SysadminPassword)) { 
                     AppendStringValue("/SAPWD", SysadminPassword); 
                 }else{ 
-                    // With SQL security mode and no password given, this fixed value is passed as
-                    // the sa password.
-                    AppendStringValue("/SAPWD", "1234"); 
+                    // With SQL security mode and no password given, a random password is generated,
+                    // stored in SysadminPassword and passed as the sa password.
+                    SysadminPassword = GenerateSysadminPassword();
+                    AppendStringValue("/SAPWD", SysadminPassword); 
                 } 
             } 
 
@@ -204,8 +206,8 @@ namespace Lorsanix.Database.SqlServer.Installers
         } 
 
         public string GetCommandLineInfo() { 
-            // Masks the password only when it appears exactly after /SAPWD="; with an empty
-            // SysadminPassword, the fallback text remains visible.
+            // Masks the password only when it appears exactly after /SAPWD="; an empty
+            // SysadminPassword is replaced by a generated one before masking.
             return BuildCommandLine().Replace("/SAPWD=\"" + SysadminPassword, "/SAPWD=\"*****");
         }
 
@@ -234,6 +236,18 @@ namespace Lorsanix.Database.SqlServer.Installers
             }
 
             return erg;
+        }
+
+
+        private static string GenerateSysadminPassword()
+        {
+            var bytes = new byte[24];
+            using (var rng = RandomNumberGenerator.Create()) {
+                rng.GetBytes(bytes);
+            }
+
+            // The suffix ensures upper case, lower case, digit and symbol characters are present.
+            return Convert.ToBase64String(bytes) + "aA1!";
         }
 
 
@@ -312,9 +326,8 @@ namespace Lorsanix.Database.SqlServer.Installers
             _commandLine = new StringBuilder();
             InstanceName = SqlExpressDefaultInstanceName;
             SetupFileLocation = Environment.GetEnvironmentVariable("TEMP") + "\\sqlexpr.exe";
-            // The comma-separated list contains a space and is not quoted, so setup receives it as
-            // two separate arguments.
-            Features = "SQL, SSMS";
+            // The comma-separated list contains no spaces because it is passed unquoted.
+            Features = "SQL,SSMS";
             AutostartSQLService = true;
             AutostartSQLBrowserService = true;
             UseSQLSecurityMode = true;
@@ -384,9 +397,10 @@ namespace Lorsanix.Database.SqlServer.Installers
                 if (!string.IsNullOrEmpty(SysadminPassword)) { 
                     AppendStringValue("/SAPWD", SysadminPassword); 
                 }else{ 
-                    // With SQL security mode and no password given, this fixed value is passed as
-                    // the sa password.
-                    AppendStringValue("/SAPWD", "1234"); 
+                    // With SQL security mode and no password given, a random password is generated,
+                    // stored in SysadminPassword and passed as the sa password.
+                    SysadminPassword = GenerateSysadminPassword();
+                    AppendStringValue("/SAPWD", SysadminPassword); 
                 } 
             } 
 
@@ -503,6 +517,18 @@ namespace Lorsanix.Database.SqlServer.Installers
             }
 
             return erg;
+        }
+
+
+        private static string GenerateSysadminPassword()
+        {
+            var bytes = new byte[24];
+            using (var rng = RandomNumberGenerator.Create()) {
+                rng.GetBytes(bytes);
+            }
+
+            // The suffix ensures upper case, lower case, digit and symbol characters are present.
+            return Convert.ToBase64String(bytes) + "aA1!";
         }
 
 
