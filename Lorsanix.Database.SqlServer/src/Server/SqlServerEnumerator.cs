@@ -119,9 +119,9 @@ namespace Lorsanix.Database.SqlServer.Server
                     // enumerator; the local variant reads only the registry and LocalDB.
                     var method = localInstancesOnly ? new Func<IEnumerable<ServerInfo>>(GetLocalSqlServers) : new Func<IEnumerable<ServerInfo>>(GetNetworkSqlServers);
 
-                    // The same list instance is cleared and refilled, so a list returned by an
-                    // earlier call changes under its holder.
-                    serverInfoList.Clear();
+                    // A fresh list is created for each load, so a list returned by an earlier
+                    // call never changes under its holder.
+                    serverInfoList = new List<ServerInfo>();
                     // ToList runs the lazy iterator fully before anything is added, so a throw
                     // part way leaves the cache cleared and empty.
                     method().ToList().ForEach(x => serverInfoList.Add(x));
@@ -223,10 +223,9 @@ namespace Lorsanix.Database.SqlServer.Server
                     IsLocal = Environment.MachineName.Equals(serverName, StringComparison.CurrentCultureIgnoreCase)
                 };
 
-                // Network rows are dropped when any local instance has the same instance name,
-                // without comparing the machine name, so an instance on another machine with the
-                // same name as a local one is left out.
-                if (!localServers.Any(x => x.InstanceName.Equals(server.InstanceName, StringComparison.CurrentCultureIgnoreCase)))
+                // Network rows are dropped when a local instance has the same machine name and
+                // instance name, so they are not returned twice.
+                if (!localServers.Any(x => x.InstanceName.Equals(server.InstanceName, StringComparison.CurrentCultureIgnoreCase) && x.MachineName.Equals(server.MachineName, StringComparison.CurrentCultureIgnoreCase)))
                 {
                     // The IsClustered column is kept as its raw string.
                     server.AdditionalInformation[IsClustered] = row.Field<string>(IsClustered);
@@ -243,7 +242,7 @@ namespace Lorsanix.Database.SqlServer.Server
             // Clearing under the lock makes the next EnumerateServer call load again from scratch.
             lock (syncCacheLock)
             {
-                serverInfoList.Clear();
+                serverInfoList = new List<ServerInfo>();
                 localInstancesLoaded = false;
                 networkInstancesLoaded = false;
             }
