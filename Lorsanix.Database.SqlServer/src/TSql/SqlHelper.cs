@@ -552,6 +552,11 @@ WHERE database_id = 1 AND file_id = 1
             }
          }
 
+         if (dbInfo == null)
+         {
+            return null;
+         }
+
          AddClientDatabaseInfos(connection, dbInfo);
 
          using (var cmd = connection.CreateCommand())
@@ -679,6 +684,9 @@ WHERE database_id = 1 AND file_id = 1
          var names = GetMasterDatabaseNames(connection);
          foreach (var name in names)
          {
+            // The version is read from the Applications table of the current database, so the
+            // connection moves to each master database before it is queried.
+            connection.ChangeDatabase(name);
             var database = GetMasterDatabaseInfo(connection, serverInfo, name);
             databaseInfos.Add(database);
          }
