@@ -192,7 +192,7 @@ namespace TelviTo.WinForms.MainDataMgmt.EditViews
 
                 // With no focused row, for example an empty list, every editor stays read-only and
                 // unbound.
-                this.memoEditMultilineEdit.ReadOnly = this.rtfEdit.ReadOnly = this.memoEditSinglelineEdit.ReadOnly = textBrickValue == null;
+                this.memoEditMultilineEdit.ReadOnly = this.rtfEdit.ReadOnly = this.memoEditSinglelineEdit.ReadOnly = textBrickValue == null || this.ReadOnly;
 
                 if (textBrickValue == null)
                 {
