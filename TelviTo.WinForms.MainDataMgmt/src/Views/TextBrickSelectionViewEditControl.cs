@@ -167,7 +167,7 @@ namespace TelviTo.WinForms.MainDataMgmt.Views
 
 				var textbausteinWert = this.gridViewTextBrickValue.GetFocusedRow() as TextbausteinWert;
 
-				isReadOnly = (null == textbausteinWert);
+				isReadOnly = (null == textbausteinWert) || this.ReadOnly;
 				memoEditMultilineEdit.ReadOnly = isReadOnly;
 				this.rtfEdit.ReadOnly = isReadOnly;
 				this.memoEditSinglelineEdit.ReadOnly = isReadOnly;
