@@ -264,8 +264,11 @@ public class DunningRunMasterControl : XtraUserControl, IMasterControl
 
         #region DataManagers
 
-        this.MasterDataManager.Saving -= this.MasterDataManager_Saving;
-        this.MasterDataManager.Saved -= this.MasterDataManager_Saved;
+        if (this.MasterDataManager != null)
+        {
+            this.MasterDataManager.Saving -= this.MasterDataManager_Saving;
+            this.MasterDataManager.Saved -= this.MasterDataManager_Saved;
+        }
 
         #endregion
 
@@ -809,7 +812,7 @@ public class DunningRunMasterControl : XtraUserControl, IMasterControl
                     this.treeListCheckController.Dispose();
 
                 // Events are unregistered after the detail controls and check controller are
-                // disposed; MasterDataManager must still be set at this point.
+                // disposed; the data manager handlers are removed only when MasterDataManager is set.
                 this.UnregisterEvents();
             }
 
