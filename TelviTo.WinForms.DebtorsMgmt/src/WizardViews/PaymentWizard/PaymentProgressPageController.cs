@@ -51,6 +51,7 @@ namespace TelviTo.WinForms.DebtorsMgmt.WizardViews.PaymentWizard
 
                 if (paymentFileManager.HasErrors)
                 {
+                    WizardPage.AllowCancel = true;
                     ParseError(paymentFileManager.Errors);
                     return;
                 }
