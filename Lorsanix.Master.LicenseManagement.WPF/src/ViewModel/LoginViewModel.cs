@@ -44,6 +44,7 @@ namespace Lorsanix.Master.LicenseManagement.WPF.ViewModel
 
                 email = value;
                 RaisePropertyChanged(() => Email);
+                LoginCommand?.RaiseCanExecuteChanged();
             }
         }
         private string password;
@@ -60,6 +61,7 @@ namespace Lorsanix.Master.LicenseManagement.WPF.ViewModel
 
                 password = value;
                 RaisePropertyChanged(() => Password);
+                LoginCommand?.RaiseCanExecuteChanged();
             }
         }
 
@@ -67,8 +69,8 @@ namespace Lorsanix.Master.LicenseManagement.WPF.ViewModel
 
         private void Init()
         {
-            // LoginCommand's CanExecute reads Email and Password, but their setters never raise
-            // CanExecuteChanged, so the button relies on WPF's command requery.
+            // LoginCommand's CanExecute reads Email and Password; their setters raise
+            // CanExecuteChanged so the button state follows the input.
             LoginCommand = new RelayCommand(async () => await LoginAsync(), () => !string.IsNullOrEmpty(Email) && !string.IsNullOrEmpty(Password));
             CancelCommand = new RelayCommand(Cancel);
 
