@@ -316,15 +316,17 @@ namespace TelviTo.WinForms
                 object view = null;
                 try
                 {
-                    // Looks for the editor assembly in the working directory rather than the
-                    // application folder.
-                    var catalog = new DirectoryCatalog(".", "Lorsanix.AppConfigurator.dll");
+                    // Looks for the editor assembly in the application folder.
+                    var catalog = new DirectoryCatalog(AppDomain.CurrentDomain.BaseDirectory, "Lorsanix.AppConfigurator.dll");
                     CompositionContainer container = new CompositionContainer(catalog);
-                    // GetExport throws if the export is missing or ambiguous, and only
-                    // CompositionException is caught.
+                    // GetExport throws if the export is missing or ambiguous.
                     view = container.GetExport<object>("ApplicationEditor").Value;
                 }
                 catch (CompositionException e)
+                {
+                    this.Log().Error("Error while displaying shell.", e);
+                }
+                catch (ImportCardinalityMismatchException e)
                 {
                     this.Log().Error("Error while displaying shell.", e);
                 }
