@@ -250,8 +250,13 @@ namespace TelviTo.WinForms.Common.Controls
             }
 
             // Only the local list is shown at first. showPopup false also clears the server text,
-            // so no server is preselected.
+            // so an instance set before load is restored afterwards.
+            var presetInstance = this.popupEditSqlServer.Text;
             await this.InitializeSqlServerComboBoxAsync(localSqlServerOnly: true, showPopup: false);
+            if (!string.IsNullOrEmpty(presetInstance))
+            {
+                this.popupEditSqlServer.Text = presetInstance;
+            }
         }
 
         /// <summary>
@@ -597,7 +602,7 @@ namespace TelviTo.WinForms.Common.Controls
 
         private async void ButtonOk_Click(object sender, EventArgs e)
         {
-            // The designer also gives buttonOk DialogResult.OK. This handler sets the form's
+            // The designer gives buttonOk no DialogResult. This handler sets the form's
             // result only after the connection has opened.
             if (await this.CheckDatabaseConnectionAsync())
             {
@@ -1130,7 +1135,7 @@ namespace TelviTo.WinForms.Common.Controls
             // 
             // buttonOk
             // 
-            this.buttonOk.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.buttonOk.DialogResult = System.Windows.Forms.DialogResult.None;
             this.buttonOk.Location = new System.Drawing.Point(353, 390);
             this.buttonOk.Name = "buttonOk";
             this.buttonOk.Size = new System.Drawing.Size(66, 23);
