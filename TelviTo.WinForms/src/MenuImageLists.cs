@@ -213,10 +213,11 @@ namespace TelviTo.WinForms
 
             SvgImage svgImage;
             // The null check skips converter entries that map to no image.
-            if (menuItemImageConverter.TryGetValue(resourceName, out svgImage) && svgImage != null)
+            if (menuItemImageConverter.TryGetValue(resourceName, out svgImage) && svgImage != null
+                && !SvgImageCollection.Keys.Contains(resourceName))
             {
-                // A resource name already in the collection is added again here with no duplicate
-                // check, for example when a second menu uses the same icon.
+                // A resource name already in the collection is skipped, for example when a second
+                // menu uses the same icon.
                 AddSvgImage(resourceName, svgImage);
             }
         }
