@@ -121,7 +121,7 @@ namespace TelviTo.WinForms.ReportMgmt
                         }
                         else
                         {
-                            pd = propDescription.GetValue(selectedObject);
+                            pd = dataColumnInfoFilterColumn.Column.PropertyDescriptor.GetValue(selectedObject);
                         }
 
                         editorText.EditValue = pd;
