@@ -169,7 +169,7 @@ namespace TelviTo.WinForms.ReportMgmt.Views
             }
 
             // Default CategoryPrinterSetting (i.e. no category association)...
-            ReportPrinterSetting defaultSettings = settings.FirstOrDefault();
+            ReportPrinterSetting defaultSettings = settings.FirstOrDefault(x => !(x is ReportCategoryPrinterSetting));
             if (defaultSettings != null)
                 return defaultSettings;
 
@@ -385,7 +385,7 @@ namespace TelviTo.WinForms.ReportMgmt.Views
         #region Event Handlers
         /// <summary>
         /// async void is needed because OnLoad is an event override. The finally block hides the
-        /// wait indicator even when loading fails. Exceptions from InitAsync are not caught here.
+        /// wait indicator even when loading fails. Exceptions from InitAsync are shown in a dialog.
         /// </summary>
         protected override async void OnLoad(EventArgs e)
         {
@@ -395,6 +395,10 @@ namespace TelviTo.WinForms.ReportMgmt.Views
             {
                 this.ShowWaitIndicator("Bitte warten", "Drucker-Infos werden geladen", 280, 80, true);
                 await InitAsync();
+            }
+            catch (Exception ex)
+            {
+                ExceptionDialog.ShowException(ex);
             }
             finally
             {
