@@ -645,6 +645,11 @@ namespace TelviTo.WinForms.ReportMgmt.Views
         private void UpdatePreview()
         {
             this.gridControlDataPreview.DataSource = null;
+            if (!this.ExpertFilterIsValid())
+            {
+                return;
+            }
+
             var reportBO = this.gridViewReports.GetRow(this.gridViewReports.FocusedRowHandle) as Report;
             var objectCollection = this.GetBusinessObjectCollection(reportBO);
             this.gridControlDataPreview.DataSource = objectCollection;
@@ -679,9 +684,9 @@ namespace TelviTo.WinForms.ReportMgmt.Views
             }
             else if (this.xtraTabControlFilter.SelectedTabPage == this.xtraTabPageFilterExpert)
             {
-                // Parse errors in the expert text are not caught here. They reach UpdatePreview,
-                // ShowPrintPreview, ShowPrintDialog and Print. Empty text gives a null filter, so
-                // every record is shown.
+                // Parse errors in the expert text are not caught here. UpdatePreview,
+                // ShowPrintPreview, ShowPrintDialog and Print check the text first. Empty text gives
+                // a null filter, so every record is shown.
                 var filter = CriteriaOperator.Parse(this.filterTextEditor1.Text);
                 reportObjectCollection.Filter = filter;
             }
@@ -707,8 +712,32 @@ namespace TelviTo.WinForms.ReportMgmt.Views
             return reportObjectCollection;
         }
 
+        private bool ExpertFilterIsValid()
+        {
+            if (this.xtraTabControlFilter.SelectedTabPage != this.xtraTabPageFilterExpert)
+            {
+                return true;
+            }
+
+            try
+            {
+                CriteriaOperator.Parse(this.filterTextEditor1.Text);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
+            }
+        }
+
         private void ShowPrintPreview()
         {
+            if (!this.ExpertFilterIsValid())
+            {
+                return;
+            }
+
             var reportBO = this.gridViewReports.GetRow(this.gridViewReports.FocusedRowHandle) as Report;
             var objectCollection = this.GetBusinessObjectCollection(reportBO);
             // Building the report and assigning its data source are both passed the same filtered
@@ -727,6 +756,11 @@ namespace TelviTo.WinForms.ReportMgmt.Views
 
         private void ShowPrintDialog()
         {
+            if (!this.ExpertFilterIsValid())
+            {
+                return;
+            }
+
             try
             {
                 // The finally block puts the cursor back even when building the report or printing
@@ -771,6 +805,11 @@ namespace TelviTo.WinForms.ReportMgmt.Views
 
         private void Print()
         {
+            if (!this.ExpertFilterIsValid())
+            {
+                return;
+            }
+
             // Runs with no confirmation. A focused group row gives a null report, and that null is
             // passed on to the repository.
             var reportBO = this.gridViewReports.GetRow(this.gridViewReports.FocusedRowHandle) as Report;
