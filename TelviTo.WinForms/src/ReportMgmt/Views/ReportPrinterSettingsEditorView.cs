@@ -230,8 +230,8 @@ namespace TelviTo.WinForms.ReportMgmt.Views
 			// so the same printer name on both is not added twice. The check runs over all
 			// settings of the report, whatever their level.
 			if (report.PrinterSettings.Any(x =>
-				(x.PrintServer.StartsWith(printerInfo.PrintServer, StringComparison.CurrentCultureIgnoreCase)
-				|| printerInfo.PrintServer.StartsWith(x.PrintServer, StringComparison.CurrentCultureIgnoreCase))
+				((x.PrintServer ?? Environment.MachineName).StartsWith(printerInfo.PrintServer ?? Environment.MachineName, StringComparison.CurrentCultureIgnoreCase)
+				|| (printerInfo.PrintServer ?? Environment.MachineName).StartsWith(x.PrintServer ?? Environment.MachineName, StringComparison.CurrentCultureIgnoreCase))
 				&& x.PrinterName.Equals(printerInfo.Name, StringComparison.CurrentCultureIgnoreCase)))
 				return;
 
