@@ -13,7 +13,7 @@ namespace TelviTo.WinForms.Shell.Controls
             {
                 // Hides rather than removes, so the node stays in the tree and a later pass can
                 // still see it.
-                if (node.Tag is MenuGroup menuGroup && node.Nodes.Count == 0)
+                if (node.Tag is MenuGroup menuGroup && !HasVisibleItem(node))
                 {
                     node.Visible = false;
                 }
@@ -21,6 +21,18 @@ namespace TelviTo.WinForms.Shell.Controls
             catch (Exception)
             {
             }
+        }
+
+        private static bool HasVisibleItem(TreeListNode node)
+        {
+            foreach (TreeListNode child in node.Nodes)
+            {
+                if (child.Visible && (!(child.Tag is MenuGroup) || HasVisibleItem(child)))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
     }
 }
