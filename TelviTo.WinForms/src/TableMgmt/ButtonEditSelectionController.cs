@@ -41,9 +41,10 @@ namespace TelviTo.WinForms.TableMgmt
 
             // Keeps the search button disabled while the editor is read-only, whenever its
             // properties change.
+            ButtonEdit editControl = EditControl;
             EditControl.Properties.PropertiesChanged += (object sender, EventArgs args) =>
             {
-                findButton.Enabled = !EditControl.Properties.ReadOnly;
+                findButton.Enabled = !editControl.Properties.ReadOnly;
             };
 
             // If an edit button tagged TagEdit exists, the search button goes directly to its
