@@ -57,11 +57,14 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
         public override void FillNodes(object dataSource, string dataMember, IList nodes)
         {
             base.FillNodes(dataSource, dataMember, nodes);
-            // Top-level nodes without a property parent use themselves as parent, so the Contains
-            // check fails and they are never removed.
-            foreach (var node in nodes.Cast<FilterModelPropertyNode>())
-                FilterNode(node, node.Parent as FilterModelPropertyNode ?? node);
+            // Top-level nodes without a property parent are removed from the list itself, so the
+            // list is copied before iterating.
+            topLevelNodes = nodes;
+            foreach (var node in nodes.Cast<FilterModelPropertyNode>().ToList())
+                FilterNode(node, node.Parent as FilterModelPropertyNode);
         }
+
+        private IList topLevelNodes;
 
         /// <summary>
         /// A node is removed when it is neither persistent, a persistent alias nor an association
@@ -91,7 +94,9 @@ namespace TelviTo.WinForms.TableMgmt.EditViews
             }
             else
             {
-                if (parent != null && parent.ChildNodes.Contains(node))
+                if (parent == null)
+                    topLevelNodes.Remove(node);
+                else if (parent.ChildNodes.Contains(node))
                     parent.ChildNodes.Remove(node);
             }
 
