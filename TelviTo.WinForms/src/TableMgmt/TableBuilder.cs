@@ -113,6 +113,7 @@ namespace TelviTo.WinForms.TableMgmt
 
             view.Properties.Clear();
             gridView.Columns.Clear();
+            gridView.GroupSummary.Clear();
 
             gridView.GridControl.DataSource = null;
             // The key property is always added first, so rows can supply GetKeyValue even when no
