@@ -357,6 +357,7 @@ namespace TelviTo.WinForms.TableMgmt
 
         private DevExpress.Xpo.Session session;
         private IRepository dataRepository;
+        private Table repositoryTable;
         private readonly ITableBuilder tableBuilder;
         private bool isLoading;
 
@@ -481,8 +482,15 @@ namespace TelviTo.WinForms.TableMgmt
                 this.GridViewSelection.GridControl.Parent.ShowWaitIndicator("Bitte warten", "Daten werden geladen...");
                 this.DisableLayoutEdit();
 
-                // The repository and session are resolved once and reused, so a later Connect with
-                // a different Table keeps the first Table's repository.
+                // The repository and session are resolved once per Table and reused until a
+                // different Table is connected.
+                if (this.repositoryTable != this.Table)
+                {
+                    this.dataRepository = null;
+                    this.session = null;
+                    this.repositoryTable = this.Table;
+                }
+
                 this.dataRepository = this.dataRepository ?? IoC.Resolve(this.Table.BusinessContractType) as IRepository;
 
                 if (this.dataRepository == null)
@@ -549,10 +557,10 @@ namespace TelviTo.WinForms.TableMgmt
         /// <returns></returns>
         public BusinessEntity GetSelectedObject()
         {
-            // This uses the focused row, not the selection, and throws if that row is not a
+            // This uses the focused row, not the selection, and gives null if that row is not a
             // ViewRecord, such as a group row.
-            var id = (this.GridViewSelection.GetRow(this.GridViewSelection.FocusedRowHandle) as ViewRecord).GetKeyValue();
-            return this.dataRepository.Get(id);
+            var record = this.GridViewSelection.GetRow(this.GridViewSelection.FocusedRowHandle) as ViewRecord;
+            return record == null ? null : this.dataRepository.Get(record.GetKeyValue());
         }
 
         /// <summary>
@@ -563,7 +571,7 @@ namespace TelviTo.WinForms.TableMgmt
             var result = Enumerable.Empty<object>();
 
             // ToList takes a snapshot, so later selection changes do not affect the returned ids.
-            result = this.GridViewSelection.GetSelectedRows().Select(rowHandle => (this.GridViewSelection.GetRow(rowHandle) as ViewRecord).GetKeyValue()).ToList();
+            result = this.GridViewSelection.GetSelectedRows().Select(rowHandle => this.GridViewSelection.GetRow(rowHandle)).OfType<ViewRecord>().Select(record => record.GetKeyValue()).ToList();
 
             return result;
         }
