@@ -439,7 +439,7 @@ namespace TelviTo.WinForms.TableMgmt.Views
 
             // This is a linear scan over the loaded rows using Equals on the key. Only the first
             // match is selected. A key that is not loaded leaves the selection unchanged.
-            for (int index = 0; index < this.gridViewSelection.RowCount; index++)
+            for (int index = 0; index < this.gridViewSelection.DataRowCount; index++)
             {
                 ViewRecord record = this.gridViewSelection.GetRow(index) as ViewRecord;
 
