@@ -255,11 +255,14 @@ namespace TelviTo.WinForms.TenantMgmt.Views
 		{
 
 			bool valid = true;
-			string backupFile = GetBackupFile("backupFileName");
-			if (fileManager.FileExists(backupFile))
+			foreach (var backupInfo in databaseBackupInfoList.Where(x => x.Backup))
 			{
-				DevExpress.XtraEditors.XtraMessageBox.Show("Die Backupdatei existiert bereit. Bitte wählen Sie einen anderen Backupdatei-Namen.", "Validierung fehlgeschlagen", MessageBoxButtons.OK);
-				return false;
+				string backupFile = GetBackupFile(backupInfo.BackupFilename);
+				if (fileManager.FileExists(backupFile))
+				{
+					DevExpress.XtraEditors.XtraMessageBox.Show("Die Backupdatei existiert bereit. Bitte wählen Sie einen anderen Backupdatei-Namen.", "Validierung fehlgeschlagen", MessageBoxButtons.OK);
+					return false;
+				}
 			}
 			return valid;
 		}
@@ -491,6 +494,7 @@ namespace TelviTo.WinForms.TenantMgmt.Views
 			/// </summary>
 			internal void BackupToFolder(string backupFolder)
 			{
+				this.BackupException = null;
 				try
 				{
 					string backupPath = Path.Combine(backupFolder, this.BackupFilename);
