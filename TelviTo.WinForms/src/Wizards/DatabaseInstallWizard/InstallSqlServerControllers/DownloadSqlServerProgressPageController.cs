@@ -153,7 +153,7 @@ namespace TelviTo.WinForms.Wizards.DatabaseInstallWizard.InstallSqlServerControl
 
 			WizardPage.AllowCancel = true;
 
-			this.Log().SqlError(string.Format("Fehler bei Download SQL Server Express. \nURI={0}\nLocalFile={1}", DownloadManager.RemoteFilename, DownloadManager.LocalFilename), ex);
+			this.Log().SqlError(string.Format("Fehler bei Download SQL Server Express. \nURI={0}\nLocalFile={1}", DownloadManager != null ? DownloadManager.RemoteFilename : null, DownloadManager != null ? DownloadManager.LocalFilename : null), ex);
 		}
 
 		/// <summary>
