@@ -96,7 +96,16 @@ namespace TelviTo.WinForms.Wizards.DatabaseUpdateWizard
                             task.MessageObserver = messageSubject;
                         }
 
-                        this.Controller.DatabaseUpdater.RunDatabaseUpdate(this.taskList);
+                        try
+                        {
+                            this.Controller.DatabaseUpdater.RunDatabaseUpdate(this.taskList);
+                        }
+                        finally
+                        {
+                            // Completing here, off the UI thread, flushes the last buffered batch
+                            // before the subscription is disposed.
+                            messageSubject.OnCompleted();
+                        }
 
                         return;
                     });
