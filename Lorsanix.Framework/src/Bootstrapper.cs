@@ -216,9 +216,8 @@ namespace Lorsanix.Framework
             else
             {
                 this.HideSplashScreen();
-                // Assumes a WPF Application exists; without one this throws a
-                // NullReferenceException.
-                System.Windows.Application.Current.Shutdown();
+                // Shuts down the WPF Application only if one exists.
+                System.Windows.Application.Current?.Shutdown();
             }
         }
     }
