@@ -1,6 +1,7 @@
 namespace Lorsanix.Framework
 {
     using System;
+    using System.Globalization;
     using System.Linq;
 
     public static class DecimalExtensions
@@ -40,7 +41,7 @@ namespace Lorsanix.Framework
 
             // Position 0 is the first digit after the decimal point. Example: 12.305 at position 1
             // gives 0; a position past the last digit gives 0, not null.
-            var fractionalPart = fractional.ToString(string.Empty)
+            var fractionalPart = fractional.ToString(string.Empty, CultureInfo.InvariantCulture)
                 .Replace("0.", string.Empty);
 
             return fractionalPart
