@@ -103,7 +103,7 @@ namespace Lorsanix.Framework.Net
 
         public static string GetNetworkAdapterNameAndMacAddress(string networkAdapter, string macAddress)
         {
-            return string.Format("{0}:{1}", networkAdapter.Replace(":", ",").Replace("|", ","), macAddress.Replace(":", "-"));
+            return string.Format("{0}:{1}", (networkAdapter ?? string.Empty).Replace(":", ",").Replace("|", ","), (macAddress ?? string.Empty).Replace(":", "-"));
         }
 
         public static Dictionary<string, string> GetMacAddressList(string macAddresses)
