@@ -343,7 +343,7 @@ namespace Lorsanix.Framework.Printing
                 var sources = bins?.Descendants(psf + "Option")
                                 .Where(x => x.Attribute("constrained")?.Value.Equals("psk:None", System.StringComparison.CurrentCultureIgnoreCase) ?? true)
                                 .Select(x => x.Elements(psf + "Property").FirstOrDefault(p => p.Attribute(XNamespace.None + "name")?.Value.Equals("psk:DisplayName") ?? false))
-                                .Select(x => x.Element(psf + "Value")?.Value)
+                                .Select(x => x?.Element(psf + "Value")?.Value)
                                 .ToList();
 
                 // bins is null when the printer exposes none of the three features, giving an
