@@ -144,6 +144,12 @@ namespace Lorsanix.Framework.Reports {
 
         private void Init() {
 			this.HasCustomLayout = false;
+            this.PrintLogosOnStandardPage = true;
+            this.PrintLogosOnFirstPage = true;
+            this.PrintLogosOnLastPage = true;
+            this.PrintWatermarkOnStandardPage = true;
+            this.PrintWatermarkOnFirstPage = true;
+            this.PrintWatermarkOnLastPage = true;
             this.WatermarkFirstPage = new XRWatermark();
             this.WatermarkLastPage = new XRWatermark();
             PrintingSystem.AfterMarginsChange += this.PrintingSystem_AfterMarginsChange;
