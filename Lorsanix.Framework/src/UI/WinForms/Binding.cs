@@ -278,9 +278,11 @@ namespace Lorsanix.Framework.UI.WinForms
             }
 
             string propertyName = e.PropertyName;
-            // Only changes whose property name matches the bound member's name, ignoring case,
-            // refresh the control.
-            if (businessObjectPropertyInfo.Name.Equals(propertyName, StringComparison.CurrentCultureIgnoreCase))
+            string firstSegment = BusinessObjectProperty.Replace("!", string.Empty).Split('.')[0];
+            // Only changes whose property name matches the bound member's name or the first
+            // segment of the path, ignoring case, refresh the control.
+            if (businessObjectPropertyInfo.Name.Equals(propertyName, StringComparison.CurrentCultureIgnoreCase)
+                || firstSegment.Equals(propertyName, StringComparison.CurrentCultureIgnoreCase))
             {
                 if (!suppressBusinessObjectChanged)
                 {
