@@ -1194,8 +1194,8 @@ namespace Lorsanix.Framework.UI.WinForms.Components
         #region helper methods ( Business Entity Layer Methods)
 
         /// <summary>
-        /// Saves silently do nothing without permission. A new object needs AllowNew, and every
-        /// save also needs AllowUpdate, so a new record is only saved when both flags are set.
+        /// Saves silently do nothing without permission. A new object needs AllowNew, and an
+        /// existing object needs AllowUpdate.
         /// </summary>
         protected virtual void SaveBusinessObjectCore()
         {
@@ -1203,7 +1203,7 @@ namespace Lorsanix.Framework.UI.WinForms.Components
                 return;
             if (this.CurrentObject.IsNew() && !this.AllowNew)
                 return;
-            if (!this.AllowUpdate)
+            if (!this.CurrentObject.IsNew() && !this.AllowUpdate)
                 return;
             Repository.Save(CurrentObject);
         }
