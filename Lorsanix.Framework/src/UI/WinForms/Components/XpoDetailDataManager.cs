@@ -145,7 +145,7 @@ namespace Lorsanix.Framework.UI.WinForms.Components
             // A new (unsaved) object counts as Empty, not New, so merely showing a blank record
             // does not mark the master as modified.
             DataState dataState = DataState.Exists;
-            if (Repository != null && currentObject.IsNew())
+            if (Repository != null && currentObject != null && currentObject.IsNew())
             {
               dataState = DataState.Empty;
             }
