@@ -125,7 +125,8 @@ namespace Lorsanix.Framework.UI.WinForms.Controllers
             finally
             {
                 TreeList.EndUpdate();
-                RegisterEvents();
+                if (!IsSuppressed)
+                    RegisterEvents();
             }
         }
 
