@@ -188,8 +188,11 @@ namespace Lorsanix.Framework.UI.WinForms.Controllers
         protected virtual void NavigateToFinishPageAfterExecutionCore()
         {
             var finishPageController = this.GetFinishPageController();
-            finishPageController.WizardPage.AllowBack = false;
-            finishPageController.WizardPage.AllowCancel = false;
+            if (finishPageController != null)
+            {
+                finishPageController.WizardPage.AllowBack = false;
+                finishPageController.WizardPage.AllowCancel = false;
+            }
             this.ActivateController(finishPageController);
 
         }
