@@ -57,6 +57,13 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
 
         private void RegisterDefaultView()
         {
+            if (gridView != null)
+            {
+                gridView.BeforeLeaveRow -= gridView_BeforeLeaveRow;
+                gridView.FocusedRowChanged -= gridView_FocusedRowChanged;
+                gridView.Click -= gridView_Click;
+            }
+
             gridView = DefaultView as GridView;
 
             if (gridView != null)
@@ -218,9 +225,9 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
                     gridView.FocusedRowHandle = (newHandle < 0) ? 0 : newHandle;
                 }
 
-                // Reads the row at the handle from the event, not from the refocused row. For a
-                // redirected special row this is not the object that was refocused.
-                var newObject = this.gridView.GetRow(e.FocusedRowHandle);
+                // Reads the row at the currently focused handle, so a redirected special row
+                // yields the object of the refocused data row.
+                var newObject = gridView.GetRow(gridView.FocusedRowHandle);
                 if (selectedBusinessObject != newObject)
                 {
                     SelectedBusinessObject = newObject;
@@ -271,8 +278,8 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
 
         /// <summary>
         /// The default view exists only after EndInit, so the view events are hooked here as well
-        /// as on DefaultViewChanged. The handlers are never detached, so re-registering the same
-        /// view adds them twice.
+        /// as on DefaultViewChanged. The handlers are detached from the previously registered view
+        /// before registering, so re-registering the same view does not add them twice.
         /// </summary>
         public override void EndInit()
         {
