@@ -94,7 +94,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
         {
             // SelectedNode is null when nothing is selected; the root node's Tag is not a Form, so
             // it is skipped.
-            Form form = this.treeViewOpenedForms.SelectedNode.Tag as Form;
+            Form form = this.treeViewOpenedForms.SelectedNode != null ? this.treeViewOpenedForms.SelectedNode.Tag as Form : null;
             if (form != null)
             {
                 form.Show();
