@@ -154,6 +154,13 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
       DevExpress.LookAndFeel.UserLookAndFeel.Default.StyleChanged += Default_StyleChanged;
     }
 
+    protected override void Dispose(bool disposing)
+    {
+      if (disposing)
+        DevExpress.LookAndFeel.UserLookAndFeel.Default.StyleChanged -= Default_StyleChanged;
+      base.Dispose(disposing);
+    }
+
     /// <summary>
     /// None keeps the plain base panel painting. Every other style draws the skin element over
     /// the whole client rectangle after the base paint has run.
