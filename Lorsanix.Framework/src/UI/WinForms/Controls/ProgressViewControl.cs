@@ -113,7 +113,14 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
 
         private void UpdateDataSource()
         {
-            this.gridControlProgress.RefreshDataSource();
+            if (InvokeRequired)
+            {
+                Invoke(new Action(UpdateDataSource));
+            }
+            else
+            {
+                this.gridControlProgress.RefreshDataSource();
+            }
         }
 
         private void ShowActionException(Exception ex)
