@@ -316,7 +316,17 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
             // Any text change drops the selected entity until a lookup assigns one again, so Value
             // never disagrees with the shown text.
             isDirty = true;
-            Value = null;
+            if (!setValue && value != null)
+            {
+                value = null;
+                if (DisplayLabel != null)
+                {
+                    DisplayLabel.Text = string.Empty;
+                }
+
+                OnAnyChange(EventArgs.Empty);
+                OnValueChanged(EventArgs.Empty);
+            }
         }
 
         private void Validation_MandatoryChanged(object sender, EventArgs e)
@@ -364,11 +374,14 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
         {
             // The session's read behaviour is saved and put back in finally, so colliding changes
             // are merged only during this lookup.
-            var optimisticLocking = businessLogic.Session.OptimisticLockingReadBehavior;
+            var optimisticLocking = businessLogic != null ? businessLogic.Session.OptimisticLockingReadBehavior : default(OptimisticLockingReadBehavior);
 
             try
             {
-                businessLogic.Session.OptimisticLockingReadBehavior = OptimisticLockingReadBehavior.MergeCollisioningChanges;
+                if (businessLogic != null)
+                {
+                    businessLogic.Session.OptimisticLockingReadBehavior = OptimisticLockingReadBehavior.MergeCollisioningChanges;
+                }
 
                 // A blank DisplayMember gives no lookup key, so the value is cleared instead.
                 if (businessLogic != null && !DisplayMember.Trim().Equals(string.Empty))
@@ -397,7 +410,10 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
             }
             finally
             {
-                businessLogic.Session.OptimisticLockingReadBehavior = optimisticLocking;
+                if (businessLogic != null)
+                {
+                    businessLogic.Session.OptimisticLockingReadBehavior = optimisticLocking;
+                }
             }
         }
 
