@@ -221,7 +221,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
                 object group = "Standard";
                 try
                 {
-                    group = item["Group"];
+                    group = item["Group"] ?? "Standard";
                 }
                 catch (Exception ex)
                 {
@@ -273,7 +273,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
                 object group = "Standard";
                 try
                 {
-                    group = businessObject.Evaluate(this.GroupByDisplayExpression);
+                    group = businessObject.Evaluate(this.GroupByDisplayExpression) ?? "Standard";
                 }
                 catch (Exception ex)
                 {
@@ -324,7 +324,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
                     object group = "Standard";
                     try
                     {
-                        group = nodeData.BusinessEntity.Evaluate(this.GroupByDisplayExpression);
+                        group = nodeData.BusinessEntity.Evaluate(this.GroupByDisplayExpression) ?? "Standard";
                     }
                     catch (Exception ex)
                     {
@@ -350,12 +350,19 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
 
                         this.MoveNode(node, newlParentNode);
 
-                        // A group folder left with no children is removed from its own parent. Its
-                        // entry stays in groupToNodes, so a later record with the same group
-                        // reuses that detached node.
+                        // A group folder left with no children is removed from its own parent and
+                        // from groupToNodes, so a later record with the same group gets a new folder.
                         if (lParentNode.Nodes.Count <= 0 && lParentNode.ParentNode != null)
                         {
                             lParentNode.ParentNode.Nodes.Remove(lParentNode);
+                            foreach (DictionaryEntry entry in this.groupToNodes)
+                            {
+                                if (entry.Value == lParentNode)
+                                {
+                                    this.groupToNodes.Remove(entry.Key);
+                                    break;
+                                }
+                            }
                         }
                     }
                 }
@@ -536,11 +543,12 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
                 return;
             }
 
+            CancellationTokenSource localCts = null;
             try
             {
                 this.isLoading = true;
 
-                this.cts = new CancellationTokenSource();
+                this.cts = localCts = new CancellationTokenSource();
 
                 // Handlers are detached before the nodes are cleared. Otherwise clearing and
                 // re-adding nodes would raise focus events that push a record into the data
@@ -603,9 +611,9 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
                 await this.view.LoadTaskAsync();
                 foreach (ViewRecord item in this.view)
                 {
-                    // Leaving here still runs the finally block, so the root is expanded and the
-                    // handlers are attached again for the cancelled load.
-                    if (this.cts.IsCancellationRequested)
+                    // Leaving here still runs the finally block, so the root is expanded. The
+                    // handlers are attached again only by the load that is still current.
+                    if (localCts.IsCancellationRequested)
                     {
                         return;
                     }
@@ -618,7 +626,10 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
             }
             finally
             {
-                this.isLoading = false;
+                if (this.cts == localCts)
+                {
+                    this.isLoading = false;
+                }
 
                 this.HideWaitIndicator();
                 // This line assumes the root node was created. If an error happens before it is
@@ -626,7 +637,10 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
                 this.root.Expanded = true;
                 this.SetSelectedTreeNode();
 
-                this.RegisterEvents();
+                if (this.cts == localCts)
+                {
+                    this.RegisterEvents();
+                }
                 this.EndUnboundLoad();
             }
         }
