@@ -536,12 +536,13 @@ namespace Lorsanix.Framework.UI.WinForms.Forms
 			};
 
 			// Each time the parent is activated, focus is sent back to this window so it stays in
-			// front. The handler stays attached to the parent after this form closes, and each
-			// call adds another one.
-			parentForm.Activated += (sender, e) =>
+			// front. The handler is detached from the parent when this form closes.
+			EventHandler activatedHandler = (sender, e) =>
 			{
 					this.TopLevelControl.Focus();
 			};
+			parentForm.Activated += activatedHandler;
+			this.FormClosed += (sender, e) => parentForm.Activated -= activatedHandler;
 
 			this.Show();
 		}
