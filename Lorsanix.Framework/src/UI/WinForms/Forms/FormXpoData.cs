@@ -575,6 +575,8 @@ namespace Lorsanix.Framework.UI.WinForms.Forms
             catch (Exception ex)
             {
                 this.Log().Warn("!!! Unspecified Warning !!!", ex);
+                canBeClosed = false;
+                ExceptionDialog.ShowException(ex);
             }
             return canBeClosed;
         }
