@@ -442,11 +442,17 @@ namespace Lorsanix.Framework.UI.WinForms.Forms
                 }
             };
 
-            // This handler is never removed, so after each call the parent's Activated also moves
-            // focus to this form's top-level control.
-            this.parentForm.Activated += (object sender, EventArgs e) =>
+            // Until this form closes, the parent's Activated also moves focus to this form's
+            // top-level control.
+            EventHandler parentActivated = (object sender, EventArgs e) =>
             {
                 this.TopLevelControl.Focus();
+            };
+            this.parentForm.Activated += parentActivated;
+
+            this.FormClosed += (object sender, FormClosedEventArgs e) =>
+            {
+                parentForm.Activated -= parentActivated;
             };
 
             this.Show();
