@@ -877,6 +877,7 @@ namespace Lorsanix.Framework.UI.WinForms.Forms
             catch(Exception ex)
             {
                 this.Log().Warn("!!! Unspecified Warning !!!", ex);
+                closeForm = false;
             }
             
             return closeForm;
@@ -1442,10 +1443,10 @@ namespace Lorsanix.Framework.UI.WinForms.Forms
         /// <param name="e">The <see cref="DataEventArgs{string}"/> instance containing the event data.</param>
         private void detailDataManager_RequestUndoMessage(object sender, DataEventArgs<string> e)
         {
-            // The detail message is computed but not assigned to e.Data, so the detail manager
-            // receives no text from these overrides; the same holds for the delete and save
-            // message handlers below.
-            this.GetUndeDetailMessageCore(sender);
+            // The detail message is assigned to e.Data, so the detail manager receives the text
+            // from these overrides; the same holds for the delete and save message handlers
+            // below.
+            e.Data = this.GetUndeDetailMessageCore(sender);
         }
 
         /// <summary>
@@ -1455,7 +1456,7 @@ namespace Lorsanix.Framework.UI.WinForms.Forms
         /// <param name="e">The <see cref="DataEventArgs{string}"/> instance containing the event data.</param>
         private void detailDataManager_RequestDeleteMessage(object sender, DataEventArgs<string> e)
         {
-            this.GetDeleteDetailMessageCore(sender);
+            e.Data = this.GetDeleteDetailMessageCore(sender);
         }
 
         /// <summary>
@@ -1465,7 +1466,7 @@ namespace Lorsanix.Framework.UI.WinForms.Forms
         /// <param name="e">The <see cref="DataEventArgs{string}"/> instance containing the event data.</param>
         private void detailDataManager_RequestSaveMessage(object sender, DataEventArgs<string> e)
         {
-            this.GetSaveDetailMessageCore(sender);
+            e.Data = this.GetSaveDetailMessageCore(sender);
         }
 
         /// <summary>
@@ -1527,6 +1528,7 @@ namespace Lorsanix.Framework.UI.WinForms.Forms
                 {
                     // Unregister all events from this instance
                     EventHelper.UnregisterAllEvents(this);
+                    DevExpress.LookAndFeel.UserLookAndFeel.Default.StyleChanged -= this.Default_StyleChanged;
                     if (Session != null)
                     {
                         // The form disposes the Session it exposes, so a Session assigned by a
