@@ -29,7 +29,7 @@ namespace Lorsanix.Framework.UI.WinForms
         /// </summary>
         private static string FormatString(string input)
         {
-            input = input.Replace("\\n", Environment.NewLine);
+            input = (input ?? string.Empty).Replace("\\n", Environment.NewLine);
 
             return input;
         }
