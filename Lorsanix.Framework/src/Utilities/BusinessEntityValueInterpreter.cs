@@ -32,6 +32,8 @@ namespace Lorsanix.Framework.Utilities
             set
             {
                 this.displayFormat = value;
+                this.DisplayProperties.Clear();
+                this.displayFormatProperties.Clear();
                 this.SetDisplayColumns();
             }
         }
@@ -102,6 +104,10 @@ namespace Lorsanix.Framework.Utilities
                             {
                                 displayText = value.ToString();
                             }
+                        }
+                        else if (this.displayFormatProperties.ContainsKey(key))
+                        {
+                            key += string.Format("!{0}", this.displayFormatProperties[key]);
                         }
 
                         // A null value replaces its placeholder with an empty string.
@@ -176,6 +182,10 @@ namespace Lorsanix.Framework.Utilities
                         {
                             displayText = value.ToString();
                         }
+                    }
+                    else if (this.displayFormatProperties.ContainsKey(key))
+                    {
+                        key += string.Format("!{0}", this.displayFormatProperties[key]);
                     }
 
                     result = result.Replace(string.Format("[{0}]", key), displayText);
