@@ -167,6 +167,7 @@ namespace Lorsanix.Framework.Utilities
         {
             // A weekend start moves forward to Monday and a weekend end moves back to Friday.
             // Example: Monday to Friday of the same week gives diff 4, result 4.
+            bool ordered = start <= end;
             if (start.DayOfWeek == DayOfWeek.Saturday)
             {
                 start = start.AddDays(2);
@@ -183,6 +184,11 @@ namespace Lorsanix.Framework.Utilities
             else if (end.DayOfWeek == DayOfWeek.Sunday)
             {
                 end = end.AddDays(-2);
+            }
+
+            if (ordered && end < start)
+            {
+                return 0;
             }
 
             int diff = (int)end.Subtract(start).TotalDays;
