@@ -13,7 +13,7 @@ namespace Lorsanix.Framework.Utilities
             
             // FileMode.Open throws if the file does not exist. On success the result is 32
             // lowercase hex characters.
-            using (FileStream fileStream = new FileStream(file, FileMode.Open))
+            using (FileStream fileStream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 MD5 md5 = new MD5CryptoServiceProvider();
                 hash = md5.ComputeHash(fileStream);
