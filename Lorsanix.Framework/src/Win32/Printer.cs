@@ -197,7 +197,7 @@ namespace Lorsanix.Framework.Win32
             var printerInfoList = new TPrinterInfo[arrayLength];
 
             //starting address for memory we want to marshalling
-            var ipIncrement = dataAddress.ToInt32();
+            var ipIncrement = dataAddress.ToInt64();
 
             //which structure we want to create
             var type = typeof(PRINTER_INFO_1);
@@ -290,7 +290,7 @@ namespace Lorsanix.Framework.Win32
                     return bins;
                 }
 
-                var ip = pAddr.ToInt32();
+                var ip = pAddr.ToInt64();
                 for (var i = 0; i < count; i++)
                 {
                     bins.Add((Int16)Marshal.ReadIntPtr(new IntPtr(ip + (i * 2))), string.Empty);
@@ -309,7 +309,7 @@ namespace Lorsanix.Framework.Win32
                     return bins;
                 }
 
-                ip = pAddr.ToInt32();
+                ip = pAddr.ToInt64();
                 for (var i = 0; i < count; i++)
                 {
                     var key = bins.ElementAt(i).Key;
