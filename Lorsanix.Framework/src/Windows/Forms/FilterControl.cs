@@ -138,7 +138,7 @@ namespace Lorsanix.Framework.Windows.Forms
             if (FilterColumns.OfType<FilterColumn>().Where(x => x.FieldName.Equals(node.FirstOperand.PropertyName, StringComparison.CurrentCulture)).FirstOrDefault() == null)
             {
                 // dataBrowser is null until UpdateFilterSourceControl has run.
-                DataBrowserNode subNode = dataBrowser.Find(node.FirstOperand.PropertyName);
+                DataBrowserNode subNode = dataBrowser != null ? dataBrowser.Find(node.FirstOperand.PropertyName) : null;
 
                 if (subNode != null)
                 {
