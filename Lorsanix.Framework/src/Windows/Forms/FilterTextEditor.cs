@@ -204,6 +204,13 @@ namespace Lorsanix.Framework.Windows.Forms
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing)
+            {
+                if (popup != null)
+                    popup.Dispose();
+                if (barManager != null)
+                    barManager.Dispose();
+            }
         }
 
         #region Component Designer generated code
