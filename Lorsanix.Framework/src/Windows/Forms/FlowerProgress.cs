@@ -135,7 +135,7 @@ namespace Lorsanix.Framework.Windows.Forms
         /// <summary>
         /// The interval of timer to change the animation.
         /// </summary>
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int TimerInterval
         {
             get
@@ -334,6 +334,8 @@ namespace Lorsanix.Framework.Windows.Forms
         {
             if (disposing)
             {
+                timer.Stop();
+                timer.Dispose();
                 if (components != null)
                     components.Dispose();
             }
