@@ -136,7 +136,7 @@ namespace Lorsanix.Framework.Windows.Forms
         {
             // The target caret position is computed from the selection before Text is reassigned,
             // because replacing Text changes the selection values that this line reads.
-            int selectionStart = memoEditExpression.SelectionStart + memoEditExpression.SelectionLength + text.Length;
+            int selectionStart = memoEditExpression.SelectionStart + text.Length;
 
             string expr = memoEditExpression.Text.Substring(0, memoEditExpression.SelectionStart);
             // Text after the selection is kept, so any selected text is replaced by the inserted
@@ -435,36 +435,40 @@ namespace Lorsanix.Framework.Windows.Forms
                 IndexToOffset.Add(18, 6);
                 IndexToOffset.Add(19, 8);
                 IndexToOffset.Add(20, 3);
-                for (int i = 21; i < 36; i++)
+                IndexToOffset.Add(21, 1);
+                IndexToOffset.Add(22, 1);
+                for (int i = 23; i < 31; i++)
+                    IndexToOffset.Add(i, 3);
+                for (int i = 31; i < 44; i++)
                     IndexToOffset.Add(i, 1);
-                IndexToOffset.Add(36, 6);
-                IndexToOffset.Add(37, 8);
-                for (int i = 38; i < 42; i++)
+                IndexToOffset.Add(44, 6);
+                IndexToOffset.Add(45, 8);
+                for (int i = 46; i < 50; i++)
                     IndexToOffset.Add(i, 1);
-                IndexToOffset.Add(42, 3);
-                IndexToOffset.Add(43, 1);
-                IndexToOffset.Add(44, 1);
-                IndexToOffset.Add(45, 0);
-                IndexToOffset.Add(46, 3);
-                IndexToOffset.Add(47, 7);
-                IndexToOffset.Add(48, 3);
-                IndexToOffset.Add(49, 7);
                 IndexToOffset.Add(50, 3);
-                IndexToOffset.Add(51, 6);
-                IndexToOffset.Add(52, 10);
-                IndexToOffset.Add(53, 2);
-                IndexToOffset.Add(54, 0);
-                for (int i = 55; i < 60; i++)
+                IndexToOffset.Add(51, 1);
+                IndexToOffset.Add(52, 1);
+                IndexToOffset.Add(53, 0);
+                IndexToOffset.Add(54, 3);
+                IndexToOffset.Add(55, 7);
+                IndexToOffset.Add(56, 3);
+                IndexToOffset.Add(57, 7);
+                IndexToOffset.Add(58, 3);
+                IndexToOffset.Add(59, 6);
+                IndexToOffset.Add(60, 10);
+                IndexToOffset.Add(61, 2);
+                IndexToOffset.Add(62, 0);
+                for (int i = 63; i < 68; i++)
                     IndexToOffset.Add(i, 1);
-                IndexToOffset.Add(60, 7);
-                IndexToOffset.Add(61, 4);
-                IndexToOffset.Add(62, 1);
-                IndexToOffset.Add(63, 1);
-                IndexToOffset.Add(64, 0);
-                IndexToOffset.Add(65, 1);
-                IndexToOffset.Add(66, 1);
-                IndexToOffset.Add(67, 1);
-                IndexToOffset.Add(68, 0);
+                IndexToOffset.Add(68, 7);
+                IndexToOffset.Add(69, 4);
+                IndexToOffset.Add(70, 1);
+                IndexToOffset.Add(71, 1);
+                IndexToOffset.Add(72, 0);
+                IndexToOffset.Add(73, 1);
+                IndexToOffset.Add(74, 1);
+                IndexToOffset.Add(75, 1);
+                IndexToOffset.Add(76, 0);
             }
         }
 
@@ -509,16 +513,16 @@ namespace Lorsanix.Framework.Windows.Forms
 
             /// <summary>
             /// Keyed on the order of this class's own FillItemsTable, not the full list. Index 0 is
-            /// "AddDays(, )" with offset 3, and indexes 20 to 22 are Now, Today and UtcNow with
+            /// "AddDays(, )" with offset 3, and indexes 28 to 30 are Now, Today and UtcNow with
             /// offset 0.
             /// </summary>
             protected override void IntitializeIndexToOffset()
             {
-                for (int i = 0; i < 9; i++)
+                for (int i = 0; i < 17; i++)
                     IndexToOffset.Add(i, 3);
-                for (int i = 9; i < 20; i++)
+                for (int i = 17; i < 28; i++)
                     IndexToOffset.Add(i, 1);
-                for (int i = 20; i < 23; i++)
+                for (int i = 28; i < 31; i++)
                     IndexToOffset.Add(i, 0);
             }
         }
