@@ -693,10 +693,10 @@ namespace Lorsanix.Framework.Xpo
             object value = null;
             try
             {
-                // Brackets are stripped, not parsed, so "Branches[0]" becomes the member name
-                // "Branches0".
-                var explicitPath = path.Replace("[", string.Empty).Replace("]", string.Empty);
-                if (!explicitPath.Contains("."))
+                // Brackets select an element by index, so "Branches[0]" reads the first element
+                // of the member "Branches".
+                var explicitPath = path;
+                if (!explicitPath.Contains(".") && !explicitPath.Contains("["))
                 {
                     value = GetMemberValue(explicitPath);
                 }
@@ -709,7 +709,12 @@ namespace Lorsanix.Framework.Xpo
                     {
                         // Walks one member per segment; a segment that is not an XPBaseObject
                         // makes the next step throw, which is logged, and null is returned.
-                        v = bo.GetMemberValue(member);
+                        var bracket = member.IndexOf('[');
+                        v = bo.GetMemberValue(bracket < 0 ? member : member.Substring(0, bracket));
+                        if (bracket >= 0 && v is IEnumerable)
+                        {
+                            v = ((IEnumerable)v).Cast<object>().ElementAtOrDefault(int.Parse(member.Substring(bracket + 1, member.IndexOf(']') - bracket - 1)));
+                        }
                         bo = v as XPBaseObject;
                         // A null anywhere along the path ends the walk and returns null.
                         if (v == null) break;
