@@ -44,21 +44,21 @@ namespace Lorsanix.Framework.Xpo
                     if (!string.IsNullOrEmpty(trackingInfo.InactiveFlag) && info.Members.Where(x => x.Name.Equals(trackingInfo.InactiveFlag)).FirstOrDefault() == null)
                         info.CreateMember(trackingInfo.InactiveFlag, typeof(bool));
 
-                    // Unlike the inactive flag, these members are created without first checking
-                    // whether they exist.
-                    if (!string.IsNullOrEmpty(trackingInfo.InactiveDate))
+                    // Like the inactive flag, these members are created only if they do not
+                    // already exist.
+                    if (!string.IsNullOrEmpty(trackingInfo.InactiveDate) && info.Members.Where(x => x.Name.Equals(trackingInfo.InactiveDate)).FirstOrDefault() == null)
                         info.CreateMember(trackingInfo.InactiveDate, typeof(System.DateTime));
 
-                    if (!string.IsNullOrEmpty(trackingInfo.CreatedBy))
+                    if (!string.IsNullOrEmpty(trackingInfo.CreatedBy) && info.Members.Where(x => x.Name.Equals(trackingInfo.CreatedBy)).FirstOrDefault() == null)
                         info.CreateMember(trackingInfo.CreatedBy, typeof(System.Guid));
 
-                    if (!string.IsNullOrEmpty(trackingInfo.CreateDate))
+                    if (!string.IsNullOrEmpty(trackingInfo.CreateDate) && info.Members.Where(x => x.Name.Equals(trackingInfo.CreateDate)).FirstOrDefault() == null)
                         info.CreateMember(trackingInfo.CreateDate, typeof(System.DateTime));
 
-                    if (!string.IsNullOrEmpty(trackingInfo.ChangedBy))
+                    if (!string.IsNullOrEmpty(trackingInfo.ChangedBy) && info.Members.Where(x => x.Name.Equals(trackingInfo.ChangedBy)).FirstOrDefault() == null)
                         info.CreateMember(trackingInfo.ChangedBy, typeof(System.Guid));
 
-                    if (!string.IsNullOrEmpty(trackingInfo.ChangeDate))
+                    if (!string.IsNullOrEmpty(trackingInfo.ChangeDate) && info.Members.Where(x => x.Name.Equals(trackingInfo.ChangeDate)).FirstOrDefault() == null)
                         info.CreateMember(trackingInfo.ChangeDate, typeof(System.DateTime));
                 }
             }
