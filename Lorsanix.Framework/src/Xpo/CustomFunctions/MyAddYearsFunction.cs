@@ -15,7 +15,7 @@ namespace Lorsanix.Framework.Xpo.CustomFunctions
         {
             if (providerType == typeof(MSSqlConnectionProvider))
             {
-                return string.Format("datepart(\"m\", {0})", operands[0]);
+                return string.Format("dateadd(year, {1}, {0})", operands[0], operands[1]);
             }
             throw new NotSupportedException("This provider is not supported: " + providerType.Name);
         }
@@ -66,14 +66,14 @@ namespace Lorsanix.Framework.Xpo.CustomFunctions
         }
 
         /// <summary>
-        /// Only a property reference is accepted at index 0 and an int at index 1. Any further
+        /// Only a DateTime is accepted at index 0 and an int at index 1. Any further
         /// index is rejected.
         /// </summary>
         public bool IsValidOperandType(int operandIndex, int operandCount, Type type)
         {
             if (operandIndex == 0)
             {
-                return type == typeof(OperandProperty);
+                return type == typeof(DateTime);
             }
             else if (operandIndex == 1)
             {
