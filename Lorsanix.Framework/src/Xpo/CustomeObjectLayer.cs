@@ -72,6 +72,7 @@ namespace Lorsanix.Framework.Xpo
                     // twice.
                     SessionManipulationEventHandler afterSessionCommitHandler = null;
                     SessionOperationFailEventHandler commitFailedHandler = null;
+                    SessionManipulationEventHandler rollbackHandler = null;
 
                     afterSessionCommitHandler = new SessionManipulationEventHandler(
                         delegate (object s, SessionManipulationEventArgs e)
@@ -90,9 +91,10 @@ namespace Lorsanix.Framework.Xpo
                             session.AfterCommitTransaction -= afterSessionCommitHandler;
                             if (commitFailedHandler != null)
                                 session.FailedCommitTransaction -= commitFailedHandler;
+                            session.AfterRollbackTransaction -= rollbackHandler;
                         });
 
-                    // On a failed commit nothing is sent, only both handlers are removed so a
+                    // On a failed commit nothing is sent, only the handlers are removed so a
                     // later commit does not send stale messages.
                     commitFailedHandler = new SessionOperationFailEventHandler(
                         delegate(object s, SessionOperationFailEventArgs e)
@@ -100,12 +102,23 @@ namespace Lorsanix.Framework.Xpo
                             if (afterSessionCommitHandler != null)
                                 session.AfterCommitTransaction -= afterSessionCommitHandler;
                             session.FailedCommitTransaction -= commitFailedHandler;
+                            session.AfterRollbackTransaction -= rollbackHandler;
+                        });
+
+                    // A rollback removes the handlers the same way.
+                    rollbackHandler = new SessionManipulationEventHandler(
+                        delegate(object s, SessionManipulationEventArgs e)
+                        {
+                            session.AfterCommitTransaction -= afterSessionCommitHandler;
+                            session.FailedCommitTransaction -= commitFailedHandler;
+                            session.AfterRollbackTransaction -= rollbackHandler;
                         });
 
                     // Registered per call, so several commits within one transaction each add
                     // their own pair and each list is announced once after the commit.
                     session.FailedCommitTransaction += commitFailedHandler;
                     session.AfterCommitTransaction += afterSessionCommitHandler;
+                    session.AfterRollbackTransaction += rollbackHandler;
                 }
                 else
                 {
@@ -144,6 +157,7 @@ namespace Lorsanix.Framework.Xpo
                 {
                     SessionManipulationEventHandler afterSessionCommitHandler = null;
                     SessionOperationFailEventHandler commitFailedHandler = null;
+                    SessionManipulationEventHandler rollbackHandler = null;
 
                     afterSessionCommitHandler = new SessionManipulationEventHandler(
                         delegate (object s, SessionManipulationEventArgs e)
@@ -159,6 +173,7 @@ namespace Lorsanix.Framework.Xpo
                             session.AfterCommitTransaction -= afterSessionCommitHandler;
                             if (commitFailedHandler != null)
                                 session.FailedCommitTransaction -= commitFailedHandler;
+                            session.AfterRollbackTransaction -= rollbackHandler;
                         });
 
                     commitFailedHandler = new SessionOperationFailEventHandler(
@@ -167,10 +182,20 @@ namespace Lorsanix.Framework.Xpo
                             if (afterSessionCommitHandler != null)
                                 session.AfterCommitTransaction -= afterSessionCommitHandler;
                             session.FailedCommitTransaction -= commitFailedHandler;
+                            session.AfterRollbackTransaction -= rollbackHandler;
+                        });
+
+                    rollbackHandler = new SessionManipulationEventHandler(
+                        delegate(object s, SessionManipulationEventArgs e)
+                        {
+                            session.AfterCommitTransaction -= afterSessionCommitHandler;
+                            session.FailedCommitTransaction -= commitFailedHandler;
+                            session.AfterRollbackTransaction -= rollbackHandler;
                         });
 
                     session.FailedCommitTransaction += commitFailedHandler;
                     session.AfterCommitTransaction += afterSessionCommitHandler;
+                    session.AfterRollbackTransaction += rollbackHandler;
                 }
                 else
                 {
@@ -355,9 +380,17 @@ namespace Lorsanix.Framework.Xpo
         object IObjectLayer.CommitChangesAsync(Session session, ICollection fullListForDelete, 
             ICollection completeListForSave, AsyncCommitCallback callback)
         {
-            // The explicit interface version forwards without sending messages, so commits through
-            // IObjectLayer are not announced.
-            return ObjectLayer.CommitChangesAsync(session, fullListForDelete, completeListForSave, callback);
+            // The explicit interface version sends the same messages as the public method.
+            return ObjectLayer.CommitChangesAsync(session, fullListForDelete, completeListForSave,
+                delegate(System.Exception ex)
+                {
+                    callback(ex);
+                    if (ex == null)
+                    {
+                        SendBusinessObjectSavedMessages(session, completeListForSave);
+                        SendBusinessObjectDeleteMessages(session, fullListForDelete);
+                    }
+                });
         }
 
         /// <summary>
