@@ -123,7 +123,7 @@ namespace Lorsanix.Framework.Xpo
                         {
                             // The failed Next lookup already appended sort items to
                             // workingSorting, so a fresh clone is taken before the fallback query.
-                            workingSorting = sorting.Clone();
+                            workingSorting = sorting?.Clone();
 
                             // Stepping past the end stays on the last record instead of returning
                             // nothing.
@@ -138,7 +138,7 @@ namespace Lorsanix.Framework.Xpo
                         result = this.GetPreviousEntity(businessObject, propertyName, propertyValue, filter, workingSorting);
                         if (result == null)
                         {
-                            workingSorting = sorting.Clone();
+                            workingSorting = sorting?.Clone();
 
                             // Stepping before the start stays on the first record.
                             result = this.GetFirstEntity(businessObject, propertyName, filter, workingSorting);
@@ -183,7 +183,7 @@ namespace Lorsanix.Framework.Xpo
                         {
                             // No record at or above the value, so the last record is used instead,
                             // from a fresh clone of the sorting.
-                            workingSorting = sorting.Clone();
+                            workingSorting = sorting?.Clone();
 
                             result = this.GetLastEntity(businessObject, propertyName, filter, workingSorting);
                         }
@@ -262,7 +262,7 @@ namespace Lorsanix.Framework.Xpo
                     sorting.Add(propertyName, sortingDirection);
                 }
 
-                CriteriaOperator greaterOrEqualFilter = new BinaryOperator(propertyName, propertyValue, BinaryOperatorType.GreaterOrEqual);
+                CriteriaOperator greaterOrEqualFilter = new BinaryOperator(workPropertyName, propertyValue, BinaryOperatorType.GreaterOrEqual);
 
                 // A descending sort is turned ascending here, so that the top-1 row is the
                 // smallest value still at or above propertyValue, that is, the nearest match.
@@ -928,7 +928,7 @@ namespace Lorsanix.Framework.Xpo
             try
             {
                 objectSession.BeginTransaction();
-                objectSession.Save(businessObjects);
+                objectSession.Save(businessObjects.ToList());
                 objectSession.CommitTransaction();
             }
             catch
@@ -1269,8 +1269,8 @@ namespace Lorsanix.Framework.Xpo
             {
                 if (businessObject != null)
                 {
-                    // Reading DefaultOrderProperty here fills the cached field that the final call
-                    // below passes on. This line must stay before that call.
+                    // Reads the current value of DefaultOrderProperty, which the final call below
+                    // also passes on.
                     string[] workProperties = this.DefaultOrderProperty.Split('.');
                     object anonymousObject = null;
                     XPBaseObject baseObject = businessObject;
@@ -1290,7 +1290,7 @@ namespace Lorsanix.Framework.Xpo
                 this.Log().Warn("!!! Unspecified Warning !!!", ex);
             }
 
-            return this.Get(loadDirection, businessObject, this.defaultOrderProperty, currentPropertyValue, filter, sorting);
+            return this.Get(loadDirection, businessObject, this.DefaultOrderProperty, currentPropertyValue, filter, sorting);
         }
 
         /// <summary>
@@ -1645,7 +1645,7 @@ namespace Lorsanix.Framework.Xpo
 
         void IRepository.Save(IEnumerable<BusinessEntity> businessObjects)
         {
-            this.Save(businessObjects as IEnumerable<TModel>);
+            this.Save(businessObjects.Cast<TModel>());
         }
 
         BusinessEntity IRepository.Create()
