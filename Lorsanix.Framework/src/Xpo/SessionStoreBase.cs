@@ -174,16 +174,21 @@ namespace Lorsanix.Framework.Xpo
 
                 DataLayer = new SimpleDataLayer(dictionary, DataStore);
                 ObjectLayer = new CustomeObjectLayer(DataLayer);
-                // Initialization is flagged before the connection string is parsed, so a string
-                // SqlConnectionStringBuilder rejects throws with the store already marked
-                // initialized.
+                // Initialization is flagged before the connection string is parsed; a string
+                // SqlConnectionStringBuilder rejects leaves server and database unset.
                 IsInitialized = succeeded = true;
                 ConnectionString = connection;
                 // Server and database are read with SQL Server key names; other providers' strings
-                // may leave them empty or throw.
-                SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(connection);
-                Server = builder.DataSource;
-                Database = builder.InitialCatalog;
+                // leave them empty.
+                try
+                {
+                    SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(connection);
+                    Server = builder.DataSource;
+                    Database = builder.InitialCatalog;
+                }
+                catch (ArgumentException)
+                {
+                }
             }
             catch (Exception error)
             {
