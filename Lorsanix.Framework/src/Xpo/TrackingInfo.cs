@@ -50,7 +50,7 @@ namespace Lorsanix.Framework.Xpo
         /// </summary>
         static TrackingInfo()
         {
-            // The cache is static and shared by all sessions and threads, with no locking.
+            // The cache is static and shared by all sessions and threads; access locks on the dictionary.
             trackingInfoList = new Dictionary<string, TrackingInfoMembers>();
         }
 
@@ -64,6 +64,7 @@ namespace Lorsanix.Framework.Xpo
             TrackingInfoMembers info = null;
             // Keyed by the concrete class name, so each subclass gets its own entry even when the
             // attribute sits on a base class.
+            lock (trackingInfoList)
             if (trackingInfoList.ContainsKey(businessObject.ClassInfo.FullName))
             {
                 // Get the member info from list
@@ -127,7 +128,7 @@ namespace Lorsanix.Framework.Xpo
         public static void Reset()
         {
             // Clears the cache, so members are resolved again after the metadata changes.
-            trackingInfoList.Clear();
+            lock (trackingInfoList) trackingInfoList.Clear();
         }
 
         /// <summary>
