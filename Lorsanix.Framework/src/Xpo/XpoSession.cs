@@ -110,11 +110,10 @@ namespace Lorsanix.Framework.Xpo
                 // which were not changed.
                 foreach (XPMemberInfo info in (List<XPMemberInfo>)members)
                 {
-                    // Keeps changed properties and the optimistic lock field; when the class has
-                    // no lock field, this condition is false and nothing is excluded.
+                    // Keeps changed properties and the optimistic lock field, if the class has one.
                     if (!businessObject.ChangedProperties.ContainsKey(info.Name) &&
-                        businessObject.ClassInfo.OptimisticLockFieldName != null &&
-                        !businessObject.ClassInfo.OptimisticLockFieldName.Equals(info.Name))
+                        (businessObject.ClassInfo.OptimisticLockFieldName == null ||
+                        !businessObject.ClassInfo.OptimisticLockFieldName.Equals(info.Name)))
                     {
                         excludeList.Add(info);
                     }
