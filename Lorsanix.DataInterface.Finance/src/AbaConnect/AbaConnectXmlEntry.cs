@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml.Linq;
 using System.Xml.XPath;
 
@@ -6,8 +7,8 @@ namespace Lorsanix.DataInterface.Finance.AbaConnect {
     public static class AbaConnectXmlEntry {
 
         /// <summary>
-        /// Custom numeric format: always two decimals, e.g. 1234.5m becomes "1234.50"; the decimal
-        /// separator follows the current culture.
+        /// Custom numeric format: always two decimals, e.g. 1234.5m becomes "1234.50"; amounts are
+        /// formatted with the invariant culture, so the decimal separator is always a point.
         /// </summary>
         public const string AbacusFibuAmountFormat = "0.00";
 
@@ -34,8 +35,8 @@ namespace Lorsanix.DataInterface.Finance.AbaConnect {
                     new XElement("KeyCurrency", schluesselWaehrung),
                     new XElement("EntryDate", buchungsDatum.ToString("yyyy-MM-dd")),
                     new XElement("ValueDate"),
-                    new XElement("AmountData", new XAttribute("mode", "INSERT"), new XElement("Currency", sollKontoWaehrung), new XElement("Amount", betrag.ToString(AbacusFibuAmountFormat))),
-                    new XElement("KeyAmount", betrag.ToString(AbacusFibuAmountFormat)),
+                    new XElement("AmountData", new XAttribute("mode", "INSERT"), new XElement("Currency", sollKontoWaehrung), new XElement("Amount", betrag.ToString(AbacusFibuAmountFormat, CultureInfo.InvariantCulture))),
+                    new XElement("KeyAmount", betrag.ToString(AbacusFibuAmountFormat, CultureInfo.InvariantCulture)),
                     new XElement("Account", sollKonto),
                     new XElement("BookingLevel1", sollKontoKostenstelle),
                     new XElement("Text1", buchungsText1.Limit(30)),
@@ -50,8 +51,8 @@ namespace Lorsanix.DataInterface.Finance.AbaConnect {
                     new XElement("DebitCredit", "D"),
                     new XElement("EntryDate", buchungsDatum.ToString("yyyy-MM-dd")),
                     new XElement("ValueDate"),
-                    new XElement("AmountData", new XAttribute("mode", "INSERT"), new XElement("Currency", habenKontoWaehrung), new XElement("Amount", betrag.ToString(AbacusFibuAmountFormat))),
-                    new XElement("KeyAmount", betrag.ToString(AbacusFibuAmountFormat)),
+                    new XElement("AmountData", new XAttribute("mode", "INSERT"), new XElement("Currency", habenKontoWaehrung), new XElement("Amount", betrag.ToString(AbacusFibuAmountFormat, CultureInfo.InvariantCulture))),
+                    new XElement("KeyAmount", betrag.ToString(AbacusFibuAmountFormat, CultureInfo.InvariantCulture)),
                     new XElement("Account", habenKonto),
                     new XElement("BookingLevel1", habenKontoKostenstelle),
                     new XElement("Text1", new XCData(buchungsText1.Limit(30))),
