@@ -35,7 +35,7 @@ namespace Lorsanix.Bootstrapper.UI.ViewModels
         private string progressTitle;
         private string progressSubTitle;
         private string progressMessage;
-        private bool canCancelSetup;
+        private bool canCancelSetup = true;
 
         public ProgressPageModel(IRootViewModel rootViewModel)
             : base(rootViewModel)
