@@ -134,7 +134,7 @@ namespace Lorsanix.Business.DebtorsMgmt.Journal
                     .Select(e => new { e, TeilBetrag = e.g.Sum(x => x.Total) })
                     .Select(e => new { e, TeilBetragOhneDokumentenRabattAbzug = e.e.g.Where(x => !x.DokumentenRabattAktiv).Sum(x => x.Total) + e.e.g.Where(x => x.DokumentenRabattAktiv).Sum(x => x.Total) * rabattFaktor })
                     .Select(e => new { e, Differenz = e.e.e.TeilBetragOhneRabattAbzug != e.e.TeilBetrag })
-                    .Select(e => new { e.e.e.e.g.Key.Kostenstelle, e.e.e.e.g.Key.MwstSatz, e.e.e.e.g.Key.ErtragsKonto, e.e.e.e.g.Key.ErtragminderungsKonto, e.e.e.e.g.Key.HatRabatt, e.e.e.e.TeilBetragOhneRabattAbzug, e.e.TeilBetragOhneDokumentenRabattAbzug, e.e.e.TeilBetrag, RabattBetrag = e.e.e.e.TeilBetragOhneRabattAbzug - e.e.e.TeilBetrag });
+                    .Select(e => new { e.e.e.e.g.Key.Kostenstelle, e.e.e.e.g.Key.MwstSatz, e.e.e.e.g.Key.ErtragsKonto, e.e.e.e.g.Key.ErtragminderungsKonto, e.e.e.e.g.Key.HatRabatt, e.e.e.e.TeilBetragOhneRabattAbzug, e.e.TeilBetragOhneDokumentenRabattAbzug, TeilBetrag = e.e.TeilBetragOhneDokumentenRabattAbzug, RabattBetrag = e.e.e.e.TeilBetragOhneRabattAbzug - e.e.TeilBetragOhneDokumentenRabattAbzug });
 
             // Positionen, die auf ein Ertragsminderungskonto gehen, auflösen
             List<JournalPosition> list =
