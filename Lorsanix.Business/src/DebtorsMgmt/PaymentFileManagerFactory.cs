@@ -5,8 +5,8 @@ using System.IO;
 namespace Lorsanix.Business.DebtorsMgmt {
   public class PaymentFileManagerFactory : IPaymentFileManagerFactory {
     public IPaymentFileManager CreatePaymentFileManager(string file) {
-      // The extension check is case-sensitive, so ".XML" falls through to the ESR reader.
-      if (Path.GetExtension(file).EndsWith("xml")) {
+      // The extension check ignores case, so ".XML" is also read as a camt.054 file.
+      if (Path.GetExtension(file).EndsWith("xml", System.StringComparison.OrdinalIgnoreCase)) {
         return IoC.Resolve<Camt054PaymentFileManager>();
       }
       return IoC.Resolve<ESRPaymentFileManager>();
