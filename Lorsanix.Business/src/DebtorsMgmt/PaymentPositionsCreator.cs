@@ -298,7 +298,7 @@ namespace Lorsanix.Business.DebtorsMgmt
                     var paymentPosition = new PaymentPosition(PaymentDataFile.Session)
                     {
                         Rechnung = invoice,
-                        RechnungStatusErledigt = true,
+                        RechnungStatusErledigt = paymentAmount >= invoice.BetragOffen,
                         Betrag = paymentAmount,
                         Zahlungsart = paymentOffice.Zahlungsart
                     };
