@@ -8,7 +8,7 @@ using System.Linq;
 namespace Lorsanix.Business.Finance
 {
     /// <summary>
-    /// Packs each calendar year's normal postings into one entry per account pair, cost centre, VAT
+    /// Packs each business year's normal postings into one entry per account pair, cost centre, VAT
     /// and currency combination.
     /// </summary>
     public class InvoiceEntryPackerAnnually : InvoiceEntryPacker
@@ -24,9 +24,10 @@ namespace Lorsanix.Business.Finance
             var grouped = from e in UnpackedEntries
                           where e.EntryTyp == EntryType.Invoice
                           group e by new {
-                              // Groups by calendar year only, so the business year start month
-                              // passed to the base class has no effect on these boundaries.
-                              e.BuchungsDatum.Year,
+                              // Groups by the calendar year in which the business year begins.
+                              Year = e.BuchungsDatum.Month >= BusinessYearBeginnMonth
+                                  ? e.BuchungsDatum.Year
+                                  : e.BuchungsDatum.Year - 1,
                               e.SollKonto,
                               e.Habenkonto,
                               e.Kostenstelle,
@@ -41,7 +42,7 @@ namespace Lorsanix.Business.Finance
                               SollKonto = g.Key.SollKonto,
                               Habenkonto = g.Key.Habenkonto,
                               Betrag = g.Sum(x => x.Betrag),
-                              BuchungsDatum = new DateTime(g.Key.Year, 12, 31),
+                              BuchungsDatum = new DateTime(g.Key.Year, BusinessYearBeginnMonth, 1).AddYears(1).AddDays(-1),
                               Buchungstext1 = EntryText.RechnungBuchungText2,
                               Buchungstext2 = "jährlich verdichtet",
                               Text = EntryText.GetEntryText(g, Journal),
