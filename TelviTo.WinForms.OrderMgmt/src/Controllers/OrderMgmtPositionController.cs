@@ -79,7 +79,7 @@ namespace TelviTo.WinForms.OrderMgmt.Controllers
         #region IDisposable Members
 
         private bool disposed;
-        private bool _handleAfterDragNode;
+        private bool _handleAfterDragNode = true;
 
         /// <summary>
         /// Interne Dispose-Methode.
