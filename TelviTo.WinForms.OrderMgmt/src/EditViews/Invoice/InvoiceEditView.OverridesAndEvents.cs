@@ -152,7 +152,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         /// </summary>
         protected override void OnKeyUp(KeyEventArgs e)
         {
-            if ((e.Shift) && (e.Control) && (e.KeyData == (Keys.N)))
+            if ((e.Shift) && (e.Control) && (e.KeyCode == (Keys.N)))
             {
                 this.EnsureVisible(this.detailTreeListPositions);
             }
