@@ -289,7 +289,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
             Artikel product = this.spinEditArtikelNr.Value as Artikel;
 
 
-            if (product?.Einheit != null)
+            if (product?.Einheit != null && detailPosition != null)
             {
                 this.labelEinheitText.Text = product.Einheit.Kurzbezeichnung1;
                 this.textEditMenge.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
@@ -544,7 +544,13 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
         private void textEditMenge_GotFocus(object sender, EventArgs e)
         {
             RechnungBasisposition detailPosition = this.DatamanagerRechnungsposition.CurrentObject as RechnungBasisposition;
-            decimal amount = decimal.Parse(this.textEditMenge.Text);
+            decimal amount;
+
+            if ((detailPosition == null)
+                || !decimal.TryParse(this.textEditMenge.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture, out amount))
+            {
+                return;
+            }
 
             if (detailPosition.Menge != amount)
             {
