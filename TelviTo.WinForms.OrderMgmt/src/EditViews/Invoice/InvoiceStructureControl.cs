@@ -137,7 +137,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 			// every other status, including whatever GetState returns when the parent's current
 			// object is not a Rechnung, locks the editors.
 			bool readonlys = !(status == Status.InBearbeitung || status == Status.InBearbeitungUndJournalisiert);
-			this.memoEditPositionstextSchlusstext.ReadOnly = this.checkEditPositionstextTotalisiert.ReadOnly = this.memoEditPositionstextAnfangstext.ReadOnly = this.memoEditPositionstextTitel.ReadOnly = readonlys;
+			this.memoEditPositionstextSchlusstext.ReadOnly = this.checkEditPositionstextTotalisiert.ReadOnly = this.memoEditPositionstextAnfangstext.ReadOnly = this.memoEditPositionstextTitel.ReadOnly = this.checkEditSeitenumbruch.ReadOnly = readonlys;
 		}
 
 		#region Event-/Delegate-Methods
