@@ -100,6 +100,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
                 // above.
                 if (decimal.TryParse(textEditTotalBetrag.Text, out betrag))
                 {
+                    betrag = Math.Round(betrag, 2, MidpointRounding.AwayFromZero);
                     // Truncating cast drops the fraction toward zero, so 1234.56 shows as 1234
                     // here. It throws for values outside the long range, and the empty catch then
                     // leaves the labels blank.
