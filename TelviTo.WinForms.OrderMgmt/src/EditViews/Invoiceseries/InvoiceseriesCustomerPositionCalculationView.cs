@@ -230,6 +230,12 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
                 decimal precision = Position.MwstSatz.Rundung;
                 decimal preis = Preis;
 
+                // Without a quantity no price can be derived, so the price is left as it is.
+                if (Menge == 0)
+                {
+                    return;
+                }
+
                 // A typed total already includes any discount, so the price is taken back as Total
                 // / Menge and the discount is cleared. For example, 17.00 / 2 gives a price of
                 // 8.50 and no discount.
@@ -338,13 +344,13 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
                 {
                     x.UpdateCustomerPosition();
                 });
-            }
 
-            // The header values are written to Position here.
-            Position.Menge = Menge;
-            Position.Preis = Preis;
-            Position.TotalPosition = Total;
-            Position.RabattProzent = Rabatt;
+                // The header values are written to Position here.
+                Position.Menge = Menge;
+                Position.Preis = Preis;
+                Position.TotalPosition = Total;
+                Position.RabattProzent = Rabatt;
+            }
         }
 
         private void gridViewCalculation_CellValueChanged(object sender, CellValueChangedEventArgs e)
