@@ -281,7 +281,8 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
                 // group. Any other code uses its own group's current rate.
                 if (this.Position.MwstCode.IsExklusiv || this.Position.MwstCode.IsInklusiv)
                 {
-                    this.Position.MwstSatz = this.Position.Produkt.MwstGruppe.GetMwstSatz(DateTime.Now);
+                    if (this.Position.Produkt.MwstGruppe != null)
+                        this.Position.MwstSatz = this.Position.Produkt.MwstGruppe.GetMwstSatz(DateTime.Now);
                 }
                 else
                 {
