@@ -49,12 +49,12 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
 
             if (Position != null)
             {
+                result = true;
                 foreach(IXpoEditable e in editControls)
                 {
-                    // The results are OR-combined, so the position counts as valid if any inner
-                    // control reports true. Without a position, or with no controls, the result is
-                    // false.
-                    result |= e.Validate(summary);
+                    // The results are AND-combined, so the position counts as valid only if every
+                    // inner control reports true. Without a position the result is false.
+                    result &= e.Validate(summary);
                 }
             }
             return result;
@@ -285,7 +285,10 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
             {
                 // With an exclusive or inclusive VAT code, the rate comes from the product's VAT
                 // group as of now. Any other code takes the current rate of the code's own group.
-                Position.MwstSatz = Position.Produkt.MwstGruppe.GetMwstSatz(DateTime.Now);
+                if (Position.Produkt.MwstGruppe != null)
+                {
+                    Position.MwstSatz = Position.Produkt.MwstGruppe.GetMwstSatz(DateTime.Now);
+                }
             }
             else
             {
@@ -301,7 +304,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoiceseries
         {
             Artikel artikel = spinEditArtikelNr.Value as Artikel;
 
-            if (artikel != null && Position != null)
+            if (artikel != null && Position != null && Position.Serienrechnung != null)
             {
                 decimal preis = 0.0M;
                 // Inclusive codes use the gross sales price. A missing code or any other code uses
