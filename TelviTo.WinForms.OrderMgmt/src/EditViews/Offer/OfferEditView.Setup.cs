@@ -187,6 +187,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer {
             ProposalDatamanager.Attach(memoEditMailAddressOverride);
             ProposalDatamanager.Attach(comboBoxMailAddressContact);
             ProposalDatamanager.Attach(textEditMainInteressentName);
+            ProposalDatamanager.Attach(textEditMainInteressentVorname);
             ProposalDatamanager.Attach(textEditMainInteressentZusatz);
             ProposalDatamanager.Attach(textEditMainInteressentAnschrift1);
             ProposalDatamanager.Attach(textEditMainInteressentAnschrift2);
