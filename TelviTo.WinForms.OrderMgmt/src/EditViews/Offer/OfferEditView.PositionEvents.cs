@@ -9,6 +9,7 @@ using Lorsanix.Framework.Xpo;
 using TelviTo.WinForms.OrderMgmt.Views;
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
@@ -594,7 +595,11 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
         private void textEditOfferPosMenge_GotFocus(object sender, EventArgs e)
         {
             Offertposition pos = PositionDatamanager.CurrentObject as Offertposition;
-            decimal real = decimal.Parse(textEditOfferPosMenge.Text);
+            decimal real;
+            if (pos == null || !decimal.TryParse(textEditOfferPosMenge.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out real))
+            {
+                return;
+            }
             if (pos.Menge != real)
             {
                 pos.Menge = real;
