@@ -510,14 +510,14 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
         private TreeListNode InsertNode(TreeListNode parentNode,
                                           Entities.Offertposition position)
         {
-            // A product without a unit shows an empty unit text; Produkt itself is still read for
-            // its number below.
+            // A product without a unit shows an empty unit text; a position without a product
+            // shows an empty number as well.
             var einheit = position.Produkt != null && position.Produkt.Einheit != null ? position.Produkt.Einheit.Kurzbezeichnung1 : string.Empty;
 
             // The order of these values must match the tree's column order; structures and text
             // lines fill the same columns.
             object[] nodeData = { position.Text,
-                                  position.Produkt.Nr,
+                                  position.Produkt != null ? (object)position.Produkt.Nr : string.Empty,
                                   position.Menge,
                                   einheit,
                                   position.Preis,
