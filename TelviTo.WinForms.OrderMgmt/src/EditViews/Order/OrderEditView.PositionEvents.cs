@@ -140,6 +140,11 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
             // branch below reads the code from the order, not from the position.
             position.MwstCode = auftrag.MwstCode;
 
+            if (auftrag.MwstCode == null)
+            {
+                return;
+            }
+
             // if the mwst_code is "exclusiv" or "inklusiv" -> use the mwst_satz from the current date
             if (auftrag.MwstCode.IsExklusiv || auftrag.MwstCode.IsInklusiv)
             {
