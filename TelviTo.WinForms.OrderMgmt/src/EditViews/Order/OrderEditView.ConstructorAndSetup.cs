@@ -137,7 +137,9 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
             // Fetch the current position each time the field gains focus, not earlier, because the
             // data manager may have swapped in another object since then.
             var position = PositionDatamanager.CurrentObject as Auftragposition; // Must be retrieved here as it might have been replaced before.
-            var amount = Decimal.Parse(textEditAuftragPosMenge.Text);
+            decimal amount;
+            if (position == null || !Decimal.TryParse(textEditAuftragPosMenge.Text, out amount))
+                return;
             // Write only when the value differs, so that merely entering the field does not mark
             // an unchanged position as modified.
             if (position.Menge != amount)
