@@ -321,7 +321,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
         {
             // Ctrl+Shift+N scrolls the positions tree into view. The key is still passed on to the
             // base handler.
-            if (e.Shift && e.Control && e.KeyData == Keys.N)
+            if (e.Shift && e.Control && e.KeyCode == Keys.N)
             {
                 this.EnsureVisible(detailTreeListPositions);
             }
