@@ -38,9 +38,9 @@ namespace TelviTo.WinForms.OrderMgmt.ViewModels
                 if ( parentPos != null )
                 {
                     //ViewModel des Parents holen
-                    var viewModel = lookupDirectory [ parentPos ];
-                    //Parent im aktuellen ViewModel setzen
-                    item.Parent = viewModel;
+                    if ( lookupDirectory.TryGetValue ( parentPos, out var viewModel ) )
+                        //Parent im aktuellen ViewModel setzen
+                        item.Parent = viewModel;
                 }
 
             }
