@@ -84,14 +84,20 @@ namespace TelviTo.WinForms.OrderMgmt.ViewModels
                 // Throws if any line in the set has no product.
                 item.TotalTransportkostenBisher = item.Positions.OfType<CalculationPosition> ( ).Where(x=>x.OrderMgmtPosition.Produkt.Nr == shippingCostProductNr).Sum ( x => x.Total );
 
-                // When no line qualifies, the sum, average, minimum and maximum keep their earlier
-                // values, which start at 0.
+                // When no line qualifies, the sum, average, minimum and maximum are set to 0.
                 if ( shippingCosts.Any ( ) )
                 {
                     item.ShippingCostSum = shippingCosts.Sum ( );
                     item.ShippingCostAverage = shippingCosts.Average ( );
                     item.ShippingCostMaximum = shippingCosts.Max ( );
                     item.ShippingCostMinimum = shippingCosts.Min ( );
+                }
+                else
+                {
+                    item.ShippingCostSum = 0;
+                    item.ShippingCostAverage = 0;
+                    item.ShippingCostMaximum = 0;
+                    item.ShippingCostMinimum = 0;
                 }
 
                 item.ShippingCostFixAmount = shippingCostFixAmount;
