@@ -93,7 +93,7 @@ namespace TelviTo.WinForms.OrderMgmt.WizardViews.OrderProcessingWizard
                 catch (Exception ex)
                 {
                     this.Log().Error("Error while processing order position save request.", ex);
-                    if (this.Controller.OrderProcessMode == OrderProcessingMode.Custom)
+                    if (this.Controller.OrderProcessMode == OrderProcessingMode.Custom || this.Controller.OrderProcessMode == OrderProcessingMode.AutomaticWithConflictResolution)
                     {
                         positionManipulated = true;
 
