@@ -549,7 +549,7 @@ namespace TelviTo.Reports.OrderMgmt {
             this.xrBarCodeQRCode.StylePriority.UseFont = false;
             this.xrBarCodeQRCode.StylePriority.UsePadding = false;
             qrCodeGenerator1.CompactionMode = DevExpress.XtraPrinting.BarCode.QRCodeCompactionMode.Byte;
-            qrCodeGenerator1.ErrorCorrectionLevel = DevExpress.XtraPrinting.BarCode.QRCodeErrorCorrectionLevel.L;
+            qrCodeGenerator1.ErrorCorrectionLevel = DevExpress.XtraPrinting.BarCode.QRCodeErrorCorrectionLevel.M;
             qrCodeGenerator1.Logo = new DevExpress.XtraPrinting.Drawing.ImageSource(global::TelviTo.Reports.Properties.Resources.CH_Kreuz_7mm1, true);
             qrCodeGenerator1.Version = DevExpress.XtraPrinting.BarCode.QRCodeVersion.Version23;
             this.xrBarCodeQRCode.Symbology = qrCodeGenerator1;
