@@ -326,5 +326,16 @@ namespace Lorsanix.Framework.Windows.Forms
             if (popupEdit.IsPopupOpen && e.KeyCode == Keys.Escape)
                 popupEdit.CancelPopup();
         }
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+            if (disposing)
+            {
+                if (popup != null)
+                    popup.Dispose();
+                if (barManager != null)
+                    barManager.Dispose();
+            }
+        }
     }
 }
