@@ -42,6 +42,17 @@ namespace Framework.Tests
         }
 
         [Fact]
+        public void FilterSetBeforeTheSourceControlLoads()
+        {
+            using (var control = new FilterControl())
+            {
+                control.FilterString = "[Name] = 'A'";
+
+                Assert.Equal("[Name] = 'A'", control.FilterString);
+            }
+        }
+
+        [Fact]
         public void FieldOfAListInALoadedFilterGetsAColumnByItsPath()
         {
             using (var control = NewFilterControl())
