@@ -1,0 +1,94 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.Xpo;
+using DevExpress.Xpo.Metadata;
+using Lorsanix.Framework;
+using Lorsanix.Framework.UI.WinForms.Components;
+using Lorsanix.Framework.UI.WinForms.Controls;
+using Lorsanix.Framework.Xpo;
+using Xunit;
+
+namespace Framework.Tests
+{
+    /// <summary>
+    /// Bound controls and the data manager over objects of an in-memory session.
+    /// </summary>
+    public class DataBindingTests
+    {
+        public class Bank : BusinessEntity
+        {
+            public Bank(Session session) : base(session) { }
+
+            Guid id;
+            [Key(true)]
+            public Guid Id { get { return id; } set { SetPropertyValue("Id", ref id, value); } }
+
+            string name;
+            public string Name { get { return name; } set { SetPropertyValue("Name", ref name, value); } }
+        }
+
+        public class Account : BusinessEntity
+        {
+            public Account(Session session) : base(session) { }
+
+            Guid id;
+            [Key(true)]
+            public Guid Id { get { return id; } set { SetPropertyValue("Id", ref id, value); } }
+
+            Bank bank;
+            public Bank Bank { get { return bank; } set { SetPropertyValue("Bank", ref bank, value); } }
+        }
+
+        public class BankRepository : Repository<Bank>
+        {
+            public int Saved;
+            protected override void SaveObjectCore(Bank businessObject) { Saved++; }
+        }
+
+        readonly Session session = new Session(new ReflectionDictionary());
+
+        [Fact]
+        public void ADottedBindingFollowsTheLinkWhenItIsReassigned()
+        {
+            var account = new Account(session) { Bank = new Bank(session) { Name = "Kantonalbank" } };
+            using (var textBox = new TextBox())
+            {
+                var bindingContext = new Lorsanix.Framework.UI.WinForms.BindingContext();
+                bindingContext.Add(textBox, "Text", "Bank.Name");
+                bindingContext.BusinessObject = account;
+
+                account.Bank = new Bank(session) { Name = "Postfinance" };
+
+                Assert.Equal("Postfinance", textBox.Text);
+            }
+        }
+
+        [Fact]
+        public void TextTypedOverASelectedEntityStays()
+        {
+            using (var selector = new SpinEditDataSelector { DisplayMember = "Name" })
+            {
+                selector.Value = new Bank(session) { Name = "Kantonalbank" };
+
+                selector.Text = "Post";
+
+                Assert.Equal("Post", selector.Text);
+                Assert.Null(selector.Value);
+            }
+        }
+
+        [Fact]
+        public void ANewRecordIsSavedWithCreatingAllowedButNotUpdating()
+        {
+            var repository = new BankRepository { Session = session };
+            using (var dataManager = new XpoDataManager { Repository = repository, UserActions = UserActions.AllowNew })
+            {
+                dataManager.CurrentObject = new Bank(session);
+                dataManager.DataProcessing(XpoDatamanagerCommands.AnyChange);
+
+                Assert.True(dataManager.DataProcessing(XpoDatamanagerCommands.Save));
+                Assert.Equal(1, repository.Saved);
+            }
+        }
+    }
+}
