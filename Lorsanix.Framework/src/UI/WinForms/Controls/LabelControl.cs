@@ -32,9 +32,15 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
         public LabelControl()
         {
             this.Paint += new System.Windows.Forms.PaintEventHandler(LabelControl_Paint);
-            // The handler on the global look-and-feel is never removed, so the application-wide
-            // default keeps a reference to every label created.
+            // The handler on the global look-and-feel is removed again when the label is disposed.
             UserLookAndFeel.Default.StyleChanged += Default_StyleChanged;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                UserLookAndFeel.Default.StyleChanged -= Default_StyleChanged;
+            base.Dispose(disposing);
         }
 
         #endregion
