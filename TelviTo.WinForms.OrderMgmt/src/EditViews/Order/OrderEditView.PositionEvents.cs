@@ -105,7 +105,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Order
         {
             var position = this.PositionDatamanager.CurrentObject as Auftragposition;
             var product = this.spinEditAuftragPosArtikelNr.Value as Artikel;
-            if (product != null && product.Einheit != null)
+            if (product != null && product.Einheit != null && position != null)
             {
                 this.labelAuftragPosUnitText.Text = product.Einheit.Kurzbezeichnung1;
 
