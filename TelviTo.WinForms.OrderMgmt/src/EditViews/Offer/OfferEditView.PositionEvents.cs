@@ -94,7 +94,7 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             Offertposition ProposalPos = PositionDatamanager.CurrentObject as Offertposition;
             Artikel productCode = spinEditOfferPosArtikelNr.Value as Artikel;
 
-            if (productCode != null && productCode.Einheit != null)
+            if (productCode != null && productCode.Einheit != null && ProposalPos != null)
             {
                 labelOfferPosUnitText.Text = productCode.Einheit.Kurzbezeichnung1;
                 textEditOfferPosMenge.Properties.Mask.EditMask = productCode.Einheit.GetQuantityDevexpressFormatString();
