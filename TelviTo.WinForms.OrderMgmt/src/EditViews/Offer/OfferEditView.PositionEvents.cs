@@ -119,6 +119,11 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Offer
             // The position always takes the offer's tax code, so a line cannot keep a code that
             // differs from its offer.
             ProposalPos.MwstCode = Proposal.MwstCode;
+            if (Proposal.MwstCode == null)
+            {
+                return;
+            }
+
             //depending on the precedence of tax codes find out mwstrate
             if (Proposal.MwstCode.IsExklusiv || Proposal.MwstCode.IsInklusiv)
             {
