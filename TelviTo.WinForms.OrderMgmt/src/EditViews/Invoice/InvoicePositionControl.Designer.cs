@@ -316,6 +316,11 @@ namespace TelviTo.WinForms.OrderMgmt.EditViews.Invoice
 
             detailPosition.MwstCode = masterRechnung.MwstCode;
 
+            if (masterRechnung.MwstCode == null)
+            {
+                return;
+            }
+
             if (masterRechnung.MwstCode.IsExklusiv || masterRechnung.MwstCode.IsInklusiv)
             {
                 detailPosition.MwstSatz = detailPosition.Produkt.MwstGruppe
