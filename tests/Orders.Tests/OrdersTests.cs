@@ -612,6 +612,40 @@ namespace Orders.Tests
         }
 
         [Fact]
+        public void AClearedPositionQuantityIsEnteredAgain()
+        {
+            var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
+            var customer = NewCustomer(session, "Menge AG");
+            var article = NewArticle(session, "Wartung");
+            using (var view = new TelviTo.WinForms.OrderMgmt.EditViews.Order.OrderEditView())
+            {
+                view.Show();
+                Application.DoEvents();
+                view.SetCustomer(customer);
+                Field<DevExpress.XtraBars.BarItem>(view, "barButtonDetailNewPosition").PerformClick();
+                SelectValue(view, "spinEditAuftragPosArtikelNr", article);
+                // The user clears the quantity, goes to the price and comes back to the empty quantity.
+                Type(view, "textEditAuftragPosMenge", null);
+                Type(view, "textEditAuftragPosPreis", 20m);
+                Type(view, "textEditAuftragPosMenge", 3m);
+                Assert.Equal(3m, ((Auftragposition)Field<Lorsanix.Framework.UI.WinForms.Components.XpoDataManager>(view, "PositionDatamanager").CurrentObject).Menge);
+            }
+            using (var view = new TelviTo.WinForms.OrderMgmt.EditViews.Invoice.InvoiceEditView())
+            {
+                view.Show();
+                Application.DoEvents();
+                SelectValue(view, "spinEditCustomerNr", customer);
+                Field<Command>(view, "commandNewRechnungsposition").Execute();
+                var positions = Field<Control>(view, "rechnungspositionsControl");
+                SelectValue(positions, "spinEditArtikelNr", article);
+                Type(positions, "textEditMenge", null);
+                Type(positions, "textEditPreis", 20m);
+                Type(positions, "textEditMenge", 3m);
+            }
+            Assert.True(dialogs.Count == 0, string.Join("\n", dialogs));
+        }
+
+        [Fact]
         public void AFinalInvoiceOffsetsTheOnAccountInvoiceWithTheInvoiceWizard()
         {
             var session = IoC.Resolve<SessionManager>().ClientSessionStore.CreateSession();
