@@ -185,6 +185,13 @@ namespace Debtors.Tests
         }
 
         [Fact]
+        public void ADunningRunControlClosedBeforeItWasLoadedIsDisposed()
+        {
+            // No data manager was handed in yet, as in the designer.
+            new TelviTo.WinForms.DebtorsMgmt.EditViews.Dunning.DunningRunMasterControl().Dispose();
+        }
+
+        [Fact]
         public void TheCurrentDunningListPrintsTheDunnedOpenInvoices()
         {
             var dunned = NewInvoice(7501, total: 250m, valuta: DateTime.Today.AddDays(-60), paid: 0m);
