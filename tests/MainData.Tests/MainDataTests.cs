@@ -288,6 +288,25 @@ namespace MainData.Tests
         }
 
         [Fact]
+        public void AReadOnlyTextBrickValueListKeepsItsEditorsReadOnly()
+        {
+            using (var view = Open<TextBrickEditView>())
+            {
+                Type(view, "editName", "Gesperrt");
+                Type(view, "editTyp", TextbausteinTyp.Mehrzeilig);
+                Click(view, "barButtonItemSave");
+                var values = Field<TextBrickValueEditControl>(view, "textBrickValueEditControl");
+                values.commandAddTextBrickValue.Execute();
+                values.commandAddTextBrickValue.Execute();
+                // The list is made read-only, then the user focuses the other value.
+                values.ReadOnly = true;
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(values, "gridViewTextBrickValue");
+                grid.FocusedRowHandle = 1 - grid.FocusedRowHandle;
+                Assert.True(Field<MemoEdit>(values, "memoEditMultilineEdit").ReadOnly);
+            }
+        }
+
+        [Fact]
         public void TheCountryListShowsTheStoredCountries()
         {
             IoC.RegisterType<TelviTo.Contracts.TableMgmt.ITableBuilder, TelviTo.WinForms.TableMgmt.TableBuilder>();
