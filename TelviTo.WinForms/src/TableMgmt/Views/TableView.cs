@@ -563,8 +563,8 @@ namespace TelviTo.WinForms.TableMgmt.Views
 
         private object GetReportDataSource(Report report)
         {
-            var selection = from x in this.gridViewSelection.GetSelectedRows()
-                            select this.gridViewSelection.GetRow(x) as ViewRecord;
+            var selection = (from x in this.gridViewSelection.GetSelectedRows()
+                             select this.gridViewSelection.GetRow(x)).OfType<ViewRecord>();
 
             if (selection != null)
             {
