@@ -135,8 +135,8 @@ namespace TelviTo.WinForms.ReportMgmt.Views
 
              // Nur Settings, die in der Quelle, dem Printer und einer Kategorie übereinstimmen, werden berücksichtigt...
             var settings = report.PrinterSettings
-                .Where(x => x.PrintServer.StartsWith(printerInfo.PrintServer, StringComparison.CurrentCultureIgnoreCase) ||
-                            printerInfo.PrintServer.StartsWith(x.PrintServer, StringComparison.CurrentCultureIgnoreCase))
+                .Where(x => (x.PrintServer ?? Environment.MachineName).StartsWith(printerInfo.PrintServer ?? Environment.MachineName, StringComparison.CurrentCultureIgnoreCase) ||
+                            (printerInfo.PrintServer ?? Environment.MachineName).StartsWith(x.PrintServer ?? Environment.MachineName, StringComparison.CurrentCultureIgnoreCase))
                 .Where(x => x.PrinterName.Equals(printerInfo.Name, StringComparison.CurrentCultureIgnoreCase))
                 .ToList();
 
