@@ -181,7 +181,7 @@ namespace TelviTo.WinForms.ServiceImpl
                 }
 
                 reportPrinterSettings = report.PrinterSettings
-                    .Where(x => (x.PrintServer.StartsWith(printServer, StringComparison.CurrentCultureIgnoreCase) || printServer.StartsWith(x.PrintServer, StringComparison.CurrentCultureIgnoreCase)) && x.PrinterName.Equals(printerName, StringComparison.CurrentCultureIgnoreCase)).ToList();
+                    .Where(x => ((x.PrintServer ?? Environment.MachineName).StartsWith(printServer, StringComparison.CurrentCultureIgnoreCase) || printServer.StartsWith(x.PrintServer ?? Environment.MachineName, StringComparison.CurrentCultureIgnoreCase)) && x.PrinterName.Equals(printerName, StringComparison.CurrentCultureIgnoreCase)).ToList();
 
                 if (!reportPrinterSettings.Any())
                 {
