@@ -220,8 +220,8 @@ namespace TelviTo.WinForms.ServiceImpl
             {
             }
 
-            // if no categorized printsettings available, select one available printsetting.
-            var printSetting = reportPrinterSettings.FirstOrDefault();
+            // if no categorized printsettings available, select one available printsetting without category.
+            var printSetting = reportPrinterSettings.FirstOrDefault(x => !(x is ReportCategoryPrinterSetting));
 
             if (printSetting != null)
             {
