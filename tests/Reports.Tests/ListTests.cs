@@ -152,6 +152,28 @@ namespace Reports.Tests
             }
         }
 
+        [Fact]
+        public void ARebuiltListGridKeepsOneGroupSummaryPerSummedColumn()
+        {
+            // As a reload of the list builds its grid again from the same layout.
+            var layout = IoC.Resolve<Lorsanix.Data.Contracts.TableMgmt.ITableRepository>().Get(Table.TableInvoiceId).DefaultLayout;
+            var total = layout.Columns.Single(c => c.FieldName == "TotalBrutto");
+            total.SummaryType = Lorsanix.Business.Entities.TableMgmt.SummaryItemType.Sum;
+            try
+            {
+                var grid = new GridView(new DevExpress.XtraGrid.GridControl());
+                var view = new DevExpress.Xpo.XPView(layout.Session, typeof(Lorsanix.Business.Entities.OrderMgmt.Rechnung));
+                var builder = new TelviTo.WinForms.TableMgmt.TableBuilder();
+                builder.BuildGrid(grid, view, layout);
+                builder.BuildGrid(grid, view, layout);
+                Assert.Single(grid.GroupSummary);
+            }
+            finally
+            {
+                total.SummaryType = Lorsanix.Business.Entities.TableMgmt.SummaryItemType.None;
+            }
+        }
+
         static void Register<TContract>(string implementation)
         {
             var type = System.Type.GetType(implementation + ", TelviTo.WinForms", true);
