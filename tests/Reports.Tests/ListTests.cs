@@ -253,6 +253,17 @@ namespace Reports.Tests
             Assert.Empty(dialogs.Closed);
         }
 
+        [Fact]
+        public void TheListDesignersFilterFieldsLeaveOutATopLevelFieldThatIsNotStored()
+        {
+            var nodes = new System.Collections.ArrayList();
+            var source = new DevExpress.Xpo.XPCollection<Lorsanix.Business.Entities.DebtorsMgmt.Mahnposition>(new DevExpress.Xpo.Session());
+            new TelviTo.WinForms.TableMgmt.EditViews.MyFilterModelPickManager(new DevExpress.XtraEditors.Filtering.FilterTreeNodeModel()).FillNodes(source, string.Empty, nodes);
+            var fields = nodes.Cast<DevExpress.XtraEditors.Filtering.FilterModelPropertyNode>().Select(n => n.DataMember).ToList();
+            Assert.Contains("Aktiv", fields);
+            Assert.DoesNotContain("VerfallDatum", fields);
+        }
+
         static void Type(Form view, string editName, object value)
         {
             var edit = ProgramDialogs.Field<DevExpress.XtraEditors.BaseEdit>(view, editName);
