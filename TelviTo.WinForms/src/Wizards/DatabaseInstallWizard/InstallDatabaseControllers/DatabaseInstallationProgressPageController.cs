@@ -72,11 +72,16 @@ namespace TelviTo.WinForms.Wizards.DatabaseInstallWizard.InstallDatabaseControll
 
                 // Messages are batched every 0.3 seconds, so the memo is redrawn at most about
                 // three times a second instead of once per message.
-                subscription = taskListRunner.MessageObservable
+                var messages = new Subject<string>();
+                taskListRunner.MessageObservable.Subscribe(messages);
+                subscription = messages
                     .Buffer(TimeSpan.FromSeconds(0.3))
                     .Subscribe(this.Log);
 
                 var taskRunnerResult = await taskListRunner.RunAsync();
+                // Completing flushes the last buffered batch before the subscription is disposed;
+                // off the UI thread, because Log waits for the UI thread.
+                await Task.Run(() => messages.OnCompleted());
                 this.UpdateButtons(taskRunnerResult);
 
  
