@@ -101,6 +101,22 @@ namespace Database.Tests
             Assert.Equal(backups, Directory.GetFiles(store.Server.DefaultBackupDirectory).Length);
         }
 
+        /// <summary>The connection dialog's master list (SqlServerConnectionControl on a server-only connection), with another database named after the master.</summary>
+        [Fact]
+        public void MasterDatabaseListShowsTheMastersVersion()
+        {
+            using (var connection = new SqlConnection(installation.Server.ConnectionString("master")))
+            using (var command = new SqlCommand("CREATE DATABASE [Zusatz]", connection))
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+
+            var serverConnection = new SqlConnectionStringBuilder(installation.Server.ConnectionString("master")) { InitialCatalog = string.Empty }.ConnectionString;
+            var masters = LoadStore().Server.GetMasterDatabasesAsync(serverConnection).Result;
+            Assert.Equal(15, Assert.Single(masters, m => m.Name == ProgramInstallation.MasterDatabase).Version);
+        }
+
         [Fact]
         public void TenantBackupRestoredUnderAnotherNameIsListedWithItsVersion()
         {
