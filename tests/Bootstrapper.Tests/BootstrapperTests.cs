@@ -51,6 +51,17 @@ namespace Lorsanix.Bootstrapper.Tests
             });
         }
 
+        [Fact]
+        public void The_progress_page_lets_the_setup_be_cancelled()
+        {
+            RunBootstrapper(NewEngine(), () =>
+            {
+                var progress = new ProgressPageModel(new RootViewModel(null, ManagedBootstrapper.Model));
+
+                Assert.True(progress.CancelSetupCommand.CanExecute(null));
+            });
+        }
+
         private static BurnEngine NewEngine()
         {
             var engine = new BurnEngine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BootstrapperApplicationData.xml"), TextWriter.Null);
