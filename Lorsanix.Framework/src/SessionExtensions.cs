@@ -163,6 +163,7 @@ namespace Lorsanix.Framework
 			catch (Exception exc)
 			{
 				LoggingExtensions.Log(typeof(SessionExtensions)).Error("Error while selecting SQL Value.", exc);
+				throw;
 			}
 
 			return result;
@@ -216,6 +217,7 @@ namespace Lorsanix.Framework
 			{
 				result = false;
 				LoggingExtensions.Log(typeof(SessionExtensions)).Error("Error while updating value.", exc);
+				throw;
 			}
 
 			return result;
