@@ -82,5 +82,34 @@ namespace Business.Tests
             Assert.Null(check.GetObjectByKey<Rechnung>(open.Id).RechnungsJournal);
          }
       }
+
+      [Fact]
+      public void DocumentDiscountIsSplitOverTheCostCentres()
+      {
+         var store = database.CreateDatabase();
+         var session = store.CreateSession();
+         var exklusiv = new MwstCode(session) { Id = MwstCodeExklusiv };
+         var satz = new MwstSatz(session) { Satz = 8.1m, Rundung = 0.01m };
+         var invoice = new Rechnung(session) { Nr = 7003, Firma = new Firma(session) { Nr = 1, Name = "Muster AG" }, Kunde = new Kunde(session) { Nr = 1001, Name = "Meier" }, MwstCode = exklusiv, TotalNetto = 990m, TotalBrutto = 1070.19m };
+         var rows = new BusinessEntity[]
+         {
+            exklusiv, satz, invoice.Firma, invoice.Kunde, invoice,
+            new Rechnungposition(session) { Rechnung = invoice, Reihenfolge = 1, ErtragsKonto = "3200", Kostenstelle = "A", MwstCode = exklusiv, MwstSatz = satz, Menge = 1m, Preis = 1000m, DokumentenRabattAktiv = true },
+            new Rechnungposition(session) { Rechnung = invoice, Reihenfolge = 2, ErtragsKonto = "3200", Kostenstelle = "B", MwstCode = exklusiv, MwstSatz = satz, Menge = 1m, Preis = 100m, DokumentenRabattAktiv = true },
+            new RechnungRabattposition(session) { Rechnung = invoice, Stufe = 1, Rabatt = 10m, RabattType = RabattType.Prozent, Name = "Rabatt" },
+         };
+         foreach (var row in rows) row.SuppressValidation();
+         session.Save(rows);
+
+         var created = new CreateJournal(new InvoiceJournalRepository()) { Session = session }.Create(new CreateJournalRequest
+         {
+            DueDate = new DateTime(2026, 12, 31),
+            Invoices = { invoice },
+            CreateJournalTemporary = true,
+         });
+
+         // 10 % off both lines: each cost centre books its own discounted amount.
+         Assert.Equal(new[] { 900m, 90m }, created.Journal.RechnungsJournalpositionen.OrderBy(x => x.Kostenstelle).Select(x => x.Betrag));
+      }
    }
 }
