@@ -181,6 +181,18 @@ namespace Data.Tests
             Assert.NotSame(invoices.Session, IoC.Resolve<ICustomerRepository>().Session);
         }
 
+        /// <summary>An offer line's margin comes from its new total: 2 x 50.00 bought at 30.00 earns 20.00 a piece.</summary>
+        [Fact]
+        public void AnOfferLinesMarginFollowsItsNewTotal()
+        {
+            var line = new Offertposition(IoC.Resolve<IOfferRepository>().Session) { Menge = 2, Preis = 50m, Einstandspreis = 30m };
+            line.UpdateTotal();
+
+            Assert.Equal(100m, line.Total);
+            Assert.Equal(20m, line.Deckungsbeitrag);
+            Assert.Equal(40m, line.TotalDeckungsbeitrag);
+        }
+
         [Fact]
         public void ACountryWithoutNameIsRefusedWithTheValidatorsMessage()
         {
