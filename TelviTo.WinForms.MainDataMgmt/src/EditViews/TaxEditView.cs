@@ -236,7 +236,7 @@ namespace TelviTo.WinForms.MainDataMgmt.EditViews
         {
             // Ctrl+Shift+N is also the shortcut of the New rate button. Scrolling the rate grid
             // into view lets the user see the row being created.
-            if (e.Shift && e.Control && e.KeyData == Keys.N)
+            if (e.Shift && e.Control && e.KeyCode == Keys.N)
             {
                 this.EnsureVisible(this.gridControlDetail);
             }
