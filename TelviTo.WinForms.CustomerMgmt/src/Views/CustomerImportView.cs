@@ -180,17 +180,17 @@ namespace TelviTo.WinForms.CustomerMgmt.Views
             // The list is cleared before composing so that imports are not added twice.
             customerImportInterfaceList.Clear();
 
-			// The paths are relative to the working directory. In the base folder and in .\bin
-			// only Lorsanix*.dll files are scanned, while .\plugins loads every dll.
-			var catalog = new AggregateCatalog(new DirectoryCatalog(".", "Lorsanix*.dll"));
-			if (Directory.Exists(@".\bin"))
+			// The paths are relative to the application folder. In it and in its bin folder
+			// only Lorsanix*.dll files are scanned, while its plugins folder loads every dll.
+			var catalog = new AggregateCatalog(new DirectoryCatalog(AppDomain.CurrentDomain.BaseDirectory, "Lorsanix*.dll"));
+			if (Directory.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bin")))
 			{
-				catalog.Catalogs.Add(new DirectoryCatalog(@".\bin", "Lorsanix*.dll"));
+				catalog.Catalogs.Add(new DirectoryCatalog(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bin"), "Lorsanix*.dll"));
 			}
 
-			if (Directory.Exists(@".\plugins"))
+			if (Directory.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "plugins")))
 			{
-				catalog.Catalogs.Add(new DirectoryCatalog(@".\plugins", "*.dll"));
+				catalog.Catalogs.Add(new DirectoryCatalog(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "plugins"), "*.dll"));
 			}
 
 			var container = new CompositionContainer(catalog);
