@@ -159,16 +159,16 @@ namespace TelviTo.WinForms.ProductMgmt.Views
 			articleImportInterfaceList.Clear();
 
 			AggregateCatalog aggregateCatalog = new AggregateCatalog();
-			aggregateCatalog.Catalogs.Add(new DirectoryCatalog(".", "Lorsanix*.dll"));
+			aggregateCatalog.Catalogs.Add(new DirectoryCatalog(AppDomain.CurrentDomain.BaseDirectory, "Lorsanix*.dll"));
 
-			if (System.IO.Directory.Exists(@".\bin"))
+			if (System.IO.Directory.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bin")))
 			{
-				aggregateCatalog.Catalogs.Add(new DirectoryCatalog(@".\bin", "Lorsanix*.dll"));
+				aggregateCatalog.Catalogs.Add(new DirectoryCatalog(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bin"), "Lorsanix*.dll"));
 			}
 
-			if (System.IO.Directory.Exists(@".\plugins"))
+			if (System.IO.Directory.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "plugins")))
 			{
-				aggregateCatalog.Catalogs.Add(new DirectoryCatalog(@".\plugins", "*.dll"));
+				aggregateCatalog.Catalogs.Add(new DirectoryCatalog(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "plugins"), "*.dll"));
 			}
 
 			//Create the CompositionContainer with the parts in the catalog
