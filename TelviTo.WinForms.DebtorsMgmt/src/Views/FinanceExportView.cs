@@ -433,12 +433,12 @@ namespace TelviTo.WinForms.DebtorsMgmt.Views
         {
             _financeInterfaceExportList.Clear();
 
-            var catalog = new AggregateCatalog(new DirectoryCatalog(".", "Lorsanix*.dll"));
-            if (System.IO.Directory.Exists(@".\bin"))
-                catalog.Catalogs.Add(new DirectoryCatalog(@".\bin", "Lorsanix*.dll"));
+            var catalog = new AggregateCatalog(new DirectoryCatalog(AppDomain.CurrentDomain.BaseDirectory, "Lorsanix*.dll"));
+            if (System.IO.Directory.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bin")))
+                catalog.Catalogs.Add(new DirectoryCatalog(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bin"), "Lorsanix*.dll"));
 
-            if (System.IO.Directory.Exists(@".\plugins"))
-                catalog.Catalogs.Add(new DirectoryCatalog(@".\plugins", "*.dll"));
+            if (System.IO.Directory.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "plugins")))
+                catalog.Catalogs.Add(new DirectoryCatalog(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "plugins"), "*.dll"));
 
             var container = new CompositionContainer(catalog);
             container.ComposeParts(this);
