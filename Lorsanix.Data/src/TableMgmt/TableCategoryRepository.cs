@@ -91,7 +91,7 @@ namespace Lorsanix.Data.TableMgmt
             try
             {
                 session.BeginTransaction();
-                session.Save(businessObjects);
+                session.Save(businessObjects.ToList());
                 //save childs, entities are marked as dirty. so the parents and the dirty stuff should be saved after this
                 // all childs belonging to the saveable entity.
                 var tables = businessObjects.SelectMany(x => x.Lists).ToList();
