@@ -82,7 +82,7 @@ namespace Lorsanix.Data.Master
                     }
                 }
 
-                Session.Save(menuGroups);
+                Session.Save(menuGroups.ToList());
                 Session.CommitTransaction();
             }
             catch
