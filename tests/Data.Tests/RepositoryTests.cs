@@ -50,6 +50,21 @@ namespace Data.Tests
             Assert.Equal(501, IoC.Resolve<ICustomerRepository>().Create().Nr);
         }
 
+        /// <summary>A list handed to Save is stored as a whole, as the classification tree saves its moved elements.</summary>
+        [Fact]
+        public void AListOfCustomersIsSavedInOneCall()
+        {
+            var repository = IoC.Resolve<ICustomerRepository>();
+            var customers = new[] { repository.Create(), repository.Create() };
+            customers[0].Name = "Liste AG";
+            customers[0].Nr = 400;
+            customers[1].Name = "Liste GmbH";
+            customers[1].Nr = 401;
+            repository.Save(customers);
+
+            Assert.NotNull(IoC.Resolve<ICustomerRepository>().Find(Lorsanix.Business.Entities.CustomerMgmt.Kunde.Fields.Name == "Liste GmbH"));
+        }
+
         /// <summary>On the empty salutation table the first salutation is proposed as Nr 1.</summary>
         [Fact]
         public void TheFirstSalutationIsProposedAsNumberOne()
