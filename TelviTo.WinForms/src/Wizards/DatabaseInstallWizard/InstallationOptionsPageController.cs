@@ -86,9 +86,9 @@ namespace TelviTo.WinForms.Wizards.DatabaseInstallWizard
 		public override Type GetNextPageController()
 		{
 			Type pageController = null;
-			// A zero option value, meaning nothing was committed, is routed like InstallBoth and
-			// so starts the server branch of the wizard.
-			if (Controller.WizardInstallOptions == WizardOptions.InstallBoth || Controller.WizardInstallOptions == 0)
+			// InstallSqlServerOnly is routed like InstallBoth and so starts the server branch of the
+			// wizard.
+			if (Controller.WizardInstallOptions == WizardOptions.InstallBoth || Controller.WizardInstallOptions == WizardOptions.InstallSqlServerOnly)
 			{
 				// An existing 2019 server first offers the choice between reusing it and
 				// installing a new instance, instead of going straight to the download.
@@ -103,8 +103,7 @@ namespace TelviTo.WinForms.Wizards.DatabaseInstallWizard
 			}
 			else if (Controller.WizardInstallOptions == WizardOptions.InstallLorsanixDBOnly)
 			{
-				// When only the application database is wanted, all server pages are skipped. For
-				// InstallSqlServerOnly no branch matches and null is returned.
+				// When only the application database is wanted, all server pages are skipped.
 				pageController = typeof(InstallDatabaseControllers.SqlDatabaseConnectionPageController);
 			}
 

@@ -55,13 +55,13 @@ namespace TelviTo.WinForms.Wizards.DatabaseInstallWizard.InstallSqlServerControl
 		#region Methods ...
 
 		/// <summary>
-		/// For a zero option value the wizard ends here. Every other option, including
-		/// InstallSqlServerOnly, continues to the database connection page.
+		/// For InstallSqlServerOnly the wizard ends here. Every other option continues to the
+		/// database connection page.
 		/// </summary>
 		public override Type GetNextPageController()
 		{
 			Type pageController = null;
-			if (this.Controller.WizardInstallOptions == 0)
+			if (this.Controller.WizardInstallOptions == WizardOptions.InstallSqlServerOnly)
 			{
 				pageController = typeof(FinishPageController);
 			}

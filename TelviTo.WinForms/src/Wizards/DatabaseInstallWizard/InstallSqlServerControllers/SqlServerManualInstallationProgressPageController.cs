@@ -58,7 +58,7 @@ namespace TelviTo.WinForms.Wizards.DatabaseInstallWizard.InstallSqlServerControl
 		public override Type GetNextPageController()
 		{
 			Type pageController = null;
-			if (this.Controller.WizardInstallOptions == 0)
+			if (this.Controller.WizardInstallOptions == WizardOptions.InstallSqlServerOnly)
 			{
 				pageController = typeof(FinishPageController);
 			}
