@@ -115,7 +115,7 @@ namespace Lorsanix.Database.SqlServer.Installers
             return _commandLine.ToString();
         }
 
-        private static string GenerateSysadminPassword()
+        internal static string GenerateSysadminPassword()
         {
             // 24 bytes is a multiple of 3, so the Base64 text is exactly 32 characters with no '='
             // padding; with the prefix the password is 36 characters.

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
-using System.Security.Cryptography;
 using System.Security.Principal;
 using System.Text;
 using System.Threading.Tasks;
@@ -102,7 +101,7 @@ namespace Lorsanix.Database.SqlServer.Installers
                 }else{ 
                     // With SQL security mode and no password given, a random password is generated,
                     // stored in SysadminPassword and passed as the sa password.
-                    SysadminPassword = GenerateSysadminPassword();
+                    SysadminPassword = SqlServer2008R2Express.GenerateSysadminPassword();
                     AppendStringValue("/SAPWD", SysadminPassword); 
                 } 
             } 
@@ -236,18 +235,6 @@ namespace Lorsanix.Database.SqlServer.Installers
             }
 
             return erg;
-        }
-
-
-        private static string GenerateSysadminPassword()
-        {
-            var bytes = new byte[24];
-            using (var rng = RandomNumberGenerator.Create()) {
-                rng.GetBytes(bytes);
-            }
-
-            // The suffix ensures upper case, lower case, digit and symbol characters are present.
-            return Convert.ToBase64String(bytes) + "aA1!";
         }
 
 
@@ -399,7 +386,7 @@ namespace Lorsanix.Database.SqlServer.Installers
                 }else{ 
                     // With SQL security mode and no password given, a random password is generated,
                     // stored in SysadminPassword and passed as the sa password.
-                    SysadminPassword = GenerateSysadminPassword();
+                    SysadminPassword = SqlServer2008R2Express.GenerateSysadminPassword();
                     AppendStringValue("/SAPWD", SysadminPassword); 
                 } 
             } 
@@ -517,18 +504,6 @@ namespace Lorsanix.Database.SqlServer.Installers
             }
 
             return erg;
-        }
-
-
-        private static string GenerateSysadminPassword()
-        {
-            var bytes = new byte[24];
-            using (var rng = RandomNumberGenerator.Create()) {
-                rng.GetBytes(bytes);
-            }
-
-            // The suffix ensures upper case, lower case, digit and symbol characters are present.
-            return Convert.ToBase64String(bytes) + "aA1!";
         }
 
 
