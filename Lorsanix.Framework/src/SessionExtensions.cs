@@ -215,7 +215,6 @@ namespace Lorsanix.Framework
 			}
 			catch (Exception exc)
 			{
-				result = false;
 				LoggingExtensions.Log(typeof(SessionExtensions)).Error("Error while updating value.", exc);
 				throw;
 			}
