@@ -193,12 +193,12 @@ namespace TelviTo.WinForms.MainDataMgmt.EditViews
             if (businessObject != null)
             {
                 this.bindingContextMaster.BusinessObject = businessObject;
-            }
 
-            // Load the rates before handing the collection to the grid, so the grid binds to the
-            // filled collection.
-            businessObject.MwstSaetze.Load();
-            this.gridControlDetail.DataSource = businessObject.MwstSaetze;
+                // Load the rates before handing the collection to the grid, so the grid binds to the
+                // filled collection.
+                businessObject.MwstSaetze.Load();
+                this.gridControlDetail.DataSource = businessObject.MwstSaetze;
+            }
         }
 
         // RemoveDataBindingsCore
