@@ -208,6 +208,28 @@ namespace MainData.Tests
             }
         }
 
+        /// <summary>A group that is no longer stored (a stale id) is opened: its bindings are set while no group is current, and nothing fails.</summary>
+        [Fact]
+        public void OpeningAVatGroupThatIsNoLongerStoredLogsNoFailure()
+        {
+            var log = new log4net.Appender.MemoryAppender();
+            log4net.Config.BasicConfigurator.Configure(log);
+            using (var view = Open<TaxEditView>())
+            {
+                Core.Logging.LoggerFactory.Configure(type => new Core.Logging.Log4NetLoggerAdapter(log4net.LogManager.GetLogger(type)));
+                try
+                {
+                    view.LoadBusinessEntity(Guid.NewGuid());
+                }
+                finally
+                {
+                    Core.Logging.LoggerFactory.Configure(null);
+                }
+                Assert.Equal(DataState.Empty, view.DataManager.DataState);
+            }
+            Assert.Empty(log.GetEvents());
+        }
+
         [Fact]
         public void ADunningProcedureIsStoredWithItsLevels()
         {
