@@ -25,6 +25,8 @@ namespace Framework.Tests
 
             string name;
             public string Name { get { return name; } set { SetPropertyValue("Name", ref name, value); } }
+
+            public override string ToString() => Name;
         }
 
         public class Account : BusinessEntity
@@ -60,6 +62,22 @@ namespace Framework.Tests
                 account.Bank = new Bank(session) { Name = "Postfinance" };
 
                 Assert.Equal("Postfinance", textBox.Text);
+            }
+        }
+
+        [Fact]
+        public void ATreeColumnWhosePathEndsInAnEntityShowsThatEntity()
+        {
+            // A member added at run time (as a user field is), which the tree's data access cannot read.
+            session.GetClassInfo<Bank>().CreateMember("Zentrale", typeof(Bank), true);
+            var bank = new Bank(session) { Name = "Raiffeisenbank Zug" };
+            bank.SetMemberValue("Zentrale", new Bank(session) { Name = "Raiffeisen Schweiz" });
+            using (var tree = new DetailTreeList())
+            {
+                var column = tree.Columns.AddVisible("Bank.Zentrale");
+                tree.DataSource = new[] { new Account(session) { Bank = bank } };
+
+                Assert.Equal("Raiffeisen Schweiz", tree.Nodes[0].GetDisplayText(column));
             }
         }
 

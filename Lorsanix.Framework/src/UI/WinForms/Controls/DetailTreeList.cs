@@ -218,7 +218,7 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
                             }
                             else
                             {
-                                e.Value = newBusinessEntity.GetMemberValue(propertyName);
+                                e.Value = newBusinessEntity;
                             }
 
                             // When a segment is not an entity, curBusinessEntity becomes null, so
