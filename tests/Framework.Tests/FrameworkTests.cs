@@ -1,8 +1,11 @@
+using System;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading;
+using System.Windows.Forms;
 using Lorsanix.Framework;
 using Lorsanix.Framework.Reports;
+using Lorsanix.Framework.UI.WinForms;
 using Xunit;
 
 namespace Framework.Tests
@@ -49,6 +52,32 @@ namespace Framework.Tests
                 Assert.True(report.PrintLogosOnStandardPage && report.PrintLogosOnFirstPage && report.PrintLogosOnLastPage);
                 Assert.True(report.PrintWatermarkOnStandardPage && report.PrintWatermarkOnFirstPage && report.PrintWatermarkOnLastPage);
             }
+        }
+    }
+
+    public class ShowFormCommandTests
+    {
+        /// <summary>A dialog the user cancels as soon as it shows.</summary>
+        public class CancelledForm : Form
+        {
+            protected override void OnShown(EventArgs e)
+            {
+                base.OnShown(e);
+                DialogResult = DialogResult.Cancel;
+            }
+        }
+
+        class ShowCancelledFormCommand : ShowFormCommand<CancelledForm> { }
+
+        [Fact]
+        public void ANewFormShownAsADialogAndCancelledReadsAsCancelled()
+        {
+            var command = new ShowCancelledFormCommand { ShowFormAsDialog = true };
+
+            command.Execute();
+            command.Form.Dispose();
+
+            Assert.Equal(DialogResult.Cancel, command.DialogResult);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Lorsanix.Framework.UI.WinForms
 
         public bool ShowFormAsDialog { get; set; }
 
-        public DialogResult DialogResult { get; private set; }
+        public DialogResult DialogResult { get; protected set; }
 
         public bool ShowExistingForm { get; set; }
 

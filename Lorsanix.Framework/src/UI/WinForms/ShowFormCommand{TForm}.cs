@@ -33,7 +33,7 @@ namespace Lorsanix.Framework.UI.WinForms
 
             if (this.ShowFormAsDialog)
             {
-                FormManager.ShowDialog(out shownForm);
+                this.DialogResult = FormManager.ShowDialog(out shownForm);
                 base.Form = shownForm;
             }
             else
