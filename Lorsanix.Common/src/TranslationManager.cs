@@ -86,9 +86,8 @@ namespace Lorsanix.Common
                             translateButtonTag.TranslateButton.Visible = multiLanguages;
                         }
                     }
-                    // If the Tag is not a SimpleButton, the button is toggled when present and the
-                    // method returns true without checking the values.
-                    return returnValue;
+                    // If the Tag is not a SimpleButton, the translate button of a ButtonEdit is
+                    // toggled when present; the values are checked below as for any control.
                 }
 
                 // Wenn nur eine Sprache vorhanden ist, wird übersetzung nicht notwendig

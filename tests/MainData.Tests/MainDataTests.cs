@@ -328,6 +328,35 @@ namespace MainData.Tests
             }
         }
 
+        /// <summary>The seeded unit "Stück" has its texts in the first language only; a second language is added.</summary>
+        [Fact]
+        public void AUnitWithoutItsSecondLanguageTextIsReportedAsNotTranslated()
+        {
+            var languages = IoC.Resolve<ILanguageRepository>();
+            var second = languages.Create();
+            second.Bezeichnung = "Français";
+            languages.Save(second);
+            // As the program's start answers the views' translation queries.
+            var complete = new Dictionary<Control, bool>();
+            EventHandler<TranslationCompletionInfoEventArgs> answer = (s, e) =>
+                complete[e.TranslateableControl] = e.TranslationComplete = Lorsanix.Common.TranslationManager.Instance.IsTranslationComplete(e);
+            TranslationManager.RequestTranslationCompleteInfo += answer;
+            try
+            {
+                using (var view = Open<UnitEditView>())
+                {
+                    view.LoadBusinessEntity(IoC.Resolve<IUnitRepository>().Find(Einheit.Fields.Bezeichnung1 == "Stück").Id);
+                }
+            }
+            finally
+            {
+                TranslationManager.RequestTranslationCompleteInfo -= answer;
+                languages.Delete(second);
+            }
+            Assert.NotEmpty(complete);
+            Assert.DoesNotContain(true, complete.Values);
+        }
+
         [Fact]
         public void TheCountryListShowsTheStoredCountries()
         {
