@@ -31,15 +31,18 @@ namespace Business.Tests
 
       public CustomerImportTests(ClientDatabaseFixture database) => this.database = database;
 
-      /// <summary>The template's layout: three title rows, data from row 4, columns as the import maps them.</summary>
-      static void WriteCustomerSheet(string file, params (string Column, int Row, string Value)[] cells)
+      /// <summary>
+      /// The template's layout: three title rows, data from row 4, columns as the import maps them. Texts go to the
+      /// shared-string table, or with inlineStrings into their cells, and the workbook then has no shared-string part.
+      /// </summary>
+      static void WriteCustomerSheet(string file, bool inlineStrings, params (string Column, int Row, string Value)[] cells)
       {
          using (var document = SpreadsheetDocument.Create(file, SpreadsheetDocumentType.Workbook))
          {
             var workbook = document.AddWorkbookPart();
             workbook.Workbook = new Workbook();
-            var strings = workbook.AddNewPart<SharedStringTablePart>();
-            strings.SharedStringTable = new SharedStringTable();
+            var strings = inlineStrings ? null : workbook.AddNewPart<SharedStringTablePart>();
+            if (strings != null) strings.SharedStringTable = new SharedStringTable();
             var sheetPart = workbook.AddNewPart<WorksheetPart>();
             var data = new SheetData();
             sheetPart.Worksheet = new Worksheet(data);
@@ -54,6 +57,11 @@ namespace Business.Tests
                   {
                      cell.CellValue = new CellValue(c.Value);
                   }
+                  else if (inlineStrings)
+                  {
+                     cell.InlineString = new InlineString(new Text(c.Value));
+                     cell.DataType = CellValues.InlineString;
+                  }
                   else
                   {
                      strings.SharedStringTable.AppendChild(new SharedStringItem(new Text(c.Value)));
@@ -67,10 +75,9 @@ namespace Business.Tests
          }
       }
 
-      [Fact]
-      public void CustomerSheetImportsIntoCustomersWithTheirContacts()
+      /// <summary>The services the import and the save resolve, on the client session store of the given database.</summary>
+      static void RegisterImportServices(ClientSessionStore store)
       {
-         var store = database.CreateDatabase();
          // As UnityLoader registers them; repositories made without a session take one from the client session store.
          IoC.RegisterType<ICustomerRepository, CustomerRepository>();
          IoC.RegisterType<ICountryRepository, CountryRepository>();
@@ -85,6 +92,22 @@ namespace Business.Tests
          var sessionManager = new SessionManager();
          sessionManager.InitializeClientSessionStore(store.ConnectionString);
          IoC.RegisterInstance(sessionManager);
+      }
+
+      /// <summary>The import plug-in, found as the customer import view finds it (by MEF), with the file chosen.</summary>
+      static ICustomerInterfaceImport CustomerImport(string file)
+      {
+         var import = new CompositionContainer(new AssemblyCatalog(typeof(CustomerExcelImport).Assembly))
+            .GetExportedValues<ICustomerInterfaceImport>().Single(x => x.Name == "Kunden Import (Lorsanix Excel Vorlage)");
+         ((DefaultExcelImportControl)import.View).ExcelFile = file;
+         return import;
+      }
+
+      [Fact]
+      public void CustomerSheetImportsIntoCustomersWithTheirContacts()
+      {
+         var store = database.CreateDatabase();
+         RegisterImportServices(store);
 
          var session = store.CreateSession();
          var master = new BusinessEntity[]
@@ -100,15 +123,12 @@ namespace Business.Tests
          session.Save(master);
 
          var file = Path.Combine(Path.GetTempPath(), "kunden-" + Guid.NewGuid().ToString("N") + ".xlsx");
-         WriteCustomerSheet(file,
+         WriteCustomerSheet(file, false,
             ("B", 4, "Muster AG"), ("F", 4, "Bahnhofstrasse 1"), ("H", 4, "8001"), ("I", 4, "Zürich"), ("J", 4, "ch"),
             ("AU", 5, "Meier"), ("AV", 5, "Anna"),
             ("A", 6, "500"), ("B", 6, "Beispiel GmbH"), ("I", 6, "Berlin"), ("J", 6, "DE"));
 
-         // The customer import view finds its plug-ins by MEF.
-         var import = new CompositionContainer(new AssemblyCatalog(typeof(CustomerExcelImport).Assembly))
-            .GetExportedValues<ICustomerInterfaceImport>().Single(x => x.Name == "Kunden Import (Lorsanix Excel Vorlage)");
-         ((DefaultExcelImportControl)import.View).ExcelFile = file;
+         var import = CustomerImport(file);
          var progressView = new WinFormsProgressViewService();
          progressView.ShowProgressView("Kunden Import", new CancellationTokenSource());
          try
@@ -133,6 +153,27 @@ namespace Business.Tests
             Assert.Equal("Meier", contact.Name);
             Assert.Equal("Anna", contact.Vorname);
             Assert.Empty(saved[1].Kontaktpersonen);
+         }
+      }
+
+      [Fact]
+      public void CustomerSheetWithOnlyNumbersAndInlineStringsIsRead()
+      {
+         var store = database.CreateDatabase();
+         RegisterImportServices(store);
+         var file = Path.Combine(Path.GetTempPath(), "kunden-" + Guid.NewGuid().ToString("N") + ".xlsx");
+         WriteCustomerSheet(file, true, ("A", 4, "700"), ("B", 4, "Inline AG"), ("H", 4, "3011"), ("I", 4, "Bern"));
+         var import = CustomerImport(file);
+         var progressView = new WinFormsProgressViewService();
+         progressView.ShowProgressView("Kunden Import", new CancellationTokenSource());
+         try
+         {
+            var customer = Assert.Single(import.Import(store.CreateSession(), progressView, CancellationToken.None).Customers);
+            Assert.Equal(new object[] { 700L, "Inline AG", "3011", "Bern" }, new object[] { customer.Nr, customer.Name, customer.Plz, customer.Ort });
+         }
+         finally
+         {
+            File.Delete(file);
          }
       }
    }

@@ -203,11 +203,11 @@ namespace Lorsanix.DataInterface.Excel
             if (this.lookup.ContainsKey(columnName))
             {
                 ExcelColumnMapping<TDataDTO> mapping = this.lookup[columnName];
-                // A cell with no value element, such as a styled but empty cell, does not touch
-                // the property.
-                if (cell.CellValue != null)
+                // A cell with neither a value element nor an inline string, such as a styled but
+                // empty cell, does not touch the property.
+                if (cell.CellValue != null || cell.InlineString != null)
                 {
-                    string value = cell.CellValue.Text;
+                    string value = cell.CellValue != null ? cell.CellValue.Text : cell.InlineString.InnerText;
                     if (cell.DataType != null && cell.DataType.Value == CellValues.SharedString)
                     {
                         // For shared-string cells the value is an index into the table, so "3"
@@ -441,8 +441,9 @@ namespace Lorsanix.DataInterface.Excel
                 WorksheetPart wsPart = (WorksheetPart)spreadsheetDocument.WorkbookPart.GetPartById(sheet.Id);
                 Worksheet worksheet = wsPart.Worksheet;
 
-                // This throws when the workbook has no shared-string part.
-                SharedStringTable sharedStringTable = spreadsheetDocument.WorkbookPart.SharedStringTablePart.SharedStringTable;
+                // A workbook with no shared-string part, such as one holding only numbers or inline
+                // strings, gives a null table.
+                SharedStringTable sharedStringTable = spreadsheetDocument.WorkbookPart.SharedStringTablePart?.SharedStringTable;
 
                 result = this.Read(worksheet, sharedStringTable, startLine);
             }
