@@ -91,6 +91,20 @@ namespace Business.Tests
          Assert.Equal("U81", (string)entries[0].Descendants("TaxCode").Single());
       }
 
+      [Fact]
+      public void AbaConnectExportDebitsTheSollAccountAndCreditsTheHabenAccount()
+      {
+         var export = new AbaConnectExport { EntryBusiness = EntryBusiness() };
+         var options = (AbaConnectFibuFileExportControl)export.View;
+         options.ExportFile = Path.Combine(folder, "fibu.xml");
+
+         Assert.True(export.Export(CreateJournal(), ProgressView(), CancellationToken.None).Success);
+
+         var sides = XDocument.Load(options.ExportFile).Descendants("Entry")
+            .Select(e => string.Join(" ", new[] { "CollectiveInformation", "SingleInformation" }.Select(side => (string)e.Element(side).Element("DebitCredit") + ":" + (string)e.Element(side).Element("Account"))));
+         Assert.Equal(new[] { "D:1100 C:3200", "D:1100 C:3400", "D:1020 C:1100" }, sides);
+      }
+
       public void Dispose()
       {
          try { Directory.Delete(folder, true); } catch (IOException) { }

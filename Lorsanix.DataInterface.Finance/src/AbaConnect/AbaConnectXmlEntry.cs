@@ -48,7 +48,7 @@ namespace Lorsanix.DataInterface.Finance.AbaConnect {
                     "SingleInformation",
                     new XAttribute("mode", "INSERT"),
                     new XElement("Type", "Normal"),
-                    new XElement("DebitCredit", "D"),
+                    new XElement("DebitCredit", "C"),
                     new XElement("EntryDate", buchungsDatum.ToString("yyyy-MM-dd")),
                     new XElement("ValueDate"),
                     new XElement("AmountData", new XAttribute("mode", "INSERT"), new XElement("Currency", habenKontoWaehrung), new XElement("Amount", betrag.ToString(AbacusFibuAmountFormat, CultureInfo.InvariantCulture))),
