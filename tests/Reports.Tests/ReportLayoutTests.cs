@@ -114,6 +114,30 @@ namespace Reports.Tests
             }
         }
 
+        [Fact]
+        public void TheDesignerSavesTheApplicationLevelLayoutOfAReportWithoutOne()
+        {
+            // As the layout view opens the designer (ShowDesignerDialog) with no layout wrapper: the application level.
+            var reports = IoC.Resolve<IReportRepository>();
+            var report = reports.Get(Report.ReportOrderId);
+            Assert.Empty(Stored(report.Id).Layouts);
+            var type = System.Type.GetType("TelviTo.WinForms.ReportMgmt.Views.ReportDesignerView2, TelviTo.WinForms", true);
+            using (var designer = (Form)Activator.CreateInstance(type, true))
+            {
+                type.GetProperty("BusinessLogicReport").SetValue(designer, reports);
+                type.GetMethod("UpdateReportLayout").Invoke(designer, new object[] { report, null });
+                designer.Show();
+                Application.DoEvents();
+
+                // The designer's "Speichern" button.
+                ProgramDialogs.Controls(designer).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripItem>()).Single(i => i.Text == "Speichern").PerformClick();
+                Application.DoEvents();
+                designer.Close();
+            }
+            Assert.Empty(dialogs.Closed);
+            Assert.NotEmpty(Stored(report.Id).Layouts.Single().Layout);
+        }
+
         /// <summary>Clicks the hyperlink of the layout grid's first row in the column (the cell focused, then its link clicked).</summary>
         static void ClickLink(GridView layouts, string columnField, Form view)
         {

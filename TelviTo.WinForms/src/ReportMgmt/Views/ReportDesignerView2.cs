@@ -230,6 +230,8 @@ namespace TelviTo.WinForms.ReportMgmt.Views
                     // Clears script references so the stored layout carries none.
                     current.ScriptReferences = new string[0];
 
+                    // The application level (no wrapper) is stored as the report's root layout.
+                    LayoutWrapper = LayoutWrapper ?? new ReportLayoutWrapper(Report.Session);
                     // The compressed layout is what the wrapper and repository keep. The export in
                     // SaveAs writes plain XML instead.
                     LayoutWrapper.UpdateLayout(current.GetLayoutXmlCompressed());
