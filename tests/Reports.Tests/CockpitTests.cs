@@ -113,4 +113,25 @@ namespace Reports.Tests
         static System.Collections.Generic.IEnumerable<Control> All(Control parent) =>
             parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
     }
+
+    /// <summary>The start page's key figures (TelviTo.WinForms HomeContentData) as the start page loads them (own databases: they count everything stored).</summary>
+    public class StartPageFiguresTests : IClassFixture<ProgramDatabases>
+    {
+        public StartPageFiguresTests(ProgramDatabases databases)
+        {
+        }
+
+        [Fact]
+        public void TheStartPagesKeyFiguresCountTheInvoicesOfTheMonth()
+        {
+            var invoice = ProgramReports.SaveInvoice("Kennzahl AG", "Montage", 1m, 100m);
+
+            var data = new TelviTo.WinForms.Shell.Data.HomeContentData();
+            data.Load();
+
+            var invoices = data.KeyDataList.Where(k => k.GroupName == "Rechnungen").ToDictionary(k => k.Name);
+            Assert.Equal("1", invoices["Anzahl"].CurrentMonth);
+            Assert.Equal(invoice.TotalBrutto.ToString("#,##0.00"), invoices["Rechnungsvolumen"].CurrentMonth);
+        }
+    }
 }

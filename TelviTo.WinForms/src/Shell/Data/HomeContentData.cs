@@ -53,7 +53,7 @@ namespace TelviTo.WinForms.Shell.Data
 
         public int OrdersInEditMode { get; private set; }
 
-        public IEnumerable<KeyData> KeyDataList { get; }
+        public IEnumerable<KeyData> KeyDataList { get; private set; }
 
         private void UpdateDateTimeFilter()
         {
@@ -211,6 +211,9 @@ namespace TelviTo.WinForms.Shell.Data
                 // and at least one of its reminder items belongs to a dunning run with status
                 // Erledigt.
                 RemindedInvoices = invoiceQuery.Where(i => i.RechnungStatus != RechnungStatus.Erledigt && i.BetragOffen > 0 && i.Mahnpositionen.Any(m=>m.Mahnung.Mahnlauf.Status == MahnlaufStatus.Definitiv)).Count();
+
+                // The key figures are read into a list here, while the session is still open.
+                KeyDataList = CalculateProposalData(proposalQuery).Concat(CalculateOrderData(orderQuery)).Concat(CalculateSalesData(invoiceQuery)).ToList();
             }
         }
     }
