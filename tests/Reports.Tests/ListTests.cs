@@ -153,6 +153,33 @@ namespace Reports.Tests
         }
 
         [Fact]
+        public void AListOpenedWithASortingShowsItsRowsInThatOrder()
+        {
+            // Numbered in this order, so the customer list's default order (by number) puts Zulu first.
+            var customers = IoC.Resolve<Lorsanix.Data.Contracts.CustomerMgmt.ICustomerRepository>();
+            foreach (var name in new[] { "Sortiert Zulu AG", "Sortiert Alpha AG" })
+            {
+                var customer = customers.Create();
+                customer.Name = name;
+                customers.Save(customer);
+            }
+
+            // As a selection asked for from a name field opens the customer list: sorted by the name.
+            var table = IoC.Resolve<Lorsanix.Data.Contracts.TableMgmt.ITableRepository>().Get(Table.TableCustomerId);
+            var byName = new DevExpress.Xpo.SortingCollection(new DevExpress.Xpo.SortProperty("Name", DevExpress.Xpo.DB.SortingDirection.Ascending));
+            System.Collections.Generic.List<string> shown;
+            using (var view = TelviTo.WinForms.TableMgmt.Views.TableView.Create(table, byName))
+            {
+                view.Show();
+                var grid = ProgramDialogs.Field<GridView>(view, "gridViewSelection");
+                ProgramDialogs.WaitFor(() => grid.RowCount >= 2);
+                shown = Enumerable.Range(0, grid.RowCount).Select(i => (string)grid.GetRowCellValue(i, "Name")).Where(n => n.StartsWith("Sortiert")).ToList();
+                view.Close();
+            }
+            Assert.Equal(new[] { "Sortiert Alpha AG", "Sortiert Zulu AG" }, shown);
+        }
+
+        [Fact]
         public void ARebuiltListGridKeepsOneGroupSummaryPerSummedColumn()
         {
             // As a reload of the list builds its grid again from the same layout.

@@ -71,6 +71,7 @@ namespace TelviTo.WinForms.TableMgmt
                         {
                             SortingCollection sortCollection = new SortingCollection();
                             sortCollection.Add(new SortProperty(orderProperty, DevExpress.Xpo.DB.SortingDirection.Ascending));
+                            selectionView.Sorting = sortCollection;
                         }
 
                         // Preselects the record the form is currently showing.

@@ -234,10 +234,10 @@ namespace TelviTo.WinForms.TableMgmt
         /// <returns></returns>
         private SortingCollection CreateSorting()
         {
-            SortingCollection sortProperties = null;
+            SortingCollection sortProperties = this.InitialSorting;
 
-            // Only the repository's default order is used; InitialSorting is not applied here.
-            if (!string.IsNullOrEmpty(this.dataRepository.DefaultOrderProperty))
+            // InitialSorting is used when set; otherwise the repository's default order.
+            if (sortProperties == null && !string.IsNullOrEmpty(this.dataRepository.DefaultOrderProperty))
             {
                 sortProperties = new SortingCollection(new SortProperty(this.dataRepository.DefaultOrderProperty,
                                                                         DevExpress.Xpo.DB.SortingDirection.Ascending));
