@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.Composition.Hosting;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -32,10 +33,15 @@ namespace Business.Tests
       public CustomerImportTests(ClientDatabaseFixture database) => this.database = database;
 
       /// <summary>
-      /// The template's layout: three title rows, data from row 4, columns as the import maps them. Texts go to the
-      /// shared-string table, or with inlineStrings into their cells, and the workbook then has no shared-string part.
+      /// The template's layout: three title rows, data from row 4, columns as the import maps them. Numbers are stored as
+      /// Excel stores them, "12.5" with a dot; texts go to the shared-string table, or with inlineStrings into their
+      /// cells, and the workbook then has no shared-string part. The cells go into the sheet "Kunden", or into the first of
+      /// the sheets named; the others stay empty.
       /// </summary>
-      static void WriteCustomerSheet(string file, bool inlineStrings, params (string Column, int Row, string Value)[] cells)
+      static void WriteCustomerSheet(string file, bool inlineStrings, params (string Column, int Row, string Value)[] cells) =>
+         WriteSheets(file, inlineStrings, new[] { "Kunden" }, cells);
+
+      internal static void WriteSheets(string file, bool inlineStrings, string[] sheetNames, params (string Column, int Row, string Value)[] cells)
       {
          using (var document = SpreadsheetDocument.Create(file, SpreadsheetDocumentType.Workbook))
          {
@@ -46,14 +52,14 @@ namespace Business.Tests
             var sheetPart = workbook.AddNewPart<WorksheetPart>();
             var data = new SheetData();
             sheetPart.Worksheet = new Worksheet(data);
-            workbook.Workbook.AppendChild(new Sheets(new Sheet { Id = workbook.GetIdOfPart(sheetPart), SheetId = 1, Name = "Kunden" }));
+            workbook.Workbook.AppendChild(new Sheets(new Sheet { Id = workbook.GetIdOfPart(sheetPart), SheetId = 1, Name = sheetNames[0] }));
             foreach (var rowCells in cells.GroupBy(c => c.Row).OrderBy(g => g.Key))
             {
                var row = new Row { RowIndex = (uint)rowCells.Key };
                foreach (var c in rowCells)
                {
                   var cell = new Cell { CellReference = c.Column + c.Row };
-                  if (long.TryParse(c.Value, out _))
+                  if (decimal.TryParse(c.Value, NumberStyles.Number, CultureInfo.InvariantCulture, out _))
                   {
                      cell.CellValue = new CellValue(c.Value);
                   }
@@ -71,6 +77,12 @@ namespace Business.Tests
                   row.AppendChild(cell);
                }
                data.AppendChild(row);
+            }
+            foreach (var name in sheetNames.Skip(1))
+            {
+               var emptyPart = workbook.AddNewPart<WorksheetPart>();
+               emptyPart.Worksheet = new Worksheet(new SheetData());
+               workbook.Workbook.Sheets.AppendChild(new Sheet { Id = workbook.GetIdOfPart(emptyPart), SheetId = (uint)workbook.Workbook.Sheets.Count() + 1, Name = name });
             }
          }
       }
@@ -173,6 +185,30 @@ namespace Business.Tests
          }
          finally
          {
+            File.Delete(file);
+         }
+      }
+
+      [Fact]
+      public void CustomerDiscountWithAFractionIsReadUnderAGermanCulture()
+      {
+         var store = database.CreateDatabase();
+         RegisterImportServices(store);
+         var file = Path.Combine(Path.GetTempPath(), "kunden-" + Guid.NewGuid().ToString("N") + ".xlsx");
+         WriteCustomerSheet(file, false, ("B", 4, "Rabatt AG"), ("X", 4, "12.5"));
+         var import = CustomerImport(file);
+         var progressView = new WinFormsProgressViewService();
+         progressView.ShowProgressView("Kunden Import", new CancellationTokenSource());
+         var culture = Thread.CurrentThread.CurrentCulture;
+         Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+         try
+         {
+            var customer = Assert.Single(import.Import(store.CreateSession(), progressView, CancellationToken.None).Customers);
+            Assert.Equal(12.5m, customer.Rabatt);
+         }
+         finally
+         {
+            Thread.CurrentThread.CurrentCulture = culture;
             File.Delete(file);
          }
       }

@@ -170,9 +170,9 @@ namespace Lorsanix.DataInterface.Excel
             // Retrieve a reference to the worksheet part.
             WorksheetPart wsPart = (WorksheetPart)excelDoc.WorkbookPart.GetPartById(sheet.Id);
             Worksheet worksheet = wsPart.Worksheet;
-            // SharedStringTablePart is null in a workbook that has no shared strings, and this
-            // line then throws.
-            SharedStringTable sharedStringTable = excelDoc.WorkbookPart.SharedStringTablePart.SharedStringTable;
+            // SharedStringTablePart is null in a workbook that has no shared strings; the table is
+            // then null too, and the reader takes the cells' own values.
+            SharedStringTable sharedStringTable = excelDoc.WorkbookPart.SharedStringTablePart?.SharedStringTable;
 
             OpenXmlExcelDataReader<TDataDTO> excelReader = new OpenXmlExcelDataReader<TDataDTO>(columnMappings, this.CancellationToken, this.ProgressUpdateService, progressInfoMessage, canImport);
 

@@ -2,6 +2,7 @@ namespace Lorsanix.DataInterface.Excel
 {
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.Linq;
     using System.Text.RegularExpressions;
     using System.Threading;
@@ -254,9 +255,9 @@ namespace Lorsanix.DataInterface.Excel
                 int? val = null;
                 if (!string.IsNullOrWhiteSpace(value))
                 {
-                    // int.Parse, long.Parse and decimal.Parse use the current culture and throw on
-                    // bad input, which ends the whole read; Excel stores numbers with a dot, for
-                    // example "12.5".
+                    // int.Parse and long.Parse use the current culture and throw on bad input,
+                    // which ends the whole read; Excel stores numbers with a dot, for example
+                    // "12.5", so decimals and serial dates are read in the invariant culture.
                     val = int.Parse(value);
                 }
 
@@ -277,7 +278,7 @@ namespace Lorsanix.DataInterface.Excel
                 decimal? val = null;
                 if (!string.IsNullOrWhiteSpace(value))
                 {
-                    val = decimal.Parse(value);
+                    val = decimal.Parse(value, CultureInfo.InvariantCulture);
                 }
 
                 mapping.DTOPropertyInfo.SetValue(dto, val, null);
@@ -294,7 +295,7 @@ namespace Lorsanix.DataInterface.Excel
                     // Excel stores dates as serial numbers, so "45000" converts through FromOADate
                     // to a date in March 2023. Text that is neither a number nor a date leaves
                     // null without an error.
-                    bool isValidOADate = double.TryParse(value, out oaDateValue);
+                    bool isValidOADate = double.TryParse(value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out oaDateValue);
                     if (isValidOADate)
                     {
                         val = DateTime.FromOADate(oaDateValue);

@@ -318,10 +318,10 @@ namespace Lorsanix.DataInterface.ProductMgmt
                 // the state before the save, including IsNew and the missing numbers.
                 session.ExplicitCommitTransaction();
 
-                // After a successful save every DTO counts as imported and existing, so saving the
-                // same DTOs again updates them instead of creating duplicates.
-                ApplyEntityInfoToDTO(productMgmtDTO.Articles);
-                ApplyEntityInfoToDTO(productMgmtDTO.Categories);
+                // After a successful save every saved DTO counts as imported and existing, so saving
+                // the same DTOs again updates them instead of creating duplicates.
+                ApplyEntityInfoToDTO(productMgmtDTO.Articles.Where(x => x.Import));
+                ApplyEntityInfoToDTO(productMgmtDTO.Categories.Where(x => x.Import));
 
                 progressSteps.ForEach(x =>
                 {
