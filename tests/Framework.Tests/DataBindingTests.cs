@@ -82,6 +82,62 @@ namespace Framework.Tests
         }
 
         [Fact]
+        public void ATreeWhoseSelectionIsNoEntityKeepsItsFocus()
+        {
+            using (var tree = new DetailTreeList())
+            {
+                tree.DataSource = new[] { new Account(session) };
+
+                tree.SelectedBusinessObject = "Kantonalbank";
+
+                Assert.Equal("Kantonalbank", tree.SelectedBusinessObject);
+            }
+        }
+
+        class RecordingEditViewCommand : Lorsanix.Framework.UI.IShowEditViewCommand
+        {
+            public readonly System.Collections.Generic.List<object> Opened = new System.Collections.Generic.List<object>();
+            public object InitialBusinessEntityId { get; set; }
+            public void Execute() => Opened.Add(InitialBusinessEntityId);
+            public bool ShowViewReadOnly { get; set; }
+            public Lorsanix.Framework.UI.IEditView EditView => null;
+            public void ForceCreateView() { }
+            public bool ShowViewAsDialog { get; set; }
+            public Lorsanix.Framework.UI.DialogViewResult DialogResult => default(Lorsanix.Framework.UI.DialogViewResult);
+            public bool ShowExistingView { get; set; }
+            public Action<Lorsanix.Framework.UI.DialogViewResult> DialogViewResultCallback { get; set; }
+            public Lorsanix.Framework.UI.IView View => null;
+            public void Show() { }
+            public void ShowDialog(Action<Lorsanix.Framework.UI.DialogViewResult> callback = null, Lorsanix.Framework.UI.IView owner = null) { }
+        }
+
+        class EditController : Lorsanix.Framework.UI.WinForms.Controllers.GridLookUpEditEditViewController
+        {
+            public EditController(GridLookUpEdit edit, Lorsanix.Framework.UI.IShowEditViewCommand command)
+                : base(edit, new DevExpress.XtraBars.BarManager(), command, Lorsanix.Framework.UI.WinForms.Controllers.ContainerControlEditContextMenu.None) { }
+            protected override void FillContainerControl() { }
+            public void Edit() => EditBusinessObject();
+        }
+
+        [Fact]
+        public void EditingAnEmptyLookupOpensNoEarlierEntity()
+        {
+            var bank = new Bank(session) { Id = Guid.NewGuid(), Name = "Kantonalbank" };
+            var command = new RecordingEditViewCommand();
+            using (var edit = new GridLookUpEdit())
+            {
+                var controller = new EditController(edit, command);
+                edit.Value = bank;
+                controller.Edit();
+
+                edit.Value = null;
+                controller.Edit();
+
+                Assert.Equal(new object[] { bank.Id, null }, command.Opened);
+            }
+        }
+
+        [Fact]
         public void TextTypedOverASelectedEntityStays()
         {
             using (var selector = new SpinEditDataSelector { DisplayMember = "Name" })

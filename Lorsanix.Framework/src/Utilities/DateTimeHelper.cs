@@ -17,10 +17,16 @@ namespace Lorsanix.Framework.Utilities
         // http://msdn.microsoft.com/ru-ru/library/system.date.week%28v=office.12%29
         public static int GetISOWeekNumber(DateTime dt)
         {
-            CultureInfo ci = CultureInfo.CurrentCulture;
-            // Follows the current culture's week rule and first day of week. The result is ISO
-            // 8601 only when the culture uses FirstFourDayWeek with Monday.
-            return ci.Calendar.GetWeekOfYear(dt, ci.DateTimeFormat.CalendarWeekRule, ci.DateTimeFormat.FirstDayOfWeek);
+            Calendar calendar = CultureInfo.InvariantCulture.Calendar;
+            // ISO 8601 in any culture: weeks start on Monday and a week belongs to the year of its
+            // Thursday, so Monday to Wednesday are counted as that Thursday (2007-12-31 is week 1).
+            DayOfWeek day = calendar.GetDayOfWeek(dt);
+            if (day >= DayOfWeek.Monday && day <= DayOfWeek.Wednesday)
+            {
+                dt = dt.AddDays(3);
+            }
+
+            return calendar.GetWeekOfYear(dt, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
         }
 
         /// <summary>

@@ -19,14 +19,16 @@ namespace Lorsanix.Framework.Utilities
                 return;
             }
 
-            // Builds the path one segment at a time and creates each level that is missing. Only
-            // DirectorySeparatorChar is split on, so a forward slash stays inside a segment.
-            var parts = path.Split(new char[] { Path.DirectorySeparatorChar });
-            StringBuilder pathSoFar = new StringBuilder();
+            // Builds the path one segment at a time after its root ("/", "C:\" or "\\server\share")
+            // and creates each level that is missing. Only DirectorySeparatorChar is split on, so
+            // a forward slash stays inside a segment.
+            string root = Path.GetPathRoot(path);
+            var parts = path.Substring(root.Length).Split(new char[] { Path.DirectorySeparatorChar });
+            StringBuilder pathSoFar = new StringBuilder(root);
 
             foreach (var part in parts)
             {
-                if (!string.IsNullOrWhiteSpace(pathSoFar.ToString()))
+                if (pathSoFar.Length > 0 && pathSoFar[pathSoFar.Length - 1] != Path.DirectorySeparatorChar)
                 {
                     pathSoFar.Append(Path.DirectorySeparatorChar);
                 }

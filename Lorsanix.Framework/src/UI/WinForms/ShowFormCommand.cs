@@ -40,7 +40,7 @@ namespace Lorsanix.Framework.UI.WinForms
         /// Sets a public property named ReadOnly by reflection when the form's type has one. Any
         /// failure is swallowed so the form still opens.
         /// </summary>
-        private void SetFormReadOnly()
+        protected void SetFormReadOnly()
         {
             try
             {

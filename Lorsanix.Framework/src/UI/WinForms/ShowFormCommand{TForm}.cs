@@ -22,7 +22,8 @@ namespace Lorsanix.Framework.UI.WinForms
         public override void Execute()
         {
             // A live form is reused through the base path. Otherwise a new TForm is created and
-            // stored, so the next call reuses it until it is disposed.
+            // stored, so the next call reuses it until it is disposed. A new dialog goes through
+            // the base path too, so it is made read-only before it shows.
             if (this.Form != null && !this.Form.Disposing && !this.Form.IsDisposed)
             {
                 base.Execute();
@@ -33,13 +34,17 @@ namespace Lorsanix.Framework.UI.WinForms
 
             if (this.ShowFormAsDialog)
             {
-                this.DialogResult = FormManager.ShowDialog(out shownForm);
-                base.Form = shownForm;
+                base.Form = new TForm();
+                base.Execute();
             }
             else
             {
                 FormManager.ShowForm(this.ShowExistingForm, out shownForm);
                 base.Form = shownForm;
+                if (this.ShowFormReadOnly)
+                {
+                    this.SetFormReadOnly();
+                }
             }
         }
         #endregion

@@ -123,11 +123,15 @@ namespace Lorsanix.Framework.UI.WinForms.Controllers
                     // The command object is reused on every call, so these settings persist
                     // between runs.
                     editViewCommand.ShowViewAsDialog = true;
-                    // A Value that is null or not a BusinessEntity leaves InitialBusinessEntityId
-                    // as an earlier call set it.
+                    // A Value that is null or not a BusinessEntity clears InitialBusinessEntityId,
+                    // so the view does not open the entity of an earlier call.
                     if (comboBoxEdit.Value is Xpo.BusinessEntity entity)
                     {
                         editViewCommand.InitialBusinessEntityId = entity.GetKeyValue();
+                    }
+                    else
+                    {
+                        editViewCommand.InitialBusinessEntityId = null;
                     }
 
                     editViewCommand.Execute();

@@ -55,11 +55,15 @@ namespace Lorsanix.Framework.UI.WinForms.Controllers
                 {
                     // Command is shared across calls, so these settings stay set for the next run.
                     Command.ShowViewAsDialog = true;
-                    // For a null or non-entity Value, InitialBusinessEntityId keeps the value from
-                    // an earlier call.
+                    // For a null or non-entity Value, InitialBusinessEntityId is cleared, so the view
+                    // does not open the entity of an earlier call.
                     if (GridLookUpEdit.Value is Xpo.BusinessEntity entity)
                     {
                         Command.InitialBusinessEntityId = entity.GetKeyValue();
+                    }
+                    else
+                    {
+                        Command.InitialBusinessEntityId = null;
                     }
 
                     Command.Execute();

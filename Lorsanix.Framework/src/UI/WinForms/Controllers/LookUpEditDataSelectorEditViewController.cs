@@ -56,11 +56,15 @@ namespace Lorsanix.Framework.UI.WinForms.Controllers
                     // The same command object serves every call, so these settings persist between
                     // runs.
                     Command.ShowViewAsDialog = true;
-                    // If Value is null or not a BusinessEntity, InitialBusinessEntityId keeps
-                    // whatever an earlier call set.
+                    // If Value is null or not a BusinessEntity, InitialBusinessEntityId is cleared,
+                    // so the view does not open the entity of an earlier call.
                     if (LookUpEdit.Value is Xpo.BusinessEntity entity)
                     {
                         Command.InitialBusinessEntityId = entity.GetKeyValue();
+                    }
+                    else
+                    {
+                        Command.InitialBusinessEntityId = null;
                     }
 
                     Command.Execute();

@@ -112,11 +112,15 @@ namespace Lorsanix.Framework.UI.WinForms.Controllers
                 {
                     // The command instance is reused, so these settings persist across calls.
                     command.ShowViewAsDialog = true;
-                    // A null or non-entity Value leaves InitialBusinessEntityId as an earlier call
-                    // set it.
+                    // A null or non-entity Value clears InitialBusinessEntityId, so the view does
+                    // not open the entity of an earlier call.
                     if (spinEdit.Value is Xpo.BusinessEntity entity)
                     {
                         command.InitialBusinessEntityId = entity.GetKeyValue();
+                    }
+                    else
+                    {
+                        command.InitialBusinessEntityId = null;
                     }
 
                     command.Execute();

@@ -138,12 +138,11 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
 
         public void FocusSelectedBusinessObject()
         {
-            // A null selection leaves the focused node unchanged rather than clearing it.
-            if (selectedBusinessObject != null)
+            // A null selection, or one that is not a BusinessEntity and so has no key to look up,
+            // leaves the focused node unchanged rather than clearing it.
+            if (selectedBusinessObject is BusinessEntity businessEntity)
             {
-                // A selected object that is not a BusinessEntity reaches FindNodeByBusinessObject
-                // as null.
-                FocusedNode = FindNodeByBusinessObject(selectedBusinessObject as BusinessEntity);
+                FocusedNode = FindNodeByBusinessObject(businessEntity);
             }
         }
 

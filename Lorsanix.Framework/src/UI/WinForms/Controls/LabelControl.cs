@@ -31,7 +31,6 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
 
         public LabelControl()
         {
-            this.Paint += new System.Windows.Forms.PaintEventHandler(LabelControl_Paint);
             // The handler on the global look-and-feel is removed again when the label is disposed.
             UserLookAndFeel.Default.StyleChanged += Default_StyleChanged;
         }
@@ -139,9 +138,15 @@ namespace Lorsanix.Framework.UI.WinForms.Controls
         }
 
         /// <summary>
-        /// The skin background is drawn in the Paint event, which is raised after the control has
-        /// painted its text.
+        /// The skin background is drawn before the base paints the text (and raises the Paint
+        /// event), so the text stays on top of it.
         /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            LabelControl_Paint(this, e);
+            base.OnPaint(e);
+        }
+
         private void LabelControl_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
             GraphicsCache cache = new GraphicsCache(e.Graphics);

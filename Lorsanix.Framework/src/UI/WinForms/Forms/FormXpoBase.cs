@@ -81,10 +81,11 @@ namespace Lorsanix.Framework.UI.WinForms.Forms
 
 			set
 			{
-				// The flag is stored and pushed to every editable child. ReadOnlyChanged is not
-				// raised here, only through OnReadOnlyChanged.
+				// The flag is stored and pushed to every editable child, then ReadOnlyChanged is
+				// raised through OnReadOnlyChanged.
 				this.readOnly = value;
 				this.SetAllEditableControlsReadOnlyValue(value, this);
+				this.OnReadOnlyChanged(EventArgs.Empty);
 			}
 		}
 

@@ -50,10 +50,11 @@ namespace Lorsanix.Framework.UI.WinForms.Forms
 
             set
             {
-                // The flag is stored and pushed to every editable control in the tree;
-                // ReadOnlyChanged is not raised here.
+                // The flag is stored and pushed to every editable control in the tree, then
+                // ReadOnlyChanged is raised.
                 this.readOnly = value;
                 this.SetAllEditableControlsReadOnlyValue(value, this);
+                this.OnReadOnlyChanged(EventArgs.Empty);
             }
         }
 
