@@ -33,6 +33,7 @@ namespace Lorsanix.Framework.Printing
         {
             PrinterInfo info = new PrinterInfo
             {
+                Name = queue.Name,
                 FullName = queue.FullName,
                 Description = queue.Description,
                 Location = queue.Location,
@@ -57,6 +58,7 @@ namespace Lorsanix.Framework.Printing
         {
             PrinterInfo info = new PrinterInfo
             {
+                Name = (string)managmentObject["Name"],
                 FullName = (string)managmentObject["Name"],
                 Description = (string)managmentObject["Description"],
                 Location = (string)managmentObject["Location"],

@@ -24,6 +24,7 @@ namespace Lorsanix.Framework.Printing
             // unboxing cast throw.
             var pi = new PrinterInfo
             {
+                Name = (string)managmentObject["Name"],
                 FullName = (string)managmentObject["Name"],
                 Description = (string)managmentObject["Description"],
                 Location = (string)managmentObject["Location"],
