@@ -3,8 +3,11 @@ using System.IO;
 using System.Linq;
 using Data.Tests;
 using DevExpress.Xpo;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.UI;
 using Lorsanix.Data.Contracts.ReportMgmt;
 using Lorsanix.Framework;
+using Lorsanix.Framework.Reports;
 using Xunit;
 
 namespace Reports.Tests
@@ -94,6 +97,50 @@ namespace Reports.Tests
 
             Assert.Contains(invoice.Firma.Name_Vorname + "\n3000 Bern\nReferenz", text);
             Assert.Contains("Zahlbar durch\nZahler AG\nBahnhofstrasse 1\n8000 Zuerich", text);
+        }
+
+        [Fact]
+        public void AnInvoiceOverSeveralPagesPrintsItsPageHeaderFromTheSecondPageOnly()
+        {
+            // An invoice with 40 positions, more than one page holds.
+            var invoice = ProgramReports.SaveInvoice("Seiten AG", "Position 1", 1m, 10m);
+            var first = invoice.Containerpositionen.OfType<Lorsanix.Business.Entities.OrderMgmt.Rechnungposition>().Single();
+            for (int i = 2; i <= 40; i++)
+            {
+                var position = new Lorsanix.Business.Entities.OrderMgmt.Rechnungposition(invoice.Session) { Produkt = first.Produkt, Text = "Position " + i, Menge = 1m, Preis = 10m, MwstSatz = first.MwstSatz, MwstCode = invoice.MwstCode, Reihenfolge = i };
+                invoice.Containerpositionen.Add(position);
+                position.UpdateTotal();
+                invoice.Session.Save(position);
+            }
+            invoice.Update();
+            invoice.Session.Save(invoice);
+
+            var reports = IoC.Resolve<IReportRepository>();
+            var data = new XPCollection(invoice.Session, invoice.ClassInfo, new[] { invoice }) { LoadingEnabled = false };
+            string firstPage, secondPage;
+            using (var printed = reports.CreateReportForDatasource(reports.Get(InvoiceReportId), data))
+            {
+                printed.AssignDatasource(data);
+                // As the invoice layout's script attaches it: new BandVisibilityController(this.PageHeader, BandVisibility.DisablePrintOnFirstPage);
+                new BandVisibilityController(printed.Bands[BandKind.PageHeader], BandVisibility.DisablePrintOnFirstPage);
+                printed.CreateDocument();
+                firstPage = PageText(printed, 1);
+                secondPage = PageText(printed, 2);
+            }
+
+            // Page 1 shows the invoice number once, in the invoice's head; page 2 opens with the page header.
+            Assert.Single(firstPage.Split('\n'), line => line == "Rechnung Nr. " + invoice.Nr);
+            Assert.StartsWith("Rechnung Nr. " + invoice.Nr + "\nSeite: 2/", secondPage);
+        }
+
+        /// <summary>The text of one page of the printed report.</summary>
+        static string PageText(XtraReport printed, int page)
+        {
+            using (var pdf = new MemoryStream())
+            {
+                printed.ExportToPdf(pdf, new PdfExportOptions { PageRange = page.ToString() });
+                return ProgramReports.PdfText(pdf.ToArray());
+            }
         }
 
         /// <summary>The report's text as printed for one stored document, as the live preview prints the edited record.</summary>

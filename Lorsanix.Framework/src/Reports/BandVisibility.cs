@@ -1,12 +1,10 @@
 namespace Lorsanix.Framework.Reports
 {
     /// <summary>
-    /// DisablePrintOnFirstPage has value 0, so default(BandVisibility) equals it. NoDuplicate
-    /// prints a band only for a repeated row (see BandVisibilityController).
+    /// The only member has value 0, so default(BandVisibility) equals DisablePrintOnFirstPage.
     /// </summary>
     public enum BandVisibility
     {
-        DisablePrintOnFirstPage,
-        NoDuplicate
+        DisablePrintOnFirstPage
     }
 }

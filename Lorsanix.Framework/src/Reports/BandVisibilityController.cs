@@ -55,9 +55,9 @@ namespace Lorsanix.Framework.Reports
 
         private void reportBand_BeforePrint(object sender, PrintEventArgs e)
         {
-            // With NoDuplicate the band prints only when the current row equals the row seen on
-            // the previous BeforePrint; the first pass after a reset always cancels.
-            if (visibility == BandVisibility.NoDuplicate)
+            // With DisablePrintOnFirstPage the band prints only when the current row equals the
+            // row seen on the previous BeforePrint; the first pass after a reset always cancels.
+            if (visibility == BandVisibility.DisablePrintOnFirstPage)
             {
                 if (lastReportObject != null)
                 {
